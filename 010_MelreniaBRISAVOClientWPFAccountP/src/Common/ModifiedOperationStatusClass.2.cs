@@ -1,0 +1,21 @@
+namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Common
+{
+    public static class ModifiedOperationStatusClass
+    {
+        public static int GetModifiedOperationStatus(int OriOperationStatus)
+        {
+            // Status 0 maps to 2; any other value is returned unchanged, e.g. 5 gives 5.
+            int retInt = 0;
+            if (OriOperationStatus == 0)
+            {
+                retInt = 2;
+            }
+            else
+            {
+                retInt = (int)OriOperationStatus;
+            }
+
+            return retInt;
+        }
+    }
+}

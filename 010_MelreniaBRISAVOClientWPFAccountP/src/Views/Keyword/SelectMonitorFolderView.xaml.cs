@@ -1,0 +1,19 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Ink;
+using System.Windows.Media.Animation;
+using Melrenia.BRISAVO.Client.WPF.Common.Controls;
+
+namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Views.Keyword
+{
+    public partial class SelectMonitorFolderView : ChildWindow
+    {
+        /// <summary>
+        /// All content of this child window comes from its XAML.
+        /// </summary>
+        public SelectMonitorFolderView()
+        {
+            InitializeComponent();
+        }
+    }
+}

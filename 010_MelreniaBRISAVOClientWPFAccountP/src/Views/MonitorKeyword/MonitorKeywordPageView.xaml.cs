@@ -1,0 +1,30 @@
+using System.ComponentModel.Composition;
+using System.Windows.Controls;
+using Melrenia.BRISAVO.Client.DataModels;
+using Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.MonitorKeywordVM;
+
+namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Views.MonitorKeyword
+{
+    [PartCreationPolicy(CreationPolicy.NonShared)]
+    [Export]
+    public partial class MonitorKeywordPageView : UserControl
+    {
+        public MonitorKeywordPageView()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// MEF assigns this setter-only import after the constructor has run. The imported view
+        /// model becomes the DataContext for the view's bindings.
+        /// </summary>
+        [Import]
+        public MonitorKeywordPageViewModel ViewModel
+        {
+            set
+            {
+                this.DataContext = value;
+            }
+        }
+    }
+}

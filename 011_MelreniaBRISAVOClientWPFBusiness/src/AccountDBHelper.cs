@@ -1,0 +1,17 @@
+using System;
+using Melrenia.BRISAVO.Client.DataModels;
+using Melrenia.BRISAVO.Client.WPF.SEMAPI;
+
+namespace Melrenia.BRISAVO.Client.WPF.Business
+{
+    /// <summary>
+    /// Static members only; the class keeps no state of its own.
+    /// </summary>
+    public class AccountDBHelper
+    {
+        public static bool ExitInDB(Account account)
+        {
+            throw new Exception();
+        }
+    }
+}

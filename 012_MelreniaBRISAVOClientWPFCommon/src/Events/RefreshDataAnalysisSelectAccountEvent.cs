@@ -1,0 +1,10 @@
+using Melrenia.BRISAVO.Client.DataModels;
+using Microsoft.Practices.Prism.Events;
+
+namespace Melrenia.BRISAVO.Client.WPF.Common.Events
+{
+    /// <summary>
+    /// 刷新数据分析（全局)选中帐户事件定义Payload: 帐户信息
+    /// </summary>
+    public class RefreshDataAnalysisSelectAccountEvent :CompositePresentationEvent<Account> { }
+}

@@ -1,0 +1,28 @@
+using System.Collections.Generic;
+using Melrenia.BRISAVO.Client.DataModels;
+using System.Collections;
+
+namespace Melrenia.BRISAVO.Client.WPF.KeywordLock
+{
+    /// <summary>
+    /// Two keywords are equal only when both KeywordID and SEKeywordID match, so Distinct and Union
+    /// drop duplicates by that pair.
+    /// </summary>
+    class KeywordComparer : IEqualityComparer<Keyword>
+    {
+        public bool Equals(Keyword d, Keyword e)
+        {
+            if (d.KeywordID == e.KeywordID && d.SEKeywordID == e.SEKeywordID)
+                return true;
+            else
+                return false;
+        }
+
+        public int GetHashCode(Keyword d)
+        {
+            // XOR keeps the hash consistent with Equals; pairs with swapped ID values collide but
+            // still compare unequal.
+            return d.SEKeywordID.GetHashCode() ^ d.KeywordID.GetHashCode();
+        }
+    }
+}

@@ -1,0 +1,14 @@
+namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
+{
+    /// <summary>
+    /// Level at which items are grouped.
+    /// </summary>
+    public enum TagEnum
+    {
+        Account,
+        Campain,
+        AdGroup,
+        Region,
+        Tag
+    }
+}

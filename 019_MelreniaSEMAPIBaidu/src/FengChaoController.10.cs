@@ -1,0 +1,97 @@
+using System;
+using System.Collections.Generic;
+using Melrenia.BRISAVO.SEMAPI;
+using Newtonsoft.Json;
+using Melrenia.BRISAVO.Client.DataModels;
+using System.Web;
+using Melrenia.BRISAVO.Client.WPF.SEMAPI.Common.Utils;
+using System.ServiceModel;
+using Melrenia.BRISAVO.Client.WPF.SEMAPI.Common;
+using Melrenia.SEMAPI.Baidu.Model;
+
+namespace Melrenia.SEMAPI.Baidu
+{
+    public partial class FengChaoController : IBaiduController, ISEMController
+    {
+        /// <summary>
+        /// Builds one AddKeyword per record, keeping input order; an empty list gives an empty
+        /// result. Fields absent from a record stay at their defaults.
+        /// </summary>
+        private List<AddKeyword> GetAddKeyword(List<dynamic> data)
+        {
+            var result = new List<AddKeyword>();
+
+            foreach (var item in data)
+            {
+                // Walks the record's properties from First through Next, so a record with no
+                // properties yields a default AddKeyword.
+                var d = item.First;
+
+                var addKeyword = new AddKeyword();
+
+                while (d != null)
+                {
+                    if (d.Name == "winfoid")
+                    {
+                        addKeyword.winfoid = long.Parse(d.Value.ToString());
+                    }
+
+                    // Not chained to the winfoid test above; a winfoid property fails every test
+                    // here and matches nothing else.
+                    if (d.Name == "unitid")
+                    {
+                        addKeyword.unitid = long.Parse(d.Value.ToString());
+                    }
+                    else if (d.Name == "showword")
+                    {
+                        addKeyword.showword = d.Value.ToString();
+                    }
+                    else if (d.Name == "wurl")
+                    {
+                        addKeyword.wurl = d.Value.ToString();
+                    }
+                    else if (d.Name == "mwurl")
+                    {
+                        addKeyword.mwurl = d.Value.ToString();
+                    }
+                    else if (d.Name == "wmatch")
+                    {
+                        addKeyword.wmatch = d.Value.ToString();
+                    }
+                    else if (d.Name == "wctrl")
+                    {
+                        addKeyword.wctrl = d.Value.ToString();
+                    }
+                    else if (d.Name == "bid")
+                    {
+                        string bid = d.Value.ToString().Trim();
+
+                        // A bid that is blank after trimming or the literal text null becomes 0
+                        // instead of failing to parse.
+                        if (bid == String.Empty || bid == "null")
+                        {
+                            addKeyword.bid = 0;
+                        }
+                        else
+                        {
+                            // Parses the untrimmed text under the current culture; anything
+                            // non-numeric throws and stops the whole batch.
+                            addKeyword.bid = double.Parse(d.Value.ToString());
+                        }
+                    }
+                    else if (d.Name == "unitbid")
+                    {
+                        // No blank or null handling here, so an empty unitbid throws.
+                        addKeyword.unitbid = double.Parse(d.Value.ToString());
+                    }
+
+                    d = d.Next;
+                }
+
+                result.Add(addKeyword);
+            }
+
+            return result;
+        }
+    }
+}

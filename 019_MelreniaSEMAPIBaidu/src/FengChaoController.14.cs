@@ -1,0 +1,45 @@
+using Melrenia.BRISAVO.Common.Log;
+using Melrenia.BRISAVO.DataModels;
+using Melrenia.BRISAVO.SEMAPI;
+using Melrenia.BRISAVO.SEMAPI.Model;
+using Melrenia.BRISAVO.WPF.Logger;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using System;
+using System.Collections.Generic;
+using Melrenia.SEMAPI.Baidu.Model;
+using System.Windows;
+
+namespace Melrenia.SEMAPI.Baidu
+{
+    public partial class FengChaoController : IBaiduController
+    {
+        #region Feng Chao
+
+        /// <summary>
+        /// Maps local region codes to service region ids and must be set before GetApiRegionId
+        /// runs.
+        /// </summary>
+        public static Dictionary<string, long> dicRegion { get; set; }
+
+        private List<long> GetApiRegionId(string regionid)
+        {
+            List<long> newIds = new List<long>();
+            // Empty entries are dropped, so ",," or an empty string yields an empty list. Entries
+            // are not trimmed, so " 12" must match a key exactly.
+            string[] ids = regionid.Split(",".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
+            foreach (string item in ids)
+            {
+                // Codes with no mapping are skipped silently, and duplicates are added once per
+                // occurrence.
+                if (dicRegion.ContainsKey(item))
+                {
+                    newIds.Add(dicRegion[item]);
+                }
+            }
+
+            return newIds;
+        }
+        #endregion
+    }
+}

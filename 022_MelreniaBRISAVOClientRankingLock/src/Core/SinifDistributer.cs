@@ -1,0 +1,89 @@
+using SEM.Sniffer;
+using Melrenia.BRISAVO.FengChaoCapturer;
+using Melrenia.BRISAVO.FengChaoCapturer.Model;
+using Melrenia.BRISAVO.Services.WCF.ServiceReferences;
+using Melrenia.BRISAVO.Services.WCF.ServiceReferences.AsinService;
+using System.ServiceModel;
+using Melrenia.BRISAVO.Client.WPF.SEMAPI.Baidu;
+using Melrenia.BRISAVO.ClientRankingLock.Model;
+using Melrenia.BRISAVO.Client.DataModels.BRISAVODbEntities;
+using Melrenia.BRISAVO.ClientRankingLock.Business;
+using Melrenia.BRISAVO.Client.DataModels;
+using Melrenia.BRISAVO.Client.WPF.SEMAPI;
+
+namespace Melrenia.BRISAVO.ClientRankingLock.Core
+{
+    /// <summary>
+    /// Alternates between free and paid rank checks by weight. Each run is one call longer than its
+    /// weight: with weights 6 and 1, seven free calls return true, then three false, then the
+    /// pattern repeats.
+    /// </summary>
+    public class SinifDistributer
+    {
+        private int freeWeight = 6;
+        private int baidWeight = 1;
+        private int currentFreeIndex;
+        private int currentBaiduIndex;
+
+        private bool isFree = true;//首先使用免费的
+
+        public int FreeWeight
+        {
+            get { return freeWeight; }
+            set { freeWeight = value; }
+        }
+
+        public int BaidWeight
+        {
+            get { return baidWeight; }
+            set { baidWeight = value; }
+        }
+
+        //判定下一次是哪一种Snif.
+        public bool Get()
+        {
+            // A zero weight disables that side completely; this check comes first, so when both
+            // are zero every call returns true.
+            if (BaidWeight == 0)
+            {
+                return true;
+            }
+
+            if (FreeWeight == 0)
+            {
+                return false;
+            }
+
+            // The switching call already counts as the first call of the new run.
+            if (isFree)
+            {
+                if (currentFreeIndex <= FreeWeight)
+                {
+                    currentFreeIndex++;
+                }
+                else
+                {
+                    isFree = false;
+                    currentBaiduIndex++;
+                    currentFreeIndex = 0;
+                }
+            }
+            else
+            {
+                if (currentBaiduIndex <= BaidWeight)
+                {
+                    currentBaiduIndex++;
+                }
+                else
+                {
+                    isFree = true;
+                    currentFreeIndex++;
+                    currentBaiduIndex = 0;
+                }
+               
+            }
+
+            return isFree;
+        }
+    }
+}
