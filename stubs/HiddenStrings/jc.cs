@@ -1,0 +1,14 @@
+// Stands in for an obfuscator's string table; it returns the key itself as text, never the
+// hidden string. Called by 010_MelreniaBRISAVOClientWPFAccountP (src/Common/SogouHttpCreative.cs).
+using System.Globalization;
+
+namespace QPpwhMaIddPigyVaDeP
+{
+    public static class jc
+    {
+        public static string asx(int key)
+        {
+            return key.ToString(CultureInfo.InvariantCulture);
+        }
+    }
+}

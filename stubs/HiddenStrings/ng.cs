@@ -1,0 +1,14 @@
+// Stands in for an obfuscator's string table; it returns the key itself as text, never the
+// hidden string. Called by 011_MelreniaBRISAVOClientWPFBusiness (src/DataUploadDownloadBusiness.5.cs).
+using System.Globalization;
+
+namespace b
+{
+    public static class ng
+    {
+        public static string BASZJASwt(int key)
+        {
+            return key.ToString(CultureInfo.InvariantCulture);
+        }
+    }
+}

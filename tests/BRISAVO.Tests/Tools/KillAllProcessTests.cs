@@ -1,0 +1,51 @@
+namespace BRISAVO.Tests.Tools
+{
+    using System;
+    using System.Diagnostics;
+    using System.IO;
+    using Xunit;
+
+    public class KillAllProcessTests
+    {
+        private static readonly string Folder = AppDomain.CurrentDomain.BaseDirectory;
+        private static readonly string Exe = Path.Combine(Folder, "Melrenia.BRISAVO.Client.KillAllProcess.exe");
+
+        [Fact]
+        public void FindsAndKillsOnlyTheCopyStartedFromItsFolder()
+        {
+            string other = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(other);
+            string mine = CopySleeper(Folder);
+            string elsewhere = CopySleeper(other);
+            string output;
+            using (Process local = Process.Start(mine, "60"))
+            using (Process stranger = Process.Start(elsewhere, "60"))
+            {
+                try
+                {
+                    Assert.Equal(1, ProgramRunner.Run(Exe, "find sleeper", out output));
+                    Assert.Equal(0, ProgramRunner.Run(Exe, "kill sleeper", out output));
+                    Assert.True(local.WaitForExit(5000));
+                    Assert.Equal(0, ProgramRunner.Run(Exe, "find sleeper", out output));
+                    Assert.False(stranger.HasExited);
+                }
+                finally
+                {
+                    if (!stranger.HasExited)
+                    {
+                        stranger.Kill();
+                    }
+                }
+            }
+        }
+
+        /// <summary>Copies a program that just waits into the folder, under the name "sleeper".</summary>
+        private static string CopySleeper(string folder)
+        {
+            string path = Path.Combine(folder, "sleeper");
+            File.Copy("/bin/sleep", path, true);
+            Process.Start("chmod", "+x \"" + path + "\"").WaitForExit();
+            return path;
+        }
+    }
+}
