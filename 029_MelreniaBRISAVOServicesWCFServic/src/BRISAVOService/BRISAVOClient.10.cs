@@ -1,8 +1,6 @@
 namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
     using System;
 
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
     public partial class BRISAVOClient : System.ServiceModel.ClientBase<IESEMT>, IESEMT {
 
         public void HaveUploadRightAsync(long SeAccountId, object userState) {
@@ -44,9 +42,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
 
         private void OnGetKeywordCalculateModelCompleted(object state) {
-            if ((this.GetKeywordCalculateModelCompleted != null)) {
+            if ((this.cm != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetKeywordCalculateModelCompleted(this, new GetKeywordCalculateModelCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.cm(this, new GetKeywordCalculateModelCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -93,9 +91,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
 
         private void OnGetUnReadMessageCountCompleted(object state) {
-            if ((this.GetUnReadMessageCountCompleted != null)) {
+            if ((this.cn != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetUnReadMessageCountCompleted(this, new GetUnReadMessageCountCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.cn(this, new GetUnReadMessageCountCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -144,9 +142,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
 
         private void OnGetMessageListCompleted(object state) {
-            if ((this.GetMessageListCompleted != null)) {
+            if ((this.co != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetMessageListCompleted(this, new GetMessageListCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.co(this, new GetMessageListCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -195,9 +193,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
 
         private void OnUpdateMessageCompleted(object state) {
-            if ((this.UpdateMessageCompleted != null)) {
+            if ((this.cp != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.UpdateMessageCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.cp(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -245,9 +243,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
 
         private void OnDeleteMessageCompleted(object state) {
-            if ((this.DeleteMessageCompleted != null)) {
+            if ((this.cq != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.DeleteMessageCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.cq(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -295,9 +293,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
 
         private void OnGetAccountCheckResultsByAccountIdCompleted(object state) {
-            if ((this.GetAccountCheckResultsByAccountIdCompleted != null)) {
+            if ((this.cr != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetAccountCheckResultsByAccountIdCompleted(this, new GetAccountCheckResultsByAccountIdCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.cr(this, new GetAccountCheckResultsByAccountIdCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -345,9 +343,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
 
         private void OnGetCostByAccountIdCompleted(object state) {
-            if ((this.GetCostByAccountIdCompleted != null)) {
+            if ((this.cs != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetCostByAccountIdCompleted(this, new GetCostByAccountIdCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.cs(this, new GetCostByAccountIdCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -395,9 +393,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
 
         private void OnGetAllResultByAccountIdCompleted(object state) {
-            if ((this.GetAllResultByAccountIdCompleted != null)) {
+            if ((this.ct != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetAllResultByAccountIdCompleted(this, new GetAllResultByAccountIdCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.ct(this, new GetAllResultByAccountIdCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -445,9 +443,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
 
         private void OnGetAllResultByAccountSEAccountIdCompleted(object state) {
-            if ((this.GetAllResultByAccountSEAccountIdCompleted != null)) {
+            if ((this.cu != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetAllResultByAccountSEAccountIdCompleted(this, new GetAllResultByAccountSEAccountIdCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.cu(this, new GetAllResultByAccountSEAccountIdCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -498,9 +496,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
 
         private void OnGetCompareKeywordCostBySEMReportCompleted(object state) {
-            if ((this.GetCompareKeywordCostBySEMReportCompleted != null)) {
+            if ((this.cv != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetCompareKeywordCostBySEMReportCompleted(this, new GetCompareKeywordCostBySEMReportCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.cv(this, new GetCompareKeywordCostBySEMReportCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 

@@ -90,13 +90,13 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         /// dropped without notice.
         /// </summary>
         private void OnGetCompareKeywordClickBySEMReportCompleted(object state) {
-            if ((this.GetCompareKeywordClickBySEMReportCompleted != null)) {
+            if ((this.cw != null)) {
                 // The state object is always the InvokeAsyncCompletedEventArgs built by
                 // ClientBase, so this direct cast cannot see any other type. Error, Cancelled and
                 // UserState are forwarded unchanged, so a handler must check Error before reading
                 // the result.
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetCompareKeywordClickBySEMReportCompleted(this, new GetCompareKeywordClickBySEMReportCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.cw(this, new GetCompareKeywordClickBySEMReportCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -173,9 +173,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         /// and the error are discarded.
         /// </summary>
         private void OnGetCompareKeywordAveRankingBySEMReportCompleted(object state) {
-            if ((this.GetCompareKeywordAveRankingBySEMReportCompleted != null)) {
+            if ((this.cx != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetCompareKeywordAveRankingBySEMReportCompleted(this, new GetCompareKeywordAveRankingBySEMReportCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.cx(this, new GetCompareKeywordAveRankingBySEMReportCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -243,9 +243,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         /// This is raised on the captured context. An unobserved fault here goes unreported.
         /// </summary>
         private void OnGetCompareKeywordImpressionBySEMReportCompleted(object state) {
-            if ((this.GetCompareKeywordImpressionBySEMReportCompleted != null)) {
+            if ((this.cy != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetCompareKeywordImpressionBySEMReportCompleted(this, new GetCompareKeywordImpressionBySEMReportCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.cy(this, new GetCompareKeywordImpressionBySEMReportCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -312,9 +312,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         /// With no subscriber, both the result and any error are lost.
         /// </summary>
         private void OnGetCompareKeywordCPCBySEMReportCompleted(object state) {
-            if ((this.GetCompareKeywordCPCBySEMReportCompleted != null)) {
+            if ((this.cz != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetCompareKeywordCPCBySEMReportCompleted(this, new GetCompareKeywordCPCBySEMReportCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.cz(this, new GetCompareKeywordCPCBySEMReportCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         

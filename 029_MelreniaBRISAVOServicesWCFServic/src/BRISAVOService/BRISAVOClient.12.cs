@@ -1,6 +1,4 @@
 namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
     public partial class BRISAVOClient : System.ServiceModel.ClientBase<IESEMT>, IESEMT {
         private System.IAsyncResult OnBeginGetCompareKeywordClick(object[] inValues, System.AsyncCallback callback, object asyncState) {
             long accountId = ((long)(inValues[0]));

@@ -1,8 +1,6 @@
 namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
     
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
     public partial class BRISAVOClient : System.ServiceModel.ClientBase<Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService.IESEMT>, Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService.IESEMT {
         
         public void CheckHasAgreementAsync(System.Guid userID, System.Collections.Generic.List<long> accountIDList, object userState) {

@@ -63,6 +63,5 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         
         public event System.EventHandler<FromSEMUpdateToSDTTimeCompletedEventArgs> FromSEMUpdateToSDTTimeCompleted;
         
-        public event System.EventHandler<AppendDorraLiaUserEnterpriseInfoCompletedEventArgs> AppendDorraLiaUserEnterpriseInfoCompleted;
     }
 }

@@ -236,11 +236,11 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
 
         private void OnAddNewCookieCompleted(object state) {
-            if ((this.AddNewCookieCompleted != null)) {
+            if ((this.bj != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
                 // Uses the plain AsyncCompletedEventArgs because this operation has no result.
                 // Handlers learn about failure only through Error and Cancelled.
-                this.AddNewCookieCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.bj(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -314,9 +314,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
 
         private void OnGetSemCostByDateRangeCompleted(object state) {
-            if ((this.GetSemCostByDateRangeCompleted != null)) {
+            if ((this.bk != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetSemCostByDateRangeCompleted(this, new GetSemCostByDateRangeCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.bk(this, new GetSemCostByDateRangeCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -378,9 +378,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
 
         private void OnGetSemKeywordCostByDateRangeCompleted(object state) {
-            if ((this.GetSemKeywordCostByDateRangeCompleted != null)) {
+            if ((this.bl != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetSemKeywordCostByDateRangeCompleted(this, new GetSemKeywordCostByDateRangeCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.bl(this, new GetSemKeywordCostByDateRangeCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -439,9 +439,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
 
         private void OnGetKPIBasesCompleted(object state) {
-            if ((this.GetKPIBasesCompleted != null)) {
+            if ((this.bm != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetKPIBasesCompleted(this, new GetKPIBasesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.bm(this, new GetKPIBasesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -502,9 +502,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
 
         private void OnGetKeywordsCompleted(object state) {
-            if ((this.GetKeywordsCompleted != null)) {
+            if ((this.bn != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetKeywordsCompleted(this, new GetKeywordsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.bn(this, new GetKeywordsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -561,9 +561,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
 
         private void OnGetAdGroupsCompleted(object state) {
-            if ((this.GetAdGroupsCompleted != null)) {
+            if ((this.bo != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetAdGroupsCompleted(this, new GetAdGroupsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.bo(this, new GetAdGroupsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -619,9 +619,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
 
         private void OnGetKPIsCompleted(object state) {
-            if ((this.GetKPIsCompleted != null)) {
+            if ((this.bp != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetKPIsCompleted(this, new GetKPIsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.bp(this, new GetKPIsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -682,9 +682,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
 
         private void OnGetWarningKeywordCompleted(object state) {
-            if ((this.GetWarningKeywordCompleted != null)) {
+            if ((this.bq != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetWarningKeywordCompleted(this, new GetWarningKeywordCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.bq(this, new GetWarningKeywordCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -749,9 +749,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         /// is subscribed.
         /// </summary>
         private void OnGetKPIWarningDataCompleted(object state) {
-            if ((this.GetKPIWarningDataCompleted != null)) {
+            if ((this.br != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetKPIWarningDataCompleted(this, new GetKPIWarningDataCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.br(this, new GetKPIWarningDataCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 

@@ -3,8 +3,6 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
     
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
     public partial class BRISAVOClient : System.ServiceModel.ClientBase<IESEMT>, IESEMT {
         public void UpdateKPIPriceByColumnNameAsync(long kpiid, System.Guid ouid, double obj, string columnName, object userState) {
             if ((this.onBeginUpdateKPIPriceByColumnNameDelegate == null)) {
@@ -52,9 +50,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
         
         private void OnUpdateKPIByColumnNameCompleted(object state) {
-            if ((this.UpdateKPIByColumnNameCompleted != null)) {
+            if ((this.cc != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.UpdateKPIByColumnNameCompleted(this, new UpdateKPIByColumnNameCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.cc(this, new UpdateKPIByColumnNameCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -108,9 +106,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
         
         private void OnUpdateKPIEnableByColumnNameCompleted(object state) {
-            if ((this.UpdateKPIEnableByColumnNameCompleted != null)) {
+            if ((this.cd != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.UpdateKPIEnableByColumnNameCompleted(this, new UpdateKPIEnableByColumnNameCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.cd(this, new UpdateKPIEnableByColumnNameCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -163,9 +161,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
         
         private void OnUpdateKeywordFromKPICompleted(object state) {
-            if ((this.UpdateKeywordFromKPICompleted != null)) {
+            if ((this.ce != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.UpdateKeywordFromKPICompleted(this, new UpdateKeywordFromKPICompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.ce(this, new UpdateKeywordFromKPICompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -218,9 +216,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
         
         private void OnOptimizationWarningDataCompleted(object state) {
-            if ((this.OptimizationWarningDataCompleted != null)) {
+            if ((this.cf != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.OptimizationWarningDataCompleted(this, new OptimizationWarningDataCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.cf(this, new OptimizationWarningDataCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -272,9 +270,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
         
         private void OnGetKPISumCountCompleted(object state) {
-            if ((this.GetKPISumCountCompleted != null)) {
+            if ((this.cg != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetKPISumCountCompleted(this, new GetKPISumCountCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.cg(this, new GetKPISumCountCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -325,9 +323,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
         
         private void OnGetInviteFriendsAddressCompleted(object state) {
-            if ((this.GetInviteFriendsAddressCompleted != null)) {
+            if ((this.ch != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetInviteFriendsAddressCompleted(this, new GetInviteFriendsAddressCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.ch(this, new GetInviteFriendsAddressCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -375,9 +373,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
         
         private void OnRedirectToDorraLiaCompleted(object state) {
-            if ((this.RedirectToDorraLiaCompleted != null)) {
+            if ((this.ci != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.RedirectToDorraLiaCompleted(this, new RedirectToDorraLiaCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.ci(this, new RedirectToDorraLiaCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -424,9 +422,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
         
         private void OnAddUserOperatDetailCompleted(object state) {
-            if ((this.AddUserOperatDetailCompleted != null)) {
+            if ((this.cj != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.AddUserOperatDetailCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.cj(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -473,9 +471,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
         
         private void OnAddInvestigationCompleted(object state) {
-            if ((this.AddInvestigationCompleted != null)) {
+            if ((this.ck != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.AddInvestigationCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.ck(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -523,9 +521,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
         
         private void OnHaveUploadRightCompleted(object state) {
-            if ((this.HaveUploadRightCompleted != null)) {
+            if ((this.cl != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.HaveUploadRightCompleted(this, new HaveUploadRightCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.cl(this, new HaveUploadRightCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         

@@ -73,11 +73,11 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         /// is then lost as well, because errors travel only in e.Error and are never thrown here.
         /// </summary>
         private void OnGetWarnCountByKpiCompleted(object state) {
-            if ((this.GetWarnCountByKpiCompleted != null)) {
+            if ((this.bs != null)) {
                 // The state posted by InvokeAsync is always InvokeAsyncCompletedEventArgs. The
                 // cast relies on that, so only ClientBase should invoke this callback.
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetWarnCountByKpiCompleted(this, new GetWarnCountByKpiCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.bs(this, new GetWarnCountByKpiCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -157,9 +157,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         /// e.Cancelled before reading the result.
         /// </summary>
         private void OnGetWarnDataByPageSizeCompleted(object state) {
-            if ((this.GetWarnDataByPageSizeCompleted != null)) {
+            if ((this.bt != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetWarnDataByPageSizeCompleted(this, new GetWarnDataByPageSizeCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.bt(this, new GetWarnDataByPageSizeCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -220,9 +220,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
         
         private void OnGetKPIGroupsCompleted(object state) {
-            if ((this.GetKPIGroupsCompleted != null)) {
+            if ((this.bu != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetKPIGroupsCompleted(this, new GetKPIGroupsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.bu(this, new GetKPIGroupsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -278,9 +278,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
         
         private void OnGetKPIBasesBykpiGroupIDCompleted(object state) {
-            if ((this.GetKPIBasesBykpiGroupIDCompleted != null)) {
+            if ((this.bv != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetKPIBasesBykpiGroupIDCompleted(this, new GetKPIBasesBykpiGroupIDCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.bv(this, new GetKPIBasesBykpiGroupIDCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -336,9 +336,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
         
         private void OnGetKPIsByOUIDCompleted(object state) {
-            if ((this.GetKPIsByOUIDCompleted != null)) {
+            if ((this.bw != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetKPIsByOUIDCompleted(this, new GetKPIsByOUIDCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.bw(this, new GetKPIsByOUIDCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -394,9 +394,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
         
         private void OnGetKPIsByKPIIDAndOUIDCompleted(object state) {
-            if ((this.GetKPIsByKPIIDAndOUIDCompleted != null)) {
+            if ((this.bx != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetKPIsByKPIIDAndOUIDCompleted(this, new GetKPIsByKPIIDAndOUIDCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.bx(this, new GetKPIsByKPIIDAndOUIDCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -463,9 +463,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
         
         private void OnAddKPICompleted(object state) {
-            if ((this.AddKPICompleted != null)) {
+            if ((this.bz != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.AddKPICompleted(this, new AddKPICompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.bz(this, new AddKPICompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -540,9 +540,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
         
         private void OnUpdateKPIByKPIIDAndOUIDCompleted(object state) {
-            if ((this.UpdateKPIByKPIIDAndOUIDCompleted != null)) {
+            if ((this.ca != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.UpdateKPIByKPIIDAndOUIDCompleted(this, new UpdateKPIByKPIIDAndOUIDCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.ca(this, new UpdateKPIByKPIIDAndOUIDCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -613,9 +613,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         /// Like the other completion callbacks, this does nothing when no handler is attached.
         /// </summary>
         private void OnUpdateKPIPriceByColumnNameCompleted(object state) {
-            if ((this.UpdateKPIPriceByColumnNameCompleted != null)) {
+            if ((this.cb != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.UpdateKPIPriceByColumnNameCompleted(this, new UpdateKPIPriceByColumnNameCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.cb(this, new UpdateKPIPriceByColumnNameCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         

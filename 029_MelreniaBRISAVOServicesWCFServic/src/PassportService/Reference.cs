@@ -25,6 +25,12 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.PassportService {
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         System = 1,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        App = 3,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Crash = 4,
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

@@ -1,0 +1,305 @@
+// The members of the generated client that none of its pieces holds: the constructors, the
+// backing fields of the completed events that keep their handlers in fields, the completed events
+// of the first operations, and the operations that callers use and no piece holds.
+namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
+    
+    
+    public partial class BRISAVOClient : System.ServiceModel.ClientBase<IESEMT>, IESEMT {
+        
+        public BRISAVOClient() {
+        }
+        
+        public BRISAVOClient(string endpointConfigurationName) : 
+                base(endpointConfigurationName) {
+        }
+        
+        public BRISAVOClient(string endpointConfigurationName, string remoteAddress) : 
+                base(endpointConfigurationName, remoteAddress) {
+        }
+        
+        public BRISAVOClient(string endpointConfigurationName, System.ServiceModel.EndpointAddress remoteAddress) : 
+                base(endpointConfigurationName, remoteAddress) {
+        }
+        
+        public BRISAVOClient(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) : 
+                base(binding, remoteAddress) {
+        }
+        
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> bj;
+        
+        private System.EventHandler<GetSemCostByDateRangeCompletedEventArgs> bk;
+        
+        private System.EventHandler<GetSemKeywordCostByDateRangeCompletedEventArgs> bl;
+        
+        private System.EventHandler<GetKPIBasesCompletedEventArgs> bm;
+        
+        private System.EventHandler<GetKeywordsCompletedEventArgs> bn;
+        
+        private System.EventHandler<GetAdGroupsCompletedEventArgs> bo;
+        
+        private System.EventHandler<GetKPIsCompletedEventArgs> bp;
+        
+        private System.EventHandler<GetWarningKeywordCompletedEventArgs> bq;
+        
+        private System.EventHandler<GetKPIWarningDataCompletedEventArgs> br;
+        
+        private System.EventHandler<GetWarnCountByKpiCompletedEventArgs> bs;
+        
+        private System.EventHandler<GetWarnDataByPageSizeCompletedEventArgs> bt;
+        
+        private System.EventHandler<GetKPIGroupsCompletedEventArgs> bu;
+        
+        private System.EventHandler<GetKPIBasesBykpiGroupIDCompletedEventArgs> bv;
+        
+        private System.EventHandler<GetKPIsByOUIDCompletedEventArgs> bw;
+        
+        private System.EventHandler<GetKPIsByKPIIDAndOUIDCompletedEventArgs> bx;
+        
+        private System.EventHandler<AddKPICompletedEventArgs> bz;
+        
+        private System.EventHandler<UpdateKPIByKPIIDAndOUIDCompletedEventArgs> ca;
+        
+        private System.EventHandler<UpdateKPIPriceByColumnNameCompletedEventArgs> cb;
+        
+        private System.EventHandler<UpdateKPIByColumnNameCompletedEventArgs> cc;
+        
+        private System.EventHandler<UpdateKPIEnableByColumnNameCompletedEventArgs> cd;
+        
+        private System.EventHandler<UpdateKeywordFromKPICompletedEventArgs> ce;
+        
+        private System.EventHandler<OptimizationWarningDataCompletedEventArgs> cf;
+        
+        private System.EventHandler<GetKPISumCountCompletedEventArgs> cg;
+        
+        private System.EventHandler<GetInviteFriendsAddressCompletedEventArgs> ch;
+        
+        private System.EventHandler<RedirectToDorraLiaCompletedEventArgs> ci;
+        
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> cj;
+        
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> ck;
+        
+        private System.EventHandler<HaveUploadRightCompletedEventArgs> cl;
+        
+        private System.EventHandler<GetKeywordCalculateModelCompletedEventArgs> cm;
+        
+        private System.EventHandler<GetUnReadMessageCountCompletedEventArgs> cn;
+        
+        private System.EventHandler<GetMessageListCompletedEventArgs> co;
+        
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> cp;
+        
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> cq;
+        
+        private System.EventHandler<GetAccountCheckResultsByAccountIdCompletedEventArgs> cr;
+        
+        private System.EventHandler<GetCostByAccountIdCompletedEventArgs> cs;
+        
+        private System.EventHandler<GetAllResultByAccountIdCompletedEventArgs> ct;
+        
+        private System.EventHandler<GetAllResultByAccountSEAccountIdCompletedEventArgs> cu;
+        
+        private System.EventHandler<GetCompareKeywordCostBySEMReportCompletedEventArgs> cv;
+        
+        private System.EventHandler<GetCompareKeywordClickBySEMReportCompletedEventArgs> cw;
+        
+        private System.EventHandler<GetCompareKeywordAveRankingBySEMReportCompletedEventArgs> cx;
+        
+        private System.EventHandler<GetCompareKeywordImpressionBySEMReportCompletedEventArgs> cy;
+        
+        private System.EventHandler<GetCompareKeywordCPCBySEMReportCompletedEventArgs> cz;
+        
+        public event System.EventHandler<ClientSynAccountCompletedEventArgs> ClientSynAccountCompleted;
+        
+        public event System.EventHandler<ClientChangePasswordCompletedEventArgs> ClientChangePasswordCompleted;
+        
+        public event System.EventHandler<GetGoogleIsValidCompletedEventArgs> GetGoogleIsValidCompleted;
+        
+        public event System.EventHandler<GetServerAccountCompletedEventArgs> GetServerAccountCompleted;
+        
+        public event System.EventHandler<GetAccountThreadCompletedEventArgs> GetAccountThreadCompleted;
+        
+        public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeleteServerAccountCompleted;
+        
+        public event System.EventHandler<SendMailMessageCompletedEventArgs> SendMailMessageCompleted;
+        
+        public event System.EventHandler<GetAccountIsMonitorCompletedEventArgs> GetAccountIsMonitorCompleted;
+        
+        public event System.EventHandler<UpdateAccountIsMonitorCompletedEventArgs> UpdateAccountIsMonitorCompleted;
+        
+        public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> InsertAccountLockCountCompleted;
+        
+        public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> UpdateAppUserInfoCompleted;
+        
+        public event System.EventHandler<GetAppUserInfoCompletedEventArgs> GetAppUserInfoCompleted;
+        
+        public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeleteUserAccessTokenCompleted;
+        
+        public event System.EventHandler<GetNotHaveAppUserListCompletedEventArgs> GetNotHaveAppUserListCompleted;
+        
+        public event System.EventHandler<GetAccountApiTimeCompletedEventArgs> GetAccountApiTimeCompleted;
+        
+        public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> UpdateAccountQuatoCompleted;
+        
+        public event System.EventHandler<GetAccountMaxQuatoCompletedEventArgs> GetAccountMaxQuatoCompleted;
+        
+        public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SetAccountLockingCompleted;
+        
+        public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SetAccountMaxQuotaCompleted;
+        
+        public event System.EventHandler<GetAccountApiActiveCompletedEventArgs> GetAccountApiActiveCompleted;
+        
+        public event System.EventHandler<GetQuotaCompletedEventArgs> GetQuotaCompleted;
+        
+        public Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService.OperationResult FromSEMUpdateToSDT(System.Guid userID, short sysType) {
+            return base.Channel.FromSEMUpdateToSDT(userID, sysType);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public System.IAsyncResult BeginFromSEMUpdateToSDT(System.Guid userID, short sysType, System.AsyncCallback callback, object asyncState) {
+            return base.Channel.BeginFromSEMUpdateToSDT(userID, sysType, callback, asyncState);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService.OperationResult EndFromSEMUpdateToSDT(System.IAsyncResult result) {
+            return base.Channel.EndFromSEMUpdateToSDT(result);
+        }
+        
+        private System.IAsyncResult OnBeginFromSEMUpdateToSDT(object[] inValues, System.AsyncCallback callback, object asyncState) {
+            System.Guid userID = ((System.Guid)(inValues[0]));
+            short sysType = ((short)(inValues[1]));
+            return this.BeginFromSEMUpdateToSDT(userID, sysType, callback, asyncState);
+        }
+        
+        private object[] OnEndFromSEMUpdateToSDT(System.IAsyncResult result) {
+            Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService.OperationResult retVal = this.EndFromSEMUpdateToSDT(result);
+            return new object[] {
+                    retVal};
+        }
+        
+        private void OnFromSEMUpdateToSDTCompleted(object state) {
+            if ((this.FromSEMUpdateToSDTCompleted != null)) {
+                InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
+                this.FromSEMUpdateToSDTCompleted(this, new FromSEMUpdateToSDTCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+            }
+        }
+        
+        public void FromSEMUpdateToSDTAsync(System.Guid userID, short sysType) {
+            this.FromSEMUpdateToSDTAsync(userID, sysType, null);
+        }
+        
+        public void FromSEMUpdateToSDTAsync(System.Guid userID, short sysType, object userState) {
+            if ((this.onBeginFromSEMUpdateToSDTDelegate == null)) {
+                this.onBeginFromSEMUpdateToSDTDelegate = new BeginOperationDelegate(this.OnBeginFromSEMUpdateToSDT);
+            }
+            if ((this.onEndFromSEMUpdateToSDTDelegate == null)) {
+                this.onEndFromSEMUpdateToSDTDelegate = new EndOperationDelegate(this.OnEndFromSEMUpdateToSDT);
+            }
+            if ((this.onFromSEMUpdateToSDTCompletedDelegate == null)) {
+                this.onFromSEMUpdateToSDTCompletedDelegate = new System.Threading.SendOrPostCallback(this.OnFromSEMUpdateToSDTCompleted);
+            }
+            base.InvokeAsync(this.onBeginFromSEMUpdateToSDTDelegate, new object[] {
+                        userID, sysType}, this.onEndFromSEMUpdateToSDTDelegate, this.onFromSEMUpdateToSDTCompletedDelegate, userState);
+        }
+        
+        public Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService.OperationResult FromSEMUpdateToSDTTime(System.Guid userID, short sysType) {
+            return base.Channel.FromSEMUpdateToSDTTime(userID, sysType);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public System.IAsyncResult BeginFromSEMUpdateToSDTTime(System.Guid userID, short sysType, System.AsyncCallback callback, object asyncState) {
+            return base.Channel.BeginFromSEMUpdateToSDTTime(userID, sysType, callback, asyncState);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService.OperationResult EndFromSEMUpdateToSDTTime(System.IAsyncResult result) {
+            return base.Channel.EndFromSEMUpdateToSDTTime(result);
+        }
+        
+        private System.IAsyncResult OnBeginFromSEMUpdateToSDTTime(object[] inValues, System.AsyncCallback callback, object asyncState) {
+            System.Guid userID = ((System.Guid)(inValues[0]));
+            short sysType = ((short)(inValues[1]));
+            return this.BeginFromSEMUpdateToSDTTime(userID, sysType, callback, asyncState);
+        }
+        
+        private object[] OnEndFromSEMUpdateToSDTTime(System.IAsyncResult result) {
+            Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService.OperationResult retVal = this.EndFromSEMUpdateToSDTTime(result);
+            return new object[] {
+                    retVal};
+        }
+        
+        private void OnFromSEMUpdateToSDTTimeCompleted(object state) {
+            if ((this.FromSEMUpdateToSDTTimeCompleted != null)) {
+                InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
+                this.FromSEMUpdateToSDTTimeCompleted(this, new FromSEMUpdateToSDTTimeCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+            }
+        }
+        
+        public void FromSEMUpdateToSDTTimeAsync(System.Guid userID, short sysType) {
+            this.FromSEMUpdateToSDTTimeAsync(userID, sysType, null);
+        }
+        
+        public void FromSEMUpdateToSDTTimeAsync(System.Guid userID, short sysType, object userState) {
+            if ((this.onBeginFromSEMUpdateToSDTTimeDelegate == null)) {
+                this.onBeginFromSEMUpdateToSDTTimeDelegate = new BeginOperationDelegate(this.OnBeginFromSEMUpdateToSDTTime);
+            }
+            if ((this.onEndFromSEMUpdateToSDTTimeDelegate == null)) {
+                this.onEndFromSEMUpdateToSDTTimeDelegate = new EndOperationDelegate(this.OnEndFromSEMUpdateToSDTTime);
+            }
+            if ((this.onFromSEMUpdateToSDTTimeCompletedDelegate == null)) {
+                this.onFromSEMUpdateToSDTTimeCompletedDelegate = new System.Threading.SendOrPostCallback(this.OnFromSEMUpdateToSDTTimeCompleted);
+            }
+            base.InvokeAsync(this.onBeginFromSEMUpdateToSDTTimeDelegate, new object[] {
+                        userID, sysType}, this.onEndFromSEMUpdateToSDTTimeDelegate, this.onFromSEMUpdateToSDTTimeCompletedDelegate, userState);
+        }
+        
+        public System.Collections.Generic.List<Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService.RankKeyWordDictionary> GetRankKeyWordDictionary() {
+            return base.Channel.GetRankKeyWordDictionary();
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public System.IAsyncResult BeginGetRankKeyWordDictionary(System.AsyncCallback callback, object asyncState) {
+            return base.Channel.BeginGetRankKeyWordDictionary(callback, asyncState);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public System.Collections.Generic.List<Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService.RankKeyWordDictionary> EndGetRankKeyWordDictionary(System.IAsyncResult result) {
+            return base.Channel.EndGetRankKeyWordDictionary(result);
+        }
+        
+        private System.IAsyncResult OnBeginGetRankKeyWordDictionary(object[] inValues, System.AsyncCallback callback, object asyncState) {
+            return this.BeginGetRankKeyWordDictionary(callback, asyncState);
+        }
+        
+        private object[] OnEndGetRankKeyWordDictionary(System.IAsyncResult result) {
+            System.Collections.Generic.List<Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService.RankKeyWordDictionary> retVal = this.EndGetRankKeyWordDictionary(result);
+            return new object[] {
+                    retVal};
+        }
+        
+        private void OnGetRankKeyWordDictionaryCompleted(object state) {
+            if ((this.GetRankKeyWordDictionaryCompleted != null)) {
+                InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
+                this.GetRankKeyWordDictionaryCompleted(this, new GetRankKeyWordDictionaryCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+            }
+        }
+        
+        public void GetRankKeyWordDictionaryAsync() {
+            this.GetRankKeyWordDictionaryAsync(null);
+        }
+        
+        public void GetRankKeyWordDictionaryAsync(object userState) {
+            if ((this.onBeginGetRankKeyWordDictionaryDelegate == null)) {
+                this.onBeginGetRankKeyWordDictionaryDelegate = new BeginOperationDelegate(this.OnBeginGetRankKeyWordDictionary);
+            }
+            if ((this.onEndGetRankKeyWordDictionaryDelegate == null)) {
+                this.onEndGetRankKeyWordDictionaryDelegate = new EndOperationDelegate(this.OnEndGetRankKeyWordDictionary);
+            }
+            if ((this.onGetRankKeyWordDictionaryCompletedDelegate == null)) {
+                this.onGetRankKeyWordDictionaryCompletedDelegate = new System.Threading.SendOrPostCallback(this.OnGetRankKeyWordDictionaryCompleted);
+            }
+            base.InvokeAsync(this.onBeginGetRankKeyWordDictionaryDelegate, null, this.onEndGetRankKeyWordDictionaryDelegate, this.onGetRankKeyWordDictionaryCompletedDelegate, userState);
+        }
+        
+    }
+}
