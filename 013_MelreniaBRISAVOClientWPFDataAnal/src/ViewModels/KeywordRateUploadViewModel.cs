@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using Microsoft.Practices.Prism.Commands;
 using Melrenia.BRISAVO.Client.DataModels;
+using Account = Melrenia.BRISAVO.Client.DataModels.Account;
 using Melrenia.BRISAVO.Client.DataModels.EntityExtend;
 using Melrenia.BRISAVO.Services.WCF.ServiceReferences;
 using Melrenia.BRISAVO.Client.WPF.Business;

@@ -1,0 +1,403 @@
+-- Schema of the client's local database (MelreNia_Client.MN), one table per entity type of the
+-- MelreNia_ClientModel storage model; Account, Campaign and AdGroup share their key with EntityParent.
+
+CREATE TABLE IF NOT EXISTS "EntityParent" (
+    "ParentID" integer PRIMARY KEY AUTOINCREMENT,
+    "TestName" nvarchar
+);
+
+CREATE TABLE IF NOT EXISTS "Account" (
+    "ParentID" integer NOT NULL,
+    "AccountName" nvarchar,
+    "AreaType" int,
+    "Balance" real NOT NULL,
+    "ClientID" uniqueidentifier NOT NULL,
+    "Cost" real NOT NULL,
+    "CreatDateTime" datetime NOT NULL,
+    "DailyBudget" real NOT NULL,
+    "GoolgeInvalid" bit,
+    "IndustryID" integer,
+    "OperationStatus" int NOT NULL,
+    "Password" nvarchar,
+    "SEAccountID" integer,
+    "SEAccountStatus" int,
+    "SearchEngineID" integer NOT NULL,
+    "State" int,
+    "TokenID" nvarchar,
+    "UpdateTime" datetime,
+    "UserID" uniqueidentifier NOT NULL,
+    PRIMARY KEY ("ParentID")
+);
+
+CREATE TABLE IF NOT EXISTS "Campaign" (
+    "ParentID" integer NOT NULL,
+    "AccountID" integer NOT NULL,
+    "CampaignName" nvarchar,
+    "CampaignPeriod" int NOT NULL,
+    "CampaignState" int NOT NULL,
+    "CreatDateTime" datetime NOT NULL,
+    "CreativeExpression" int NOT NULL,
+    "DailyBudget" real NOT NULL,
+    "IsEnable" bit NOT NULL,
+    "JoinNetLeague" bit NOT NULL,
+    "NetLeaguePrice" real NOT NULL,
+    "OperationStatus" int NOT NULL,
+    "SECampaignID" integer,
+    "SearchEngineID" integer NOT NULL,
+    "UpdateTime" datetime,
+    PRIMARY KEY ("ParentID")
+);
+
+CREATE TABLE IF NOT EXISTS "AdGroup" (
+    "ParentID" integer NOT NULL,
+    "AdGroupName" nvarchar,
+    "AdGroupState" int NOT NULL,
+    "CampaignID" integer NOT NULL,
+    "CreatDateTime" datetime NOT NULL,
+    "DefaultPrice" real NOT NULL,
+    "IsEnabled" bit NOT NULL,
+    "OperationStatus" int NOT NULL,
+    "SEAdGroupID" integer,
+    "SearchEngineID" integer NOT NULL,
+    "UpdateTime" datetime,
+    PRIMARY KEY ("ParentID")
+);
+
+CREATE TABLE IF NOT EXISTS "Keyword" (
+    "KeywordID" integer PRIMARY KEY AUTOINCREMENT,
+    "AdGroupID" integer NOT NULL,
+    "CreatDateTime" datetime NOT NULL,
+    "IsCompetitive" bit NOT NULL,
+    "IsEmphasis" bit NOT NULL,
+    "IsEnabled" bit NOT NULL,
+    "KeywordName" nvarchar,
+    "KeywordRanking" int NOT NULL,
+    "KeywordState" int NOT NULL,
+    "MatchType" int NOT NULL,
+    "OperationStatus" int NOT NULL,
+    "Price" real NOT NULL,
+    "Quality" int NOT NULL,
+    "SEKeywordID" integer,
+    "SearchEngineID" integer NOT NULL,
+    "URL" nvarchar,
+    "UpdateTime" datetime,
+    "MobileQuality" int
+);
+
+CREATE TABLE IF NOT EXISTS "Creative" (
+    "CreativeID" integer PRIMARY KEY AUTOINCREMENT,
+    "AdGroupID" integer NOT NULL,
+    "CreatDateTime" datetime NOT NULL,
+    "CreativeState" int,
+    "CreativeTitle" nvarchar NOT NULL,
+    "Description1" nvarchar NOT NULL,
+    "Description2" nvarchar,
+    "IsEnabled" bit NOT NULL,
+    "OperationStatus" int NOT NULL,
+    "SECreativeID" integer,
+    "SearchEngineID" integer NOT NULL,
+    "ShowURL" nvarchar NOT NULL,
+    "URL" nvarchar NOT NULL,
+    "UpdateTime" datetime
+);
+
+CREATE TABLE IF NOT EXISTS "DenyKeyword" (
+    "DenyKeywordID" integer PRIMARY KEY AUTOINCREMENT,
+    "CreatDateTime" datetime NOT NULL,
+    "DenyKeywordFlag" tinyint,
+    "KeywordName" nvarchar,
+    "OperationStatus" int NOT NULL,
+    "ParentID" integer NOT NULL
+);
+
+CREATE TABLE IF NOT EXISTS "IPExcluded" (
+    "IPExcludedID" integer PRIMARY KEY AUTOINCREMENT,
+    "CreatDateTime" datetime NOT NULL,
+    "IP" nvarchar,
+    "IPEccludedFlag" tinyint,
+    "OperationStatus" int NOT NULL,
+    "ParentID" integer NOT NULL
+);
+
+CREATE TABLE IF NOT EXISTS "Regional" (
+    "RegionalID" integer PRIMARY KEY AUTOINCREMENT,
+    "ParentID" integer NOT NULL,
+    "RegionFlag" integer NOT NULL,
+    "RegionID" integer NOT NULL,
+    "Code" nvarchar
+);
+
+CREATE TABLE IF NOT EXISTS "CampaignPeriod" (
+    "CampaignPeriodID" integer PRIMARY KEY AUTOINCREMENT,
+    "CampaignID" integer NOT NULL,
+    "EndDate" datetime NOT NULL,
+    "Flag" int NOT NULL,
+    "StartDate" datetime NOT NULL,
+    "WeekDay" int NOT NULL
+);
+
+CREATE TABLE IF NOT EXISTS "RegionDetail" (
+    "RegionID" integer NOT NULL,
+    "ParentRegionDetail_RegionID" integer,
+    "RegionName" nvarchar,
+    "RegoinLevel" int NOT NULL,
+    PRIMARY KEY ("RegionID")
+);
+
+CREATE TABLE IF NOT EXISTS "RegionSearchEngine" (
+    "RegionID" integer NOT NULL,
+    "SearchEngineID" integer NOT NULL,
+    "FengchaoRegionCode" nvarchar,
+    PRIMARY KEY ("RegionID", "SearchEngineID")
+);
+
+CREATE TABLE IF NOT EXISTS "Folder" (
+    "FolderID" nvarchar NOT NULL,
+    "AccountID" integer NOT NULL,
+    "FolderName" nvarchar NOT NULL,
+    "OperationStatus" int NOT NULL,
+    PRIMARY KEY ("FolderID")
+);
+
+CREATE TABLE IF NOT EXISTS "Monitor" (
+    "MonitorID" nvarchar NOT NULL,
+    "FolderID" nvarchar,
+    "OperationStatus" int NOT NULL,
+    "SeAdGroupID" integer,
+    "SeCampaignID" integer,
+    "SeKeywordID" integer,
+    PRIMARY KEY ("MonitorID")
+);
+
+CREATE TABLE IF NOT EXISTS "BaiduAuthInfo" (
+    "AccountName" nvarchar NOT NULL,
+    "AccessToken" nvarchar,
+    "CompleteAccountInfo" int NOT NULL,
+    "CreateTime" datetime NOT NULL,
+    "expires_in" integer NOT NULL,
+    PRIMARY KEY ("AccountName")
+);
+
+CREATE TABLE IF NOT EXISTS "KPIBases" (
+    "KPIID" integer NOT NULL,
+    "KPIProperty" nvarchar,
+    PRIMARY KEY ("KPIID")
+);
+
+CREATE TABLE IF NOT EXISTS "KPIs" (
+    "ID" integer PRIMARY KEY AUTOINCREMENT,
+    "KPIID" integer NOT NULL,
+    "KPIMemo" nvarchar,
+    "MinValue" real,
+    "MaxValue" real,
+    "OUID" nvarchar
+);
+
+CREATE TABLE IF NOT EXISTS "KPIWarningDataClient" (
+    "SEKeyWordID" integer NOT NULL,
+    "InitDate" datetime NOT NULL,
+    "AveRanking" real,
+    "CPC" real,
+    "CPM" real,
+    "CTR" real,
+    "Click" decimal,
+    "Cost" real,
+    "Impression" decimal,
+    "IsOptimization" bit NOT NULL,
+    "KeyWordQuality" int,
+    "SEAccountID" integer NOT NULL,
+    "SEAccountName" nvarchar,
+    "SEAdGroupID" integer,
+    "SEAdGroupName" nvarchar,
+    "SECampaignID" integer,
+    "SECampaignName" nvarchar,
+    "SEKeyWordName" nvarchar,
+    "ScheduleDate" datetime,
+    "Score" real,
+    PRIMARY KEY ("SEKeyWordID", "InitDate")
+);
+
+CREATE TABLE IF NOT EXISTS "SEMReportDataInfo" (
+    "SEKeywordID" integer NOT NULL,
+    "ScheduleDate" datetime NOT NULL,
+    "TerminalType" int NOT NULL,
+    "AveRanking" real,
+    "Click" decimal,
+    "Cost" real,
+    "Impression" decimal,
+    "SEAGroupID" integer,
+    "SEAGroupName" nvarchar,
+    "SEAccountID" integer NOT NULL,
+    "SEAccountName" nvarchar,
+    "SECampaignID" integer,
+    "SECampaignName" nvarchar,
+    "SEKeywordName" nvarchar,
+    PRIMARY KEY ("SEKeywordID", "ScheduleDate", "TerminalType")
+);
+
+CREATE TABLE IF NOT EXISTS "SEMReportDataByDay" (
+    "SEAccountID" integer NOT NULL,
+    "ScheduleDate" datetime NOT NULL,
+    "AveRanking" real,
+    "Click" decimal,
+    "Cost" real,
+    "Impression" decimal,
+    "SEAccountName" nvarchar,
+    PRIMARY KEY ("SEAccountID", "ScheduleDate")
+);
+
+CREATE TABLE IF NOT EXISTS "AccountCheckResult" (
+    "ResultID" integer PRIMARY KEY AUTOINCREMENT,
+    "AccountID" integer,
+    "KeyID" integer,
+    "InitDateTime" datetime,
+    "Opdate" datetime,
+    "ResultValue" real
+);
+
+CREATE TABLE IF NOT EXISTS "LockKeyWordsInfo" (
+    "KeyWrodID" integer NOT NULL,
+    "BiddingPolicy" int NOT NULL,
+    "Device" int NOT NULL,
+    "LeftHighRanking" int NOT NULL,
+    "LeftLowRanking" int NOT NULL,
+    "LockKeyWordTag" nvarchar,
+    "LockKeywordFlag" int,
+    "MaxPrice" real,
+    "MinPrice" real,
+    "PriceSetPolicy" int NOT NULL,
+    "RankingPolicy" int NOT NULL,
+    "RegionalID" integer,
+    "RightHighRanking" int NOT NULL,
+    "RightLowRanking" int NOT NULL,
+    "URL" nvarchar,
+    "priority" int NOT NULL,
+    PRIMARY KEY ("KeyWrodID")
+);
+
+CREATE TABLE IF NOT EXISTS "LockKeyWordsLog" (
+    "ID" integer PRIMARY KEY AUTOINCREMENT,
+    "LockKeyWordID" integer NOT NULL,
+    "CurrentPrice" real,
+    "CurrentRanking" int,
+    "Info" nvarchar,
+    "MaxPrice" real,
+    "NewPrice" real,
+    "State" int,
+    "UpdateTime" datetime NOT NULL
+);
+
+CREATE TABLE IF NOT EXISTS "LockKeywordsTimeInfo" (
+    "ID" integer PRIMARY KEY AUTOINCREMENT,
+    "LockKeywordsTimeInfoId" nvarchar,
+    "SeKeywordId" integer NOT NULL,
+    "BeginTime" datetime NOT NULL,
+    "EndTime" datetime NOT NULL,
+    "WeekDays" nvarchar,
+    "BiddingPolicy" int NOT NULL,
+    "PriceSetPolicy" int NOT NULL,
+    "RankingPolicy" int NOT NULL,
+    "LeftHighRanking" int NOT NULL,
+    "LeftLowRanking" int NOT NULL,
+    "RightHighRanking" int NOT NULL,
+    "RightLowRanking" int NOT NULL,
+    "MaxPrice" real,
+    "MinPrice" real NOT NULL,
+    "islock" bit NOT NULL,
+    "IsLeftAbort" bit NOT NULL,
+    "IsRightAbort" bit NOT NULL
+);
+
+CREATE TABLE IF NOT EXISTS "V_LockKeywordsInfo" (
+    "SEKeywordID" integer NOT NULL,
+    "CampaignID" integer NOT NULL,
+    "RegionID" integer NOT NULL,
+    "RegionName" nvarchar,
+    "BiddingPolicy" int NOT NULL,
+    "Device" int NOT NULL,
+    "PriceSetPolicy" int NOT NULL,
+    "RankingPolicy" int NOT NULL,
+    "priority" int NOT NULL,
+    "LeftHighRanking" int NOT NULL,
+    "LeftLowRanking" int NOT NULL,
+    "RightHighRanking" int NOT NULL,
+    "RightLowRanking" int NOT NULL,
+    "HbiddingPolicy" int NOT NULL,
+    "HpriceSetPolicy" int NOT NULL,
+    "HleftHighRanking" int NOT NULL,
+    "HleftLowRanking" int NOT NULL,
+    "HrightHighRanking" int NOT NULL,
+    "HrightLowRanking" int NOT NULL,
+    "HmaxPrice" real,
+    "HminPrice" real,
+    "HisLock" bit NOT NULL,
+    "AdGroupName" nvarchar,
+    "CampaignName" nvarchar,
+    "KeywordName" nvarchar,
+    "LockKeyWordTag" nvarchar,
+    "LockKeywordFlag" int,
+    "MaxPrice" real,
+    "MinPrice" real NOT NULL,
+    "URL" nvarchar,
+    "IsLeftAbort" bit NOT NULL,
+    "IsRightAbort" bit NOT NULL,
+    PRIMARY KEY ("SEKeywordID")
+);
+
+CREATE TABLE IF NOT EXISTS "LockKeywordSetting" (
+    "SettingName" nvarchar NOT NULL,
+    "SettingValue" nvarchar,
+    PRIMARY KEY ("SettingName")
+);
+
+CREATE TABLE IF NOT EXISTS "LockKeywordsPolicy" (
+    "policyname" nvarchar NOT NULL,
+    "BiddingPolicy" int NOT NULL,
+    "CompetitorURL" nvarchar,
+    "LeftHighRanking" int NOT NULL,
+    "LeftLowRanking" int NOT NULL,
+    "MaxPrice" real,
+    "PriceSetPolicy" int NOT NULL,
+    "RankingPolicy" int NOT NULL,
+    "RightHighRanking" int NOT NULL,
+    "RightLowRanking" int NOT NULL,
+    PRIMARY KEY ("policyname")
+);
+
+CREATE TABLE IF NOT EXISTS "lu_region" (
+    "region_id" integer NOT NULL,
+    PRIMARY KEY ("region_id")
+);
+
+CREATE TABLE IF NOT EXISTS "lu_city" (
+    "city_id" integer NOT NULL,
+    "region_id" integer NOT NULL,
+    PRIMARY KEY ("city_id")
+);
+
+CREATE TABLE IF NOT EXISTS "lu_company_category" (
+    "category_id" integer NOT NULL,
+    "level" int NOT NULL,
+    "parent_id" integer NOT NULL,
+    PRIMARY KEY ("category_id")
+);
+
+CREATE TABLE IF NOT EXISTS "MonitorKeywordInfo" (
+    "SEKeywordID" integer NOT NULL,
+    "SEAccountID" integer NOT NULL,
+    PRIMARY KEY ("SEKeywordID", "SEAccountID")
+);
+
+CREATE TABLE IF NOT EXISTS "BaiduAnswer" (
+    "SEAccountID" integer NOT NULL,
+    "QuestionId" int NOT NULL,
+    "AnswerInfo" nvarchar,
+    PRIMARY KEY ("SEAccountID", "QuestionId")
+);
+
+CREATE TABLE IF NOT EXISTS "runLog" (
+    "ParentID" integer NOT NULL,
+    "ParentType" int NOT NULL,
+    "ScheduleDate" datetime NOT NULL,
+    "RunTime" datetime
+);
