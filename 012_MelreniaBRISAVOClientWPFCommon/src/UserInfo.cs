@@ -1,0 +1,44 @@
+using System;
+using Melrenia.BRISAVO.Client.WPF.Common.UserInfoIOFile;
+
+namespace Melrenia.BRISAVO.Client.WPF.Common
+{
+    /// <summary>
+    /// The signed-in user, for the whole client. The client's App fills it from the login
+    /// (or from the arguments the SDT passes).
+    /// </summary>
+    public class UserInfo
+    {
+        private static readonly UserInfo instance = new UserInfo();
+
+        private UserInfo()
+        {
+        }
+
+        public static UserInfo Instance
+        {
+            get { return instance; }
+        }
+
+        public string TokenID { get; set; }
+
+        public Guid UserID { get; set; }
+
+        public string UserName { get; set; }
+
+        public string Sem_Id { get; set; }
+
+        public string RoleID { get; set; }
+
+        public string DorraliaName { get; set; }
+
+        public string Vanity_name { get; set; }
+
+        public string Company_id { get; set; }
+
+        /// <summary>
+        /// The login as saved in UserData.dat.
+        /// </summary>
+        public LoginUserInfos CurrentUser { get; set; }
+    }
+}
