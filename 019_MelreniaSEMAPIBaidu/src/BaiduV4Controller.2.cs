@@ -4,7 +4,6 @@ using System.Linq;
 using Melrenia.SEMAPI.Baidu;
 using System.ServiceModel;
 using Melrenia.BRISAVO.Client.DataModels;
-using Melrenia.BRISAVO.Client.WPF.SEMAPI;
 using System.Web;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -16,7 +15,7 @@ namespace Melrenia.SEMAPI.Baidu
     /// <summary>
     /// 百度V4 api
     /// </summary>
-    public partial class BaiduV4Controller : IBaiduController, ISEMController
+    public partial class BaiduAdapter : IBaiduController, ISEMController
     {
         #region 私有方法
 

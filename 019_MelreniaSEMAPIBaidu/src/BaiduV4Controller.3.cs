@@ -9,7 +9,7 @@ using System.Linq;
 using System.ServiceModel;
 namespace Melrenia.SEMAPI.Baidu
 {
-    public partial class BaiduV4Controller : IBaiduController, ISEMController
+    public partial class BaiduAdapter : IBaiduController, ISEMController
     {
         public long[] GetAllCampaignId()
         {

@@ -6,14 +6,13 @@ using System.Threading;
 using System.Web;
 using Melrenia.BRISAVO.Client.DataModels;
 using Melrenia.BRISAVO.SEMAPI;
-using Melrenia.SEMAPI.Baidu.Helper;
 using Melrenia.SEMAPI.Baidu.Model;
 using System.Linq.Expressions;
 using Melrenia.BRISAVO.Server.Common;
 
 namespace Melrenia.SEMAPI.Baidu
 {
-    public partial class BaiduV4Controller : IBaiduController, ISEMController
+    public partial class BaiduAdapter : IBaiduController, ISEMController
     {
         #region Keyword
 

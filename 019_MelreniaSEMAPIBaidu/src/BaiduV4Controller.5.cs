@@ -8,7 +8,7 @@ using Melrenia.BRISAVO.SEMAPI;
 
 namespace Melrenia.SEMAPI.Baidu
 {
-    public partial class BaiduV4Controller : IBaiduController, ISEMController
+    public partial class BaiduAdapter : IBaiduController, ISEMController
     {
         /// <summary>
         /// Status for the keywords under the given ad groups. The 5 is the level code this class
@@ -83,7 +83,7 @@ namespace Melrenia.SEMAPI.Baidu
                     {
                         var customMessage = string.Format("AccountName:{0}", this.AccountInfo.AccountName);
                         var errorMessage = string.Format("对百度搜索引擎的操作失败(错误代码{0}):{1}", e.Code, e.ToString());
-                        Melrenia.Logger.MelreniaLogger.Log_Error(this, customMessage, new Exception(errorMessage));
+                        MelreniaLogger.Log_Error(this, customMessage, new Exception(errorMessage));
                     }
                 }
                 catch
@@ -111,7 +111,7 @@ namespace Melrenia.SEMAPI.Baidu
         public ResHeader selectAccount(ref AccountModel model)
         {
             string Url = "https://api.baidu.com/json/sms/service/AccountService/getAccountInfo";
-            SendParameters<AccountModel> send = new SendParameters<AccountModel>();
+            SendParameters<AccountModel> send = new SendParameters<AccountModel>() { header = AuthHeader };
             // This is the pattern for every call here. A missing response header gives back a
             // fresh, empty ResHeader rather than null, so callers can always read the result
             // header.
@@ -138,7 +138,7 @@ namespace Melrenia.SEMAPI.Baidu
         public ResHeader updateAccount(AccountModel model)
         {
             string Url = "https://api.baidu.com/json/sms/service/AccountService/updateAccountInfo";
-            SendParameters<AccountModel> send = new SendParameters<AccountModel>();
+            SendParameters<AccountModel> send = new SendParameters<AccountModel>() { header = AuthHeader };
             // UpdateObject sends one object rather than an array, matching the single account.
             BackParameters<AccountModel> back = send.getOperationRecord(send.header, Url, send.UpdateObject(model));
             ResHeader header = new ResHeader();
@@ -160,7 +160,7 @@ namespace Melrenia.SEMAPI.Baidu
         public ResHeader selectCampaign(out CampaignModel[] model)
         {
             string Url = "https://api.baidu.com/json/sms/service/CampaignService/getCampaign";
-            SendParameters<CampaignModel> send = new SendParameters<CampaignModel>();
+            SendParameters<CampaignModel> send = new SendParameters<CampaignModel>() { header = AuthHeader };
             BackParameters<CampaignModel> back = send.getOperationRecord(send.header, Url, send.Select());
             ResHeader header = new ResHeader();
             if (back.body != null && back.body.data.Length > 0)
@@ -183,7 +183,7 @@ namespace Melrenia.SEMAPI.Baidu
         public ResHeader selectCampaign(out CampaignModel[] model, long[] id)
         {
             string Url = "https://api.baidu.com/json/sms/service/CampaignService/getCampaign";
-            SendParameters<CampaignModel> send = new SendParameters<CampaignModel>();
+            SendParameters<CampaignModel> send = new SendParameters<CampaignModel>() { header = AuthHeader };
             BackParameters<CampaignModel> back = send.getOperationRecord(send.header, Url, send.Select(id));
             ResHeader header = new ResHeader();
             if (back.body != null && back.body.data.Length > 0)
@@ -206,7 +206,7 @@ namespace Melrenia.SEMAPI.Baidu
         public ResHeader selectCampaign(out long[] id)
         {
             string Url = "https://api.baidu.com/json/sms/service/CampaignService/getCampaign";
-            SendParameters<CampaignModel> send = new SendParameters<CampaignModel>();
+            SendParameters<CampaignModel> send = new SendParameters<CampaignModel>() { header = AuthHeader };
             BackParameters<CampaignModel> back = send.getOperationRecord(send.header, Url, send.Select("campaignId"));
             ResHeader header = new ResHeader();
             if (back.body != null && back.body.data.Length > 0)
@@ -230,7 +230,7 @@ namespace Melrenia.SEMAPI.Baidu
             // The simple version drops the response header, so a failed request and an account
             // with no campaigns both give null.
             string Url = "https://api.baidu.com/json/sms/service/CampaignService/getCampaign";
-            SendParameters<CampaignModel> send = new SendParameters<CampaignModel>();
+            SendParameters<CampaignModel> send = new SendParameters<CampaignModel>() { header = AuthHeader };
             BackParameters<CampaignModel> back = send.getOperationRecord(send.header, Url, send.Select("campaignId"));
             long[] id = null;
             if (back.body != null && back.body.data.Length > 0)
@@ -248,7 +248,7 @@ namespace Melrenia.SEMAPI.Baidu
         public ResHeader insertCampaign(ref CampaignModel[] model)
         {
             string Url = "https://api.baidu.com/json/sms/service/CampaignService/addCampaign";
-            SendParameters<CampaignModel> send = new SendParameters<CampaignModel>();
+            SendParameters<CampaignModel> send = new SendParameters<CampaignModel>() { header = AuthHeader };
             BackParameters<CampaignModel> back = send.getOperationRecord(send.header, Url, send.Insert(model));
             ResHeader header = new ResHeader();
             if (back.body != null && back.body.data.Length > 0)
@@ -272,7 +272,7 @@ namespace Melrenia.SEMAPI.Baidu
         public ResHeader updateCampaign(ref CampaignModel[] model)
         {
             string Url = "https://api.baidu.com/json/sms/service/CampaignService/updateCampaign";
-            SendParameters<CampaignModel> send = new SendParameters<CampaignModel>();
+            SendParameters<CampaignModel> send = new SendParameters<CampaignModel>() { header = AuthHeader };
             BackParameters<CampaignModel> back = send.getOperationRecord(send.header, Url, send.Update(model));
             ResHeader header = new ResHeader();
             if (back.body != null && back.body.data.Length > 0)
@@ -294,7 +294,7 @@ namespace Melrenia.SEMAPI.Baidu
         public ResHeader deleteCampaign(long[] id)
         {
             string Url = "https://api.baidu.com/json/sms/service/CampaignService/deleteCampaign";
-            SendParameters<CampaignModel> send = new SendParameters<CampaignModel>();
+            SendParameters<CampaignModel> send = new SendParameters<CampaignModel>() { header = AuthHeader };
             // Delete returns no body worth reading; only the header tells the caller whether it
             // worked.
             BackParameters<CampaignModel> back = send.getOperationRecord(send.header, Url, send.Delete(id));
@@ -317,7 +317,7 @@ namespace Melrenia.SEMAPI.Baidu
         public ResHeader selectAdgroup(out AdgroupModel[] model)
         {
             string Url = "https://api.baidu.com/json/sms/service/AdgroupService/getAdgroup";
-            SendParameters<AdgroupModel> send = new SendParameters<AdgroupModel>();
+            SendParameters<AdgroupModel> send = new SendParameters<AdgroupModel>() { header = AuthHeader };
             // Makes a separate getCampaign request first, then asks for the ad groups under every
             // returned campaign at level 3.
             BackParameters<AdgroupModel> back = send.getOperationRecord(send.header, Url, send.SelectAdgroup(this.selectCampaign(), 3, null));
@@ -342,7 +342,7 @@ namespace Melrenia.SEMAPI.Baidu
         public ResHeader selectAdgroup(out AdgroupModel[] model, long[] id)
         {
             string Url = "https://api.baidu.com/json/sms/service/AdgroupService/getAdgroup";
-            SendParameters<AdgroupModel> send = new SendParameters<AdgroupModel>();
+            SendParameters<AdgroupModel> send = new SendParameters<AdgroupModel>() { header = AuthHeader };
             // Level 5 here means the given ids are ad-group ids.
             BackParameters<AdgroupModel> back = send.getOperationRecord(send.header, Url, send.SelectAdgroup(id, 5, null));
             ResHeader header = new ResHeader();
@@ -365,7 +365,7 @@ namespace Melrenia.SEMAPI.Baidu
         public ResHeader selectAdgroup(out long[] id)
         {
             string Url = "https://api.baidu.com/json/sms/service/AdgroupService/getAdgroup";
-            SendParameters<AdgroupModel> send = new SendParameters<AdgroupModel>();
+            SendParameters<AdgroupModel> send = new SendParameters<AdgroupModel>() { header = AuthHeader };
             // selectAdgroup() first downloads the ad-group ids, then this request asks for them
             // again by id at level 5, returning only adgroupId.
             BackParameters<AdgroupModel> back = send.getOperationRecord(send.header, Url, send.SelectAdgroup(this.selectAdgroup(), 5, "adgroupId"));
@@ -410,8 +410,8 @@ namespace Melrenia.SEMAPI.Baidu
             // The same campaign id list is used both for the request and to group the results
             // below.
             long[] cam = this.selectCampaign();
-            SendParameters<AdgroupModel> send = new SendParameters<AdgroupModel>();
-            BackParameters<AdgroupModel> back = send.getOperationRecord(send.header, Url, send.SelectAdgroup(cam, 3, "adgroupId"));
+            SendParameters<AdgroupModel> send = new SendParameters<AdgroupModel>() { header = AuthHeader };
+            BackParameters<AdgroupModel> back = send.getOperationRecord(send.header, Url, send.SelectAdgroup(cam, 3, "adgroupId,campaignId"));
             ResHeader header = new ResHeader();
             if (back.body != null && back.body.data.Length > 0)
             {
@@ -422,7 +422,7 @@ namespace Melrenia.SEMAPI.Baidu
                 {
                     CampaignAdgroupId cag = new CampaignAdgroupId();
                     cag.campaignId = item;
-                    cag.adgroupIds = back.body.data.Where(o => o.adgroupId == item).ToList().ConvertAll(o => o.adgroupId.Value).ToArray();
+                    cag.adgroupIds = back.body.data.Where(o => o.campaignId == item).ToList().ConvertAll(o => o.adgroupId.Value).ToArray();
                     list.Add(cag);
                 }
                 model = list.ToArray();
@@ -442,10 +442,10 @@ namespace Melrenia.SEMAPI.Baidu
         public ResHeader selectAdgroup(out CampaignAdgroupId[] model, long[] id)
         {
             string Url = "https://api.baidu.com/json/sms/service/AdgroupService/getAdgroup";
-            SendParameters<AdgroupModel> send = new SendParameters<AdgroupModel>();
-            // Level 3 means the given ids are campaign ids, and only adgroupId is returned for
-            // each ad group.
-            BackParameters<AdgroupModel> back = send.getOperationRecord(send.header, Url, send.SelectAdgroup(id, 3, "adgroupId"));
+            SendParameters<AdgroupModel> send = new SendParameters<AdgroupModel>() { header = AuthHeader };
+            // Level 3 means the given ids are campaign ids; each ad group comes back with its id
+            // and its campaign's id.
+            BackParameters<AdgroupModel> back = send.getOperationRecord(send.header, Url, send.SelectAdgroup(id, 3, "adgroupId,campaignId"));
             ResHeader header = new ResHeader();
             if (back.body != null && back.body.data.Length > 0)
             {
@@ -455,7 +455,7 @@ namespace Melrenia.SEMAPI.Baidu
                 {
                     CampaignAdgroupId cag = new CampaignAdgroupId();
                     cag.campaignId = item;
-                    cag.adgroupIds = back.body.data.Where(o => o.adgroupId == item).ToList().ConvertAll(o => o.adgroupId.Value).ToArray();
+                    cag.adgroupIds = back.body.data.Where(o => o.campaignId == item).ToList().ConvertAll(o => o.adgroupId.Value).ToArray();
                     list.Add(cag);
                 }
                 model = list.ToArray();
@@ -475,7 +475,7 @@ namespace Melrenia.SEMAPI.Baidu
         public ResHeader insertAdgroup(ref AdgroupModel[] model)
         {
             string Url = "https://api.baidu.com/json/sms/service/AdgroupService/addAdgroup";
-            SendParameters<AdgroupModel> send = new SendParameters<AdgroupModel>();
+            SendParameters<AdgroupModel> send = new SendParameters<AdgroupModel>() { header = AuthHeader };
             BackParameters<AdgroupModel> back = send.getOperationRecord(send.header, Url, send.Insert(model));
             ResHeader header = new ResHeader();
             if (back.body != null && back.body.data.Length > 0)
@@ -496,7 +496,7 @@ namespace Melrenia.SEMAPI.Baidu
         public ResHeader updateAdgroup(ref AdgroupModel[] model)
         {
             string Url = "https://api.baidu.com/json/sms/service/AdgroupService/updateAdgroup";
-            SendParameters<AdgroupModel> send = new SendParameters<AdgroupModel>();
+            SendParameters<AdgroupModel> send = new SendParameters<AdgroupModel>() { header = AuthHeader };
             BackParameters<AdgroupModel> back = send.getOperationRecord(send.header, Url, send.Update(model));
             ResHeader header = new ResHeader();
             if (back.body != null && back.body.data.Length > 0)
@@ -517,7 +517,7 @@ namespace Melrenia.SEMAPI.Baidu
         public ResHeader deleteAdgroup(long[] id)
         {
             string Url = "https://api.baidu.com/json/sms/service/AdgroupService/deleteAdgroup";
-            SendParameters<AdgroupModel> send = new SendParameters<AdgroupModel>();
+            SendParameters<AdgroupModel> send = new SendParameters<AdgroupModel>() { header = AuthHeader };
             BackParameters<AdgroupModel> back = send.getOperationRecord(send.header, Url, send.Delete(id));
             ResHeader header = new ResHeader();
             if (back.header != null)
@@ -539,7 +539,7 @@ namespace Melrenia.SEMAPI.Baidu
         public ResHeader selectKeyword(out KeywordModel[] model, int type = 0)
         {
             string Url = "https://api.baidu.com/json/sms/service/KeywordService/getWord";
-            SendParameters<KeywordModel> send = new SendParameters<KeywordModel>();
+            SendParameters<KeywordModel> send = new SendParameters<KeywordModel>() { header = AuthHeader };
             // Fetching every keyword takes several round trips. selectAdgroup() downloads the
             // ad-group ids, then this request asks for the keywords under them at level 5.
             BackParameters<KeywordModel> back = send.getOperationRecord(send.header, Url, send.SelectKeyword(selectAdgroup(), 5, type, null));
@@ -565,7 +565,7 @@ namespace Melrenia.SEMAPI.Baidu
         public ResHeader selectKeyword(out KeywordModel[] model, long[] id, int type = 0)
         {
             string Url = "https://api.baidu.com/json/sms/service/KeywordService/getWord";
-            SendParameters<KeywordModel> send = new SendParameters<KeywordModel>();
+            SendParameters<KeywordModel> send = new SendParameters<KeywordModel>() { header = AuthHeader };
             // Level 11 means the given ids are keyword ids; type picks simple (0) or detailed (1)
             // records.
             BackParameters<KeywordModel> back = send.getOperationRecord(send.header, Url, send.SelectKeyword(id, 11, type, null));
@@ -591,7 +591,7 @@ namespace Melrenia.SEMAPI.Baidu
         public ResHeader selectKeyword(out StatusType[] model, long[] id, int type = 11)
         {
             string Url = "https://api.baidu.com/json/sms/service/KeywordService/getWord";
-            SendParameters<KeywordModel> send = new SendParameters<KeywordModel>();
+            SendParameters<KeywordModel> send = new SendParameters<KeywordModel>() { header = AuthHeader };
             // Sends two requests for the same ids with the same fields, one with type 0 and one
             // with type 1. The results are concatenated into one array, so an id present in both
             // appears twice.

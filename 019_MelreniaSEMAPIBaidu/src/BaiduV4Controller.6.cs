@@ -11,7 +11,7 @@ namespace Melrenia.SEMAPI.Baidu
     /// <summary>
     /// 百度Api方法手动封装.
     /// </summary>
-    public partial class BaiduV4Controller:IBaiduController, ISEMController
+    public partial class BaiduAdapter : IBaiduController, ISEMController
     {
         #region select、delete、insert、update 操作.
         #region keyword
@@ -25,7 +25,7 @@ namespace Melrenia.SEMAPI.Baidu
         public ResHeader selectKeyword(out QualityType[] model, long[] id, int type = 11)
         {
             string path = "https://api.baidu.com/json/sms/service/KeywordService/getWord";
-            SendParameters<KeywordModel> parameters = new SendParameters<KeywordModel>();
+            SendParameters<KeywordModel> parameters = new SendParameters<KeywordModel>() { header = AuthHeader };
             
             // The same request goes out twice, differing only in the third argument (0, then 1),
             // and both answers are joined into one array.
@@ -63,7 +63,7 @@ namespace Melrenia.SEMAPI.Baidu
         public ResHeader selectKeyword(out Quality10Type[] model, long[] id, int type = 11)
         {
             string path = "https://api.baidu.com/json/sms/service/KeywordService/getWord";
-            SendParameters<KeywordModel> parameters = new SendParameters<KeywordModel>();
+            SendParameters<KeywordModel> parameters = new SendParameters<KeywordModel>() { header = AuthHeader };
 
             //获取两个平台的质量度
             BackParameters<KeywordModel> test = parameters.getOperationRecord(parameters.header, path, parameters.SelectKeyword(id, (int)type, 0,null));
@@ -96,7 +96,7 @@ namespace Melrenia.SEMAPI.Baidu
         public ResHeader selectKeyword(out GroupKeyword[] model, long[] id, int type = 0)
         {
             string path = "https://api.baidu.com/json/sms/service/KeywordService/getWord";
-            SendParameters<KeywordModel> parameters = new SendParameters<KeywordModel>();
+            SendParameters<KeywordModel> parameters = new SendParameters<KeywordModel>() { header = AuthHeader };
             // The method's type argument goes in the third position, where the quality-score
             // overloads pass 0 and 1. The second position is fixed at 5.
             BackParameters<KeywordModel> test = parameters.getOperationRecord(parameters.header, path, parameters.SelectKeyword(id,5, type, null));
@@ -140,7 +140,7 @@ namespace Melrenia.SEMAPI.Baidu
         public ResHeader selectKeyword(out GroupKeywordId[] model, long[] id, int type = 0)
         {
             string path = "https://api.baidu.com/json/sms/service/KeywordService/getWord";
-            SendParameters<KeywordModel> parameters = new SendParameters<KeywordModel>();
+            SendParameters<KeywordModel> parameters = new SendParameters<KeywordModel>() { header = AuthHeader };
             // Only adgroupId and keywordId are asked for, because those are the only fields read
             // below.
             BackParameters<KeywordModel> test = parameters.getOperationRecord(parameters.header, path, parameters.SelectKeyword(id, 5, type, "adgroupId,keywordId"));
@@ -179,7 +179,7 @@ namespace Melrenia.SEMAPI.Baidu
         public ResHeader selectKeyword(out long[] id,int type=0)
         {
             string path = "https://api.baidu.com/json/sms/service/KeywordService/getWord";
-            SendParameters<KeywordModel> parameters = new SendParameters<KeywordModel>();
+            SendParameters<KeywordModel> parameters = new SendParameters<KeywordModel>() { header = AuthHeader };
             // The ids sent are whatever selectAdgroup() returns, so this covers every ad group
             // that call yields.
             BackParameters<KeywordModel> test = parameters.getOperationRecord(parameters.header, path, parameters.SelectKeyword(selectAdgroup(), 5, type, null));
@@ -209,7 +209,7 @@ namespace Melrenia.SEMAPI.Baidu
         public ResHeader insertKeyword(ref KeywordModel[] model)
         {
             string path = "https://api.baidu.com/json/sms/service/KeywordService/addWord";
-            SendParameters<KeywordModel> parameters = new SendParameters<KeywordModel>();
+            SendParameters<KeywordModel> parameters = new SendParameters<KeywordModel>() { header = AuthHeader };
 
             // Whatever array the caller passes is sent as is. Only the response can replace it.
             BackParameters<KeywordModel> test = parameters.getOperationRecord(parameters.header, path, parameters.Insert(model));
@@ -238,7 +238,7 @@ namespace Melrenia.SEMAPI.Baidu
         public ResHeader updateKeyword(ref KeywordModel[] model)
         {
             string path = "https://api.baidu.com/json/sms/service/KeywordService/updateWord";
-            SendParameters<KeywordModel> parameters = new SendParameters<KeywordModel>();
+            SendParameters<KeywordModel> parameters = new SendParameters<KeywordModel>() { header = AuthHeader };
 
             BackParameters<KeywordModel> test = parameters.getOperationRecord(parameters.header, path, parameters.Update(model));
 
@@ -263,7 +263,7 @@ namespace Melrenia.SEMAPI.Baidu
         public ResHeader deleteKeyword(long[] id)
         {
             string path = "https://api.baidu.com/json/sms/service/KeywordService/deleteWord";
-            SendParameters<KeywordModel> parameters = new SendParameters<KeywordModel>();
+            SendParameters<KeywordModel> parameters = new SendParameters<KeywordModel>() { header = AuthHeader };
 
             // Deletion gives back no rows, so the header is the only result.
             BackParameters<KeywordModel> test = parameters.getOperationRecord(parameters.header, path, parameters.Delete(id));
@@ -285,7 +285,7 @@ namespace Melrenia.SEMAPI.Baidu
         public ResHeader selectCreative(out CreativeModel[] model,int type =0)
         {
             string path = "https://api.baidu.com/json/sms/service/CreativeService/getCreative";
-            SendParameters<CreativeModel> parameters = new SendParameters<CreativeModel>();
+            SendParameters<CreativeModel> parameters = new SendParameters<CreativeModel>() { header = AuthHeader };
             
             // The method's type goes in the third position, and the second is fixed at 5, as in
             // the keyword queries by ad group.
@@ -311,7 +311,7 @@ namespace Melrenia.SEMAPI.Baidu
         public ResHeader selectCreative(out CreativeModel[] model, long[] id, int type = 0)
         {
             string path = "https://api.baidu.com/json/sms/service/CreativeService/getCreative";
-            SendParameters<CreativeModel> parameters = new SendParameters<CreativeModel>();
+            SendParameters<CreativeModel> parameters = new SendParameters<CreativeModel>() { header = AuthHeader };
 
             BackParameters<CreativeModel> test = parameters.getOperationRecord(parameters.header, path, parameters.SelectCreative(id, 5, type, null));
             ResHeader resh = new ResHeader();
@@ -335,7 +335,7 @@ namespace Melrenia.SEMAPI.Baidu
         public ResHeader selectCreative(out GroupCreative[] model, long[] id, int type = 0)
         {
             string path = "https://api.baidu.com/json/sms/service/CreativeService/getCreative";
-            SendParameters<CreativeModel> parameters = new SendParameters<CreativeModel>();
+            SendParameters<CreativeModel> parameters = new SendParameters<CreativeModel>() { header = AuthHeader };
             BackParameters<CreativeModel> test = parameters.getOperationRecord(parameters.header, path, parameters.SelectKeyword(id, 11, type, null));
             ResHeader resh = new ResHeader();
             if (test.body != null && test.body.data.Length > 0)
@@ -367,7 +367,7 @@ namespace Melrenia.SEMAPI.Baidu
         public ResHeader selectCreative(out GroupCreativeId[] model, long[] id, int type = 0)
         {
             string path = "https://api.baidu.com/json/sms/service/CreativeService/getCreative";
-            SendParameters<CreativeModel> parameters = new SendParameters<CreativeModel>();
+            SendParameters<CreativeModel> parameters = new SendParameters<CreativeModel>() { header = AuthHeader };
             // Only adgroupId and creativeId are requested, which is all the grouping below reads.
             BackParameters<CreativeModel> test = parameters.getOperationRecord(parameters.header, path, parameters.SelectKeyword(id, 11, type, "adgroupId,creativeId"));
             ResHeader resh = new ResHeader();
@@ -403,7 +403,7 @@ namespace Melrenia.SEMAPI.Baidu
         public ResHeader selectCreative(out GroupCreative[] model, long id, int type = 0)
         {
             string path = "https://api.baidu.com/json/sms/service/CreativeService/getCreative";
-            SendParameters<CreativeModel> parameters = new SendParameters<CreativeModel>();
+            SendParameters<CreativeModel> parameters = new SendParameters<CreativeModel>() { header = AuthHeader };
             // The single id is wrapped in a one-element array, so the result has at most one
             // GroupCreative.
             BackParameters<CreativeModel> test = parameters.getOperationRecord(parameters.header, path, parameters.SelectCreative(new long[] { id }, 7, type, null));
@@ -431,7 +431,7 @@ namespace Melrenia.SEMAPI.Baidu
         public ResHeader insertCreative(ref CreativeModel[] model)
         {
             string path = "https://api.baidu.com/json/sms/service/CreativeService/addCreative";
-            SendParameters<CreativeModel> parameters = new SendParameters<CreativeModel>();
+            SendParameters<CreativeModel> parameters = new SendParameters<CreativeModel>() { header = AuthHeader };
 
             // The ref array is replaced by the response rows only when rows come back. Otherwise
             // the caller keeps the input objects.
@@ -451,7 +451,7 @@ namespace Melrenia.SEMAPI.Baidu
         public ResHeader updateCreative(ref CreativeModel[] model)
         {
             string path = "https://api.baidu.com/json/sms/service/CreativeService/updateCreative";
-            SendParameters<CreativeModel> parameters = new SendParameters<CreativeModel>();
+            SendParameters<CreativeModel> parameters = new SendParameters<CreativeModel>() { header = AuthHeader };
 
             // The update works the same way as insertCreative: the response rows, when present,
             // replace the caller's array.
@@ -471,7 +471,7 @@ namespace Melrenia.SEMAPI.Baidu
         public ResHeader deleteCreative(long[] id)
         {
             string path = "https://api.baidu.com/json/sms/service/CreativeService/deleteCreative";
-            SendParameters<CreativeModel> parameters = new SendParameters<CreativeModel>();
+            SendParameters<CreativeModel> parameters = new SendParameters<CreativeModel>() { header = AuthHeader };
 
             // Only the header carries the outcome of the delete.
             BackParameters<CreativeModel> test = parameters.getOperationRecord(parameters.header, path, parameters.Delete(id));
@@ -493,7 +493,7 @@ namespace Melrenia.SEMAPI.Baidu
         public RealTimeResultModel[] selectReport(RealTimeRequestModel model)
         {
             string path = "https://api.baidu.com/json/sms/service/ReportService/getRealTimeData";
-            SendParameters<RealTimeResultModel> parameters = new SendParameters<RealTimeResultModel>();
+            SendParameters<RealTimeResultModel> parameters = new SendParameters<RealTimeResultModel>() { header = AuthHeader };
 
             BackParameters<RealTimeResultModel> test = parameters.getOperationRecord(parameters.header, path, parameters.SelectObjects(model));
 
@@ -516,7 +516,7 @@ namespace Melrenia.SEMAPI.Baidu
         public RealTimeQueryResultModel[] selectReport(RealTimeQueryRequestModel model)
         {
             string path = "https://api.baidu.com/json/sms/service/ReportService/getRealTimeQueryData";
-            SendParameters<RealTimeQueryResultModel> parameters = new SendParameters<RealTimeQueryResultModel>();
+            SendParameters<RealTimeQueryResultModel> parameters = new SendParameters<RealTimeQueryResultModel>() { header = AuthHeader };
 
             BackParameters<RealTimeQueryResultModel> test = parameters.getOperationRecord(parameters.header, path, parameters.SelectObjects(model));
 
@@ -539,7 +539,7 @@ namespace Melrenia.SEMAPI.Baidu
         public RealTimePairResultModel[] selectReport(RealTimePairRequestModel model)
         {
             string path = "https://api.baidu.com/json/sms/service/ReportService/getRealTimePairData";
-            SendParameters<RealTimePairResultModel> parameters = new SendParameters<RealTimePairResultModel>();
+            SendParameters<RealTimePairResultModel> parameters = new SendParameters<RealTimePairResultModel>() { header = AuthHeader };
 
             BackParameters<RealTimePairResultModel> test = parameters.getOperationRecord(parameters.header, path, parameters.SelectObjects(model));
 

@@ -6,11 +6,10 @@ using System.Net;
 using System.IO;
 using System.IO.Compression;
 using Melrenia.SEMAPI.Baidu.Common;
-using Melrenia.BRISAVO.Client.DataModels.Enums;
 using Melrenia.BRISAVO.SEMAPI;
 namespace Melrenia.SEMAPI.Baidu
 {
-    public partial class BaiduV4Controller : IBaiduController, ISEMController
+    public partial class BaiduAdapter : IBaiduController, ISEMController
     {
         /// <summary>
         /// Asks for a report id for the request. The caller then polls selectReportState and, once
@@ -19,7 +18,7 @@ namespace Melrenia.SEMAPI.Baidu
         public ResHeader selectReportId(ReportRequestModel model, out string reportId)
         {
             string url = "https://api.baidu.com/json/sms/service/ReportService/getProfessionalReportId";
-            SendParameters<BulkJobModel> sendParameters = new SendParameters<BulkJobModel>();
+            SendParameters<BulkJobModel> sendParameters = new SendParameters<BulkJobModel>() { header = AuthHeader };
             BackParameters<BulkJobModel> backParameters = sendParameters.getOperationRecord(sendParameters.header, url, sendParameters.SelectObjects(model));
             ResHeader header = new ResHeader();
             // An empty body or an empty data array gives an empty report id. A body whose data is
@@ -43,7 +42,7 @@ namespace Melrenia.SEMAPI.Baidu
         public ResHeader selectReportState(string reportId, out int isGenerated)
         {
             string url = "https://api.baidu.com/json/sms/service/ReportService/getReportState";
-            SendParameters<BulkJobModel> sendParameters = new SendParameters<BulkJobModel>();
+            SendParameters<BulkJobModel> sendParameters = new SendParameters<BulkJobModel>() { header = AuthHeader };
             BackParameters<BulkJobModel> backParameters = sendParameters.getOperationRecord(sendParameters.header, url, sendParameters.SelectObjects(reportId, "reportId"));
             ResHeader header = new ResHeader();
             if (backParameters.body != null && backParameters.body.data.Length > 0)
@@ -66,7 +65,7 @@ namespace Melrenia.SEMAPI.Baidu
         public ResHeader selectReportFileUrl(string reportId, out string reportFilePath)
         {
             string url = "https://api.baidu.com/json/sms/service/ReportService/getReportFileUrl";
-            SendParameters<BulkJobModel> sendParameters = new SendParameters<BulkJobModel>();
+            SendParameters<BulkJobModel> sendParameters = new SendParameters<BulkJobModel>() { header = AuthHeader };
             BackParameters<BulkJobModel> backParameters = sendParameters.getOperationRecord(sendParameters.header, url, sendParameters.SelectObjects(reportId, "reportId"));
             ResHeader header = new ResHeader();
             if (backParameters.body != null && backParameters.body.data.Length > 0)
@@ -91,7 +90,7 @@ namespace Melrenia.SEMAPI.Baidu
         public ResHeader selectObjects(AllObjectsModel model, out string response)
         {
             string url = "https://api.baidu.com/json/sms/service/BulkJobService/getAllObjects";
-            SendParameters<BulkJobModel> sendParameters = new SendParameters<BulkJobModel>();
+            SendParameters<BulkJobModel> sendParameters = new SendParameters<BulkJobModel>() { header = AuthHeader };
             BackParameters<BulkJobModel> backParameters = sendParameters.getOperationRecord(sendParameters.header, url, sendParameters.SelectObjects(model));
             ResHeader header = new ResHeader();
             if (backParameters.body != null && backParameters.body.data.Length > 0)
@@ -115,7 +114,7 @@ namespace Melrenia.SEMAPI.Baidu
         public string selectChangedObjectsFieldId(AllChangedObjectsModel model)
         {
             string url = "https://api.baidu.com/json/sms/service/BulkJobService/getAllChangedObjects";
-            SendParameters<BulkJobModel> sendParameters = new SendParameters<BulkJobModel>();
+            SendParameters<BulkJobModel> sendParameters = new SendParameters<BulkJobModel>() { header = AuthHeader };
             BackParameters<BulkJobModel> backParameters = sendParameters.getOperationRecord(sendParameters.header, url, sendParameters.SelectObjects(model));
             string response = "";
             if (backParameters.body != null && backParameters.body.data.Length > 0)
@@ -128,7 +127,7 @@ namespace Melrenia.SEMAPI.Baidu
         public ResHeader selectFileState(string fieldId, out int isGenerated)
         {
             string url = "https://api.baidu.com/json/sms/service/BulkJobService/getFileState";
-            SendParameters<BulkJobModel> sendParameters = new SendParameters<BulkJobModel>();
+            SendParameters<BulkJobModel> sendParameters = new SendParameters<BulkJobModel>() { header = AuthHeader };
             // The bulk-job calls pass an empty key name where the report calls pass "reportId".
             BackParameters<BulkJobModel> backParameters = sendParameters.getOperationRecord(sendParameters.header, url, sendParameters.SelectObjects(fieldId, ""));
             ResHeader header = new ResHeader();
@@ -150,7 +149,7 @@ namespace Melrenia.SEMAPI.Baidu
         public ResHeader selectFilePath(string fieldId, out FilePathModel model)
         {
             string url = "https://api.baidu.com/json/sms/service/BulkJobService/getFilePath";
-            SendParameters<FilePathModel> sendParameters = new SendParameters<FilePathModel>();
+            SendParameters<FilePathModel> sendParameters = new SendParameters<FilePathModel>() { header = AuthHeader };
             BackParameters<FilePathModel> backParameters = sendParameters.getOperationRecord(sendParameters.header, url, sendParameters.SelectObjects(fieldId, ""));
             ResHeader header = new ResHeader();
             if (backParameters.body != null && backParameters.body.data.Length > 0)
@@ -176,7 +175,7 @@ namespace Melrenia.SEMAPI.Baidu
         public bool cancelDownload(string fieldId)
         {
             string url = "https://api.baidu.com/json/sms/service/BulkJobService/cancelDownload";
-            SendParameters<BulkJobModel> sendParameters = new SendParameters<BulkJobModel>();
+            SendParameters<BulkJobModel> sendParameters = new SendParameters<BulkJobModel>() { header = AuthHeader };
             BackParameters<BulkJobModel> backParameters = sendParameters.getOperationRecord(sendParameters.header, url, sendParameters.SelectObjects(fieldId, ""));
             int cancelState = 0;
             if (backParameters.body != null && backParameters.body.data.Length > 0)

@@ -5,7 +5,7 @@ using Melrenia.BRISAVO.SEMAPI;
 
 namespace Melrenia.SEMAPI.Baidu
 {
-    public partial class BaiduV4Controller : IBaiduController, ISEMController
+    public partial class BaiduAdapter : IBaiduController, ISEMController
     {
 
         private static string TrimExcludedIp(Melrenia.BRISAVO.Client.DataModels.IPExcluded excluded)

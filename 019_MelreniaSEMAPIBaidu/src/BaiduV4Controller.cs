@@ -3,14 +3,12 @@ using System.Linq;
 using System.ServiceModel;
 using Melrenia.BRISAVO.Client.DataModels;
 using Melrenia.BRISAVO.SEMAPI;
-using Melrenia.SEMAPI.Baidu.BaiduSemService;
 using System.Collections.Generic;
 using Melrenia.SEMAPI.Baidu.Model;
-using Melrenia.BRISAVO.Log;
 
 namespace Melrenia.SEMAPI.Baidu
 {
-    public partial class BaiduV4Controller : IBaiduController, ISEMController
+    public partial class BaiduAdapter : IBaiduController, ISEMController
     {
         #region ---------------- 成员变量，成员属性 --------------------
 

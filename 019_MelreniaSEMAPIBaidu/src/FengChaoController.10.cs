@@ -4,14 +4,12 @@ using Melrenia.BRISAVO.SEMAPI;
 using Newtonsoft.Json;
 using Melrenia.BRISAVO.Client.DataModels;
 using System.Web;
-using Melrenia.BRISAVO.Client.WPF.SEMAPI.Common.Utils;
 using System.ServiceModel;
-using Melrenia.BRISAVO.Client.WPF.SEMAPI.Common;
 using Melrenia.SEMAPI.Baidu.Model;
 
 namespace Melrenia.SEMAPI.Baidu
 {
-    public partial class FengChaoController : IBaiduController, ISEMController
+    public partial class FengChaoController : IBaiduController
     {
         /// <summary>
         /// Builds one AddKeyword per record, keeping input order; an empty list gives an empty

@@ -1,14 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.XPath;
-using Melrenia.BRISAVO.Client.WPF.SEMAPI;
-using Melrenia.BRISAVO.Client.WPF.SEMAPI.Common;
 using Melrenia.BRISAVO.Client.DataModels;
 using Newtonsoft.Json;
-using Melrenia.BRISAVO.Client.WPF.Logger;
-using Melrenia.BRISAVO.Client.WPF.SEMAPI.Baidu.com;
-using Melrenia.BRISAVO.Client.WPF.SEMAPI.Baidu;
-using tool = Melrenia.BRISAVO.Client.WPF.SEMAPI.Baidu.Common;
 
 namespace Melrenia.SEMAPI.Baidu
 {

@@ -2,14 +2,11 @@ using System.Collections.Generic;
 using Melrenia.SEMAPI;
 using Melrenia.BRISAVO.SEMAPI;
 using Melrenia.SEMAPI.Baidu.Model;
-using Melrenia.SEMAPI.Baidu.Results;
-using Melrenia.SEMAPI.Models;
 using System.Web;
-using Melrenia.SEMAPI.Baidu.Utility;
 
 namespace Melrenia.SEMAPI.Baidu
 {
-    public partial class FengChaoController : IBaiduController, ISEMController
+    public partial class FengChaoController : IBaiduController
     {
         #region Create
         /// <summary>

@@ -1,8 +1,4 @@
-using Melrenia.BRISAVO.Common.Log;
-using Melrenia.BRISAVO.DataModels;
 using Melrenia.BRISAVO.SEMAPI;
-using Melrenia.BRISAVO.SEMAPI.Model;
-using Melrenia.BRISAVO.WPF.Logger;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
@@ -15,12 +11,6 @@ namespace Melrenia.SEMAPI.Baidu
     public partial class FengChaoController : IBaiduController
     {
         #region Feng Chao
-
-        /// <summary>
-        /// Maps local region codes to service region ids and must be set before GetApiRegionId
-        /// runs.
-        /// </summary>
-        public static Dictionary<string, long> dicRegion { get; set; }
 
         private List<long> GetApiRegionId(string regionid)
         {

@@ -3,13 +3,12 @@ using Melrenia.BRISAVO.Client.DataModels;
 using Melrenia.SEMAPI.Baidu.FengChaoCapturer.RequestData;
 using Melrenia.SEMAPI.Baidu.FengChaoCapturer.ResponseData;
 using System.ServiceModel;
-using Melrenia.BRISAVO.Client.WPF.Logger;
 using Melrenia.BRISAVO.SEMAPI;
 using Melrenia.SEMAPI.Baidu.FengChaoCapturer;
 
 namespace Melrenia.SEMAPI.Baidu
 {
-    public partial class FengChaoController : IBaiduController,ISEMController
+    public partial class FengChaoController : IBaiduController
     {
         #region IBaiduController 成员
 

@@ -1,7 +1,5 @@
 using Melrenia.BRISAVO.Client.DataModels;
 using Melrenia.BRISAVO.SEMAPI;
-using Melrenia.BRISAVO.SEMAPI.Client;
-using Melrenia.BRISAVO.SEMAPI.DataModels;
 using Melrenia.SEMAPI.Baidu.FengChaoCapturer;
 using Melrenia.SEMAPI.Baidu.FengChaoCapturer.RequestData;
 using Melrenia.SEMAPI.Baidu.FengChaoCapturer.ResponseData;
@@ -11,11 +9,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Web;
-using FengChaoCreative = Melrenia.SEMAPI.Baidu.FengChaoCapturer.ResponseData.FengChaoCreative;
 
 namespace Melrenia.SEMAPI.Baidu
 {
-    public partial class FengChaoController : IBaiduController, ISEMController
+    public partial class FengChaoController : IBaiduController
     {
         /// <summary>
         /// Collects every ad text of one campaign across all result pages, then converts the
@@ -278,7 +275,7 @@ namespace Melrenia.SEMAPI.Baidu
             {
                 List<long> singlebatchids = ids.Skip(i * batch).Take(batch).ToList();
                 FengChaoDataCapturer<UpdateKeywordBidRequest> captuer = new FengChaoDataCapturer<UpdateKeywordBidRequest>();
-                UpdateKeywordBidRequest drequestdata = new UpdateKeywordBidRequest(this.AccountInfo.AccountName, this.AccountInfo.Password, this.AccountInfo.SEAccountID.Value, this.loginCookie, this.dicSetting, singlebatchids, "null");
+                UpdateKeywordBidRequest drequestdata = new UpdateKeywordBidRequest(this.AccountInfo.AccountName, this.AccountInfo.Password, this.AccountInfo.SEAccountID.Value, this.loginCookie, this.dicSetting, singlebatchids, bid);
                 var responsedata = captuer.GetData<IFengChaoUpdateURLResponseData>(drequestdata);
             }
         }

@@ -4,17 +4,14 @@ using System.Runtime.Serialization.Json;
 using System.Xml.Serialization;
 
 using Melrenia.BRISAVO.Client.DataModels;
-using Melrenia.BRISAVO.Client.SEMAPI.Common;
 using Melrenia.BRISAVO.SEMAPI;
-using Melrenia.BRISAVO.Client.WPF.Logger;
 using Melrenia.SEMAPI.Baidu.FengChaoCapturer.ResponseData;
 using Melrenia.SEMAPI.Baidu.FengChaoCapturer.RequestData;
-using Melrenia.BRISAVO.Client.DataModels.Params.Baidu.Response;
 using Newtonsoft.Json;
 
 namespace Melrenia.SEMAPI.Baidu
 {
-    public partial class FengChaoController : IBaiduController, ISEMController
+    public partial class FengChaoController : IBaiduController
     {
         /// <summary>
         /// Builds one Campaign per entry in data.Params.data.listData, in the same order. An empty

@@ -1,7 +1,5 @@
 using System;
 using System.Linq;
-using Melrenia.BRISAVO.Client.WPF.Logger;
-using Melrenia.BRISAVO.Client.WPF.SEMAPI.Common;
 using Melrenia.BRISAVO.SEMAPI;
 using Melrenia.SEMAPI.Baidu.FengChaoCapturer.ResponseData;
 using Melrenia.SEMAPI.Baidu.Model;
@@ -9,7 +7,7 @@ using Newtonsoft.Json;
 
 namespace Melrenia.SEMAPI.Baidu
 {
-    public partial class FengChaoController : IBaiduController, ISEMController
+    public partial class FengChaoController : IBaiduController
     {
         /// <summary>
         /// Builds an AddCampaign from only the first record of the captured response; returns null

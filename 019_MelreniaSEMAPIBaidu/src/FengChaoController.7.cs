@@ -3,12 +3,11 @@ using System.Collections.Generic;
 using Newtonsoft.Json;
 using Melrenia.BRISAVO.Client.DataModels;
 using Newtonsoft.Json.Linq;
-using Melrenia.BRISAVO.Client.Utils;
 using Melrenia.BRISAVO.SEMAPI;
 
 namespace Melrenia.SEMAPI.Baidu
 {
-    public partial class FengChaoController : IBaiduController, ISEMController
+    public partial class FengChaoController : IBaiduController
     {
         /// <summary>
         /// Each record in data is read through dynamic string keys, so a missing field or

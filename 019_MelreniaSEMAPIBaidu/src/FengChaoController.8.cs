@@ -2,12 +2,7 @@ using System.Collections.Generic;
 using System.Security.Cryptography;
 using Melrenia.BRISAVO.Client.DataModels;
 using Melrenia.BRISAVO.SEMAPI;
-using Melrenia.SEMAPI.Baidu.Datas;
-using Melrenia.SEMAPI.Baidu.DI.Reponses;
-using Melrenia.SEMAPI.Baidu.DI.Requests;
-using Melrenia.SEMAPI.Baidu.Handlers;
 using Melrenia.SEMAPI.Baidu.Model;
-using Melrenia.SEMAPI.Baidu.Model.ApiModel;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
@@ -16,7 +11,7 @@ namespace Melrenia.SEMAPI.Baidu
     /// <summary>
     /// 百度凤巢接口应用
     /// </summary>
-    public partial class FengChaoController : IBaiduController, ISEMController
+    public partial class FengChaoController : IBaiduController
     {
         /// <summary>
         /// 获取添加组，用于服务端的数据实现

@@ -3839,6 +3839,30 @@ namespace Melrenia.BRISAVO.Client.DataModels
         partial void OnFengchaoRegionCodeChanging(global::System.String value);
         partial void OnFengchaoRegionCodeChanged();
 
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.String RegionCode
+        {
+            get
+            {
+                return _RegionCode;
+            }
+            set
+            {
+                OnRegionCodeChanging(value);
+                ReportPropertyChanging("RegionCode");
+                _RegionCode = StructuralObject.SetValidValue(value, true);
+                ReportPropertyChanged("RegionCode");
+                OnRegionCodeChanged();
+            }
+        }
+        private global::System.String _RegionCode;
+        partial void OnRegionCodeChanging(global::System.String value);
+        partial void OnRegionCodeChanged();
+
         #endregion
     }
 

@@ -2,6 +2,7 @@ using Melrenia.SEMAPI.Baidu.Model;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -207,6 +208,13 @@ namespace Melrenia.SEMAPI.Baidu.Common
             if (string.IsNullOrWhiteSpace(url) || string.IsNullOrWhiteSpace(data))
             {
                 return null;
+            }
+            // The services are reached under the base address the BaiduApiUrl setting gives, when
+            // it is set, instead of the one the request names.
+            string baseUrl = ConfigurationManager.AppSettings["BaiduApiUrl"];
+            if (!string.IsNullOrEmpty(baseUrl) && url.StartsWith(BaiduAdapter.apiUrl))
+            {
+                url = baseUrl + url.Substring(BaiduAdapter.apiUrl.Length);
             }
             HttpWebRequest request = WebRequest.Create(url) as HttpWebRequest;
             request.Method = "POST";

@@ -1,7 +1,5 @@
-using Melrenia.SEMAPI.Baidu.API;
 using Melrenia.SEMAPI.Baidu.Common;
 using Melrenia.SEMAPI.Baidu.Model;
-using Melrenia.SEMAPI.Model;
 
 namespace Melrenia.SEMAPI.Baidu.Model
 {

@@ -23,7 +23,7 @@ namespace Melrenia.BRISAVO.FengChaoCapturer.RequestData
             this.Params = 
                 new FengChaoGetListRequestParams()
                 {
-                    fields = lockdictionary["CapturerCampaignListRequestListPath"].Split(','),
+                    fields = lockdictionary["CapturerCampaignRequestfields"].Split(','),
                     levelCond = new userCondition() { userid = userId },
                     pageNo = pageNo
                 };

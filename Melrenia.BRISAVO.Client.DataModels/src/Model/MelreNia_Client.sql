@@ -148,6 +148,7 @@ CREATE TABLE IF NOT EXISTS "RegionSearchEngine" (
     "RegionID" integer NOT NULL,
     "SearchEngineID" integer NOT NULL,
     "FengchaoRegionCode" nvarchar,
+    "RegionCode" nvarchar,
     PRIMARY KEY ("RegionID", "SearchEngineID")
 );
 

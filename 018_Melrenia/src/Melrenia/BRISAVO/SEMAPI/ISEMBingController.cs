@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Serialization;
 
-using Melrenia.BRISAVO.SEMAPI.Common;
 using Melrenia.BRISAVO.Client.DataModels;
 
 namespace Melrenia.BRISAVO.SEMAPI

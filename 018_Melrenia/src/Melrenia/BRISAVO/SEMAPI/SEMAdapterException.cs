@@ -33,6 +33,14 @@ namespace Melrenia.BRISAVO.SEMAPI
             set { this._adapter = value; }
         }
 
+        /// <summary>
+        /// The error's kind: the name of its exception class.
+        /// </summary>
+        public override string ErrorCode
+        {
+            get { return this.GetType().Name; }
+        }
+
         #endregion
 
     }
