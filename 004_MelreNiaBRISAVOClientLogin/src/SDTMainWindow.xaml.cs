@@ -22,9 +22,9 @@ using System.IO;
 namespace MelreNia.BRISAVO.Client.Login
 {
     /// <summary>
-    /// SDTMainWindow.xaml 的交互逻辑
+    /// SDTMainWindow.xaml 的交互逻辑：客户端的登录窗口
     /// </summary>
-    public partial class SDTMainWindow : Window, INotifyPropertyChanged
+    public partial class ClientLogin : Window, INotifyPropertyChanged
     {
         private Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService.BRISAVOClient _services;
 
@@ -106,7 +106,8 @@ namespace MelreNia.BRISAVO.Client.Login
             }
         }
 
-        public SDTMainWindow()
+        /// <param name="autoLogin">true时按保存的"自动登录"用户直接登录</param>
+        public ClientLogin(bool autoLogin)
         {
             LoadThemes();
             InitializeComponent();
@@ -134,7 +135,7 @@ namespace MelreNia.BRISAVO.Client.Login
 
             Userinfos = iOFile.GetClientUserInfo();
             bool login = false;
-            if (Userinfos != null&&Userinfos.Count>0)
+            if (autoLogin && Userinfos != null&&Userinfos.Count>0)
             {
                 login = Userinfos[0].Automatic_login;
             }

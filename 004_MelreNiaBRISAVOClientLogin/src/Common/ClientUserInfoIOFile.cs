@@ -29,6 +29,13 @@ namespace MelreNia.BRISAVO.Client.Login.Common
             Quit_Alert = quit_Alert;
         }
         /// <summary>
+        /// 新用户：退出时的选择未定（Quit_Alert为null）
+        /// </summary>
+        public LoginUserInfoList(string name, string password, bool rmbPassword, bool automatic_Login)
+            : this(name, password, rmbPassword, automatic_Login, null)
+        {
+        }
+        /// <summary>
         /// 用户名
         /// </summary>
         public string UserName { get; set; }

@@ -1,0 +1,57 @@
+namespace BRISAVO.Tests.Login
+{
+    using System;
+    using System.IO;
+    using MelreNia.BRISAVO.Client.Login.Common;
+    using Xunit;
+
+    /// <summary>
+    /// The "DES" helpers (Rijndael, ECB, zero padding) that keep the saved credentials.
+    /// </summary>
+    [Collection("Common")]
+    public class EncryptTests
+    {
+        [Fact]
+        public void DecryptGivesBackTheTextFollowedByThePadding()
+        {
+            const string text = "user@example.com,pa，ss,1,,0,2;";
+
+            string cipher = new Encrypt().DESEncrypt(text);
+
+            Assert.NotEqual(text, cipher);
+            Assert.Equal(0, Convert.FromBase64String(cipher).Length % 16);
+            string back = new Encrypt().DESDecrypt(cipher);
+            Assert.StartsWith(text, back);
+            Assert.Equal(text, back.TrimEnd('\0'));
+        }
+
+        [Fact]
+        public void AnotherKeyDoesNotGiveBackTheText()
+        {
+            const string text = "secret password";
+            byte[] key = new byte[32];
+            key[0] = 1;
+
+            string cipher = Encrypt.DESEncrypt(text, key);
+
+            Assert.Equal(text, Encrypt.DESDecrypt(cipher, key).TrimEnd('\0'));
+            Assert.NotEqual(text, Encrypt.DESDecrypt(cipher, Encrypt.DESKey).TrimEnd('\0'));
+        }
+
+        [Fact]
+        public void TheFileHelperWritesWhatDecryptReads()
+        {
+            string file = Path.GetTempFileName();
+            try
+            {
+                new CryptoHelp().EncryptFile("a,b,1,,1,1;", file);
+
+                Assert.Equal("a,b,1,,1,1;", new CryptoHelp().DecryptFile(File.ReadAllText(file)).TrimEnd('\0'));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+    }
+}
