@@ -53,9 +53,10 @@ namespace BRISAVO.Tests.AsyncPipes
             var received = Collect(new NamedPipeStreamServer(name));
 
             new NamedPipeStreamClient(name).SendMessage(new NotifyMsg(name, new LockLog { ID = 3, State = NotifyState.Matched, PCQuality = 2, NewPrice = 1.5f }).GetByteData());
+            PipeMessage first = Take(received);
             new NamedPipeStreamClient(name).SendMessage(new ErrorMsg(name) { ErrorInfo = "并发账户" }.GetByteData());
 
-            var messages = new[] { Take(received), Take(received) };
+            var messages = new[] { first, Take(received) };
             var notify = Assert.Single(messages, m => m is INotifyMessage) as NotifyMsg;
             Assert.Equal(3, notify.Log.ID);
             Assert.Equal(NotifyState.Matched, notify.Log.State);

@@ -18,6 +18,13 @@ namespace BRISAVO.Tests.SEMAPI
 
     public class SemApiTests
     {
+        public SemApiTests()
+        {
+            // The loopback server answers at once; a client still waiting for "100 Continue" when
+            // the machine is busy would read that interim reply into the body.
+            ServicePointManager.Expect100Continue = false;
+        }
+
         [Fact]
         public void BaiduRemoteExceptionMapsEachFailureIntoTheErrorList()
         {
