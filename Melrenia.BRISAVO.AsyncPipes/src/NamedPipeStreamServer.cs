@@ -24,18 +24,24 @@ namespace Melrenia.BRISAVO.AsyncPipes
         public NamedPipeStreamServer(string pipeName)
         {
             PipeName = pipeName;
-            Task.Run(Listen);
+            // 管道在构造时即已建立，客户端随即可以连接
+            var pipe = CreatePipe();
+            Task.Run(() => Listen(pipe));
+        }
+
+        private NamedPipeServerStream CreatePipe()
+        {
+            return new NamedPipeServerStream(PipeName, PipeDirection.In, NamedPipeServerStream.MaxAllowedServerInstances,
+                PipeTransmissionMode.Byte, PipeOptions.Asynchronous);
         }
 
         /// <summary>
         /// 在线程池上等待客户端连接，每个连接由 ReadMessages 异步读取
         /// </summary>
-        private async Task Listen()
+        private async Task Listen(NamedPipeServerStream pipe)
         {
             while (true)
             {
-                var pipe = new NamedPipeServerStream(PipeName, PipeDirection.In, NamedPipeServerStream.MaxAllowedServerInstances,
-                    PipeTransmissionMode.Byte, PipeOptions.Asynchronous);
                 try
                 {
                     await pipe.WaitForConnectionAsync().ConfigureAwait(false);
@@ -46,6 +52,7 @@ namespace Melrenia.BRISAVO.AsyncPipes
                     return;
                 }
                 ReadMessages(pipe);
+                pipe = CreatePipe();
             }
         }
 
