@@ -5,6 +5,7 @@ namespace BRISAVO.Tests.Tools
     using System.IO;
     using Xunit;
 
+    [Collection("Common")]
     public class KillAllProcessTests
     {
         private static readonly string Folder = AppDomain.CurrentDomain.BaseDirectory;
