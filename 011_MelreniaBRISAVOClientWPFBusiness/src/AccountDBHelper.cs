@@ -1,6 +1,5 @@
 using System;
 using Melrenia.BRISAVO.Client.DataModels;
-using Melrenia.BRISAVO.Client.WPF.SEMAPI;
 
 namespace Melrenia.BRISAVO.Client.WPF.Business
 {

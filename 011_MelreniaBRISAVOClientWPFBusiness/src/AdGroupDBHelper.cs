@@ -1,8 +1,5 @@
 using Melrenia.BRISAVO.Client.DataModels;
 using Melrenia.BRISAVO.Client.WPF.Business;
-using Melrenia.BRISAVO.Client.WPF.SEMAPI;
-using Melrenia.BRISAVO.Client.WPF.SEMAPI.Baidu;
-using Melrenia.BRISAVO.Client.WPF.SEMAPI.Google;
 using System.Data.SQLite;
 
 namespace Melrenia.BRISAVO.Client.WPF.Business

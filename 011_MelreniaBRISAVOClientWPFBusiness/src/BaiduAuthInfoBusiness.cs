@@ -9,7 +9,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
 {
     /// <summary>
     /// Keeps stored access tokens per account in the local store and mirrors each load, add and
-    /// delete into the in-memory SEMAPI.Baidu.AuthHeaderInfo token registry.
+    /// delete into the in-memory Melrenia.SEMAPI.Baidu.AuthHeaderInfo token registry.
     /// </summary>
     public class BaiduAuthInfoBusiness : BaseBusiness
     {
@@ -28,7 +28,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                 lstAuthToken = _objectContext.BaiduAuthInfo.ToList();
                 foreach (var item in lstAuthToken)
                 {
-                    SEMAPI.Baidu.AuthHeaderInfo.AddAccessToken(item.AccountName, item.AccessToken);
+                    Melrenia.SEMAPI.Baidu.AuthHeaderInfo.AddAccessToken(item.AccountName, item.AccessToken);
                 }
             }
             catch (Exception ex)
@@ -79,7 +79,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
             _objectContext.SaveChanges();
             // The registry is updated only after the save succeeds, so a failed save leaves the
             // previous in-memory token in place.
-            SEMAPI.Baidu.AuthHeaderInfo.AddAccessToken(info.AccountName, info.AccessToken);
+            Melrenia.SEMAPI.Baidu.AuthHeaderInfo.AddAccessToken(info.AccountName, info.AccessToken);
         }
 
 
@@ -111,7 +111,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                 baseBusiness.BatchUpdateAccountAndChild(lstParentId, false);
             }
             #endregion
-            SEMAPI.Baidu.AuthHeaderInfo.DeleteAccessToken(accountName);
+            Melrenia.SEMAPI.Baidu.AuthHeaderInfo.DeleteAccessToken(accountName);
                 //远程access token 信息
             BRISAVOReferences refBRISAVO = new BRISAVOReferences(); refBRISAVO.BRISAVOService.DeleteUserAccessToken(accountName);
             

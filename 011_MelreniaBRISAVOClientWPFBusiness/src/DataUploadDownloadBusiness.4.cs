@@ -4,7 +4,6 @@ using System.Data.Objects;
 using System.Linq;
 using Melrenia.BRISAVO.Client.DataModels;
 using Melrenia.BRISAVO.Client.WPF.Business.EqualityComparer;
-using Melrenia.BRISAVO.Client.WPF.Logger;
 using Melrenia.BRISAVO.SEMAPI;
 using Melrenia.SEMAPI.Baidu;
 using System.Configuration;

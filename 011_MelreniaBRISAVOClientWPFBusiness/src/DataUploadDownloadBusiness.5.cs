@@ -138,7 +138,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
 
         /// <summary>
         /// Builds one SQL script per ad group and runs it against the store directly, bypassing
-        /// change tracking. When isMove is set, the originals are then passed to AZ4i2vRnO.
+        /// change tracking. When isMove is set, the originals that never reached the search engine are then deleted.
         /// </summary>
         private void CopyAdGroups(List<AdGroup> adGroupList, Campaign copyToCampaign,
             bool renameDuplicates, bool isMove)
@@ -201,10 +201,10 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
 
             if (isMove)
             {
-                List<long> adGroupIDs = adGroupList.Where(pi).Select(NpTZgvAAhQ).ToList();
+                List<long> adGroupIDs = adGroupList.Where(AdGroupLacksSEID3).Select(GetAdGroupParentID).ToList();
                 if (adGroupIDs != null && adGroupIDs.Count > 0)
                 {
-                    AZ4i2vRnO(adGroupIDs);
+                    DeleteAdGroupAndChild(adGroupIDs);
                 }
             }
         }

@@ -1,7 +1,6 @@
 namespace Melrenia.BRISAVO.Client.WPF.Business
 {
     using Melrenia.BRISAVO.Client.DataModels;
-    using Melrenia.BRISAVO.Client.WPF.Util.Logger;
     using Melrenia.BRISAVO.SEMAPI;
     using System;
     using System.Collections.Generic;
@@ -33,12 +32,6 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static long? SelectAdGroupSEID(AdGroup a)
-        {
-            return a.SEAdGroupID;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static bool HasAdGroupSEID(AdGroup a)
         {
             return (a.SEAdGroupID != null);
@@ -59,36 +52,15 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static long GetAdGroupSEID2(AdGroup a)
-        {
-            // Throws when SEAdGroupID is null; use it only after HasAdGroupSEID2.
-            return (long) a.SEAdGroupID;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static bool HasAdGroupSEID3(AdGroup a)
         {
             return (a.SEAdGroupID != null);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static long GetAdGroupSEID3(AdGroup a)
-        {
-            // Throws when SEAdGroupID is null; use it only after HasAdGroupSEID3.
-            return (long) a.SEAdGroupID;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static bool HasAdGroupSEID4(AdGroup a)
         {
             return (a.SEAdGroupID != null);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static long GetAdGroupSEID4(AdGroup a)
-        {
-            // Throws when SEAdGroupID is null; use it only after HasAdGroupSEID4.
-            return (long) a.SEAdGroupID;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -102,12 +74,6 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
         private static bool IsNewCreative(Creative a)
         {
             return (a.OperationStatus == 0);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static long? SelectCreativeSEID(Creative a)
-        {
-            return a.SECreativeID;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

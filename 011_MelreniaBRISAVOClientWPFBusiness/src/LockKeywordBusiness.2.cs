@@ -1,7 +1,4 @@
 using Melrenia.BRISAVO.Client.DataModels;
-using Melrenia.BRISAVO.Client.WPF.Logger;
-using Melrenia.BRISAVO.Client.WPF.SEMAPI.Baidu;
-using Melrenia.BRISAVO.Client.WPF.SEMAPI.Google;
 using Melrenia.BRISAVO.Services.WCF.ServiceReferences;
 using System;
 using System.Collections.Generic;
@@ -9,7 +6,6 @@ using System.Linq;
 using System.Data.SQLite;
 using System.Linq.Expressions;
 using System.Windows.Forms;
-using Melrenia.BRISAVO.Client.WPF.SEMAPI.Common;
 
 namespace Melrenia.BRISAVO.Client.WPF.Business
 {

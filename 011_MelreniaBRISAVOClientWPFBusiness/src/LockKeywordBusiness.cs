@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using Melrenia.BRISAVO.Client.DataModels;
-using Melrenia.BRISAVO.Client.WPF.Business.ReporterServer;
 
 namespace Melrenia.BRISAVO.Client.WPF.Business
 {

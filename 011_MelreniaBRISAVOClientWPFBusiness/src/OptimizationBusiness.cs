@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Melrenia.BRISAVO.Client.DataModels ;
-using Melrenia.BRISAVO.Client.WPF.Logger ;
 
 namespace Melrenia.BRISAVO.Client.WPF.Business
 {

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.ObjectModel;
+using Melrenia.BRISAVO.Client.DataModels;
 using Melrenia.BRISAVO.Client.WPF.Common.UserInfoIOFile;
 
 namespace Melrenia.BRISAVO.Client.WPF.Common
@@ -13,6 +15,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Common
 
         private UserInfo()
         {
+            ClientCollection = new ObservableCollection<ClientEntity>();
         }
 
         public static UserInfo Instance
@@ -40,5 +43,15 @@ namespace Melrenia.BRISAVO.Client.WPF.Common
         /// The login as saved in UserData.dat.
         /// </summary>
         public LoginUserInfos CurrentUser { get; set; }
+
+        /// <summary>
+        /// Whether the user's clients have been loaded into ClientCollection.
+        /// </summary>
+        public bool IsClientLoad { get; set; }
+
+        /// <summary>
+        /// The clients (companies) whose accounts the user works with.
+        /// </summary>
+        public ObservableCollection<ClientEntity> ClientCollection { get; set; }
     }
 }

@@ -15,9 +15,9 @@ using Melrenia.BRISAVO.ClientRankingLock.Core;
 using System.Threading;
 using Melrenia.BRISAVO.FengChaoCapturer.RequestData;
 using Melrenia.BRISAVO.Services.WCF.ServiceReferences;
+using BRISAVOService = Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService;
 using Melrenia.BRISAVO.ClientRankingLock.Common;
 using Melrenia.BRISAVO.ClientRankingLock.Common.Log;
-using Melrenia.BRISAVO.Sniffer;
 namespace Melrenia.BRISAVO.ClientRankingLock.ViewRank
 {
     /// <summary>

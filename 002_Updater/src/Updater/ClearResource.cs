@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.IO;
+using Melrenia.BRISAVO.Client.AutoUpdater.Common;
 
 namespace Updater
 {

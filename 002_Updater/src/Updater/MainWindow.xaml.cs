@@ -33,7 +33,7 @@ namespace Updater
             else
             {
                 this.btnUrl.Content = "进入示例住房网上申报系统";
-                this.Icon = new BitmapImage(new Uri(@"/SymeRo;component/Resources/Online.ico", UriKind.Relative));
+                this.Icon = new BitmapImage(new Uri(@"/Updater;component/Resources/Online.ico", UriKind.Relative));
             }
         }
 
@@ -102,10 +102,10 @@ namespace Updater
                     OpenUrlService.OpenUrl("http://www.symero.example");
                 }
                 else
-                { OpenUrlService.OpenUrl("http://203.0.113.10:7001/eportal"); }
+                { OpenUrlService.OpenUrl(System.Configuration.ConfigurationManager.AppSettings["EportalUrl"]); }
             }
             catch
-            { OpenUrlService.OpenUrl("http://203.0.113.10:7001/eportal"); }
+            { OpenUrlService.OpenUrl(System.Configuration.ConfigurationManager.AppSettings["EportalUrl"]); }
         }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using ICSharpCode.SharpZipLib.Zip;
 using System.IO;
+using Melrenia.BRISAVO.Client.AutoUpdater.Common;
 
 namespace Updater
 {

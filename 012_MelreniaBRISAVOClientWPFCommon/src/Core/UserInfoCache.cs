@@ -78,6 +78,19 @@ namespace Melrenia.BRISAVO.Client.WPF.Common.Core
         /// <summary>
         /// Puts account in place of the cached account with its ParentID, or adds it.
         /// </summary>
+        /// <summary>
+        /// The local accounts of the clients; read from the store while the cache is not loaded.
+        /// </summary>
+        public List<Account> GetAccountPlansResult(List<Guid> clientIDs)
+        {
+            List<Account> accounts;
+            lock (sync)
+            {
+                accounts = IsCompleteLoad ? AccountList : LoadAccounts();
+            }
+            return accounts.Where(a => clientIDs.Contains(a.ClientID)).ToList();
+        }
+
         public void RefreshAccountByAccount(Account account)
         {
             if (account == null)

@@ -1,21 +1,16 @@
 using SEM.Sniffer;
 using Melrenia.BRISAVO.FengChaoCapturer;
-using Melrenia.BRISAVO.FengChaoCapturer.Model;
 using Melrenia.BRISAVO.Services.WCF.ServiceReferences;
-using Melrenia.BRISAVO.Services.WCF.ServiceReferences.AsinService;
 using System.ServiceModel;
-using Melrenia.BRISAVO.Client.WPF.SEMAPI.Baidu;
 using Melrenia.BRISAVO.ClientRankingLock.Model;
-using Melrenia.BRISAVO.Client.DataModels.BRISAVODbEntities;
 using Melrenia.BRISAVO.ClientRankingLock.Business;
 using Melrenia.BRISAVO.Client.DataModels;
-using Melrenia.BRISAVO.Client.WPF.SEMAPI;
 
 namespace Melrenia.BRISAVO.ClientRankingLock.Core
 {
     /// <summary>
     /// Alternates between free and paid rank checks by weight. Each run is one call longer than its
-    /// weight: with weights 6 and 1, seven free calls return true, then three false, then the
+    /// weight: with weights 6 and 1, seven free calls return true, then two false, then the
     /// pattern repeats.
     /// </summary>
     public class SinifDistributer

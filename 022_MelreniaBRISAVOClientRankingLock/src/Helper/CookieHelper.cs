@@ -1,8 +1,6 @@
 using System;
 using Melrenia.BRISAVO.Client.DataModels;
-using Melrenia.BRISAVO.Client.DataModels.BRISAVODbEntities;
 using Melrenia.BRISAVO.FengChaoCapturer;
-using Melrenia.BRISAVO.FengChaoCapturer.Model;
 using Melrenia.BRISAVO.Services.WCF.ServiceReferences;
 using System.IO;
 using System.Net;

@@ -6,22 +6,29 @@ using System.Windows.Input;
 namespace Microsoft.Practices.Prism.Commands
 {
     /// <summary>
-    /// A command without parameter; it can always execute.
+    /// A command without parameter; without a can-execute predicate it can always execute.
     /// </summary>
     public class DelegateCommand : ICommand
     {
         private readonly Action execute;
+        private readonly Func<bool> canExecute;
 
         public DelegateCommand(Action executeMethod)
+            : this(executeMethod, null)
+        {
+        }
+
+        public DelegateCommand(Action executeMethod, Func<bool> canExecuteMethod)
         {
             if (executeMethod == null)
             {
                 throw new ArgumentNullException("executeMethod");
             }
             execute = executeMethod;
+            canExecute = canExecuteMethod;
         }
 
-        // Never raised: this command can always execute.
+        // Never raised: CanExecute is asked again only when WPF re-queries on its own.
         public event EventHandler CanExecuteChanged
         {
             add { }
@@ -40,7 +47,7 @@ namespace Microsoft.Practices.Prism.Commands
 
         bool ICommand.CanExecute(object parameter)
         {
-            return true;
+            return canExecute == null || canExecute();
         }
     }
 

@@ -493,7 +493,7 @@ namespace Updater.ViewModel
             MelreniaLogger.Log_Error(this, ErrorInfo);
         }
 
-        void UnZipFile_OnUnZipFileChanged(object sender, Melrenia.BRISAVO.Client.AutoUpdater.Common.OperatFileArgs e)
+        void UnZipFile_OnUnZipFileChanged(object sender, OperatFileArgs e)
         {
             DetailMessage = "文件操作类型：" + e.Operation.ToString() + " 文件名：" + e.FileName;
         }
@@ -539,7 +539,7 @@ namespace Updater.ViewModel
         {
         }
 
-        void mFileUpdate_OnUpdateFileChanged(object sender, Melrenia.BRISAVO.Client.AutoUpdater.Common.OperatFileArgs e)
+        void mFileUpdate_OnUpdateFileChanged(object sender, OperatFileArgs e)
         {
             DetailMessage = "文件操作类型：" + e.Operation.ToString() + " 文件名：" + e.FileName;
         }

@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 using IWshRuntimeLibrary;
 using Microsoft.Win32;
 using Melrenia.BRISAVO.Client.WPF.SysInfo;
-using Melrenia.BRISAVO.Client.WPF.Logger;
 using System.Runtime.CompilerServices;
 
 namespace Melrenia.BRISAVO.Client.AutoUpdater.Common
