@@ -18,13 +18,6 @@ namespace BRISAVO.Tests.SEMAPI
 
     public class SemApiTests
     {
-        public SemApiTests()
-        {
-            // The loopback server answers at once; a client still waiting for "100 Continue" when
-            // the machine is busy would read that interim reply into the body.
-            ServicePointManager.Expect100Continue = false;
-        }
-
         [Fact]
         public void BaiduRemoteExceptionMapsEachFailureIntoTheErrorList()
         {
@@ -110,6 +103,8 @@ namespace BRISAVO.Tests.SEMAPI
                 var seen = Tuple.Create(context.Request.Url.AbsolutePath, body, context.Request.Headers["Cookie"]);
                 byte[] bytes = Encoding.UTF8.GetBytes(reply);
                 context.Response.ContentType = "application/json";
+                // Mono\'s client reads a decompressed reply to the end of the connection, so it is closed.
+                context.Response.KeepAlive = false;
                 context.Response.ContentLength64 = bytes.Length;
                 context.Response.OutputStream.Write(bytes, 0, bytes.Length);
                 context.Response.Close();
