@@ -29,7 +29,7 @@ namespace BRISAVO.Tests.RankingLock
                 HttpListenerContext context = listener.GetContext();
                 string body = new StreamReader(context.Request.InputStream, Encoding.UTF8).ReadToEnd();
                 byte[] bytes = Encoding.UTF8.GetBytes("{\"status\":0,\"data\":{\"charset\":\"utf-8\",\"html\":\"<html></html>\",\"ads\":[{\"area\":\"right\",\"showurl\":\"c.com\"},{\"area\":\"top\",\"showurl\":\"a.com\"}]}}");
-                // Mono\'s client reads a decompressed reply to the end of the connection, so it is closed.
+                // Mono's client reads a decompressed reply to the end of the connection, so it is closed.
                 context.Response.KeepAlive = false;
                 context.Response.ContentLength64 = bytes.Length;
                 context.Response.OutputStream.Write(bytes, 0, bytes.Length);

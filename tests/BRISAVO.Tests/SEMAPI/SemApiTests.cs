@@ -103,7 +103,7 @@ namespace BRISAVO.Tests.SEMAPI
                 var seen = Tuple.Create(context.Request.Url.AbsolutePath, body, context.Request.Headers["Cookie"]);
                 byte[] bytes = Encoding.UTF8.GetBytes(reply);
                 context.Response.ContentType = "application/json";
-                // Mono\'s client reads a decompressed reply to the end of the connection, so it is closed.
+                // Mono's client reads a decompressed reply to the end of the connection, so it is closed.
                 context.Response.KeepAlive = false;
                 context.Response.ContentLength64 = bytes.Length;
                 context.Response.OutputStream.Write(bytes, 0, bytes.Length);
