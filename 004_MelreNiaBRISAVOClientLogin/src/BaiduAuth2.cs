@@ -10,7 +10,6 @@ using Melrenia.BRISAVO.Client.DataModels;
 using Melrenia.BRISAVO.Client.WPF.Business;
 using MelreNia.BRISAVO.Client.Login;
 using MelreNia.BRISAVO.Client.Login.Common;
-using Melrenia.BRISAVO.Client.WPF.Logger;
 
 namespace MelreNia.BRISAVO.Client.Login
 {
