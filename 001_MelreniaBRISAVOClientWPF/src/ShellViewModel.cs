@@ -261,7 +261,46 @@ namespace Melrenia.BRISAVO.Client.WPF
                 return new LockKeywordBusiness();
             }
         }
+        /// <summary>
+        /// 检查是否提示续费: asks the server, in the background like the update check, whether
+        /// the fee of the user's clients is due, and tells the user when it is; no answer (or a
+        /// failed call) shows nothing.
+        /// </summary>
+        public void CheckIfShowFee()
+        {
+            System.Collections.Generic.List<Guid> clientIds = new System.Collections.Generic.List<Guid>();
+            foreach (var client in UserInfo.Instance.ClientCollection)
+            {
+                clientIds.Add(client.ClientID);
+            }
+            Func<System.Collections.Generic.List<Guid>, bool?> func = Services.CheckAccountFeeOrNot;
+            func.BeginInvoke(clientIds, res =>
+            {
+                try
+                {
+                    if (func.EndInvoke(res) == true)
+                    {
+                        MessageBoxInDispatcher.Show("您的账户需要续费，请及时续费！");
+                    }
+                }
+                catch (Exception)
+                {
+                }
+            }, null);
+        }
+
         #region --属性
+
+        private bool _IsLoad;
+
+        /// <summary>
+        /// 加载中: the tray menu's module items are disabled while it is true.
+        /// </summary>
+        public bool IsLoad
+        {
+            get { return _IsLoad; }
+            set { _IsLoad = value; RaisePropertyChanged("IsLoad"); }
+        }
 
         private DelegateCommand _VisibleChangeCommand;
 

@@ -78,7 +78,12 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
 
         public List<MonitorKeywordInfo> getMonitorKeywordInfo(long seAccountID)
         {
-            return _objectContext.MonitorKeywordInfoes.Where(m => m.SEAccountID == seAccountID).ToList();
+            List<MonitorKeywordInfo> infos = _objectContext.MonitorKeywordInfoes.Where(m => m.SEAccountID == seAccountID).ToList();
+            List<long?> ids = infos.Select(m => (long?)m.SEKeywordID).ToList();
+            Dictionary<long, string> names = _objectContext.Keywords.Where(k => ids.Contains(k.SEKeywordID))
+                .ToList().GroupBy(k => k.SEKeywordID.Value).ToDictionary(g => g.Key, g => g.First().KeywordName);
+            infos.ForEach(m => m.KeywordName = names.ContainsKey(m.SEKeywordID) ? names[m.SEKeywordID] : null);
+            return infos;
         }
 
         /// <summary>

@@ -50,4 +50,20 @@ namespace Melrenia.BRISAVO.Client.DataModels
         /// </summary>
         public bool? IsSelected { get; set; }
     }
+
+    public partial class MonitorKeywordInfo
+    {
+        /// <summary>
+        /// Name of the monitored keyword, filled from the keyword it names.
+        /// </summary>
+        public string KeywordName { get; set; }
+    }
+
+    public partial class RegionSearchEngine
+    {
+        /// <summary>
+        /// The search engine's name of the region, filled from the region it names.
+        /// </summary>
+        public string SERegionName { get; set; }
+    }
 }

@@ -6536,9 +6536,9 @@ namespace Melrenia.BRISAVO.Client.DataModels
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
-        public global::System.Int32 BiddingPolicy
+        public Nullable<global::System.Int32> BiddingPolicy
         {
             get
             {
@@ -6553,16 +6553,16 @@ namespace Melrenia.BRISAVO.Client.DataModels
                 OnBiddingPolicyChanged();
             }
         }
-        private global::System.Int32 _BiddingPolicy;
-        partial void OnBiddingPolicyChanging(global::System.Int32 value);
+        private Nullable<global::System.Int32> _BiddingPolicy;
+        partial void OnBiddingPolicyChanging(Nullable<global::System.Int32> value);
         partial void OnBiddingPolicyChanged();
 
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
-        public global::System.Int32 PriceSetPolicy
+        public Nullable<global::System.Int32> PriceSetPolicy
         {
             get
             {
@@ -6577,8 +6577,8 @@ namespace Melrenia.BRISAVO.Client.DataModels
                 OnPriceSetPolicyChanged();
             }
         }
-        private global::System.Int32 _PriceSetPolicy;
-        partial void OnPriceSetPolicyChanging(global::System.Int32 value);
+        private Nullable<global::System.Int32> _PriceSetPolicy;
+        partial void OnPriceSetPolicyChanging(Nullable<global::System.Int32> value);
         partial void OnPriceSetPolicyChanged();
 
         /// <summary>
@@ -6608,9 +6608,9 @@ namespace Melrenia.BRISAVO.Client.DataModels
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
-        public global::System.Int32 LeftHighRanking
+        public Nullable<global::System.Int32> LeftHighRanking
         {
             get
             {
@@ -6625,16 +6625,16 @@ namespace Melrenia.BRISAVO.Client.DataModels
                 OnLeftHighRankingChanged();
             }
         }
-        private global::System.Int32 _LeftHighRanking;
-        partial void OnLeftHighRankingChanging(global::System.Int32 value);
+        private Nullable<global::System.Int32> _LeftHighRanking;
+        partial void OnLeftHighRankingChanging(Nullable<global::System.Int32> value);
         partial void OnLeftHighRankingChanged();
 
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
-        public global::System.Int32 LeftLowRanking
+        public Nullable<global::System.Int32> LeftLowRanking
         {
             get
             {
@@ -6649,16 +6649,16 @@ namespace Melrenia.BRISAVO.Client.DataModels
                 OnLeftLowRankingChanged();
             }
         }
-        private global::System.Int32 _LeftLowRanking;
-        partial void OnLeftLowRankingChanging(global::System.Int32 value);
+        private Nullable<global::System.Int32> _LeftLowRanking;
+        partial void OnLeftLowRankingChanging(Nullable<global::System.Int32> value);
         partial void OnLeftLowRankingChanged();
 
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
-        public global::System.Int32 RightHighRanking
+        public Nullable<global::System.Int32> RightHighRanking
         {
             get
             {
@@ -6673,16 +6673,16 @@ namespace Melrenia.BRISAVO.Client.DataModels
                 OnRightHighRankingChanged();
             }
         }
-        private global::System.Int32 _RightHighRanking;
-        partial void OnRightHighRankingChanging(global::System.Int32 value);
+        private Nullable<global::System.Int32> _RightHighRanking;
+        partial void OnRightHighRankingChanging(Nullable<global::System.Int32> value);
         partial void OnRightHighRankingChanged();
 
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
-        public global::System.Int32 RightLowRanking
+        public Nullable<global::System.Int32> RightLowRanking
         {
             get
             {
@@ -6697,8 +6697,8 @@ namespace Melrenia.BRISAVO.Client.DataModels
                 OnRightLowRankingChanged();
             }
         }
-        private global::System.Int32 _RightLowRanking;
-        partial void OnRightLowRankingChanging(global::System.Int32 value);
+        private Nullable<global::System.Int32> _RightLowRanking;
+        partial void OnRightLowRankingChanging(Nullable<global::System.Int32> value);
         partial void OnRightLowRankingChanged();
 
         /// <summary>

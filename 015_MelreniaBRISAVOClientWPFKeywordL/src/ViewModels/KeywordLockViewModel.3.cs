@@ -11,15 +11,11 @@ using Melrenia.BRISAVO.Client.DataModels.EntityExtend;
 using Melrenia.BRISAVO.Client.WPF.Business;
 using Melrenia.BRISAVO.Client.WPF.Common;
 using Melrenia.BRISAVO.Client.WPF.Common.Services;
-using Melrenia.BRISAVO.Client.WPF.Logger;
-using Melrenia.BRISAVO.Services.WCF.ServiceReferences.SEMWCF;
 using Microsoft.Practices.Prism;
 using Microsoft.Practices.Prism.Commands;
 using Microsoft.Practices.Prism.Interactivity.InteractionRequest;
 using Microsoft.Win32;
 
-using Melrenia.BRISAVO.Client.WPF.Business.Exceptions;
-using Melrenia.BRISAVO.Client.WPF.Business.Interface;
 using Melrenia.BRISAVO.Client.WPF.KeywordLock.Common;
 using Melrenia.BRISAVO.ClientRankingLock.ViewRank;
 

@@ -2,11 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Melrenia.BRISAVO.Client.WPF.Common.Events;
-using Melrenia.BRISAVO.Client.WPF.Common.MetaEnum;
 using Melrenia.BRISAVO.Client.WPF.KeywordLock.Common;
 using Melrenia.BRISAVO.Client.DataModels.EntityExtend;
 using Melrenia.BRISAVO.Client.WPF.Common.Services;
-using Melrenia.BRISAVO.Client.WPF.Common.ViewModels;
 using Melrenia.BRISAVO.Client.DataModels;
 using Microsoft.Practices.Prism;
 using Melrenia.BRISAVO.AsyncPipes;
@@ -23,7 +21,6 @@ using System.Windows.Threading;
 using System.Windows.Controls;
 using Melrenia.BRISAVO.Client.WPF.Common.Controls;
 using Microsoft.Win32;
-using Melrenia.BRISAVO.Client.WPF.Common.BusinessResource;
 
 
 namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
@@ -61,7 +58,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
             }
             SelectTag = this.TagList.FirstOrDefault();
             //清除搜索按钮绑定的调价策略
-            var searchObject = new SearchObject() { EntityType = EntityTypeEnum.关键词, SearchText = "" };
+            var searchObject = new SearchObject() { EntityType = EntityTypeEnum.Keyword, SearchText = "" };
             // Searching with empty text clears the bidding policy bound to the search button.
             PolicySearchCommand(searchObject);
             IsSearch = false;
@@ -253,7 +250,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
                 // The pre-lock request carries only the entity IDs; the pipe name is the client
                 // name joined with the pipe timestamp, so it must match the name the service was
                 // started with.
-                this.SendMessage(ActionTypes.关键词预先锁定, SelectKeywordLockList.Select(o => o.Entity.ID).ToArray(), SEMServicesOperation.ClientName + SEMServicesOperation.PipeDateTime);
+                SendMessage(ActionTypes.关键词预先锁定, SelectKeywordLockList.Select(o => o.Entity.ID).ToArray(), SEMServicesOperation.ClientName + SEMServicesOperation.PipeDateTime);
                 (from c in SelectKeywordLockList
                  select c).ToList().ForEach(p =>
                  {
@@ -278,7 +275,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
             {
                 // This mirrors CommandLock: the same ID array and pipe name, then the rows are
                 // reset locally without waiting for a reply from the service.
-                this.SendMessage(ActionTypes.取消关键词预先锁定, SelectKeywordLockList.Select(o => o.Entity.ID).ToArray(), SEMServicesOperation.ClientName + SEMServicesOperation.PipeDateTime);
+                SendMessage(ActionTypes.取消关键词预先锁定, SelectKeywordLockList.Select(o => o.Entity.ID).ToArray(), SEMServicesOperation.ClientName + SEMServicesOperation.PipeDateTime);
                 (from c in SelectKeywordLockList
                  select c).ToList().ForEach(p =>
                  {
@@ -300,7 +297,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
             dataMessage.Parameters = obj;
             var dataMessageBytes = MessageSerializers.SerializeMessage(dataMessage);
             // This is static and sends through the shared pipe client in SEMServicesOperationF.
-            SEMServicesOperationF.pipeClient.SendMessage(dataMessageBytes);
+            SEMServicesOperation.Instance.pipeClient.SendMessage(dataMessageBytes);
         }
         #region 网络交互
 

@@ -14,7 +14,6 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
     using Melrenia.BRISAVO.Client.WPF.Common;
     using Melrenia.BRISAVO.Client.WPF.Common.Busy;
     using Melrenia.BRISAVO.Client.WPF.Common.ViewModel;
-    using Melrenia.BRISAVO.Services.WCF.ServiceReferences.KeywordLockService;
     using Microsoft.Practices.Prism;
     using Microsoft.Practices.Prism.Regions;
     using Melrenia.BRISAVO.Client.WPF.Common.Controls;
@@ -280,7 +279,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
         /// </summary>
         private void CanSearchKeyWord(SearchObject obj)
         {
-            if (obj.EntityType == EntityTypeEnum.KeyWord)
+            if (obj.EntityType == EntityTypeEnum.Keyword)
             {
                 nsejLJ4ykD = false;
                 this.SearchBarViewModel.KeyWord = obj.SearchText;

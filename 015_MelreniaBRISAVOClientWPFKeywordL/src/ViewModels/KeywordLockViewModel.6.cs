@@ -35,7 +35,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
             // fixed date. The slot StartTime and EndTime values must carry that same date for this
             // match to work. Both bounds are inclusive, and when slots overlap the first match in
             // list order wins.
-            LockKeywordsTimeInfo lockKeywordsTimeInfo = d.TimeInfoList.Where(p => p.StartTime <= tcurrentTime && p.EndTime >= tcurrentTime).FirstOrDefault();
+            LockKeywordsTimeInfo lockKeywordsTimeInfo = d.TimeInfoList.Where(p => p.BeginTime <= tcurrentTime && p.EndTime >= tcurrentTime).FirstOrDefault();
             // A matching slot takes the change and the keyword row is left alone. Without a slot,
             // the keyword itself is updated and its H-prefixed copy is set as well.
             if (lockKeywordsTimeInfo != null)
@@ -102,7 +102,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
             d.Entity.PriceSetPolicy = d.Entity.PriceSetPolicyEntity.Value;
             DateTime tcurrentTime = new DateTime(2012, 12, 25, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
             // Same time-of-day slot match as the bidding policy save.
-            LockKeywordsTimeInfo lockKeywordsTimeInfo = d.TimeInfoList.Where(p => p.StartTime <= tcurrentTime && p.EndTime >= tcurrentTime).FirstOrDefault();
+            LockKeywordsTimeInfo lockKeywordsTimeInfo = d.TimeInfoList.Where(p => p.BeginTime <= tcurrentTime && p.EndTime >= tcurrentTime).FirstOrDefault();
             if (lockKeywordsTimeInfo != null)
             {
                 lockKeywordsTimeInfo.PriceSetPolicy = d.Entity.PriceSetPolicyEntity.Value;
@@ -139,7 +139,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
 
             DateTime tcurrentTime = new DateTime(2012, 12, 25, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
             // High and low are copied together, so the slot always gets both bounds from one edit.
-            LockKeywordsTimeInfo lockKeywordsTimeInfo = d.TimeInfoList.Where(p => p.StartTime <= tcurrentTime && p.EndTime >= tcurrentTime).FirstOrDefault();
+            LockKeywordsTimeInfo lockKeywordsTimeInfo = d.TimeInfoList.Where(p => p.BeginTime <= tcurrentTime && p.EndTime >= tcurrentTime).FirstOrDefault();
             if (lockKeywordsTimeInfo != null)
             {
                 lockKeywordsTimeInfo.LeftHighRanking = d.Entity.LeftHighRanking;
@@ -175,7 +175,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
             }
 
             DateTime tcurrentTime = new DateTime(2012, 12, 25, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
-            LockKeywordsTimeInfo lockKeywordsTimeInfo = d.TimeInfoList.Where(p => p.StartTime <= tcurrentTime && p.EndTime >= tcurrentTime).FirstOrDefault();
+            LockKeywordsTimeInfo lockKeywordsTimeInfo = d.TimeInfoList.Where(p => p.BeginTime <= tcurrentTime && p.EndTime >= tcurrentTime).FirstOrDefault();
             if (lockKeywordsTimeInfo != null)
             {
                 lockKeywordsTimeInfo.RightHighRanking = d.Entity.RightHighRanking;
@@ -289,7 +289,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
             DateTime tcurrentTime = new DateTime(2012, 12, 25, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
             // A matching slot gets the price. Without one, the keyword and its HmaxPrice copy are
             // updated.
-            LockKeywordsTimeInfo lockKeywordsTimeInfo = d.TimeInfoList.Where(p => p.StartTime <= tcurrentTime && p.EndTime >= tcurrentTime).FirstOrDefault();
+            LockKeywordsTimeInfo lockKeywordsTimeInfo = d.TimeInfoList.Where(p => p.BeginTime <= tcurrentTime && p.EndTime >= tcurrentTime).FirstOrDefault();
             if (lockKeywordsTimeInfo != null)
             {
                 lockKeywordsTimeInfo.MaxPrice = d.Entity.MaxPrice;
@@ -318,7 +318,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
                 return;
             }
             DateTime tcurrentTime = new DateTime(2012, 12, 25, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
-            LockKeywordsTimeInfo lockKeywordsTimeInfo = d.TimeInfoList.Where(p => p.StartTime <= tcurrentTime && p.EndTime >= tcurrentTime).FirstOrDefault();
+            LockKeywordsTimeInfo lockKeywordsTimeInfo = d.TimeInfoList.Where(p => p.BeginTime <= tcurrentTime && p.EndTime >= tcurrentTime).FirstOrDefault();
             if (lockKeywordsTimeInfo != null)
             {
                 lockKeywordsTimeInfo.MinPrice = d.Entity.MinPrice;

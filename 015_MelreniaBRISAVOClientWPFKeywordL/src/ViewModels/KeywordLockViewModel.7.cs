@@ -178,7 +178,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
         /// </summary>
         private void ProcessLog()
         {   
-            Func<List<long>, long, List<LockKeyWordsLog>> func = new Func<List<long>, long, List<LockKeyWordsLog>>(keywordBusiness.GetLockkeywordLogsByLockKeywordsIDs);
+            Func<List<long>, long, List<LockKeyWordsLog>> func = new Func<List<long>, long, List<LockKeyWordsLog>>(keywordBusiness.GetLockKeyWordsLogBySEKeywordID);
 
             AsyncCallback callback = delegate(IAsyncResult asyncResult)
             {

@@ -11,12 +11,8 @@ using Melrenia.BRISAVO.Client.WPF.Common;
 using Microsoft.Practices.Prism.Commands;
 using Melrenia.BRISAVO.Client.WPF.Common.ViewModel;
 using System.Windows.Threading;
-using Melrenia.BRISAVO.Client.WPF.Common.Implementation;
 using Melrenia.BRISAVO.Client.WPF.Common.Interface;
 using System.ComponentModel.DataAnnotations;
-using Melrenia.BRISAVO.Client.WPF.Common.Selectors;
-using Melrenia.BRISAVO.Client.WPF.Common.Methods;
-using Melrenia.BRISAVO.Client.WPF.Common.Configs;
 
 namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
 {

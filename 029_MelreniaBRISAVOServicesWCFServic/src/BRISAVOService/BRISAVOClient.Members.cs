@@ -151,6 +151,10 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         
         public event System.EventHandler<GetQuotaCompletedEventArgs> GetQuotaCompleted;
         
+        public byte[] DownloadUserSettingFile(System.Guid userId) {
+            return base.Channel.DownloadUserSettingFile(userId);
+        }
+        
         public Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService.OperationResult FromSEMUpdateToSDT(System.Guid userID, short sysType) {
             return base.Channel.FromSEMUpdateToSDT(userID, sysType);
         }

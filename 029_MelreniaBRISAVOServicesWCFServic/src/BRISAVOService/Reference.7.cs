@@ -922,6 +922,10 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         System.IAsyncResult BeginUploadUserSettingFile(byte[] postArray, System.Guid userId, System.AsyncCallback callback, object asyncState);
         
         bool EndUploadUserSettingFile(System.IAsyncResult result);
+
+        [System.ServiceModel.OperationContractAttribute(Action="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/DownloadUserSettingFile", ReplyAction="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/DownloadUserSettingFileResponse")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService.FaultMessage), Action="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/DownloadUserSettingFileFaultMessageFault", Name="FaultMessage", Namespace="http://schemas.datacontract.org/2004/07/Melrenia.BRISAVO.Services.WCF.Contract")]
+        byte[] DownloadUserSettingFile(System.Guid userId);
         
         [System.ServiceModel.OperationContractAttribute(Action="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/InsertAgreementLog", ReplyAction="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/InsertAgreementLogResponse")]
         [System.ServiceModel.FaultContractAttribute(typeof(Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService.FaultMessage), Action="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/InsertAgreementLogFaultMessageFault", Name="FaultMessage", Namespace="http://schemas.datacontract.org/2004/07/Melrenia.BRISAVO.Services.WCF.Contract")]

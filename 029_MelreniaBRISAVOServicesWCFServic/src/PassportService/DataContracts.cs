@@ -447,6 +447,12 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.PassportService {
         [System.NonSerializedAttribute()]
         private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
         
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string real_nameField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string user_nameField;
+        
         [global::System.ComponentModel.BrowsableAttribute(false)]
         public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
             get {
@@ -454,6 +460,32 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.PassportService {
             }
             set {
                 this.extensionDataField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string real_name {
+            get {
+                return this.real_nameField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.real_nameField, value) != true)) {
+                    this.real_nameField = value;
+                    this.RaisePropertyChanged("real_name");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string user_name {
+            get {
+                return this.user_nameField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.user_nameField, value) != true)) {
+                    this.user_nameField = value;
+                    this.RaisePropertyChanged("user_name");
+                }
             }
         }
         

@@ -276,7 +276,7 @@ CREATE TABLE IF NOT EXISTS "LockKeyWordsInfo" (
     PRIMARY KEY ("KeyWrodID")
 );
 
-CREATE TABLE IF NOT EXISTS "LockKeyWordsLog" (
+CREATE TABLE IF NOT EXISTS "LockKeyWordsLogs" (
     "ID" integer PRIMARY KEY AUTOINCREMENT,
     "LockKeyWordID" integer NOT NULL,
     "CurrentPrice" real,
@@ -295,13 +295,13 @@ CREATE TABLE IF NOT EXISTS "LockKeywordsTimeInfo" (
     "BeginTime" datetime NOT NULL,
     "EndTime" datetime NOT NULL,
     "WeekDays" nvarchar,
-    "BiddingPolicy" int NOT NULL,
-    "PriceSetPolicy" int NOT NULL,
+    "BiddingPolicy" int,
+    "PriceSetPolicy" int,
     "RankingPolicy" int NOT NULL,
-    "LeftHighRanking" int NOT NULL,
-    "LeftLowRanking" int NOT NULL,
-    "RightHighRanking" int NOT NULL,
-    "RightLowRanking" int NOT NULL,
+    "LeftHighRanking" int,
+    "LeftLowRanking" int,
+    "RightHighRanking" int,
+    "RightLowRanking" int,
     "MaxPrice" real,
     "MinPrice" real NOT NULL,
     "islock" bit NOT NULL,

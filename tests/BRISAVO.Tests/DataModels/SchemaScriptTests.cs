@@ -27,9 +27,13 @@ namespace BRISAVO.Tests.DataModels
                 Assert.NotNull(stream);
                 XDocument ssdl = XDocument.Load(stream);
                 XNamespace ns = ssdl.Root.Name.Namespace;
-                return ssdl.Root.Elements(ns + "EntityType").ToDictionary(
-                    t => (string)t.Attribute("Name"),
-                    t => t.Elements(ns + "Property").Select(p => (string)p.Attribute("Name")).ToList());
+                // A store set names its table (its Table attribute, else its own name) and its
+                // entity type the columns.
+                var types = ssdl.Root.Elements(ns + "EntityType").ToDictionary(t => (string)t.Attribute("Name"));
+                return ssdl.Root.Element(ns + "EntityContainer").Elements(ns + "EntitySet").ToDictionary(
+                    set => (string)set.Attribute("Table") ?? (string)set.Attribute("Name"),
+                    set => types[((string)set.Attribute("EntityType")).Split('.').Last()]
+                        .Elements(ns + "Property").Select(p => (string)p.Attribute("Name")).ToList());
             }
         }
 

@@ -431,11 +431,45 @@ namespace Updater.ViewModel
 
                 File.Copy(fileName + ".config", Path.Combine(updateFolder, Path.GetFileName(fileName + ".config")), true);
 
-                String arguments = String.Join(" ", new object[] { "sem_update", UpdateService.CurrentVersion, UpdateService.UpdateDate, UpdateService.PatchPath, UpdateService.VersionDescription, UpdateService.LastVersion, UpdateService.IsFatal.ToString(),isSemToSdtUpdate.ToString() });
+                String arguments = JoinArguments(new object[] { "sem_update", UpdateService.CurrentVersion, UpdateService.UpdateDate, UpdateService.PatchPath, UpdateService.VersionDescription, UpdateService.LastVersion, UpdateService.IsFatal.ToString(),isSemToSdtUpdate.ToString() });
                 Process.Start(new ProcessStartInfo(Path.Combine(updateFolder, Path.GetFileName(fileName)), arguments) { WorkingDirectory = updateFolder });
 
                 Application.Current.Dispatcher.Invoke(new Action(() => { Application.Current.Shutdown(); }));
             }
+        }
+
+        /// <summary>
+        /// The command line of the second stage: the values joined by spaces, each one that is
+        /// empty or holds a space or a quote put in quotes, so the second stage gets them back one
+        /// by one (an update description with spaces stays one argument).
+        /// </summary>
+        public static string JoinArguments(object[] values)
+        {
+            return String.Join(" ", values.Select(value => QuoteArgument(Convert.ToString(value))));
+        }
+
+        private static string QuoteArgument(string value)
+        {
+            if (!string.IsNullOrEmpty(value) && value.IndexOfAny(new[] { ' ', '\t', '\n', '\v', '"' }) < 0)
+            {
+                return value;
+            }
+            var sb = new System.Text.StringBuilder("\"");
+            int backslashes = 0;
+            foreach (char c in value)
+            {
+                if (c == '\\')
+                {
+                    backslashes++;
+                    continue;
+                }
+                sb.Append('\\', c == '"' ? backslashes * 2 + 1 : backslashes);
+                backslashes = 0;
+                sb.Append(c);
+            }
+            sb.Append('\\', backslashes * 2);
+            sb.Append('"');
+            return sb.ToString();
         }
 
         private void CopyRerenceAssemblies(Assembly assembly, string updateFolder)
