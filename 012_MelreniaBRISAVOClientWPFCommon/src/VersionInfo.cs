@@ -30,6 +30,11 @@ namespace Melrenia.BRISAVO.Client.WPF.Common
         }
 
         /// <summary>
+        /// Set once the main window has closed (the shell's exit).
+        /// </summary>
+        public static bool isMenuClosed { get; set; }
+
+        /// <summary>
         /// Asks the version service for the latest version and, when it is newer, offers to start
         /// the updater. showLatest tells the user also when there is nothing to update (a check
         /// started from the menu) and reports a failed check.

@@ -1,7 +1,6 @@
 using System.ComponentModel.Composition;
 using Melrenia.BRISAVO.Client.WPF.HomePage.Views;
 using Microsoft.Practices.Prism.Events;
-using Microsoft.Practices.Prism.Logging;
 using Microsoft.Practices.Prism.MefExtensions.Modularity;
 using Microsoft.Practices.Prism.Modularity;
 using Microsoft.Practices.Prism.Regions;

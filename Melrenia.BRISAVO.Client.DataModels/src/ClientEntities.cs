@@ -33,6 +33,22 @@ namespace Melrenia.BRISAVO.Client.DataModels
         public long exactPV { get; set; }
 
         public long phrasePV { get; set; }
+
+        public string word { get; set; }
+
+        public string group { get; set; }
+
+        public string group2 { get; set; }
+
+        /// <summary>
+        /// Ticked in the recommendation list.
+        /// </summary>
+        public bool IsChecked { get; set; }
+
+        /// <summary>
+        /// Flags the user put on the keyword.
+        /// </summary>
+        public List<KRFlag> ListFlag { get; set; } = new List<KRFlag>();
     }
 
     /// <summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.ObjectModel;
 using System.Windows.Input;
+using Melrenia.BRISAVO.Client.DataModels;
 
 namespace Melrenia.BRISAVO.Client.WPF.Common.Interface
 {
@@ -72,7 +73,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Common.Interface
 
         NodeType NodeType { get; }
 
-        object Entity { get; }
+        EntityParent Entity { get; }
 
         /// <summary>
         /// The entity's operation state (NodeEntityState).

@@ -1,5 +1,3 @@
-using Melrenia.BRISAVO.Client.WPF.Common.Controls.Communication;
-using Melrenia.BRISAVO.Client.WPF.Common.Messages;
 using Melrenia.BRISAVO.Client.WPF.Common.ViewModel;
 using Melrenia.BRISAVO.Services.WCF.ServiceReferences;
 using Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService;

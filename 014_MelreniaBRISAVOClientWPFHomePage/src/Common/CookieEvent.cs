@@ -1,4 +1,4 @@
-using Melrenia.BRISAVO.Client.WPF.Modules.Common;
+using Melrenia.BRISAVO.FengChaoCapturer;
 using Microsoft.Practices.Prism.Events;
 using System.ComponentModel.Composition;
 

@@ -1,4 +1,3 @@
-using Melrenia.BRISAVO.Client.WPF.Modules.Common;
 using Microsoft.Practices.Prism.Events;
 
 namespace Melrenia.BRISAVO.Client.WPF.HomePage.Common

@@ -359,7 +359,7 @@ namespace Melrenia.BRISAVO.Client.WPF.HomePage.ViewModels
                     {
                         { "text", "MainPage/MainPageView" }
                     };
-                    NavigationService.RequestNavigate("filterRegion", "PhysicalOperationModule", "PhysicalOperationModuleNavigationKey", new Uri("MainPage/MainPageView" + query.ToString(), UriKind.Relative));
+                    NavigationService.RequestNavigate("PhysicalOperationModule", "filterRegion", "PhysicalOperationModuleNavigationKey", new Uri("MainPage/MainPageView" + query.ToString(), UriKind.Relative));
                 }
                 else
                 {

@@ -4,10 +4,8 @@ using Melrenia.BRISAVO.Client.WPF.HomePage.ViewModels;
 using Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService;
 using Melrenia.BRISAVO.Services.WCF.ServiceReferences;
 using Melrenia.BRISAVO.Client.WPF.HomePage.Common;
-using Melrenia.BRISAVO.Client.WPF.Common.Messages;
 using Microsoft.Practices.Prism.Events;
 using Melrenia.BRISAVO.Client.WPF.Common.Controls;
-using Melrenia.BRISAVO.Client.WPF.Common.Configuration;
 
 namespace Melrenia.BRISAVO.Client.WPF.HomePage.Views
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Data;
-using Melrenia.BRISAVO.Client.WPF.SEMAPI.Common.Components;
 
 namespace Melrenia.BRISAVO.Client.WPF.MainMenu.Converters
 {

@@ -21,10 +21,10 @@ using Application = System.Windows.Application;
 using Melrenia.BRISAVO.Client.WPF.SysInfo;
 using Melrenia.BRISAVO.Client.DataModels;
 using Melrenia.BRISAVO.Client.WPF.Business;
-using Melrenia.BRISAVO.Client.WPF.Common.Messages;
 using Melrenia.BRISAVO.Client.WPF.Common.Busy;
 using Melrenia.BRISAVO.Client.WPF.Common.Core;
 using Melrenia.BRISAVO.Client.WPF.Business.EqualityComparer;
+using ExceptionProcess = Melrenia.BRISAVO.Client.WPF.Common.ExceptionProcess;
 
 namespace Melrenia.BRISAVO.Client.WPF.MainMenu.ViewModels
 {

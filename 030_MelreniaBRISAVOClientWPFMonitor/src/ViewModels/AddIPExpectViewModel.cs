@@ -2,15 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 using Microsoft.Practices.Prism.Commands;
-using Melrenia.BRISAVO.Client.WPF.ViewModels;
 using Melrenia.BRISAVO.Client.WPF.Business;
-using Melrenia.BRISAVO.Client.WPF.Common.Helper;
 using Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService;
-using Melrenia.BRISAVO.Client.DataModels.Query;
 using Melrenia.BRISAVO.Client.DataModels;
 using Melrenia.BRISAVO.Client.WPF.Common.ExceptionProcess;
 using Melrenia.BRISAVO.Client.WPF.Common.Serialize;
 using Melrenia.BRISAVO.Client.WPF.Common;
+using Account = Melrenia.BRISAVO.Client.DataModels.Account;
+using OperationResult = Melrenia.BRISAVO.Client.DataModels.OperationResult;
+using IPExcluded = Melrenia.BRISAVO.Client.DataModels.IPExcluded;
 
 namespace Melrenia.BRISAVO.Client.WPF.Monitor.ViewModels
 {

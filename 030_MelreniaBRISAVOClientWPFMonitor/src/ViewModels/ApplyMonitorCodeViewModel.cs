@@ -4,16 +4,13 @@ using System.Collections.ObjectModel;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
 using Melrenia.BRISAVO.Client.WPF.Common;
-using Melrenia.BRISAVO.Client.WPF.Common.Commands;
 using Melrenia.BRISAVO.Client.WPF.Common.Events;
 using Melrenia.BRISAVO.Client.WPF.Common.Models;
-using Melrenia.BRISAVO.Client.WPF.Common.Task;
 using Melrenia.BRISAVO.Services.WCF.ServiceReferences;
 using Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService;
 using Microsoft.Practices.ServiceLocation;
 using System.Windows;
 using System.Text.RegularExpressions;
-using Melrenia.BRISAVO.Client.WPF.Common.Extensions;
 
 namespace Melrenia.BRISAVO.Client.WPF.Monitor.ViewModels
 {

@@ -2,19 +2,13 @@ using System;
 using System.ComponentModel.Composition;
 using Melrenia.BRISAVO.Client.WPF.Business;
 using Melrenia.BRISAVO.Client.WPF.Common;
-using Melrenia.BRISAVO.Client.WPF.ViewModels;
 using Microsoft.Practices.Prism.ViewModel;
 using Microsoft.Practices.Prism.Commands;
 using Melrenia.BRISAVO.Client.WPF.Common.Interface;
-using Melrenia.BRISAVO.Client.DataModels.Interface;
-using Melrenia.BRISAVO.Client.DataModels.Query;
 using Microsoft.Practices.Prism.Events;
-using Melrenia.BRISAVO.Client.WPF.Common.Helper;
 using Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService;
 using Melrenia.BRISAVO.Client.DataModels;
 using Melrenia.BRISAVO.Client.WPF.Common.ExceptionProcess;
-using Melrenia.BRISAVO.Client.WPF.Common.CustomMessageBox;
-using Melrenia.BRISAVO.Client.DataModels.Client;
 using Melrenia.BRISAVO.Client.WPF.Common.Serialize;
 
 namespace Melrenia.BRISAVO.Client.WPF.Monitor.ViewModels

@@ -10,12 +10,9 @@ using Microsoft.Practices.Prism.Interactivity.InteractionRequest;
 using System.ComponentModel.Composition;
 using Melrenia.BRISAVO.Client.WPF.Common.ViewModel;
 using Melrenia.BRISAVO.Client.DataModels;
-using Melrenia.BRISAVO.Client.DataModels.Fakes;
 using Melrenia.BRISAVO.Client.WPF.Monitor.Views;
 using Melrenia.BRISAVO.Client.WPF.Common.PrismExtend;
-using Melrenia.BRISAVO.Client.WPF.Services.AccountServices;
 using Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService;
-using Melrenia.BRISAVO.Client.WPF.Services;
 using Melrenia.BRISAVO.Client.WPF.Common.DataGridPager;
 using Melrenia.BRISAVO.Client.WPF.Business;
 using Melrenia.BRISAVO.Services.WCF.ServiceReferences;
@@ -24,6 +21,8 @@ using Melrenia.BRISAVO.Client.WPF.Common;
 using Microsoft.Practices.Prism.Events;
 using Melrenia.BRISAVO.Client.WPF.Common.Events;
 using System.ServiceModel;
+using Account = Melrenia.BRISAVO.Client.DataModels.Account;
+using IPExcluded = Melrenia.BRISAVO.Client.DataModels.IPExcluded;
 
 namespace Melrenia.BRISAVO.Client.WPF.Monitor.ViewModels
 {

@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using Microsoft.Practices.Prism.Regions;
-using Melrenia.BRISAVO.Client.WPF.Common.Helper;
 using Melrenia.BRISAVO.Client.WPF.Common;
 using Melrenia.BRISAVO.Client.WPF.Monitor.ViewModels;
 

@@ -4,7 +4,6 @@ namespace Melrenia.BRISAVO.Client.WPF.MainMenu.ViewModels.Navigate
     using System.Windows;
     using System.ComponentModel.Composition;
     using System.Resources;
-    using Melrenia.BRISAVO.Controls;
     using Melrenia.BRISAVO.Services.WCF.ServiceReferences;
     using System.Windows.Controls;
     using Melrenia.BRISAVO.Client.WPF.Common;
@@ -37,7 +36,7 @@ namespace Melrenia.BRISAVO.Client.WPF.MainMenu.ViewModels.Navigate
             this.IsChecked = true;
             // The pack URI uses the BRISAVO.MainMenu assembly name; renaming that assembly or moving
             // the view breaks navigation.
-            this.NavigationService.RequestNavigate("ContentRegion", "CreativeCentre", "CreativeAndNavigationRegion", new Uri("BRISAVO.MainMenu;component/Views/Navigate/CreativeCentreView.xaml", UriKind.Relative));
+            this.NavigationService.RequestNavigate("CreativeCentre", "ContentRegion", "CreativeAndNavigationRegion", new Uri("BRISAVO.MainMenu;component/Views/Navigate/CreativeCentreView.xaml", UriKind.Relative));
         }
     }
 }

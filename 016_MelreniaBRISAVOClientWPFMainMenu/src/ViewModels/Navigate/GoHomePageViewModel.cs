@@ -46,8 +46,8 @@ namespace Melrenia.BRISAVO.Client.WPF.MainMenu.ViewModels.Navigate
             if (Melrenia.BRISAVO.Client.WPF.SysInfo.SysInfo.SysType != Melrenia.BRISAVO.Client.WPF.SysInfo.SystypeEnum.WebsiteServices)
             {
                 this.NavigationService.RequestNavigate(
-                    Common.ModuleRegioningNames.WorkspaceRegion,
                     Constants.ModuleView.GoHomePageViewName,
+                    Common.ModuleRegioningNames.WorkspaceRegion,
                     Common.ModuleRegioningNames.LeftMenuRegion,
                     new Uri(Constants.ModuleView.MainMenuNavigateViewNames.GoHomePageView, UriKind.Relative));
             }
@@ -56,8 +56,8 @@ namespace Melrenia.BRISAVO.Client.WPF.MainMenu.ViewModels.Navigate
                 // Website-services builds open the internet search view instead of the home page,
                 // under the same entry.
                 this.NavigationService.RequestNavigate(
-                    Common.ModuleRegioningNames.WorkspaceRegion,
                     Constants.ModuleView.GoInternetSearchView,
+                    Common.ModuleRegioningNames.WorkspaceRegion,
                     Common.ModuleRegioningNames.LeftMenuRegion,
                     new Uri(Constants.ModuleView.MainMenuNavigateViewNames.GoInternetSearchView, UriKind.Relative));
             }

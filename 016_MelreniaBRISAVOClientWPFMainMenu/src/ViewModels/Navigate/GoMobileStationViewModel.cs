@@ -36,8 +36,8 @@ namespace Melrenia.BRISAVO.Client.WPF.MainMenu.ViewModels.Navigate
             // not complete.
             IsChecked = true;
             this.NavigationService.RequestNavigate(
-                Common.ModuleRegioningNames.WorkspaceRegion,
                 Constants.ModuleView.GoMobileStationViewName,
+                Common.ModuleRegioningNames.WorkspaceRegion,
                 Common.ModuleRegioningNames.LeftMenuRegion,
                 new Uri(Constants.ModuleView.MainMenuNavigateViewNames.GoMobileStationView, UriKind.Relative));
         }

@@ -41,8 +41,8 @@ namespace Melrenia.BRISAVO.Client.WPF.MainMenu.ViewModels.Navigate
             // Passed as the string "false", not a bool; the receiving view must parse it.
             uriquery.Add("addworkspace", "false");
             this.NavigationService.RequestNavigate(
-                Common.ModuleRegioningNames.WorkspaceRegion,
                 Constants.ModuleView.GoPhysicalViewName,
+                Common.ModuleRegioningNames.WorkspaceRegion,
                 Common.ModuleRegioningNames.LeftMenuRegion,
                 new Uri(Constants.ModuleView.MainMenuNavigateViewNames.GoPhysicalViewModel + uriquery.ToString(), UriKind.Relative));
         }
