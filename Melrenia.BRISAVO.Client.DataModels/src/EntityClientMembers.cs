@@ -49,6 +49,27 @@ namespace Melrenia.BRISAVO.Client.DataModels
         /// Check state in region trees; null when only some children are selected.
         /// </summary>
         public bool? IsSelected { get; set; }
+
+        /// <summary>
+        /// The region above this one, when the regions are shown as a tree.
+        /// </summary>
+        public RegionDetail Parent { get; set; }
+    }
+
+    public partial class Creative
+    {
+        /// <summary>
+        /// Ticked in creative lists.
+        /// </summary>
+        public bool IsSelected { get; set; }
+    }
+
+    public partial class Keyword
+    {
+        /// <summary>
+        /// Ticked in keyword lists.
+        /// </summary>
+        public bool IfCheck { get; set; }
     }
 
     public partial class MonitorKeywordInfo

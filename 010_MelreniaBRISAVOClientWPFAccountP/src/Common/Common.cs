@@ -9,10 +9,8 @@ using Microsoft.Practices.Prism.Modularity;
 using Microsoft.Practices.Prism.Regions;
 using Microsoft.Practices.Prism.Events;
 using Microsoft.Practices.Prism.Commands;
-using Melrenia.BRISAVO.Client.WPF.Common.WcfProxy;
 using System.ServiceModel;
 using Melrenia.BRISAVO.Client.WPF.Common.Controls;
-using Melrenia.BRISAVO.Client.WPF.Common.Config;
 using Melrenia.BRISAVO.Client.DataModels;
 using System.Web;
 

@@ -81,7 +81,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Common
                         AdGroupListViewModel.Instance.SetDataSource();
                     }
 
-                    if (EntityType == EntityTypeEnum.KeyWord)
+                    if (EntityType == EntityTypeEnum.Keyword)
                     {
                         // The parent is selected first, then the ad group within it, so
                         // copyToNode.Parent must not be null.
@@ -102,7 +102,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Common
 
             // Order matters. Keywords and creatives match only an ad group target, and ad groups
             // only a campaign. A campaign on the clipboard matches any node type.
-            if (SEMClipboard.Instance.EntityType == EntityTypeEnum.KeyWord && AccordingNode.NodeType == NodeType.AdGroup)
+            if (SEMClipboard.Instance.EntityType == EntityTypeEnum.Keyword && AccordingNode.NodeType == NodeType.AdGroup)
             {
                 BusyManager.GoToBusyState("正在粘贴关键词...");
                 copyToNode = AccordingNode;
@@ -159,7 +159,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Common
 
                     if (SEMClipboard.Instance.EntityType == EntityTypeEnum.AdGroup)
                         busyMessage = string.Format("正在粘贴{0}...", "推广单元");
-                    else if (SEMClipboard.Instance.EntityType == EntityTypeEnum.KeyWord)
+                    else if (SEMClipboard.Instance.EntityType == EntityTypeEnum.Keyword)
                         busyMessage = string.Format("正在粘贴{0}...", "关键词");
                     else if (SEMClipboard.Instance.EntityType == EntityTypeEnum.Creative)
                         busyMessage = string.Format("正在粘贴{0}...", "创意");

@@ -3,7 +3,6 @@ using System.Text;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using System.Net;
-using MelreniaDataHandler.CommonLibrary.IDataHandler;
 using Melrenia.BRISAVO.Client.DataModels;
 
 namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Common

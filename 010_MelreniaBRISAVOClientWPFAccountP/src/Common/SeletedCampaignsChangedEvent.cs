@@ -1,6 +1,5 @@
 using Microsoft.Practices.Prism.Events;
 using System.ComponentModel.Composition;
-using Melrenia.BRISAVO.Client.WPF.Common.Utils;
 
 namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Common
 {

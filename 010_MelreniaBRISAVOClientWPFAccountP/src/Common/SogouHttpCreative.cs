@@ -4,7 +4,6 @@ using System.Text;
 using System.Net;
 using Microsoft.Practices.Prism.Events;
 using System.Text.RegularExpressions;
-using Melrenia.BRISAVO.Client.WPF.EventAggregators;
 using Melrenia.BRISAVO.Client.WPF.Redirect;
 using Melrenia.BRISAVO.Client.DataModels;
 

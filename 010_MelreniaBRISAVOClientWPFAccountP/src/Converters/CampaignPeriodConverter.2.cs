@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Data;
 using Melrenia.BRISAVO.Client.DataModels;
 using Melrenia.BRISAVO.Client.WPF.Common.Controls;
+using Melrenia.BRISAVO.Client.WPF.Common.Models;
 
 namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Converters
 {

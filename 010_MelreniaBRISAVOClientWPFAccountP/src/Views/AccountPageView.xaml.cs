@@ -5,7 +5,6 @@ using System.Windows;
 using System.Windows.Controls;
 using Melrenia.BRISAVO.Client.WPF.Common;
 using Melrenia.BRISAVO.Client.WPF.Common.Controls;
-using Melrenia.BRISAVO.Client.WPF.Common.DataConvert;
 
 namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Views
 {
@@ -13,6 +12,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Views
     /// 账户首页视图
     /// </summary>
     [Export]
+    [Export("AccountPageView")]
     public partial class AccountPageView : UserControl
     {
         /// <summary>

@@ -8,7 +8,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Common.ExceptionProcess
     /// </summary>
     public static class ExceptionCommon
     {
-        public static void ExceptionCatch(Exception ex)
+        public static void ExceptionCatch(this Exception ex)
         {
             if (ex == null)
             {

@@ -181,5 +181,37 @@ namespace Melrenia.BRISAVO.Client.WPF.Common.Extend
             }
             return text;
         }
+
+        /// <summary>
+        /// The length of text, counting characters above 255 as two.
+        /// </summary>
+        public static int GetByteCount(this string text)
+        {
+            int count = 0;
+            foreach (char c in text)
+            {
+                count += c > 255 ? 2 : 1;
+            }
+            return count;
+        }
+
+        /// <summary>
+        /// Cuts text into lines of at most length (counted as by GetByteCount), in order.
+        /// </summary>
+        public static List<string> GetGroup(this string text, int length)
+        {
+            var lines = new List<string>();
+            while (!string.IsNullOrEmpty(text))
+            {
+                string line = text.SubstringByByteLength(length);
+                if (line.Length == 0)
+                {
+                    line = text.Substring(0, 1);
+                }
+                lines.Add(line);
+                text = text.Substring(line.Length);
+            }
+            return lines;
+        }
     }
 }

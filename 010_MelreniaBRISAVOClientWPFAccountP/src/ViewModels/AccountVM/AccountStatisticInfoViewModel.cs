@@ -177,7 +177,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.AccountVM
             {
                 // Only account and ad group nodes update the display. A node of any other type
                 // leaves the previous account, budget and balance as they were.
-                if (AccordingNode.NodeType == NodeType.AdAccount)//节点类型为账户啦
+                if (AccordingNode.NodeType == NodeType.Account)//节点类型为账户啦
                 {
                     CurrentAccount = AccordingNode.Entity as Account;//相应节点的实体
 

@@ -3,8 +3,6 @@ using Melrenia.BRISAVO.Client.WPF.Common.ViewModel;
 using Melrenia.BRISAVO.Client.WPF.Common.Interface;
 using System.ComponentModel.Composition;
 using Melrenia.BRISAVO.Client.WPF.AccountPage.Common;
-using Melrenia.BRISAVO.Client.WPF.ServiceReferences.ServiceInteractingWPF;
-using Microsoft.Practices.Prism.MefExtensions.Regions;
 using Microsoft.Practices.Prism.Regions;
 using Melrenia.BRISAVO.Client.DataModels;
 
@@ -65,7 +63,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.AdGroupVM
             // For a non-ad-group node, CurrentAdGroup keeps its previous value.
             if (AccordingNode != null)
             {
-                if (AccordingNode.NodeType == NodeType.Adgroup)
+                if (AccordingNode.NodeType == NodeType.AdGroup)
                 {
                     CurrentAdGroup = AccordingNode.Entity as AdGroup;
                 }

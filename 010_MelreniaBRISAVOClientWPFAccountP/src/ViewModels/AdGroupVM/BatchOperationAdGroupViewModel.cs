@@ -5,7 +5,6 @@ using Melrenia.BRISAVO.Client.WPF.Business.EqualityComparer;
 using Melrenia.BRISAVO.Client.DataModels;
 using Melrenia.BRISAVO.Client.WPF.Common;
 using Melrenia.BRISAVO.Client.WPF.Common.Interface;
-using Melrenia.BRISAVO.Services.WCF.ServiceReferences.CommonServices;
 using Microsoft.Practices.Prism.Commands;
 
 namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.AdGroupVM

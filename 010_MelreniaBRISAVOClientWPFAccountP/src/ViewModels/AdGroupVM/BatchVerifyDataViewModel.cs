@@ -277,11 +277,11 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.AdGroupVM
         public INode GetCurrentAccount()
         {
             INode node = BatchOperationAdGroupVM.AccordingNode;
-            if (node.NodeType == NodeType.KeywordGroup)
+            if (node.NodeType == NodeType.Keyword)
             {
                 node = node.Parent;
             }
-            else if (node.NodeType == NodeType.CreativeGroup)
+            else if (node.NodeType == NodeType.Creative)
             {
                 node = node.Parent.Parent;
             }

@@ -73,11 +73,11 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.Campaigns
             // Campaign gives bindings a non-null source.
             if (AccordingNode != null)
             {
-                if (AccordingNode.NodeType == NodeType.Plan)
+                if (AccordingNode.NodeType == NodeType.Campaign)
                 {
                     CurrentCampaign = AccordingNode.Entity as Campaign;
                 }
-                else if (AccordingNode.NodeType == NodeType.Adgroup)
+                else if (AccordingNode.NodeType == NodeType.AdGroup)
                 {
                     CurrentCampaign = AccordingNode.Parent.Entity as Campaign;
                 }

@@ -1,10 +1,6 @@
 using Melrenia.BRISAVO.Client.DataModels;
 using Melrenia.BRISAVO.Client.WPF.AccountPage.Common;
 using Melrenia.BRISAVO.Client.WPF.Common;
-using Melrenia.BRISAVO.Client.WPF.Common.ExtensionClass;
-using Melrenia.BRISAVO.RegionOperation;
-using Melrenia.BRISAVO.Services.WCF.ServiceClass;
-using Melrenia.BRISAVO.Services.WCF.ServiceContacts;
 using Microsoft.Practices.Prism.Commands;
 using System.Collections.ObjectModel;
 using System.Linq;

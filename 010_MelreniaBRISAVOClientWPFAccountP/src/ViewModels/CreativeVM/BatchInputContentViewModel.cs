@@ -8,7 +8,6 @@ using System.Collections.ObjectModel;
 using Melrenia.BRISAVO.Client.WPF.AccountPage.Common;
 using Melrenia.BRISAVO.Client.DataModels;
 using Melrenia.BRISAVO.Services.WCF.ServiceReferences;
-using Melrenia.BRISAVO.Services.WCF.ServiceReferences.AccountManagerService;
 using Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.NavigatTree;
 using System.ComponentModel.DataAnnotations;
 using System.Windows;

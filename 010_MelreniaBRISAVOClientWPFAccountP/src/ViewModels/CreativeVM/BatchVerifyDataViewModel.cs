@@ -4,7 +4,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using Melrenia.BRISAVO.Client.DataModels;
 using Melrenia.BRISAVO.Client.WPF.AccountPage.Common;
-using Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.ImportDataVM;
 using Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.NavigatTree;
 using Melrenia.BRISAVO.Client.WPF.Business;
 using Melrenia.BRISAVO.Client.WPF.Common.ExceptionProcess;

@@ -2,13 +2,11 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
 {
     using Melrenia.BRISAVO.Client.DataModels;
     using Melrenia.BRISAVO.Client.WPF.AccountPage.Common;
-    using Melrenia.BRISAVO.Client.WPF.AccountPage.Resources;
     using Melrenia.BRISAVO.Client.WPF.Business;
     using Melrenia.BRISAVO.Client.WPF.Common;
     using Melrenia.BRISAVO.Client.WPF.Common.DataGridPager;
     using Melrenia.BRISAVO.Client.WPF.Common.ExceptionProcess;
     using Melrenia.BRISAVO.Client.WPF.Common.Extend;
-    using Melrenia.BRISAVO.Client.WPF.Common.SimpleMVVM;
     using Microsoft.Practices.Prism.Commands;
     using Microsoft.Practices.Prism.Interactivity.InteractionRequest;
     using System;

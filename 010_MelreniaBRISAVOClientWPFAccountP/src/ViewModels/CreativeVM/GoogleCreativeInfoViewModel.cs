@@ -1,3 +1,4 @@
+using System.Collections.ObjectModel;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -8,7 +9,6 @@ using Microsoft.Practices.Prism.Commands;
 using Melrenia.BRISAVO.Client.WPF.Common.Interface;
 using Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.NavigatTree;
 using Melrenia.BRISAVO.Client.WPF.AccountPage.Common;
-using Melrenia.BRISAVO.Client.WPF.AccountPage.Common.DictionaryClass;
 using Melrenia.BRISAVO.Client.WPF.Business;
 using System.Text.RegularExpressions;
 using Melrenia.BRISAVO.Client.WPF.Common;
@@ -359,7 +359,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                         }
                     }
                 }
-                else if (AccordingNode.NodeType == NodeType.Adgroup)
+                else if (AccordingNode.NodeType == NodeType.AdGroup)
                 {
                     if (AccordingNode.Parent.Children != null)
                     {
@@ -389,7 +389,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                 }
             }
 
-            AccordingNode.LoadDatas<CampaignNode>(CampaignNodeList, false, false, null);
+            AccordingNode.LoadDatas<CampaignNode>(new ObservableCollection<INode>(CampaignNodeList), false, false, null);
         }
 
 

@@ -5,8 +5,6 @@ using Melrenia.BRISAVO.Client.WPF.AccountPage.Common;
 using Melrenia.BRISAVO.Client.DataModels.EntityExtend;
 using System.Windows;
 using Microsoft.Practices.Prism.Commands;
-using Melrenia.BRISAVO.Client.WPF.Resources;
-using Melrenia.BRISAVO.Client.Resources;
 using Microsoft.Win32;
 using System.Windows.Controls;
 

@@ -9,7 +9,6 @@ using Melrenia.BRISAVO.Client.WPF.AccountPage.Utility;
 using Melrenia.BRISAVO.Client.WPF.Business;
 using Melrenia.BRISAVO.Client.WPF.Common;
 using Melrenia.BRISAVO.Client.WPF.Common.ExceptionProcess;
-using Melrenia.BRISAVO.Client.WPF.Modules.Common;
 using Microsoft.Practices.Prism.Commands;
 using Microsoft.Practices.Prism.Interactivity.InteractionRequest;
 using System.Collections.ObjectModel;

@@ -1,6 +1,5 @@
 using Melrenia.BRISAVO.Client.WPF.AccountPage.Common;
 using Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.NavigatTree;
-using Melrenia.BRISAVO.Client.WPF.AccountPage.Views.KeywordView;
 using Melrenia.BRISAVO.Client.WPF.Common.Interface;
 using System;
 using System.Collections.Generic;
@@ -8,15 +7,12 @@ using System.Collections.ObjectModel;
 using System.ComponentModel.Composition;
 using System.Linq;
 using Melrenia.BRISAVO.Client.WPF.Common;
-using Melrenia.BRISAVO.Services.WCF.ServiceReferences.CommonClientService;
 using Es = Melrenia.BRISAVO.Client.DataModels;
 using Melrenia.BRISAVO.Client.WPF.AccountPage.Validation;
 using System.ComponentModel.DataAnnotations;
 using Melrenia.BRISAVO.Client.WPF.Business;
 using Microsoft.Practices.Prism.Commands;
-using Melrenia.BRISAVO.Client.WPF.Common.Business;
 using Melrenia.BRISAVO.Client.WPF.Common.ExceptionProcess;
-using Melrenia.BRISAVO.Client.WPF.Common.ViewModels;
 using Melrenia.BRISAVO.Client.DataModels;
 using Microsoft.Practices.Prism.Interactivity.InteractionRequest;
 

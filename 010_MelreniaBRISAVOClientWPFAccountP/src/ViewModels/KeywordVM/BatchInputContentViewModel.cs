@@ -97,7 +97,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                     this.SelectedAccountNode = AccordingNode;//获取Account
 
                     //获取引擎账户下所有计划
-                    this.CampaignNodeList = new ObservableCollection<INode>(AccordingNode.Children.Where(o => o.EntityState != System.Data.EntityState.Deleted && o.EntityState != System.Data.EntityState.Detached));
+                    this.CampaignNodeList = new ObservableCollection<INode>(AccordingNode.Children.Where(o => o.EntityState != NodeEntityState.Delete));
                     this.SearchEngineID = (AccordingNode.Entity as Account).SearchEngineID;
 
                     // An account without campaigns never re-enables the button.
@@ -107,7 +107,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
 
                         SelectedAccountNode.LoadDatas<CampaignNode>(CampaignNodeList, false, false, nodes =>
                         {
-                            AdgroupNodeList = SelectedCampaignNode.Children.Where(o => o.EntityState != System.Data.EntityState.Deleted && o.EntityState != System.Data.EntityState.Detached).ToList();
+                            AdgroupNodeList = SelectedCampaignNode.Children.Where(o => o.EntityState != NodeEntityState.Delete).ToList();
                             if (AdgroupNodeList != null)
                             {
                                 SelectedAdgroupNode = AdgroupNodeList.FirstOrDefault();
@@ -122,14 +122,14 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                 {
                     SelectedAccountNode = AccordingNode.Parent;
                     //获取引擎账户下所有计划
-                    CampaignNodeList = new ObservableCollection<INode>(AccordingNode.Parent.Children.Where(o => o.EntityState != System.Data.EntityState.Deleted && o.EntityState != System.Data.EntityState.Detached));
+                    CampaignNodeList = new ObservableCollection<INode>(AccordingNode.Parent.Children.Where(o => o.EntityState != NodeEntityState.Delete));
                     SelectedCampaignNode = AccordingNode;//获取Campaign
                     this.SearchEngineID = (AccordingNode.Entity as Campaign).SearchEngineID;
 
                     //获取计划下单元列表
                     SelectedAccountNode.LoadDatas<CampaignNode>(CampaignNodeList, false, false, nodes =>
                     {
-                        AdgroupNodeList = SelectedCampaignNode.Children.Where(o => o.EntityState != System.Data.EntityState.Deleted && o.EntityState != System.Data.EntityState.Detached).ToList();
+                        AdgroupNodeList = SelectedCampaignNode.Children.Where(o => o.EntityState != NodeEntityState.Delete).ToList();
                         if (AdgroupNodeList != null)
                         {
                             SelectedAdgroupNode = AdgroupNodeList.FirstOrDefault();
@@ -353,7 +353,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                     if (_selectedCampaignNode.IsLoaded)
                     {
                         AdgroupNodeList =
-                             new List<INode>(_selectedCampaignNode.Children.Where(o => o.EntityState != System.Data.EntityState.Deleted && o.EntityState != System.Data.EntityState.Detached));
+                             new List<INode>(_selectedCampaignNode.Children.Where(o => o.EntityState != NodeEntityState.Delete));
                     }
                     else
                     {
@@ -364,10 +364,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                                                                 new List<INode>(
                                                                     node.Children.Where(
                                                                         o =>
-                                                                        o.EntityState !=
-                                                                        System.Data.EntityState.Deleted &&
-                                                                        o.EntityState !=
-                                                                        System.Data.EntityState.Detached));
+                                                                        o.EntityState != NodeEntityState.Delete));
                                                         });
                     }
                 }
@@ -742,7 +739,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                      keywordDate.MatchType = MatchType;
                      keywordDate.KeywordRanking = 0; 
                      keywordDate.URL = URL; 
-                     keywordDate.OperationStatus = (int?)OperationTypeEnum.Add;
+                     keywordDate.OperationStatus = (int)OperationTypeEnum.Add;
                      keywordDate.CreatDateTime = DateTime.Now;
                     keywordDate.SearchEngineID = account.SearchEngineID;//搜索引擎ID
 
@@ -902,7 +899,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                     keywordDate.MatchType = MatchType;
                     keywordDate.KeywordRanking = 0; 
                     keywordDate.URL = URL; 
-                    keywordDate.OperationStatus = (int?)OperationTypeEnum.Add;
+                    keywordDate.OperationStatus = (int)OperationTypeEnum.Add;
                     keywordDate.CreatDateTime = DateTime.Now;
                     keywordDate.SearchEngineID = AdGroup.SearchEngineID;
 
@@ -976,14 +973,14 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
         {
             // A Baidu campaign name is capped at 30 characters and a Google one at 128. Any other
             // engine type gets no cap at all.
-            if(Type==(int)SearchEngineType.BaiDu)
+            if(Type==(int)SearchEngineType.Baidu)
             {
                 if (name.Length > 30)
                 {
                     name = name.Substring(0, 30);
                 }
             }
-            else if (Type == (int)SearchEngineType.GooGle)
+            else if (Type == (int)SearchEngineType.Google)
             {
                 if (name.Length > 128)
                 {
@@ -1003,14 +1000,14 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
         {
             // Ad group names follow the same per-engine caps: 30 characters for Baidu and 128 for
             // Google.
-            if (Type == (int)SearchEngineType.BaiDu)
+            if (Type == (int)SearchEngineType.Baidu)
             {
                 if (name.Length > 30)
                 {
                     name = name.Substring(0, 30);
                 }
             }
-            else if (Type == (int)SearchEngineType.GooGle)
+            else if (Type == (int)SearchEngineType.Google)
             {
                 if (name.Length > 128)
                 {

@@ -4,7 +4,6 @@ using Melrenia.BRISAVO.Client.DataModels;
 using System.Collections.ObjectModel;
 using Microsoft.Practices.Prism.Commands;
 using Melrenia.BRISAVO.Client.WPF.Common.Interface;
-using Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CampaignVM;
 using Melrenia.BRISAVO.Client.WPF.Common;
 
 namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM

@@ -6,7 +6,6 @@ using Melrenia.BRISAVO.Client.WPF.Business;
 using Melrenia.BRISAVO.Client.DataModels;
 using Melrenia.BRISAVO.Client.WPF.AccountPage.Common;
 using Melrenia.BRISAVO.Client.WPF.Common;
-using Melrenia.BRISAVO.Client.WPF.Common.ClientDatas;
 using Melrenia.BRISAVO.Client.WPF.Common.ExceptionProcess;
 using Melrenia.BRISAVO.Client.WPF.Common.Interface;
 using Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.NavigatTree;

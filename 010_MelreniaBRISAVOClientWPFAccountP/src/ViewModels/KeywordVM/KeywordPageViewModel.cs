@@ -164,7 +164,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
         public void SearchData(SearchObject searchKeyWord)
         {
             // Search events for other entity types are ignored by this page.
-            if (searchKeyWord.EntityType == EntityTypeEnum.KEYWORD)
+            if (searchKeyWord.EntityType == EntityTypeEnum.Keyword)
             {
                 UserOperationManager.RecordAction(new OperationAction(149));
                 // The history node is cleared so the search reloads the list instead of restoring

@@ -6,7 +6,6 @@ using Melrenia.BRISAVO.Client.DataModels;
 using Melrenia.BRISAVO.Client.WPF.AccountPage.Common;
 using Melrenia.BRISAVO.Client.WPF.Common;
 using Melrenia.BRISAVO.Client.WPF.Common.ViewModel;
-using Melrenia.BRISAVO.ClientRankingLock.Login;
 using Microsoft.Practices.Prism.Commands;
 using Microsoft.Practices.Prism.Events;
 

@@ -1,7 +1,6 @@
 using Melrenia.BRISAVO.Client.WPF.AccountPage.Common;
 using System;
 using System.ComponentModel.Composition;
-using System.Data.Entity.Validation;
 using Microsoft.Practices.Prism.Commands;
 using System.Windows.Input;
 using Melrenia.BRISAVO.Client.DataModels;

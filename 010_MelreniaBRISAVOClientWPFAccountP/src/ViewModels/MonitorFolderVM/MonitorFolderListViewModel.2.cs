@@ -264,7 +264,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.MonitorFolderVM
             }
             //查询文件夹是否重名
             //false不重名
-            bool ifExists = MonitorKeywordBll.IfNameExists(folder.AccountID.Value, folder.FolderName, folder.FolderID);
+            bool ifExists = MonitorKeywordBll.IfNameExists(folder.AccountID, folder.FolderName, folder.FolderID);
             if (ifExists)
             {
                 //文件夹重名

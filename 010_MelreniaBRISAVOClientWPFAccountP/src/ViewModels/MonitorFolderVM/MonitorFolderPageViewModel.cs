@@ -2,7 +2,6 @@ using Melrenia.BRISAVO.Client.DataModels;
 using Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.NavigatTree;
 using Melrenia.BRISAVO.Client.WPF.Common;
 using Melrenia.BRISAVO.Client.WPF.Common.ViewModel;
-using Melrenia.BRISAVO.Client.WPF.Mvvm.Messager;
 using Microsoft.Practices.Prism.Commands;
 using Microsoft.Practices.Prism.Interactivity.InteractionRequest;
 using System.ComponentModel.Composition;

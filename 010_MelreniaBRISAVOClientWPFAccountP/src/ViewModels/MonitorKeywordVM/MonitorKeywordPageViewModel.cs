@@ -4,11 +4,8 @@ using Melrenia.BRISAVO.Client.WPF.Common.ViewModel;
 using Microsoft.Practices.Prism.Events;
 using Melrenia.BRISAVO.Client.WPF.Common.Interface;
 using Melrenia.BRISAVO.Client.WPF.AccountPage.Common;
-using Melrenia.BRISAVO.Client.WPF.Common.DislogServices;
-using Melrenia.BRISAVO.Client.WPF.AccountPage.Views.MonitorManage;
 using Melrenia.BRISAVO.Client.WPF.Common.Events;
 using Melrenia.BRISAVO.Client.DataModels;
-using Melrenia.BRISAVO.Client.WPF.Common.Helpers;
 
 namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.MonitorKeywordVM
 {

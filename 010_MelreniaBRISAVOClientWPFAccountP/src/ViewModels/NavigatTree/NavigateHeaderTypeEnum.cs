@@ -21,6 +21,8 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.NavigatTree
 
         MonitorKeyword,
 
-        MonitorFolder
+        MonitorFolder,
+
+        NoneType
     }
 }

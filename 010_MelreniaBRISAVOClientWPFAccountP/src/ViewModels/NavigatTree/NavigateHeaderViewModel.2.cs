@@ -7,8 +7,6 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.NavigatTree
 
     using Melrenia.BRISAVO.Client.DataModels;
     using Melrenia.BRISAVO.Client.WPF.AccountPage.Common;
-    using Melrenia.BRISAVO.Client.WPF.AccountPage.Views.Tree;
-    using Melrenia.BRISAVO.Client.WPF.Common.Constants;
     using Melrenia.BRISAVO.Client.WPF.Common.Interface;
     using Melrenia.BRISAVO.Client.WPF.Common.ViewModel;
 
@@ -261,7 +259,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.NavigatTree
                 }
                 else if (navigateHeaderType == NavigateHeaderTypeEnum.AdGroup)
                 {
-                    SearchBarViewModel.EntityType = EntityTypeEnum.AdGrop;
+                    SearchBarViewModel.EntityType = EntityTypeEnum.AdGroup;
                     if (isQuickTrack || !AccordingPageService.IfFolderSelected())
                     {
                         if (AccordingPageService.IfFolderSelected()) AccordingPageService.SetFolderUnSelected();
@@ -271,7 +269,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.NavigatTree
                 }
                 else if (navigateHeaderType == NavigateHeaderTypeEnum.Keyword)
                 {
-                    SearchBarViewModel.EntityType = EntityTypeEnum.Keywords;
+                    SearchBarViewModel.EntityType = EntityTypeEnum.Keyword;
                     if (isQuickTrack || !AccordingPageService.IfFolderSelected())
                     {
                         if (AccordingPageService.IfFolderSelected()) AccordingPageService.SetFolderUnSelected();

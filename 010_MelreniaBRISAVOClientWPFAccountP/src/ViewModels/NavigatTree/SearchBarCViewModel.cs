@@ -25,7 +25,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.NavigatTree
         /// </summary>
         private SearchBarCViewModel()
         {
-            entityType = EntityTypeEnum.UserGroup;
+            entityType = EntityTypeEnum.None;
             IsEnable = true;
             IsAccurate = false;
         }

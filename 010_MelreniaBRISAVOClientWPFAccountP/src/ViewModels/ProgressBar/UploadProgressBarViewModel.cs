@@ -3,6 +3,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.ProgressBar
     using Microsoft.Practices.Prism.Commands;
     using Microsoft.Practices.Prism.Interactivity.InteractionRequest;
     using Melrenia.BRISAVO.Client.DataModels;
+    using Melrenia.BRISAVO.Client.WPF.Business;
     using System;
     using System.Collections.ObjectModel;
     using System.ComponentModel;

@@ -1,4 +1,3 @@
-using Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.Account;
 using System.Windows;
 using System.Windows.Controls;
 

@@ -3,15 +3,11 @@ using System.Windows;
 using System.Windows.Controls;
 using Melrenia.BRISAVO.Client.DataModels;
 using Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.AdGroupVM;
-using Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CampaignVM;
 using Melrenia.BRISAVO.Client.WPF.Common.Controls;
 using Melrenia.BRISAVO.Client.WPF.Common;
-using System.Windows.Controls.DataVisualization.Charting;
-using Melrenia.BRISAVO.Client.WPF.AccountPage.Views.KeywordIdea;
 using Melrenia.BRISAVO.Client.WPF.AccountPage.Common;
 using System.Windows.Interactivity;
 using Microsoft.Practices.Prism.MefExtensions;
-using Melrenia.BRISAVO.Services.WCF.ServiceReferences.WCFService;
 
 namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Views.AdGroup
 {

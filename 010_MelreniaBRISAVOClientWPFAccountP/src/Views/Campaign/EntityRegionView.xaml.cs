@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using Melrenia.BRISAVO.Client.DataModels;
 using Melrenia.BRISAVO.Client.WPF.Common;
-using Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CampaignVM;
 using Melrenia.BRISAVO.Client.WPF.Common.Controls;
 
 namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Views.Campaign

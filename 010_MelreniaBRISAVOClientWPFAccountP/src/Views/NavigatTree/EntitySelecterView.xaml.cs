@@ -1,12 +1,8 @@
 using System.ComponentModel.Composition;
 using System.Windows;
 using System.Windows.Controls;
-using Melrenia.BRISAVO.Client.ViewModels.Navigat;
-using Melrenia.BRISAVO.Client.WPF.Business.NavigatBusiness;
 using Melrenia.BRISAVO.Client.WPF.Common.Behavior;
 using Melrenia.BRISAVO.Client.WPF.Common.Controls;
-using Melrenia.BRISAVO.Client.WPF.Common.Utils;
-using Melrenia.BRISAVO.Client.ViewModels.SoftPointAuthorization;
 
 namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Views.NavigatTree
 {

@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using Melrenia.BRISAVO.Client.WPF.AccountPage.Views.NavigatTree.Treeview;
 using Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.NavigatTree;
 using Melrenia.BRISAVO.Client.WPF.Common.Events;
 

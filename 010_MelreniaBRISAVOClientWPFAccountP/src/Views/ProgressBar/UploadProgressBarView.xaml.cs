@@ -1,4 +1,5 @@
 using Melrenia.BRISAVO.Client.DataModels;
+using Melrenia.BRISAVO.Client.WPF.Business;
 using System;
 using System.Collections.Specialized;
 using System.ComponentModel.Composition;
@@ -9,7 +10,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Views.ProgressBar
 {
     [PartCreationPolicy(CreationPolicy.NonShared)]
     [Export]
-    public partial class UploadProgressBarView : Common.Controls.ChildWindow
+    public partial class UploadProgressBarView : WPF.Common.Controls.ChildWindow
     {
 
         public UploadProgressBarView()

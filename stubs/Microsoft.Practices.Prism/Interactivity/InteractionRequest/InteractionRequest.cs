@@ -11,6 +11,7 @@ namespace Microsoft.Practices.Prism.Interactivity.InteractionRequest
     /// </summary>
     public class Notification
     {
+        public string Title { get; set; }
     }
 
     /// <summary>
