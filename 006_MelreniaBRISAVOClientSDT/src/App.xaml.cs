@@ -5,15 +5,11 @@ using System.Diagnostics;
 
 using Melrenia.BRISAVO.Client.WPF.Common;
 using Melrenia.BRISAVO.Client.WPF.Common.Services;
-using Melrenia.BRISAVO.Client.WPF.Common.Caching;
 using Melrenia.BRISAVO.Client.WPF.Common.Controls;
 using Melrenia.BRISAVO.Client.WPF.Common.Events;
 using MelreNia.BRISAVO.Client.Login;
 using System.Threading;
-using Melrenia.BRISAVO.Client.SDT.Servers;
-using Melrenia.BRISAVO.Client.WPF.Common.Enums;
 using System.Diagnostics.CodeAnalysis;
-using Melrenia.BRISAVO.Client.WPF.Common.logger;
 using Melrenia.BRISAVO.Client.SDT.Common;
 using MessageBox = Melrenia.BRISAVO.Client.WPF.Common.Controls.MessageBox;
 
@@ -30,6 +26,8 @@ namespace Melrenia.BRISAVO.Client.SDT
             // Registered in the constructor so it also covers failures during OnStartup. It can
             // only report; it does not keep the process alive.
             AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(CurrentDomain_UnhandledException);
+            // No App.xaml hooks the dispatcher's handler, so it is hooked here.
+            DispatcherUnhandledException += Application_DispatcherUnhandledException;
         }
 
         private void LoadThemes()

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows;
 using Melrenia.BRISAVO.Services.WCF.ServiceReferences;
+using BRISAVOService = Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService;
 
 namespace Melrenia.BRISAVO.Client.SDT.Common
 {

@@ -17,6 +17,7 @@ using Melrenia.BRISAVO.Client.WPF.Common;
 using Melrenia.BRISAVO.Client.WPF.Common.Services;
 using Melrenia.BRISAVO.Client.WPF.Redirect;
 using Melrenia.BRISAVO.Services.WCF.ServiceReferences;
+using BRISAVOService = Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService;
 using MelreNia.BRISAVO.Client.Login.Common;
 using mshtml;
 using Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService;
@@ -220,16 +221,16 @@ namespace Melrenia.BRISAVO.Client.SDT.Views
                 System.Diagnostics.Process.Start(programPath, String.Join(" ", new object[]{
                 ClientUserInfo.Sem_Id,
                 ClientUserInfo.UserID, 
-                ClientUserInfo.UserName,
+                QuoteArgument(ClientUserInfo.UserName),
                 ClientUserInfo.RoleID,
                 ClientUserInfo.TokenID,
-                ClientUserInfo.CurrentUser.UserPassword, 
+                QuoteArgument(ClientUserInfo.CurrentUser.UserPassword), 
                 ClientUserInfo.CurrentUser.RmbPassword,
                 ClientUserInfo.CurrentUser.Automatic_login,
-                string.IsNullOrEmpty(ClientUserInfo.DorraliaName)?"暂时无法取到":ClientUserInfo.DorraliaName,
+                QuoteArgument(string.IsNullOrEmpty(ClientUserInfo.DorraliaName)?"暂时无法取到":ClientUserInfo.DorraliaName),
                 ClientUserInfo.CurrentUser.Quit_Alert == null ? true : ClientUserInfo.CurrentUser.Quit_Alert.Value,
-                ClientUserInfo.Company_id,
-                ClientUserInfo.Vanity_name,
+                QuoteArgument(ClientUserInfo.Company_id),
+                QuoteArgument(ClientUserInfo.Vanity_name),
                 "SDTToJSQuickTick",
                 "SDTToJSQuickTickEnum:" + module.ToString(),
                 string.IsNullOrEmpty(param)?"":QuoteArgument("SDTToJSQuickTickId:"+param)
@@ -240,13 +241,13 @@ namespace Melrenia.BRISAVO.Client.SDT.Views
 
         private static string QuoteArgument(string value)
         {
-            if (string.IsNullOrEmpty(value) || value.IndexOfAny(new[] { ' ', '\t', '\n', '\v', '"' }) < 0)
+            if (!string.IsNullOrEmpty(value) && value.IndexOfAny(new[] { ' ', '\t', '\n', '\v', '"' }) < 0)
             {
                 return value;
             }
             var sb = new System.Text.StringBuilder("\"");
             int backslashes = 0;
-            foreach (char c in value)
+            foreach (char c in value ?? "")
             {
                 if (c == '\\')
                 {
@@ -271,6 +272,9 @@ namespace Melrenia.BRISAVO.Client.SDT.Views
                 returnUrl = HttpUtility.UrlEncode(returnUrl);
 
                 var kdid = MelreNia.BRISAVO.Client.Login.Common.ClientUserInfo.DorraliaID;
+                // The login leaves the platform user unset: it is fetched here, once.
+                if (ClientUserInfo.DorraliaUser == null)
+                    ClientUserInfo.DorraliaUser = new BRISAVOReferences().PassportService.GetDorraliaUserInfo(kdid);
                 var real_name = MelreNia.BRISAVO.Client.Login.Common.ClientUserInfo.DorraliaUser.real_name;
                 var user_name = MelreNia.BRISAVO.Client.Login.Common.ClientUserInfo.DorraliaUser.user_name;
                 var usertoken = MelreNia.BRISAVO.Client.Login.Common.ClientUserInfo.TokenID;
