@@ -20,6 +20,8 @@ using System.ServiceModel;
 using System.ComponentModel.Composition;
 using Melrenia.BRISAVO.Client.WPF.AccountOptimization.Common;
 using Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels;
+using KPIBases = Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService.KPIBases;
+using KPIWarningDataClient = Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService.KPIWarningDataClient;
 
 namespace Melrenia.BRISAVO.Client.WPF.AccountOptimization.ViewModels
 {

@@ -18,6 +18,9 @@ using Microsoft.Practices.Prism.Interactivity.InteractionRequest;
 using Melrenia.BRISAVO.Client.WPF.Common.ExceptionProcess;
 using Melrenia.BRISAVO.Client.WPF.Common.Events;
 using System.Text;
+using KPIWarningDataClient = Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService.KPIWarningDataClient;
+using Keyword = Melrenia.BRISAVO.Client.DataModels.Keyword;
+using AdGroup = Melrenia.BRISAVO.Client.DataModels.AdGroup;
 namespace Melrenia.BRISAVO.Client.WPF.AccountOptimization.ViewModels
 {
     /// <summary>

@@ -17,6 +17,10 @@ using Microsoft.Practices.Prism.Interactivity.InteractionRequest;
 using Melrenia.BRISAVO.Client.WPF.Business;
 using System.Windows;
 using Microsoft.Practices.Prism.Regions;
+using KPIBases = Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService.KPIBases;
+using KPIWarningDataClient = Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService.KPIWarningDataClient;
+using Account = Melrenia.BRISAVO.Client.DataModels.Account;
+using Keyword = Melrenia.BRISAVO.Client.DataModels.Keyword;
 
 namespace Melrenia.BRISAVO.Client.WPF.AccountOptimization.ViewModels
 {

@@ -50,6 +50,35 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Common
             }
         }
 
+        /// <summary>
+        /// Raises the change of the property the expression names (() => this.Property).
+        /// </summary>
+        protected void RaisePropertyChanged<T>(System.Linq.Expressions.Expression<Func<T>> propertyExpression)
+        {
+            RaisePropertyChanged(((System.Linq.Expressions.MemberExpression)propertyExpression.Body).Member.Name);
+        }
+
+        private Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService.BRISAVOClient services;
+
+        /// <summary>
+        /// The BRISAVO service proxy, made anew when the channel has faulted or closed (as the
+        /// pages' ViewModelBase does).
+        /// </summary>
+        public Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService.BRISAVOClient Services
+        {
+            get
+            {
+                if (services == null
+                    || services.State == System.ServiceModel.CommunicationState.Faulted
+                    || services.State == System.ServiceModel.CommunicationState.Closed
+                    || services.State == System.ServiceModel.CommunicationState.Closing)
+                {
+                    services = new Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOReferences().BRISAVOService;
+                }
+                return services;
+            }
+        }
+
         #region Busy
 
         /// <summary>

@@ -460,7 +460,7 @@ namespace Melrenia.BRISAVO.Client.WPF.DataAnalysis.ViewModels
             }
             if (this.AccountListViewModel.SelectAccount == null)
             {
-                MessageBoxInDispatcher.Show(RedirectRes.SelectAccountEmpty);
+                MessageBoxInDispatcher.Show(CommonMessage.SelectAccountEmpty);
                 return false;
             }
 
@@ -469,7 +469,7 @@ namespace Melrenia.BRISAVO.Client.WPF.DataAnalysis.ViewModels
                 // Same revert-then-clear order as in viewReport. Clearing first would make
                 // SetPropertyValue do nothing.
                 this.SetPropertyValue();
-                MessageBoxInDispatcher.Show(RedirectRes.EndDateIsSmallerThanStartDate);
+                MessageBoxInDispatcher.Show(CommonMessage.EndDateIsSmallerThanStartDate);
                 this.oldProperty = null;
                 return false;
             }

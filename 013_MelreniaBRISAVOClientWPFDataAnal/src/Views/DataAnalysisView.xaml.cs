@@ -218,8 +218,10 @@ namespace Melrenia.BRISAVO.Client.WPF.DataAnalysis.Views
             try
             {
                 //1.1.创建Excel对象
-                Microsoft.Office.Interop.Excel.Application excelApp = (Microsoft.Office.Interop.Excel.Application)Activator.
-                    CreateInstance(Type.GetTypeFromCLSID(new Guid("{00024500-0000-0000-C000-000000000046}")));
+                // The interop type's constructor: with Excel's interop assembly it creates the COM
+                // object of CLSID {00024500-0000-0000-C000-000000000046}; with the stand-in it makes
+                // the in-memory workbook host.
+                Microsoft.Office.Interop.Excel.Application excelApp = new Microsoft.Office.Interop.Excel.Application();
                 //1.2.添加工作簿
                 Microsoft.Office.Interop.Excel.Workbook workBook = excelApp.Workbooks.Add(Type.Missing);
                 // Excel worksheet collections are 1-based, so index 1 is the first sheet of the
