@@ -1,6 +1,7 @@
 using System;
 using Microsoft.Practices.Prism.Commands;
 using Microsoft.Practices.Prism.ViewModel;
+using Melrenia.BRISAVO.Services.WCF.ServiceReferences;
 using Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService;
 using Melrenia.BRISAVO.Client.WPF.Common.ViewModel;
 using System.ComponentModel.Composition;

@@ -1,6 +1,7 @@
 namespace Melrenia.BRISAVO.Client.WPF
 {
     using Melrenia.BRISAVO.Client.DataModels;
+    using Melrenia.BRISAVO.Client.WPF.Business;
     using Melrenia.BRISAVO.Client.WPF.Common;
     using Melrenia.BRISAVO.Client.WPF.Common.Controls;
     using Melrenia.BRISAVO.Client.WPF.Common.Services;
@@ -335,6 +336,19 @@ namespace Melrenia.BRISAVO.Client.WPF
                 Current.Shutdown();
             }
 
+            // The ranking-lock engine hands the FengChao cookies over through this service
+            // (IService.ValidateCookie, endpoint in App.config); opened on the UI thread, so its
+            // calls run there.
+            try
+            {
+                host = new ServiceHost(typeof(Service));
+                host.Open();
+            }
+            catch (Exception ex)
+            {
+                MelreniaLogger.Log_Error(this, ex.ToString());
+            }
+
         }
 
         /// <summary>
@@ -369,6 +383,11 @@ namespace Melrenia.BRISAVO.Client.WPF
             {
                 mtx.Close();
                 SEMServicesOperation.Dispose();
+            }
+
+            if (host != null && host.State == CommunicationState.Opened)
+            {
+                host.Close();
             }
 
             // A failure saving the display order must not block exit.

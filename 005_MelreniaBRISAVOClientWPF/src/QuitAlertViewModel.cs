@@ -1,5 +1,4 @@
 using Melrenia.BRISAVO.Client.WPF.Common;
-using Melrenia.BRISAVO.Client.WPF.Common.Enums;
 using Microsoft.Practices.Prism.Commands;
 using Microsoft.Practices.Prism.Interactivity.InteractionRequest;
 using System.Windows;
@@ -117,7 +116,7 @@ namespace Melrenia.BRISAVO.Client.WPF
                     UserInfo.Instance.CurrentUser.Quit_Alert = true;
                 }
                 //保存用户操作
-                var r = new UserInfoIOFile.UserIOFileInfo();
+                var r = new Common.UserInfoIOFile.UserIOFileInfo();
                 //添加用户
                 r.SetClientUserInfo(UserInfo.Instance.CurrentUser, null);
             }

@@ -1,6 +1,7 @@
 namespace Melrenia.BRISAVO.Client.WPF
 {
     using Melrenia.BRISAVO.Client.WPF.Common.Serialize;
+    using IService = Melrenia.BRISAVO.ClientRankingLock.Core.IService;
     using System.Net;
     using System.Windows;
 

@@ -14,7 +14,6 @@ namespace Melrenia.BRISAVO.Client.WPF
     using Common;
     using Common.Events;
     using Common.PrismExtend;
-    using Common.View;
     using Hardcodet.Wpf.TaskbarNotification;
     using KeywordLock;
     using KeywordLock.Common;
