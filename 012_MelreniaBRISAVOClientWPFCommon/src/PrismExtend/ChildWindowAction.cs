@@ -1,16 +1,15 @@
 using System;
 using System.ComponentModel;
 using System.Windows;
-using Melrenia.BRISAVO.Client.WPF.Common.PrismExtend;
 using Microsoft.Practices.Prism.Interactivity.InteractionRequest;
 using Microsoft.Practices.ServiceLocation;
 
-namespace Melrenia.BRISAVO.Client.WPF.AccountOptimization.Views
+namespace Melrenia.BRISAVO.Client.WPF.Common.PrismExtend
 {
     /// <summary>
-    /// Shows the module's dialog of WindowType for an interaction request, with the request's
-    /// view model as its data context; the dialog closes when the view model sets CloseWindow to
-    /// true.
+    /// Shows the dialog of WindowType for an interaction request, with the request's view model
+    /// as its data context; the dialog closes when the view model sets CloseWindow to true. A
+    /// window type that nothing exports is created directly.
     /// </summary>
     public class ChildWindowAction : PopupChildWindowActionBase
     {
@@ -23,7 +22,14 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountOptimization.Views
         {
             if (window == null)
             {
-                window = (Window)ServiceLocator.Current.GetInstance(WindowType);
+                try
+                {
+                    window = (Window)ServiceLocator.Current.GetInstance(WindowType);
+                }
+                catch (InvalidOperationException)
+                {
+                    window = (Window)Activator.CreateInstance(WindowType);
+                }
             }
             window.DataContext = notification;
             if (watched != null)
@@ -44,7 +50,8 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountOptimization.Views
             {
                 return;
             }
-            var close = sender.GetType().GetProperty("CloseWindow").GetValue(sender, null) as bool?;
+            var property = sender.GetType().GetProperty("CloseWindow");
+            var close = property == null ? null : property.GetValue(sender, null) as bool?;
             if (close == true)
             {
                 window.Dispatcher.BeginInvoke(new Action(() => window.Close()));
