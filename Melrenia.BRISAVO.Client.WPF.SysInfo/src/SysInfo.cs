@@ -12,7 +12,7 @@ namespace Melrenia.BRISAVO.Client.WPF.SysInfo
     public static class SysInfo
     {
         /// <summary>The registry key, under HKEY_LOCAL_MACHINE, that holds the installation's values.</summary>
-        public const string SoftwareRegPath = @"SOFTWARE\Melrenia\BRISAVO";
+        private const string SoftwareRegPath = @"SOFTWARE\Melrenia\BRISAVO";
 
         /// <summary>
         /// Gets the edition this program runs as (appSettings "SysType"); Normal when none is set.
