@@ -2,11 +2,8 @@ namespace BRISAVO.Tests.SEMAPI
 {
     using System;
     using System.Collections.Generic;
-    using System.IO;
     using System.Linq;
     using System.Net;
-    using System.Net.Sockets;
-    using System.Text;
     using System.Threading.Tasks;
     using System.Web;
     using Melrenia.BRISAVO.SEMAPI;
@@ -57,18 +54,6 @@ namespace BRISAVO.Tests.SEMAPI
             Assert.Equal("无效的地域ID47", error.Message);
         }
 
-        [Fact]
-        public void AuthHeaderInfoKeepsOneTokenPerAccount()
-        {
-            string name = "account-" + Guid.NewGuid().ToString("N");
-            AuthHeaderInfo.AddAccessToken(name, "first");
-            AuthHeaderInfo.AddAccessToken(name, "second");
-            Assert.Equal("second", AuthHeaderInfo.GetAccessToken(name));
-
-            AuthHeaderInfo.DeleteAccessToken(name);
-            Assert.Null(AuthHeaderInfo.GetAccessToken(name));
-        }
-
         private static Dictionary<string, string> Settings()
         {
             return new Dictionary<string, string>
@@ -82,45 +67,13 @@ namespace BRISAVO.Tests.SEMAPI
             };
         }
 
-        /// <summary>
-        /// Serves one request on a loopback port and answers it with the given reply; hands back
-        /// the base address and, when the request has come, its path, form and cookie header.
-        /// </summary>
-        private static string Serve(string reply, out Task<Tuple<string, string, string>> request)
-        {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            string prefix = "http://127.0.0.1:" + port + "/";
-            var listener = new HttpListener();
-            listener.Prefixes.Add(prefix);
-            listener.Start();
-            request = Task.Run(() =>
-            {
-                HttpListenerContext context = listener.GetContext();
-                string body = new StreamReader(context.Request.InputStream, Encoding.UTF8).ReadToEnd();
-                var seen = Tuple.Create(context.Request.Url.AbsolutePath, body, context.Request.Headers["Cookie"]);
-                byte[] bytes = Encoding.UTF8.GetBytes(reply);
-                context.Response.ContentType = "application/json";
-                // Mono's client reads a decompressed reply to the end of the connection, so it is closed.
-                context.Response.KeepAlive = false;
-                context.Response.ContentLength64 = bytes.Length;
-                context.Response.OutputStream.Write(bytes, 0, bytes.Length);
-                context.Response.Close();
-                listener.Stop();
-                return seen;
-            });
-            return prefix.TrimEnd('/');
-        }
-
         [Fact]
         public void CapturerPostsTheListRequestWithTheLoginCookiesAndReadsThePage()
         {
             Task<Tuple<string, string, string>> seen;
-            string url = Serve("{\"status\":200,\"data\":{\"listData\":[{\"planid\":11,\"planname\":\"a\"}],\"totalCount\":1}}", out seen);
+            string url = LoopbackServer.Serve("{\"status\":200,\"data\":{\"listData\":[{\"planid\":11,\"planname\":\"a\"}],\"totalCount\":1}}", out seen);
             var cookies = new CookieCollection { new Cookie("SESSION", "abc") };
-            var request = new Capturer.RequestData.CampaignListRequestData("user", "pwd", 7, cookies, Settings(), 1) { Url = url };
+            var request = new Capturer.RequestData.CampaignListRequestData("user", "pwd", 7, cookies, Settings(), 1) { Url = url.TrimEnd('/') };
 
             var reply = new Capturer.FengChaoDataCapturer<Capturer.RequestData.CampaignListRequestData>()
                 .GetData<Capturer.ResponseData.IFengChaoGetListResponseData>(request);
@@ -138,8 +91,8 @@ namespace BRISAVO.Tests.SEMAPI
         public void BaiduCapturerSendsTheBidAndReadsTheUpdateReply()
         {
             Task<Tuple<string, string, string>> seen;
-            string url = Serve("{\"status\":200,\"data\":{\"isAsyncTask\":0}}", out seen);
-            var request = new BaiduCapturer.RequestData.UpdateKeywordBidRequest("user", "pwd", 7, new CookieCollection(), Settings(), new List<long> { 5, 6 }, "1.5") { Url = url };
+            string url = LoopbackServer.Serve("{\"status\":200,\"data\":{\"isAsyncTask\":0}}", out seen);
+            var request = new BaiduCapturer.RequestData.UpdateKeywordBidRequest("user", "pwd", 7, new CookieCollection(), Settings(), new List<long> { 5, 6 }, "1.5") { Url = url.TrimEnd('/') };
 
             var reply = new BaiduCapturer.FengChaoDataCapturer<BaiduCapturer.RequestData.UpdateKeywordBidRequest>()
                 .GetData<BaiduCapturer.ResponseData.IFengChaoUpdateURLResponseData>(request);

@@ -2,8 +2,6 @@ namespace BRISAVO.Tests.AutoUpdater
 {
     using System;
     using System.IO;
-    using System.Net;
-    using System.Net.Sockets;
     using System.Threading;
     using System.Threading.Tasks;
     using Melrenia.BRISAVO.Client.AutoUpdater.Common;
@@ -17,21 +15,8 @@ namespace BRISAVO.Tests.AutoUpdater
         {
             byte[] package = new byte[100000];
             new Random(1).NextBytes(package);
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            string url = "http://127.0.0.1:" + port + "/";
-            var listener = new HttpListener();
-            listener.Prefixes.Add(url);
-            listener.Start();
-            Task.Run(() =>
-            {
-                HttpListenerContext context = listener.GetContext();
-                context.Response.ContentLength64 = package.Length;
-                context.Response.OutputStream.Write(package, 0, package.Length);
-                context.Response.Close();
-            });
+            Task<Tuple<string, string, string>> served;
+            string url = BRISAVO.Tests.LoopbackServer.Serve(package, null, out served);
             string localZip = Path.GetTempFileName();
             try
             {
@@ -55,7 +40,6 @@ namespace BRISAVO.Tests.AutoUpdater
             }
             finally
             {
-                listener.Close();
                 File.Delete(localZip);
             }
         }

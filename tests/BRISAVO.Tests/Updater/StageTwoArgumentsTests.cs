@@ -34,11 +34,9 @@ namespace BRISAVO.Tests.AutoUpdater
                 Assert.Equal(Values[i].ToString(), args[i]);
         }
 
-        [Fact]
+        [MonoShellFact]
         public void TheDescriptionWithSpacesReachesStageTwoWholeAsMonoSplitsTheLine()
         {
-            if (Type.GetType("Mono.Runtime") == null || !File.Exists("/bin/sh"))
-                return;
             // Mono splits ProcessStartInfo.Arguments into the program's argv; the shell prints
             // each argument it got, ended by a NUL.
             var info = new ProcessStartInfo("/bin/sh", "-c 'printf \"%s\\0\" \"$@\"' sh " + UpdaterVM.JoinArguments(Values))
@@ -115,6 +113,16 @@ namespace BRISAVO.Tests.AutoUpdater
                 }
                 args.Add(arg.ToString());
             }
+        }
+    }
+
+    /// <summary>A test of how Mono hands a command line to a program started through /bin/sh.</summary>
+    public sealed class MonoShellFactAttribute : FactAttribute
+    {
+        public MonoShellFactAttribute()
+        {
+            if (Type.GetType("Mono.Runtime") == null || !File.Exists("/bin/sh"))
+                Skip = "needs Mono and /bin/sh: it checks how Mono splits a started program's command line";
         }
     }
 }
