@@ -21,10 +21,10 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
         private string jsfNUgW3f7;
 
         /// <summary>
-        /// What a download has fetched so far, by the id its SynAccountResult carries.
+        /// The account a download works on (with the context that tracks it), by the id its
+        /// SynAccountResult carries.
         /// </summary>
         private static readonly Dictionary<Guid, DataUploadDownloadModel> speInfoCache = new Dictionary<Guid, DataUploadDownloadModel>();
-        private static readonly Dictionary<Guid, Campaign[]> semCampaignCache = new Dictionary<Guid, Campaign[]>();
 
         private static void AddSpeInfo(Guid cacheId, DataUploadDownloadModel model)
         {
@@ -34,12 +34,113 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
             }
         }
 
-        private static void SetSEMCampaignList(Guid cacheId, Campaign[] campaigns)
+        /// <summary>
+        /// Stores the campaigns the engine gave for the download's account, merged with the local
+        /// ones by SECampaignID, then their ad groups (by SEAdGroupID), keywords and creatives
+        /// (by their engine ids), as the engine has them now.
+        /// </summary>
+        private void SetSEMCampaignList(Guid cacheId, Campaign[] campaigns)
         {
-            lock (semCampaignCache)
+            DataUploadDownloadModel model;
+            lock (speInfoCache)
             {
-                semCampaignCache[cacheId] = campaigns;
+                model = speInfoCache[cacheId];
             }
+            Account account = model.Account;
+            ISEMController adapter = getAdapterBySearchEngineId(account.SearchEngineID, account);
+            List<Campaign> localCampaigns = GetCampaigns().Where(c => c.AccountID == account.ParentID).ToList();
+            List<Campaign> storedCampaigns = new List<Campaign>();
+            foreach (Campaign campaign in campaigns.Where(c => c.SECampaignID.HasValue))
+            {
+                campaign.AccountID = account.ParentID;
+                campaign.SearchEngineID = account.SearchEngineID;
+                campaign.OperationStatus = MelreniaOperationStatus.Normal;
+                storedCampaigns.Add(MergeEntityParent(localCampaigns.FirstOrDefault(c => c.SECampaignID == campaign.SECampaignID), campaign));
+            }
+            SaveChanges();
+
+            List<AdGroup> storedAdGroups = new List<AdGroup>();
+            var adGroupsByCampaign = adapter.GetAdGroupsByCampaignId(storedCampaigns.Select(c => c.SECampaignID.Value).ToArray(), null);
+            foreach (Campaign campaign in storedCampaigns.Where(c => adGroupsByCampaign.ContainsKey(c.SECampaignID.Value)))
+            {
+                long campaignID = campaign.ParentID;
+                List<AdGroup> localAdGroups = GetAdGroups().Where(a => a.CampaignID == campaignID).ToList();
+                foreach (AdGroup adGroup in adGroupsByCampaign[campaign.SECampaignID.Value].Where(a => a.SEAdGroupID.HasValue))
+                {
+                    adGroup.CampaignID = campaignID;
+                    adGroup.SearchEngineID = account.SearchEngineID;
+                    adGroup.OperationStatus = MelreniaOperationStatus.Normal;
+                    storedAdGroups.Add(MergeEntityParent(localAdGroups.FirstOrDefault(a => a.SEAdGroupID == adGroup.SEAdGroupID), adGroup));
+                }
+            }
+            SaveChanges();
+
+            long[] seAdGroupIds = storedAdGroups.Select(a => a.SEAdGroupID.Value).ToArray();
+            var keywordsByAdGroup = adapter.GetKeywordsByAdGroupId(seAdGroupIds, null);
+            var creativesByAdGroup = adapter.GetCreativesByAdGroupId(seAdGroupIds, null);
+            foreach (AdGroup adGroup in storedAdGroups)
+            {
+                long adGroupID = adGroup.ParentID;
+                Keyword[] keywords;
+                if (keywordsByAdGroup.TryGetValue(adGroup.SEAdGroupID.Value, out keywords))
+                {
+                    List<Keyword> localKeywords = GetKeywords().Where(k => k.AdGroupID == adGroupID).ToList();
+                    foreach (Keyword keyword in keywords.Where(k => k.SEKeywordID.HasValue))
+                    {
+                        Keyword stored = localKeywords.FirstOrDefault(k => k.SEKeywordID == keyword.SEKeywordID);
+                        keyword.AdGroupID = adGroupID;
+                        keyword.SearchEngineID = account.SearchEngineID;
+                        keyword.OperationStatus = MelreniaOperationStatus.Normal;
+                        if (stored == null)
+                        {
+                            AddKeyword(keyword);
+                        }
+                        else
+                        {
+                            keyword.KeywordID = stored.KeywordID;
+                            _objectContext.ApplyCurrentValues("Keywords", keyword);
+                        }
+                    }
+                }
+                Creative[] creatives;
+                if (creativesByAdGroup.TryGetValue(adGroup.SEAdGroupID.Value, out creatives))
+                {
+                    List<Creative> localCreatives = GetCreatives().Where(c => c.AdGroupID == adGroupID).ToList();
+                    foreach (Creative creative in creatives.Where(c => c.SECreativeID.HasValue))
+                    {
+                        Creative stored = localCreatives.FirstOrDefault(c => c.SECreativeID == creative.SECreativeID);
+                        creative.AdGroupID = adGroupID;
+                        creative.SearchEngineID = account.SearchEngineID;
+                        creative.OperationStatus = MelreniaOperationStatus.Normal;
+                        if (stored == null)
+                        {
+                            AddCreative(creative);
+                        }
+                        else
+                        {
+                            creative.CreativeID = stored.CreativeID;
+                            _objectContext.ApplyCurrentValues("Creatives", creative);
+                        }
+                    }
+                }
+            }
+            SaveChanges();
+        }
+
+        /// <summary>
+        /// Adds what the engine gave when nothing local stands for it; else the local entity takes
+        /// the engine's values (its children are merged by the caller). Returns the stored one.
+        /// </summary>
+        private T MergeEntityParent<T>(T stored, T fetched) where T : EntityParent
+        {
+            if (stored == null)
+            {
+                AddEntityParent(fetched);
+                return fetched;
+            }
+            fetched.ParentID = stored.ParentID;
+            _objectContext.ApplyCurrentValues("EntityParents", fetched);
+            return stored;
         }
 
         /// <summary>

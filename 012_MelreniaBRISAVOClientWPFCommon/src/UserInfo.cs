@@ -1,5 +1,6 @@
 using System;
 using System.Collections.ObjectModel;
+using System.Configuration;
 using Melrenia.BRISAVO.Client.DataModels;
 using Melrenia.BRISAVO.Client.WPF.Common.UserInfoIOFile;
 
@@ -25,7 +26,25 @@ namespace Melrenia.BRISAVO.Client.WPF.Common
 
         public string TokenID { get; set; }
 
-        public Guid UserID { get; set; }
+        private Guid userID;
+
+        /// <summary>
+        /// The signed-in user's id. Business files accounts it adds under the wcf_UserID setting,
+        /// so that setting follows the user (saved in the program's config).
+        /// </summary>
+        public Guid UserID
+        {
+            get { return userID; }
+            set
+            {
+                userID = value;
+                Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
+                config.AppSettings.Settings.Remove("wcf_UserID");
+                config.AppSettings.Settings.Add("wcf_UserID", value.ToString());
+                config.Save(ConfigurationSaveMode.Modified);
+                ConfigurationManager.RefreshSection("appSettings");
+            }
+        }
 
         public string UserName { get; set; }
 

@@ -9,7 +9,7 @@ using Melrenia.SEMAPI.Baidu.Model;
 
 namespace Melrenia.SEMAPI.Baidu
 {
-    public partial class FengChaoController : IBaiduController
+    public partial class FengChaoController : IBaiduController, ISEMController
     {
         /// <summary>
         /// Builds one AddKeyword per record, keeping input order; an empty list gives an empty

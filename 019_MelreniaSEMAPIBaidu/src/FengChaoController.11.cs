@@ -10,7 +10,7 @@ namespace Melrenia.SEMAPI.Baidu
     /// <summary>
     /// FengChao Controller
     /// </summary>
-    public partial class FengChaoController : IBaiduController
+    public partial class FengChaoController : IBaiduController, ISEMController
     {
 
         #region Public Method

@@ -6,7 +6,7 @@ using System.Web;
 
 namespace Melrenia.SEMAPI.Baidu
 {
-    public partial class FengChaoController : IBaiduController
+    public partial class FengChaoController : IBaiduController, ISEMController
     {
         #region Create
         /// <summary>

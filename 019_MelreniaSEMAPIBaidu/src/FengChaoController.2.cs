@@ -8,7 +8,7 @@ using Melrenia.SEMAPI.Baidu.FengChaoCapturer;
 
 namespace Melrenia.SEMAPI.Baidu
 {
-    public partial class FengChaoController : IBaiduController
+    public partial class FengChaoController : IBaiduController,ISEMController
     {
         #region IBaiduController 成员
 

@@ -12,7 +12,7 @@ using System.Net;
 
 namespace Melrenia.SEMAPI.Baidu
 {
-    public partial class FengChaoController : IBaiduController
+    public partial class FengChaoController : IBaiduController, ISEMController
     {
         public FengChaoController()
         {

@@ -12,7 +12,7 @@ using System.Web;
 
 namespace Melrenia.SEMAPI.Baidu
 {
-    public partial class FengChaoController : IBaiduController
+    public partial class FengChaoController : IBaiduController, ISEMController
     {
         /// <summary>
         /// Collects every ad text of one campaign across all result pages, then converts the
@@ -66,9 +66,6 @@ namespace Melrenia.SEMAPI.Baidu
                 plancyc = cyc
             };
             string requestjsonbody = JsonConvert.SerializeObject(model);
-            // The serialized JSON is URL-encoded before it is handed to the request object, so the
-            // body is carried in encoded form.
-            requestjsonbody = HttpUtility.UrlEncode(requestjsonbody);
             FengChaoDataCapturer<FengChaoCapture.RequestData.AddCampaignRequestData> captuer = new FengChaoDataCapturer<FengChaoCapture.RequestData.AddCampaignRequestData>();
             FengChaoCapture.RequestData.AddCampaignRequestData requestdata = new FengChaoCapture.RequestData.AddCampaignRequestData(this.AccountInfo.AccountName, this.AccountInfo.Password, requestjsonbody, this.AccountInfo.SEAccountID.Value, this.loginCookie, this.dicSetting, 4);
             IFengChaoUpdateResponseData responsedata = captuer.GetData<IFengChaoUpdateResponseData>(requestdata);
@@ -88,7 +85,6 @@ namespace Melrenia.SEMAPI.Baidu
                 wbudget = wbudget
             };
             string requestjsonbody = JsonConvert.SerializeObject(model);
-            requestjsonbody = HttpUtility.UrlEncode(requestjsonbody);
             FengChaoDataCapturer<FengChaoCapture.RequestData.AddCampaignRequestData> captuer = new FengChaoDataCapturer<FengChaoCapture.RequestData.AddCampaignRequestData>();
             FengChaoCapture.RequestData.AddCampaignRequestData requestdata = new FengChaoCapture.RequestData.AddCampaignRequestData(this.AccountInfo.AccountName, this.AccountInfo.Password, requestjsonbody, this.AccountInfo.SEAccountID.Value, this.loginCookie, this.dicSetting, 4);
             IFengChaoUpdateResponseData responsedata = captuer.GetData<IFengChaoUpdateResponseData>(requestdata);
@@ -120,7 +116,6 @@ namespace Melrenia.SEMAPI.Baidu
                     negative = nagativestr
                 };
                 string requestjsonbody = JsonConvert.SerializeObject(model);
-                requestjsonbody = HttpUtility.UrlEncode(requestjsonbody);
                 FengChaoDataCapturer<FengChaoCapture.RequestData.AddCampaignRequestData> captuer = new FengChaoDataCapturer<FengChaoCapture.RequestData.AddCampaignRequestData>();
                 FengChaoCapture.RequestData.AddCampaignRequestData requestdata = new FengChaoCapture.RequestData.AddCampaignRequestData(this.AccountInfo.AccountName, this.AccountInfo.Password, requestjsonbody, this.AccountInfo.SEAccountID.Value, this.loginCookie, this.dicSetting, 4);
                 IFengChaoUpdateResponseData responsedata = captuer.GetData<IFengChaoUpdateResponseData>(requestdata);
@@ -148,7 +143,6 @@ namespace Melrenia.SEMAPI.Baidu
                         accuratenegative = accuratenagativestr
                     };
                     string requestjsonbody = JsonConvert.SerializeObject(model);
-                    requestjsonbody = HttpUtility.UrlEncode(requestjsonbody);
                     FengChaoDataCapturer<FengChaoCapture.RequestData.AddCampaignRequestData> captuer = new FengChaoDataCapturer<FengChaoCapture.RequestData.AddCampaignRequestData>();
                     FengChaoCapture.RequestData.AddCampaignRequestData requestdata = new FengChaoCapture.RequestData.AddCampaignRequestData(this.AccountInfo.AccountName, this.AccountInfo.Password, requestjsonbody, this.AccountInfo.SEAccountID.Value, this.loginCookie, this.dicSetting, 4);
                     IFengChaoUpdateResponseData responsedata = captuer.GetData<IFengChaoUpdateResponseData>(requestdata);
@@ -183,7 +177,6 @@ namespace Melrenia.SEMAPI.Baidu
                     negative = nagativestr
                 };
                 string requestjsonbody = JsonConvert.SerializeObject(model);
-                requestjsonbody = HttpUtility.UrlEncode(requestjsonbody);
                 FengChaoDataCapturer<FengChaoCapture.RequestData.AddCampaignRequestData> captuer53 = new FengChaoDataCapturer<FengChaoCapture.RequestData.AddCampaignRequestData>();
                 FengChaoCapture.RequestData.AddCampaignRequestData requestdata53 = new FengChaoCapture.RequestData.AddCampaignRequestData(this.AccountInfo.AccountName, this.AccountInfo.Password, requestjsonbody, this.AccountInfo.SEAccountID.Value, this.loginCookie, this.dicSetting, 5);
                 IFengChaoUpdateResponseData responsedata3 = captuer53.GetData<IFengChaoUpdateResponseData>(requestdata53);
@@ -211,7 +204,6 @@ namespace Melrenia.SEMAPI.Baidu
                         accuratenegative = accuratenagativestr
                     };
                     string requestjsonbody = JsonConvert.SerializeObject(model);
-                    requestjsonbody = HttpUtility.UrlEncode(requestjsonbody);
                     FengChaoDataCapturer<FengChaoCapture.RequestData.AddCampaignRequestData> captuer = new FengChaoDataCapturer<FengChaoCapture.RequestData.AddCampaignRequestData>();
                     FengChaoCapture.RequestData.AddCampaignRequestData requestdata = new FengChaoCapture.RequestData.AddCampaignRequestData(this.AccountInfo.AccountName, this.AccountInfo.Password, requestjsonbody, this.AccountInfo.SEAccountID.Value, this.loginCookie, this.dicSetting, 5);
                     IFengChaoUpdateResponseData responsedata = captuer.GetData<IFengChaoUpdateResponseData>(requestdata);
@@ -275,7 +267,7 @@ namespace Melrenia.SEMAPI.Baidu
             {
                 List<long> singlebatchids = ids.Skip(i * batch).Take(batch).ToList();
                 FengChaoDataCapturer<UpdateKeywordBidRequest> captuer = new FengChaoDataCapturer<UpdateKeywordBidRequest>();
-                UpdateKeywordBidRequest drequestdata = new UpdateKeywordBidRequest(this.AccountInfo.AccountName, this.AccountInfo.Password, this.AccountInfo.SEAccountID.Value, this.loginCookie, this.dicSetting, singlebatchids, bid);
+                UpdateKeywordBidRequest drequestdata = new UpdateKeywordBidRequest(this.AccountInfo.AccountName, this.AccountInfo.Password, this.AccountInfo.SEAccountID.Value, this.loginCookie, this.dicSetting, singlebatchids, "null");
                 var responsedata = captuer.GetData<IFengChaoUpdateURLResponseData>(drequestdata);
             }
         }

@@ -11,7 +11,7 @@ using Newtonsoft.Json;
 
 namespace Melrenia.SEMAPI.Baidu
 {
-    public partial class FengChaoController : IBaiduController
+    public partial class FengChaoController : IBaiduController, ISEMController
     {
         /// <summary>
         /// Builds one Campaign per entry in data.Params.data.listData, in the same order. An empty

@@ -7,7 +7,7 @@ using Newtonsoft.Json;
 
 namespace Melrenia.SEMAPI.Baidu
 {
-    public partial class FengChaoController : IBaiduController
+    public partial class FengChaoController : IBaiduController, ISEMController
     {
         /// <summary>
         /// Builds an AddCampaign from only the first record of the captured response; returns null

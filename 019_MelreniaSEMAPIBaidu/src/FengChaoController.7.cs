@@ -7,7 +7,7 @@ using Melrenia.BRISAVO.SEMAPI;
 
 namespace Melrenia.SEMAPI.Baidu
 {
-    public partial class FengChaoController : IBaiduController
+    public partial class FengChaoController : IBaiduController, ISEMController
     {
         /// <summary>
         /// Each record in data is read through dynamic string keys, so a missing field or

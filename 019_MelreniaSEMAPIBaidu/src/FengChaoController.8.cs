@@ -11,7 +11,7 @@ namespace Melrenia.SEMAPI.Baidu
     /// <summary>
     /// 百度凤巢接口应用
     /// </summary>
-    public partial class FengChaoController : IBaiduController
+    public partial class FengChaoController : IBaiduController, ISEMController
     {
         /// <summary>
         /// 获取添加组，用于服务端的数据实现

@@ -9,7 +9,7 @@ namespace Melrenia.SEMAPI.Baidu
     /// <summary>
     /// Service for Controlling the Baidu SEMSitem from bottom
     /// </summary>
-    public partial class FengChaoController : IBaiduController
+    public partial class FengChaoController : IBaiduController, ISEMController
     {
         /// <summary>
         /// Maps each raw keyword record to a Keyword in input order. An empty list gives an empty

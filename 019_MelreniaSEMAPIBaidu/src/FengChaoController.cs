@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace Melrenia.SEMAPI.Baidu
 {
-    public partial class FengChaoController : IBaiduController
+    public partial class FengChaoController : IBaiduController, ISEMController
     {
         /// <summary>
         /// Has no initializer, so it stays null until assigned; the setter swaps the whole list

@@ -5394,6 +5394,174 @@ namespace Melrenia.BRISAVO.Client.DataModels
         partial void OnSEKeywordNameChanging(global::System.String value);
         partial void OnSEKeywordNameChanged();
 
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<global::System.Double> CPC
+        {
+            get
+            {
+                return _CPC;
+            }
+            set
+            {
+                OnCPCChanging(value);
+                ReportPropertyChanging("CPC");
+                _CPC = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("CPC");
+                OnCPCChanged();
+            }
+        }
+        private Nullable<global::System.Double> _CPC;
+        partial void OnCPCChanging(Nullable<global::System.Double> value);
+        partial void OnCPCChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<global::System.Double> CPM
+        {
+            get
+            {
+                return _CPM;
+            }
+            set
+            {
+                OnCPMChanging(value);
+                ReportPropertyChanging("CPM");
+                _CPM = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("CPM");
+                OnCPMChanged();
+            }
+        }
+        private Nullable<global::System.Double> _CPM;
+        partial void OnCPMChanging(Nullable<global::System.Double> value);
+        partial void OnCPMChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<global::System.Double> CTR
+        {
+            get
+            {
+                return _CTR;
+            }
+            set
+            {
+                OnCTRChanging(value);
+                ReportPropertyChanging("CTR");
+                _CTR = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("CTR");
+                OnCTRChanged();
+            }
+        }
+        private Nullable<global::System.Double> _CTR;
+        partial void OnCTRChanging(Nullable<global::System.Double> value);
+        partial void OnCTRChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<global::System.Int64> KeywordID
+        {
+            get
+            {
+                return _KeywordID;
+            }
+            set
+            {
+                OnKeywordIDChanging(value);
+                ReportPropertyChanging("KeywordID");
+                _KeywordID = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("KeywordID");
+                OnKeywordIDChanged();
+            }
+        }
+        private Nullable<global::System.Int64> _KeywordID;
+        partial void OnKeywordIDChanging(Nullable<global::System.Int64> value);
+        partial void OnKeywordIDChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.String Keyword
+        {
+            get
+            {
+                return _Keyword;
+            }
+            set
+            {
+                OnKeywordChanging(value);
+                ReportPropertyChanging("Keyword");
+                _Keyword = StructuralObject.SetValidValue(value, true);
+                ReportPropertyChanged("Keyword");
+                OnKeywordChanged();
+            }
+        }
+        private global::System.String _Keyword;
+        partial void OnKeywordChanging(global::System.String value);
+        partial void OnKeywordChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<global::System.Int64> CampaignID
+        {
+            get
+            {
+                return _CampaignID;
+            }
+            set
+            {
+                OnCampaignIDChanging(value);
+                ReportPropertyChanging("CampaignID");
+                _CampaignID = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("CampaignID");
+                OnCampaignIDChanged();
+            }
+        }
+        private Nullable<global::System.Int64> _CampaignID;
+        partial void OnCampaignIDChanging(Nullable<global::System.Int64> value);
+        partial void OnCampaignIDChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<global::System.Int64> AdgroupID
+        {
+            get
+            {
+                return _AdgroupID;
+            }
+            set
+            {
+                OnAdgroupIDChanging(value);
+                ReportPropertyChanging("AdgroupID");
+                _AdgroupID = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("AdgroupID");
+                OnAdgroupIDChanged();
+            }
+        }
+        private Nullable<global::System.Int64> _AdgroupID;
+        partial void OnAdgroupIDChanging(Nullable<global::System.Int64> value);
+        partial void OnAdgroupIDChanged();
+
         #endregion
     }
 

@@ -233,6 +233,13 @@ CREATE TABLE IF NOT EXISTS "SEMReportDataInfo" (
     "SECampaignID" integer,
     "SECampaignName" nvarchar,
     "SEKeywordName" nvarchar,
+    "CPC" real,
+    "CPM" real,
+    "CTR" real,
+    "KeywordID" integer,
+    "Keyword" nvarchar,
+    "CampaignID" integer,
+    "AdgroupID" integer,
     PRIMARY KEY ("SEKeywordID", "ScheduleDate", "TerminalType")
 );
 

@@ -313,32 +313,32 @@ namespace Melrenia.SEMAPI.Google
 
         private static GoogleAdGroup ToGoogle(AdGroup g)
         {
-            return new GoogleAdGroup { Id = g.SEAdGroupID ?? 0, CampaignId = g.CampaignID, Name = g.AdGroupName, MaxCpc = g.DefaultPrice, Paused = !g.IsEnabled, Status = g.AdGroupState };
+            return new GoogleAdGroup { Id = g.SEAdGroupID ?? 0, CampaignId = g.Campaign == null ? 0 : g.Campaign.SECampaignID ?? 0, Name = g.AdGroupName, MaxCpc = g.DefaultPrice, Paused = !g.IsEnabled, Status = g.AdGroupState };
         }
 
         private static AdGroup ToLocal(GoogleAdGroup g)
         {
-            return new AdGroup { SEAdGroupID = g.Id, CampaignID = g.CampaignId, AdGroupName = g.Name, DefaultPrice = g.MaxCpc, IsEnabled = !g.Paused, AdGroupState = g.Status, SearchEngineID = (long)SearchEngineType.Google, CreatDateTime = DateTime.Now };
+            return new AdGroup { SEAdGroupID = g.Id, AdGroupName = g.Name, DefaultPrice = g.MaxCpc, IsEnabled = !g.Paused, AdGroupState = g.Status, SearchEngineID = (long)SearchEngineType.Google, CreatDateTime = DateTime.Now };
         }
 
         private static GoogleKeyword ToGoogle(Keyword k)
         {
-            return new GoogleKeyword { Id = k.SEKeywordID ?? 0, AdGroupId = k.AdGroupID, Text = k.KeywordName, MatchType = k.MatchType, MaxCpc = k.Price, DestinationUrl = k.URL, Paused = !k.IsEnabled, Status = k.KeywordState };
+            return new GoogleKeyword { Id = k.SEKeywordID ?? 0, AdGroupId = k.AdGroup == null ? 0 : k.AdGroup.SEAdGroupID ?? 0, Text = k.KeywordName, MatchType = k.MatchType, MaxCpc = k.Price, DestinationUrl = k.URL, Paused = !k.IsEnabled, Status = k.KeywordState };
         }
 
         private static Keyword ToLocal(GoogleKeyword k)
         {
-            return new Keyword { SEKeywordID = k.Id, AdGroupID = k.AdGroupId, KeywordName = k.Text, MatchType = k.MatchType, Price = k.MaxCpc, URL = k.DestinationUrl, IsEnabled = !k.Paused, KeywordState = k.Status, SearchEngineID = (long)SearchEngineType.Google, CreatDateTime = DateTime.Now };
+            return new Keyword { SEKeywordID = k.Id, KeywordName = k.Text, MatchType = k.MatchType, Price = k.MaxCpc, URL = k.DestinationUrl, IsEnabled = !k.Paused, KeywordState = k.Status, SearchEngineID = (long)SearchEngineType.Google, CreatDateTime = DateTime.Now };
         }
 
         private static GoogleAd ToGoogle(Creative c)
         {
-            return new GoogleAd { Id = c.SECreativeID ?? 0, AdGroupId = c.AdGroupID, Headline = c.CreativeTitle, Description1 = c.Description1, Description2 = c.Description2, DisplayUrl = c.ShowURL, DestinationUrl = c.URL, Paused = !c.IsEnabled, Status = c.CreativeState ?? 0 };
+            return new GoogleAd { Id = c.SECreativeID ?? 0, AdGroupId = c.AdGroup == null ? 0 : c.AdGroup.SEAdGroupID ?? 0, Headline = c.CreativeTitle, Description1 = c.Description1, Description2 = c.Description2, DisplayUrl = c.ShowURL, DestinationUrl = c.URL, Paused = !c.IsEnabled, Status = c.CreativeState ?? 0 };
         }
 
         private static Creative ToLocal(GoogleAd a)
         {
-            return new Creative { SECreativeID = a.Id, AdGroupID = a.AdGroupId, CreativeTitle = a.Headline, Description1 = a.Description1, Description2 = a.Description2, ShowURL = a.DisplayUrl, URL = a.DestinationUrl, IsEnabled = !a.Paused, CreativeState = a.Status, SearchEngineID = (long)SearchEngineType.Google, CreatDateTime = DateTime.Now };
+            return new Creative { SECreativeID = a.Id, CreativeTitle = a.Headline, Description1 = a.Description1, Description2 = a.Description2, ShowURL = a.DisplayUrl, URL = a.DestinationUrl, IsEnabled = !a.Paused, CreativeState = a.Status, SearchEngineID = (long)SearchEngineType.Google, CreatDateTime = DateTime.Now };
         }
 
         /// <summary>
