@@ -7,8 +7,8 @@ using Melrenia.BRISAVO.Client.WPF.HomePage.Common;
 namespace Melrenia.BRISAVO.Client.WPF.HomePage.ViewModels
 {
     /// <summary>
-    /// The home page's account panel: the user's accounts; picking one loads its keyword
-    /// monitoring charts (KeyWordMonitorLoadEvent).
+    /// The home page's account panel: the user's accounts; the selected one (picked, or chosen
+    /// when the shared list loads) loads its keyword monitoring charts (KeyWordMonitorLoadEvent).
     /// </summary>
     [Export]
     [PartCreationPolicy(CreationPolicy.NonShared)]
@@ -16,6 +16,9 @@ namespace Melrenia.BRISAVO.Client.WPF.HomePage.ViewModels
     {
         public AccountPageViewModel()
         {
+            // The shared list is replaced when its load completes, and its selection set anew:
+            // pass those changes on.
+            AccountListViewModel.Instance.PropertyChanged += (sender, e) => OnAccountListChanged(e.PropertyName);
             AccountListViewModel.Instance.LoadData();
         }
 
@@ -27,13 +30,21 @@ namespace Melrenia.BRISAVO.Client.WPF.HomePage.ViewModels
         public Account SelectAccount
         {
             get { return AccountListViewModel.Instance.SelectAccount; }
-            set
+            set { AccountListViewModel.Instance.SelectAccount = value; }
+        }
+
+        private void OnAccountListChanged(string propertyName)
+        {
+            if (propertyName == "AccountList")
             {
-                AccountListViewModel.Instance.SelectAccount = value;
+                RaisePropertyChanged("AccountList");
+            }
+            else if (propertyName == "SelectAccount")
+            {
                 RaisePropertyChanged("SelectAccount");
-                if (value != null)
+                if (SelectAccount != null)
                 {
-                    EventAggregator.GetEvent<KeyWordMonitorLoadEvent>().Publish(value);
+                    EventAggregator.GetEvent<KeyWordMonitorLoadEvent>().Publish(SelectAccount);
                 }
             }
         }
