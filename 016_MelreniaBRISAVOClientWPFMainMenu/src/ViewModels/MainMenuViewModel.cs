@@ -526,23 +526,33 @@ namespace Melrenia.BRISAVO.Client.WPF.MainMenu.ViewModels
                             Account tempAccount = LoadSDTAccountInfoFromService(item);
                             publicAccounts.Add(tempAccount);
                         }
-                        List<Account> serverAccountsLocked = new List<Account>();
-                        List<Account> serverAccountsNoLock = new List<Account>();
-                        // The local list is reloaded just before the diff so the comparison sees
-                        // the current store. An edit made while the server call was in flight is
-                        // still counted.
+                        // The local list is reloaded before the diff so the comparison sees the
+                        // current store; the load is asynchronous, so the diff runs once it has
+                        // completed. An edit made while the server call was in flight is still
+                        // counted.
+                        EventHandler compare = null;
+                        compare = (sender, e) =>
+                        {
+                            accountViewModel.OnLoadDataCompleted -= compare;
+                            try
+                            {
+                                List<Account> serverAccountsLocked = new List<Account>();
+                                List<Account> serverAccountsNoLock = new List<Account>();
+                                // Local accounts that AccountCompare cannot match to a server
+                                // account go to the lock list. If the server returns an empty
+                                // list, every local account ends up here.
+                                accountViewModel.AccountList.Except(publicAccounts, new AccountCompare()).ToList().ForEach(o => serverAccountsLocked.Add(o));
+                                // Server accounts with no local match are the ones to insert.
+                                // Because Except returns distinct elements, duplicates returned by
+                                // the server collapse to one.
+                                publicAccounts.Except(accountViewModel.AccountList, new AccountCompare()).ToList().ForEach(o => serverAccountsNoLock.Add(o));
+                                //本地没有的关键字 需要插入
+                                InsertNoLockList(serverAccountsNoLock, serverAccountsLocked);
+                            }
+                            catch { BusyManager.ReleaseBusyState(); }
+                        };
+                        accountViewModel.OnLoadDataCompleted += compare;
                         accountViewModel.LoadData();
-                        // Local accounts that AccountCompare cannot match to a server account go
-                        // to the lock list. If the server returns an empty list, every local
-                        // account ends up here.
-                        accountViewModel.AccountList.Except(publicAccounts, new AccountCompare()).ToList().ForEach(o => serverAccountsLocked.Add(o));
-                        // Server accounts with no local match are the ones to insert. Because
-                        // Except returns distinct elements, duplicates returned by the server
-                        // collapse to one.
-                        publicAccounts.Except(accountViewModel.AccountList, new AccountCompare()).ToList().ForEach(o => serverAccountsNoLock.Add(o));
-                        //本地没有的关键字 需要插入
-                        InsertNoLockList(serverAccountsNoLock, serverAccountsLocked);
-
                     }
                     catch { BusyManager.ReleaseBusyState(); }
 

@@ -55,6 +55,7 @@ namespace Melrenia.BRISAVO.Client.WPF.MainMenu.Views
            RegionManager.RegisterViewWithRegion(RegionNames.TelecastRegion, typeof(GoAccountOptimizationView));
            RegionManager.RegisterViewWithRegion(RegionNames.TelecastRegion, typeof(GoAccountPageView));
            RegionManager.RegisterViewWithRegion(RegionNames.TelecastRegion, typeof(GoDataAnalysisView));
+           RegionManager.RegisterViewWithRegion(RegionNames.TelecastRegion, typeof(GoActuarialView));
             RegionManager.RegisterViewWithRegion(RegionNames.TelecastRegion, typeof(GoBaiduFengChaoView));
         }
 

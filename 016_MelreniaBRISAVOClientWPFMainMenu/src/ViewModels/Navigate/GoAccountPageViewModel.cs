@@ -32,8 +32,7 @@ namespace Melrenia.BRISAVO.Client.WPF.MainMenu.ViewModels.Navigate
             // Checked before navigating so the menu shows this item selected.
             IsChecked = true;
 
-            NavigationService.RequestNavigate("c49aabdd-a240-4f4e-8ec3-5a07c8392241", "0f9a5d4b-60c4-4745-9845-d416c7cb6ed8",
-                "f6c518dc-8e4f-4e45-bef5-3d55ed39b4c0", new Uri("/Views/Index/HomePage.xaml", UriKind.Relative));
+            NavigationService.RequestNavigate("AccountPageModule", "Content", "AccountPageView", new Uri("AccountPageView", UriKind.Relative));
         }
     }
 }
