@@ -152,6 +152,9 @@ namespace Melrenia.BRISAVO.Client.WPF.DataAnalysis.Views
                 //隐藏第一行内容
                 Content.RowDefinitions[0].Height = new GridLength(0);
                 if (ViewModel.ReportURL == null || ViewModel.ReportURL == "") return;
+                //报表显示在第二行
+                Content.RowDefinitions[1].Height = new GridLength(1, GridUnitType.Star);
+                webBrowserReport.Navigate(ViewModel.ReportURL);
             }
             catch { }
         }
