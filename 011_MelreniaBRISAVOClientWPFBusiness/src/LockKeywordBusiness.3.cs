@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Melrenia.BRISAVO.Client.DataModels;
+using Melrenia.BRISAVO.Client.WPF.Business.EqualityComparer;
 
 namespace Melrenia.BRISAVO.Client.WPF.Business
 {
@@ -84,6 +85,20 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                 .ToList().GroupBy(k => k.SEKeywordID.Value).ToDictionary(g => g.Key, g => g.First().KeywordName);
             infos.ForEach(m => m.KeywordName = names.ContainsKey(m.SEKeywordID) ? names[m.SEKeywordID] : null);
             return infos;
+        }
+
+        /// <summary>
+        /// Makes the account's monitored keywords those of seKeywordIDs: the new ones are added and
+        /// those no longer chosen removed.
+        /// </summary>
+        public void SaveMonitorKeywordInfo(long seAccountID, List<long> seKeywordIDs)
+        {
+            List<MonitorKeywordInfo> stored = _objectContext.MonitorKeywordInfoes.Where(m => m.SEAccountID == seAccountID).ToList();
+            List<MonitorKeywordInfo> chosen = seKeywordIDs.Select(id => new MonitorKeywordInfo { SEAccountID = seAccountID, SEKeywordID = id }).ToList();
+            MonitorKeywordCompare compare = new MonitorKeywordCompare();
+            stored.Except(chosen, compare).ToList().ForEach(m => _objectContext.MonitorKeywordInfoes.DeleteObject(m));
+            chosen.Except(stored, compare).ToList().ForEach(m => _objectContext.MonitorKeywordInfoes.AddObject(m));
+            SaveChanges();
         }
 
         /// <summary>
