@@ -37,12 +37,21 @@ namespace Melrenia.BRISAVO.Client.SDT
         /// <summary>
         /// Opens the application in the browser page, which reads "app[,param]" from the frame's Tag.
         /// </summary>
-        private void OpenApp(string appModule, string param)
+        internal void OpenApp(string appModule, string param)
         {
             int number;
             string app = int.TryParse(appModule, out number) ? ((AppModuleEnum)number).ToString() : appModule;
             NavigatService.Instance.Navigate(new Uri("Views/AppBrowserViewPage.xaml", UriKind.Relative),
                 string.IsNullOrEmpty(param) ? app : app + "," + param);
+        }
+
+        /// <summary>
+        /// The application runs until it is shut down (App.OnStartup): closing this window ends it.
+        /// </summary>
+        protected override void OnClosed(EventArgs e)
+        {
+            base.OnClosed(e);
+            Application.Current.Shutdown();
         }
 
         protected override void OnSourceInitialized(EventArgs e)

@@ -213,54 +213,17 @@ namespace Melrenia.BRISAVO.Client.SDT.Views
             }, null);
         }
 
-        private void LoginJingSuan(JingSuanModuleEnum module, string param)
+        /// <summary>
+        /// Starts the client (Melrenia.BRISAVO.Client.WPF.exe) signed in as the SDT's user, on the
+        /// given page; the tile page starts 竞价排名锁定 through it too.
+        /// </summary>
+        internal static void LoginJingSuan(JingSuanModuleEnum module, string param)
         {
             App.Current.Dispatcher.Invoke(new Action(() =>
             {
                 string programPath = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Melrenia.BRISAVO.Client.WPF.exe");
-                System.Diagnostics.Process.Start(programPath, String.Join(" ", new object[]{
-                ClientUserInfo.Sem_Id,
-                ClientUserInfo.UserID, 
-                QuoteArgument(ClientUserInfo.UserName),
-                ClientUserInfo.RoleID,
-                ClientUserInfo.TokenID,
-                QuoteArgument(ClientUserInfo.CurrentUser.UserPassword), 
-                ClientUserInfo.CurrentUser.RmbPassword,
-                ClientUserInfo.CurrentUser.Automatic_login,
-                QuoteArgument(string.IsNullOrEmpty(ClientUserInfo.DorraliaName)?"暂时无法取到":ClientUserInfo.DorraliaName),
-                ClientUserInfo.CurrentUser.Quit_Alert == null ? true : ClientUserInfo.CurrentUser.Quit_Alert.Value,
-                QuoteArgument(ClientUserInfo.Company_id),
-                QuoteArgument(ClientUserInfo.Vanity_name),
-                "SDTToJSQuickTick",
-                "SDTToJSQuickTickEnum:" + module.ToString(),
-                string.IsNullOrEmpty(param)?"":QuoteArgument("SDTToJSQuickTickId:"+param)
-
+                System.Diagnostics.Process.Start(programPath, ClientLaunchArguments.Join(module, param));
             }));
-            }));
-        }
-
-        private static string QuoteArgument(string value)
-        {
-            if (!string.IsNullOrEmpty(value) && value.IndexOfAny(new[] { ' ', '\t', '\n', '\v', '"' }) < 0)
-            {
-                return value;
-            }
-            var sb = new System.Text.StringBuilder("\"");
-            int backslashes = 0;
-            foreach (char c in value ?? "")
-            {
-                if (c == '\\')
-                {
-                    backslashes++;
-                    continue;
-                }
-                sb.Append('\\', c == '"' ? backslashes * 2 + 1 : backslashes);
-                backslashes = 0;
-                sb.Append(c);
-            }
-            sb.Append('\\', backslashes * 2);
-            sb.Append('"');
-            return sb.ToString();
         }
 
         private void LoginJuke(string url, string returnUrl)

@@ -69,6 +69,19 @@ namespace Melrenia.BRISAVO.Client.SDT.Views
             bottomMenuStoryBoardEnd.Begin();
         }
 
+        /// <summary>
+        /// A tile opens its application: 竞价排名锁定 starts the client, any other opens in the
+        /// browser page as its number given at start does.
+        /// </summary>
+        private void MetroCellView_Click(object sender, RoutedEventArgs e)
+        {
+            AppModuleEnum appModule = ((MetroCellView)sender).AppModule;
+            if (appModule == AppModuleEnum.竞价排名锁定)
+                AppBrowserViewPage.LoginJingSuan(JingSuanModuleEnum.LockKeyword, "");
+            else
+                ((MainWindow)Window.GetWindow(this)).OpenApp(((int)appModule).ToString(), null);
+        }
+
         private void scroll_PreviewMouseWheel(object sender, MouseWheelEventArgs e)
         {
 

@@ -2,10 +2,10 @@ namespace IWshRuntimeLibrary {
     
     
     /// <summary>
-    /// Embedded COM interop type: only the shortcut members this tool uses are declared, and each
-    /// DispId must match the WSH shortcut dispatch interface or the call hits the wrong member.
+    /// COM interop type of the interop assembly: only the shortcut members the programs use are
+    /// declared, and each DispId must match the WSH shortcut dispatch interface or the call hits
+    /// the wrong member.
     /// </summary>
-    [System.Runtime.InteropServices.TypeIdentifierAttribute()]
     [System.Runtime.InteropServices.GuidAttribute("F935DC23-1CF0-11D0-ADB9-00C04FD58A0B")]
     [System.Reflection.DefaultMemberAttribute("FullName")]
     [System.Runtime.InteropServices.ComImportAttribute()]

@@ -62,7 +62,7 @@ namespace BRISAVO.Tests.AutoUpdater
         /// <summary>
         /// The rules by which a Windows program's runtime splits its command line into arguments.
         /// </summary>
-        private static List<string> SplitAsWindows(string line)
+        internal static List<string> SplitAsWindows(string line)
         {
             var args = new List<string>();
             int i = 0;
