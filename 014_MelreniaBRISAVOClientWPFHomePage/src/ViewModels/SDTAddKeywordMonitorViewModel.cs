@@ -20,11 +20,6 @@ namespace Melrenia.BRISAVO.Client.WPF.HomePage.ViewModels
     /// </summary>
     public class SDTAddKeywordMonitorViewModel : Confirmation, INotifyPropertyChanged
     {
-        /// <summary>
-        /// The monitoring charts give each keyword one of their palette's colours.
-        /// </summary>
-        public static readonly int MaxMonitorCount = SDTKeywordMonitorViewModel.ChartLineColor.Length;
-
         private Campaign selectedCampaign;
         private AdGroup selectedAdGroup;
         private long accountID;
@@ -169,11 +164,6 @@ namespace Melrenia.BRISAVO.Client.WPF.HomePage.ViewModels
         {
             if (keyword == null || SelectedKeywords.Any(k => k.SEKeywordID == keyword.SEKeywordID))
             {
-                return;
-            }
-            if (SelectedKeywords.Count >= MaxMonitorCount)
-            {
-                MessageBoxInDispatcher.Show("最多监控" + MaxMonitorCount + "个关键词！");
                 return;
             }
             SelectedKeywords.Add(keyword);

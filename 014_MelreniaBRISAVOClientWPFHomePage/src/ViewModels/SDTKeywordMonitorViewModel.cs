@@ -481,7 +481,7 @@ namespace Melrenia.BRISAVO.Client.WPF.HomePage.ViewModels
                                         // because there is no keyword name at this level.
                                         rankedit.KeywordName = item.AccountName;
                                         clickedit.KeywordName = item.AccountName;
-                                        clickedit.ChartLineColor = rankedit.ChartLineColor = ChartLineColor[colorindex++];
+                                        clickedit.ChartLineColor = rankedit.ChartLineColor = ChartLineColor[colorindex++ % ChartLineColor.Length];
                                         // At account level the ranking chart is fed AvgCost, not
                                         // AvgRanking, so in this mode it shows cost. The keyword
                                         // branch feeds AvgRanking.
@@ -556,7 +556,7 @@ namespace Melrenia.BRISAVO.Client.WPF.HomePage.ViewModels
 
                                         rankedit.KeywordName = iitem.KeywordName;
                                         clickedit.KeywordName = iitem.KeywordName;
-                                        clickedit.ChartLineColor = rankedit.ChartLineColor = ChartLineColor[colorindex++];
+                                        clickedit.ChartLineColor = rankedit.ChartLineColor = ChartLineColor[colorindex++ % ChartLineColor.Length];
                                         // The legend entry gets the same colour as both chart
                                         // series for this keyword.
                                         KeyWordMonitorList.Add(new KeyWordMonitorEdit()
@@ -639,7 +639,7 @@ namespace Melrenia.BRISAVO.Client.WPF.HomePage.ViewModels
                                         }
                                         rankedit.KeywordName = item.KeywordName;
                                         clickedit.KeywordName = item.KeywordName;
-                                        clickedit.ChartLineColor = rankedit.ChartLineColor = ChartLineColor[colorindex++];
+                                        clickedit.ChartLineColor = rankedit.ChartLineColor = ChartLineColor[colorindex++ % ChartLineColor.Length];
                                         // The legend entry shares its colour with the ranking and
                                         // click series of the same keyword, so the three line up
                                         // visually.
