@@ -21,7 +21,8 @@ namespace Melrenia.BRISAVO.Client.DataModels
         Campaign,
         AdGroup,
         Keyword,
-        Creative
+        Creative,
+        UserGroup
     }
 
     /// <summary>

@@ -1,5 +1,6 @@
 using System.ComponentModel.Composition;
 using Melrenia.BRISAVO.Client.DataModels;
+using Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.NavigatTree;
 using Microsoft.Practices.Prism.ViewModel;
 
 namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels
@@ -18,6 +19,12 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels
         {
             new AccountPageViewModelService(this);
         }
+
+        /// <summary>
+        /// The tree on the left (account list, campaigns and ad groups, monitor folders).
+        /// </summary>
+        [Import]
+        public AccordingPageViewModel AccordingPageViewModel { get; set; }
 
         /// <summary>
         /// Set once the page has been shown.

@@ -15,7 +15,9 @@ namespace Melrenia.BRISAVO.Client.WPF.Common.Interface
         AdGroup,
         Keyword,
         Creative,
-        Folder
+        Folder,
+        KeywordGroup,
+        CreativeGroup
     }
 
     /// <summary>

@@ -59,7 +59,17 @@ namespace Melrenia.BRISAVO.Client.WPF.Common.ViewModel
         /// <summary>
         /// The account-tree node the account page shows.
         /// </summary>
-        public INode CurrentNode { get; set; }
+        public INode CurrentNode
+        {
+            get { return currentNode; }
+            set
+            {
+                currentNode = value;
+                RaisePropertyChanged("CurrentNode");
+            }
+        }
+
+        private INode currentNode;
 
         public void LoadData()
         {

@@ -22,6 +22,12 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.AdGroupVM
         public void SeletedNodeChangedEventHandle(INode node)
         {
             AdGroupListViewModel.AccordingNode = node;
+            if (node != null && node.NodeType == NodeType.Account)
+            {
+                // The account's campaigns read their ad groups first.
+                node.LoadDatas<CampaignNode>(node.Children, false, true, nodes => AdGroupListViewModel.SetDataSource());
+                return;
+            }
             AdGroupListViewModel.SetDataSource();
         }
     }

@@ -277,11 +277,11 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.AdGroupVM
         public INode GetCurrentAccount()
         {
             INode node = BatchOperationAdGroupVM.AccordingNode;
-            if (node.NodeType == NodeType.Keyword)
+            if (node.NodeType == NodeType.KeywordGroup)
             {
                 node = node.Parent;
             }
-            else if (node.NodeType == NodeType.Creative)
+            else if (node.NodeType == NodeType.CreativeGroup)
             {
                 node = node.Parent.Parent;
             }

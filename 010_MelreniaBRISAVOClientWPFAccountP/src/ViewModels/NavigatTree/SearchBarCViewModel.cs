@@ -2,7 +2,11 @@ using System.ComponentModel;
 using System.Windows.Input;
 using Melrenia.BRISAVO.Client.DataModels;
 using Melrenia.BRISAVO.Client.WPF.Common.Controls;
+using Melrenia.BRISAVO.Client.WPF.Common.Events;
 using Melrenia.BRISAVO.Client.WPF.Common.ViewModel;
+using Microsoft.Practices.Prism.Commands;
+using Microsoft.Practices.Prism.Events;
+using Microsoft.Practices.ServiceLocation;
 
 namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.NavigatTree
 {
@@ -25,9 +29,12 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.NavigatTree
         /// </summary>
         private SearchBarCViewModel()
         {
-            entityType = EntityTypeEnum.None;
+            entityType = EntityTypeEnum.UserGroup;
             IsEnable = true;
             IsAccurate = false;
+            // The search runs for the entity type of the open tab, with the text typed in.
+            SearchCommand = new DelegateCommand(() => ServiceLocator.Current.GetInstance<IEventAggregator>()
+                .GetEvent<SearchBarEvent>().Publish(new SearchObject { EntityType = EntityType, SearchText = KeyWord }));
         }
 
         #region ISearchBarViewModel 成员

@@ -37,8 +37,21 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Views.NavigatTree {
 		}
 
 		private void lvAdGroup_SelectionChanged(object sender, SelectionChangedEventArgs e) {
+			var node = (sender as ListBox).SelectedItem as WPF.Common.Interface.IPublisher;
+			if (node != null) {
+				node.PublishCommand.Execute(node);
+			}
+		}
 
-
+		/// <summary>
+		/// The user's choice of account reloads the tree; the first load does so by itself, before
+		/// the folder list exists.
+		/// </summary>
+		private void cbAccountList_SelectionChanged(object sender, SelectionChangedEventArgs e) {
+			var vm = DataContext as ViewModels.NavigatTree.AccordingPageViewModel;
+			if (vm != null && vm.MonitorFolderList != null) {
+				vm.AccountSelectedChangedCommand.Execute();
+			}
 		}
 
 		/// <summary>
@@ -50,6 +63,8 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Views.NavigatTree {
 			if (e.NewItems != null) {
 				var node = (e.NewItems[0] as Common.CampaignNode);
 				node.SelectedValue = null;
+				// The opened campaign shows its ad groups and becomes the selected node.
+				node.LoadDatas(node, false, true, loaded => node.PublishCommand.Execute(loaded));
 			}
 
 			if (e.OldItems != null) {

@@ -18,5 +18,17 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Views.NavigatTree
         {
             InitializeComponent();
         }
+
+        /// <summary>
+        /// The tree's selection is the paste target the dialog hands on.
+        /// </summary>
+        private void tvNodes_SelectedItemChanged(object sender, RoutedPropertyChangedEventArgs<object> e)
+        {
+            var viewModel = DataContext as ViewModels.NavigatTree.EntitySelecterViewModel;
+            if (viewModel != null)
+            {
+                viewModel.SelectedNode = e.NewValue as WPF.Common.Interface.INode;
+            }
+        }
     }
 }
