@@ -149,8 +149,9 @@ namespace Melrenia.BRISAVO.Client.WPF.Common.ViewModel
 
         private void Loaded(List<Account> accounts)
         {
-            AccountList = new ObservableCollection<Account>(accounts);
+            // Read first: a list bound to AccountList clears its selection when the list is replaced.
             Account previous = SelectAccountFromCache ?? SelectAccount;
+            AccountList = new ObservableCollection<Account>(accounts);
             SelectAccount = (previous == null ? null : AccountList.FirstOrDefault(a => a.ParentID == previous.ParentID))
                 ?? AccountList.FirstOrDefault();
             EventHandler handler = OnLoadDataCompleted;
