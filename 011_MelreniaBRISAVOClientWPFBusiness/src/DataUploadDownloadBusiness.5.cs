@@ -98,6 +98,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                     Regional newRegional = new Regional();
                     newRegional.RegionID = regional.RegionID;
                     newRegional.RegionFlag = regional.RegionFlag;
+                    newRegional.Code = regional.Code;
                     newCampaign.Regional.Add(newRegional);
                 }
 

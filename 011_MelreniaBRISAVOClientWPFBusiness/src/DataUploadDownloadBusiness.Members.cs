@@ -240,7 +240,9 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                 CreatDateTime = DateTime.Now,
                 OperationStatus = MelreniaOperationStatus.Add
             };
-            campaign.Regional.Add(new Regional { RegionID = region.RegionID });
+            string regionCode = _objectContext.RegionSearchEngines.Where(r => r.RegionID == region.RegionID && r.SearchEngineID == (long)SearchEngineType.Baidu)
+                .Select(r => r.RegionCode).FirstOrDefault();
+            campaign.Regional.Add(new Regional { RegionID = region.RegionID, Code = regionCode });
             foreach (string word in source.negative)
             {
                 campaign.DenyKeyword.Add(new DenyKeyword { KeywordName = word, CreatDateTime = DateTime.Now });

@@ -1,5 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Data.Common;
+using System.Data.EntityClient;
 using System.Data.SQLite;
 using System.Linq;
 using Melrenia.BRISAVO.Client.DataModels;
@@ -50,6 +53,58 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
         }
 
         /// <summary>
+        /// Puts the keywords (search-engine keyword ids) under lock: each gets a lock row with no
+        /// rule set yet (whole country, PC, stable-band ranking, no prices), which the page then
+        /// reads through V_LockKeywordsInfo. A keyword already locked keeps its row. Returns the
+        /// number of rows added.
+        /// </summary>
+        public int AddLockKeywords(IEnumerable<long> seKeywordIDs)
+        {
+            DbConnection connection = ((EntityConnection)_objectContext.Connection).StoreConnection;
+            bool open = connection.State != ConnectionState.Open;
+            if (open)
+            {
+                connection.Open();
+            }
+            try
+            {
+                return AddLockKeywords(connection, seKeywordIDs);
+            }
+            finally
+            {
+                if (open)
+                {
+                    connection.Close();
+                }
+            }
+        }
+
+        /// <summary>
+        /// The insert of AddLockKeywords on the database's own connection.
+        /// </summary>
+        public static int AddLockKeywords(DbConnection connection, IEnumerable<long> seKeywordIDs)
+        {
+            int added = 0;
+            using (DbTransaction transaction = connection.BeginTransaction())
+            using (DbCommand command = connection.CreateCommand())
+            {
+                command.Transaction = transaction;
+                command.CommandText = "insert or ignore into LockKeyWordsInfo (KeyWrodID, BiddingPolicy, Device, LeftHighRanking, LeftLowRanking, LockKeywordFlag, "
+                    + "PriceSetPolicy, RankingPolicy, RightHighRanking, RightLowRanking, priority) values (@id, 0, 0, 0, 0, 1, 0, 0, 0, 0, 0)";
+                DbParameter id = command.CreateParameter();
+                id.ParameterName = "@id";
+                command.Parameters.Add(id);
+                foreach (long seKeywordID in seKeywordIDs.Distinct())
+                {
+                    id.Value = seKeywordID;
+                    added += command.ExecuteNonQuery();
+                }
+                transaction.Commit();
+            }
+            return added;
+        }
+
+        /// <summary>
         /// Removes the locked keywords with their time periods.
         /// </summary>
         public void DelLockKeywords(List<long> seKeywordIDs)
@@ -70,7 +125,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
         /// </summary>
         public void ClearLockKeywordLogs(DateTime before)
         {
-            _objectContext.ExecuteStoreCommand("delete from LockKeyWordsLog where UpdateTime < @before", new SQLiteParameter("@before", before));
+            _objectContext.ExecuteStoreCommand("delete from LockKeyWordsLogs where UpdateTime < @before", new SQLiteParameter("@before", before));
         }
     }
 }

@@ -187,6 +187,7 @@ namespace Melrenia.SEMAPI.Baidu
                         {
                             Regional region = new Regional();
                             region.RegionID = this.GetRegionIdByRegionCode(regionID.ToString());
+                            region.Code = regionID.ToString();
                             region.RegionFlag = 0;
                             region.EntityParent = account;
                             account.Regional.Add(region);
@@ -202,6 +203,7 @@ namespace Melrenia.SEMAPI.Baidu
                         {
                             Regional region = new Regional();
                             region.RegionID = this.GetRegionIdByRegionCode("9999999");
+                            region.Code = "9999999";
                             region.RegionFlag = 0;
                             region.EntityParent = account;
                             account.Regional.Add(region);
@@ -292,6 +294,7 @@ namespace Melrenia.SEMAPI.Baidu
                         {
                             Regional region = new Regional();
                             region.RegionID = this.GetRegionIdByRegionCode(regionID.ToString());
+                            region.Code = regionID.ToString();
                             region.RegionFlag = 0;
                             region.EntityParent = account;
                             account.Regional.Add(region);

@@ -176,6 +176,7 @@ namespace Melrenia.SEMAPI.Baidu
                                             campaignArr[index].Regional.Add(new Regional()
                                             {
                                                 RegionID = GetRegionIdByRegionCode(regionCode.ToString()),
+                                                Code = regionCode.ToString(),
                                                 RegionFlag = 1
                                             });
                                         }

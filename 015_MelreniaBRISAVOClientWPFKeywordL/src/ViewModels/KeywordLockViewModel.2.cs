@@ -525,9 +525,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
                 // The second argument joins ClientName with PipeDateTime into a single string. For
                 // example, a name of "A" and a time part of "B" give "AB". Any change to how
                 // either part is formed changes that string.
-                myFun.BeginInvoke(SelectKeywordLockList.Select(x => x.Id).ToList().ToArray(), SEMServicesOperation.ClientName + SEMServicesOperation.PipeDateTime, (mode) =>
-                {
-                }, (ar) =>
+                myFun.BeginInvoke(SelectKeywordLockList.Select(x => x.Id).ToList().ToArray(), SEMServicesOperation.ClientName + SEMServicesOperation.PipeDateTime, ShowViewRank, (ar) =>
                 {
                 }, null);
 
@@ -537,13 +535,27 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
                 // Same dispatch as the selected branch, fed from the full KeywordList instead of
                 // SelectKeywordLockList. Keep both branches in step when changing the arguments.
                 var myFun = new Action<long[],string, Action<ViewRankMode>>(ViewRankController.View);
-                myFun.BeginInvoke(KeywordList.Select(x => x.Id).ToList().ToArray(), SEMServicesOperation.ClientName + SEMServicesOperation.PipeDateTime, (mode) =>
-                {
-                }, (ar) =>
+                myFun.BeginInvoke(KeywordList.Select(x => x.Id).ToList().ToArray(), SEMServicesOperation.ClientName + SEMServicesOperation.PipeDateTime, ShowViewRank, (ar) =>
                 {
                 }, null);
             }
 
+        }
+
+        /// <summary>
+        /// The rank viewer's answer for one keyword (on its worker thread): the row shows it.
+        /// </summary>
+        private void ShowViewRank(ViewRankMode mode)
+        {
+            Application.Current.Dispatcher.BeginInvoke(new Action(() =>
+            {
+                LockKeywordEdit row = KeywordLockList.FirstOrDefault(d => d.Id == mode.KeywordID);
+                if (row != null)
+                {
+                    row.mode = mode;
+                    row.Rank = "当前第" + mode.CurrentRank + "位（左侧" + mode.Leftruank + "位，右侧" + mode.Rightruank + "位）";
+                }
+            }));
         }
     }
 }

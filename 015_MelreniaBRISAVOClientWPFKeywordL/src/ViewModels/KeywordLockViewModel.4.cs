@@ -297,7 +297,20 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
             dataMessage.Parameters = obj;
             var dataMessageBytes = MessageSerializers.SerializeMessage(dataMessage);
             // This is static and sends through the shared pipe client in SEMServicesOperationF.
-            SEMServicesOperation.Instance.pipeClient.SendMessage(dataMessageBytes);
+            // With no engine running there is no one to tell: the caller's database change still
+            // happens.
+            if (!SEMServicesOperation.Instance.GetState())
+            {
+                return;
+            }
+            try
+            {
+                SEMServicesOperation.Instance.pipeClient.SendMessage(dataMessageBytes);
+            }
+            catch (Exception ex)
+            {
+                MelreniaLogger.Log_Error(typeof(KeywordLockViewModel), "通知锁定程序失败：" + ex.Message);
+            }
         }
         #region 网络交互
 
@@ -394,6 +407,9 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
                     }), null);
                     break;
                 case Melrenia.BRISAVO.AsyncPipes.Message.NotifyState.任务结束:
+                    // The shell's tray shows the run's end.
+                    this.EventAggregator.GetEvent<NotityAllCompletEvent>().Publish(new NotityAllCompletEntity { Title = "关键词保位监控", Info = string.IsNullOrEmpty(nm.Log.Info) ? "本轮监控已完成" : nm.Log.Info });
+                    break;
                 case Melrenia.BRISAVO.AsyncPipes.Message.NotifyState.计划暂停:
                 case Melrenia.BRISAVO.AsyncPipes.Message.NotifyState.推广组暂停:
                     break;
@@ -427,6 +443,12 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
                     }
                     break;
                 default:
+                    // A keyword's own state: its row shows it; an alert also goes to the tray.
+                    System.Windows.Application.Current.Dispatcher.BeginInvoke(new Action(() => _InitHandleWorkThreadReceiveMsg(nm)));
+                    if (nm.Log.State == Melrenia.BRISAVO.AsyncPipes.Message.NotifyState.Warning)
+                    {
+                        this.EventAggregator.GetEvent<KeywordLockAlertEvent>().Publish(new NotifyKeywordlockAlert { Info = nm.Log.Info });
+                    }
                     break;
             }
         }

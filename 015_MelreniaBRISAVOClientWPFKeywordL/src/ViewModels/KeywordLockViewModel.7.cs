@@ -92,6 +92,8 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
                         item.IconToolTip = "";
                         item.EntityLog = new LockKeyWordsLog()
                         {
+                            // The engine's notifications name the keyword by this id.
+                            ID = info.SEKeywordID,
                             CurrentRanking = -1,
                             State = new int?(-1)
                         };

@@ -7,6 +7,7 @@ using System.IO;
 using System.Linq;
 using System.Runtime.Remoting.Messaging;
 using System.Windows;
+using System.Windows.Threading;
 using Melrenia.BRISAVO.AsyncPipes.Message;
 using Melrenia.BRISAVO.Client.DataModels;
 using Melrenia.BRISAVO.Client.WPF.Business;
@@ -203,13 +204,32 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
             AdGroupList.Add(new AdGroup { AdGroupName = "全部adgroup", ParentID = -1 });
             SelectAdGroup = AdGroupList.FirstOrDefault();
             TagManger = new List<string>();
+            PriorityPolicy = LockCustomEntity.PriorityPolicys.FirstOrDefault();
+            DevicePolicy = LockCustomEntity.DevicePolicys.FirstOrDefault();
             BackgroundPolicy();
+            KeywordSearchCommand = new DelegateCommand(() => PolicySearchCommand(new SearchObject { EntityType = EntityTypeEnum.Keyword, SearchText = SearchBarViewModel.KeyWord }));
 
             EventAggregator.GetEvent<SearchBarEvent>().Subscribe(PolicySearchCommand);
             EventAggregator.GetEvent<LockKeyWordAccountLoadEvent>().Subscribe(OnStatusChange);
             EventAggregator.GetEvent<LockKeywordListUpdate>().Subscribe(OnStateChange);
             ConnectServerHost();
+
+            // The engine writes each keyword's lock log; the rows show the newest ones.
+            var logTimer = new DispatcherTimer { Interval = TimeSpan.FromSeconds(LogPollSeconds) };
+            logTimer.Tick += (sender, e) => ProcessLog();
+            logTimer.Start();
         }
+
+        /// <summary>
+        /// How often the rows read the engine's lock logs.
+        /// </summary>
+        private const int LogPollSeconds = 10;
+
+        /// <summary>
+        /// Filters the list by the search bar's keyword text (the filter row opens while a filter
+        /// is set).
+        /// </summary>
+        public DelegateCommand KeywordSearchCommand { get; private set; }
 
         #endregion
 

@@ -309,41 +309,50 @@ CREATE TABLE IF NOT EXISTS "LockKeywordsTimeInfo" (
     "IsRightAbort" bit NOT NULL
 );
 
-CREATE TABLE IF NOT EXISTS "V_LockKeywordsInfo" (
-    "SEKeywordID" integer NOT NULL,
-    "CampaignID" integer NOT NULL,
-    "RegionID" integer NOT NULL,
-    "RegionName" nvarchar,
-    "BiddingPolicy" int NOT NULL,
-    "Device" int NOT NULL,
-    "PriceSetPolicy" int NOT NULL,
-    "RankingPolicy" int NOT NULL,
-    "priority" int NOT NULL,
-    "LeftHighRanking" int NOT NULL,
-    "LeftLowRanking" int NOT NULL,
-    "RightHighRanking" int NOT NULL,
-    "RightLowRanking" int NOT NULL,
-    "HbiddingPolicy" int NOT NULL,
-    "HpriceSetPolicy" int NOT NULL,
-    "HleftHighRanking" int NOT NULL,
-    "HleftLowRanking" int NOT NULL,
-    "HrightHighRanking" int NOT NULL,
-    "HrightLowRanking" int NOT NULL,
-    "HmaxPrice" real,
-    "HminPrice" real,
-    "HisLock" bit NOT NULL,
-    "AdGroupName" nvarchar,
-    "CampaignName" nvarchar,
-    "KeywordName" nvarchar,
-    "LockKeyWordTag" nvarchar,
-    "LockKeywordFlag" int,
-    "MaxPrice" real,
-    "MinPrice" real NOT NULL,
-    "URL" nvarchar,
-    "IsLeftAbort" bit NOT NULL,
-    "IsRightAbort" bit NOT NULL,
-    PRIMARY KEY ("SEKeywordID")
-);
+-- The locked keywords as the rank-lock page reads them: each lock row with its keyword, ad group,
+-- campaign (through the account that owns it) and locked region (-1: the whole country). The
+-- H-prefixed columns are the keyword's own settings, which it goes back to outside its periods;
+-- a side whose low ranking is 0 is given up (abort).
+CREATE VIEW IF NOT EXISTS "V_LockKeywordsInfo" AS
+SELECT
+    l."KeyWrodID" AS "SEKeywordID",
+    c."ParentID" AS "CampaignID",
+    ifnull(l."RegionalID", -1) AS "RegionID",
+    rd."RegionName" AS "RegionName",
+    l."BiddingPolicy" AS "BiddingPolicy",
+    l."Device" AS "Device",
+    l."PriceSetPolicy" AS "PriceSetPolicy",
+    l."RankingPolicy" AS "RankingPolicy",
+    l."priority" AS "priority",
+    l."LeftHighRanking" AS "LeftHighRanking",
+    l."LeftLowRanking" AS "LeftLowRanking",
+    l."RightHighRanking" AS "RightHighRanking",
+    l."RightLowRanking" AS "RightLowRanking",
+    l."BiddingPolicy" AS "HbiddingPolicy",
+    l."PriceSetPolicy" AS "HpriceSetPolicy",
+    l."LeftHighRanking" AS "HleftHighRanking",
+    l."LeftLowRanking" AS "HleftLowRanking",
+    l."RightHighRanking" AS "HrightHighRanking",
+    l."RightLowRanking" AS "HrightLowRanking",
+    l."MaxPrice" AS "HmaxPrice",
+    l."MinPrice" AS "HminPrice",
+    0 AS "HisLock",
+    g."AdGroupName" AS "AdGroupName",
+    c."CampaignName" AS "CampaignName",
+    k."KeywordName" AS "KeywordName",
+    l."LockKeyWordTag" AS "LockKeyWordTag",
+    l."LockKeywordFlag" AS "LockKeywordFlag",
+    l."MaxPrice" AS "MaxPrice",
+    ifnull(l."MinPrice", 0) AS "MinPrice",
+    l."URL" AS "URL",
+    l."LeftLowRanking" = 0 AS "IsLeftAbort",
+    l."RightLowRanking" = 0 AS "IsRightAbort"
+FROM "LockKeyWordsInfo" l
+JOIN "Keyword" k ON k."SEKeywordID" = l."KeyWrodID"
+JOIN "AdGroup" g ON g."ParentID" = k."AdGroupID"
+JOIN "Campaign" c ON c."ParentID" = g."CampaignID"
+JOIN "Account" a ON a."ParentID" = c."AccountID"
+LEFT JOIN "RegionDetail" rd ON rd."RegionID" = l."RegionalID";
 
 CREATE TABLE IF NOT EXISTS "LockKeywordSetting" (
     "SettingName" nvarchar NOT NULL,
