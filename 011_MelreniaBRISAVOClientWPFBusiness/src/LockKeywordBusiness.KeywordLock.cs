@@ -55,7 +55,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
         /// <summary>
         /// Puts the keywords (search-engine keyword ids) under lock: each gets a lock row with no
         /// rule set yet (whole country, PC, stable-band ranking, no prices), which the page then
-        /// reads through V_LockKeywordsInfo. A keyword already locked keeps its row. Returns the
+        /// reads through V_LockKeywordsInfo (its minimum price 0: none). A keyword already locked keeps its row. Returns the
         /// number of rows added.
         /// </summary>
         public int AddLockKeywords(IEnumerable<long> seKeywordIDs)
@@ -89,8 +89,8 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
             using (DbCommand command = connection.CreateCommand())
             {
                 command.Transaction = transaction;
-                command.CommandText = "insert or ignore into LockKeyWordsInfo (KeyWrodID, BiddingPolicy, Device, LeftHighRanking, LeftLowRanking, LockKeywordFlag, "
-                    + "PriceSetPolicy, RankingPolicy, RightHighRanking, RightLowRanking, priority) values (@id, 0, 0, 0, 0, 1, 0, 0, 0, 0, 0)";
+                command.CommandText = "insert or ignore into LockKeyWordsInfo (KeyWrodID, BiddingPolicy, Device, LeftHighRanking, LeftLowRanking, LockKeywordFlag, MinPrice, "
+                    + "PriceSetPolicy, RankingPolicy, RightHighRanking, RightLowRanking, priority) values (@id, 0, 0, 0, 0, 1, 0, 0, 0, 0, 0, 0)";
                 DbParameter id = command.CreateParameter();
                 id.ParameterName = "@id";
                 command.Parameters.Add(id);
@@ -118,6 +118,24 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                 _objectContext.LockKeywordsTimeInfoes.DeleteObject(timeInfo);
             }
             SaveChanges();
+        }
+
+        /// <summary>
+        /// The lock log of a keyword, newest first.
+        /// </summary>
+        public List<LockKeyWordsLog> GetLockKeywordLogs(long seKeywordID)
+        {
+            return _objectContext.LockKeyWordsLogs.Where(l => l.LockKeyWordID == seKeywordID).OrderByDescending(l => l.UpdateTime).ToList();
+        }
+
+        /// <summary>
+        /// The keywords of an account (those the search engine knows), for putting under lock.
+        /// </summary>
+        public List<Keyword> GetAccountKeywords(long accountID)
+        {
+            List<long> campaignIDs = GetCampaigns().Where(c => c.AccountID == accountID).Select(c => c.ParentID).ToList();
+            List<long> adGroupIDs = GetAdGroups().Where(g => campaignIDs.Contains(g.CampaignID)).Select(g => g.ParentID).ToList();
+            return GetKeywords().Where(k => adGroupIDs.Contains(k.AdGroupID) && k.SEKeywordID != null).ToList();
         }
 
         /// <summary>

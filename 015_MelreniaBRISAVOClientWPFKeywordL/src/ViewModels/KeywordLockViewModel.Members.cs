@@ -167,7 +167,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
             LookRunInfoHistroyCommand = new DelegateCommand<LockKeywordEdit>(d => SendRunInfoRequest.Raise(new RunInfoHistroyViewModel { LockKeywordEdit = d }), d => d != null);
             LookLockKeywordCommand = new DelegateCommand<LockKeywordEdit>(d => GoKeyword(d.Entity.KeywordName), d => d != null);
             LookKeywordCommand = new DelegateCommand<LockKeywordEdit>(d => GoCreative(d.Entity.KeywordName), d => d != null);
-            SendAddKeywordCommand = new DelegateCommand(() => SendAddKeywordRequest.Raise(new AddKeywordViewModel(), r => { if (r.Confirmed) QueryLockKeywords(); }));
+            SendAddKeywordCommand = new DelegateCommand(() => SendAddKeywordRequest.Raise(new AddKeywordViewModel { Accounts = AccountList.Where(a => a.ParentID != -1).ToList() }, r => { if (r.Confirmed) QueryLockKeywords(); }));
             SendSettingCommand = new DelegateCommand(() => SendSettingRequest.Raise(new SettingViewModel()));
             SendBiddingRecordCommand = new DelegateCommand<LockKeywordEdit>(d => SendBiddingRecordRequest.Raise(new BiddingRecordViewModel { LockKeywordEdit = d }), d => d != null);
             SendTryOutCommand = new DelegateCommand(() => SendTrialRequest.Raise(new LockkeywordTrialVM()));
@@ -187,7 +187,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
             ExportSettingCommand = new DelegateCommand(ExportSetting);
             ImportSettingCommand = new DelegateCommand(ImportSetting);
             RegionSearchCommand = new DelegateCommand(RefreshRegionSearchDetail);
-            CustomColumnCommand = new DelegateCommand(() => ColumnCustomRequest.Raise(new LockKeywordsCustomColumnsVM()));
+            CustomColumnCommand = new DelegateCommand(() => ColumnCustomRequest.Raise(new LockKeywordsCustomColumnsVM { Columns = DataGrid.Columns.Select(c => new ColumnChoice(c)).ToList() }));
             ServerCommand = new DelegateCommand(ButtonSwitchCommand);
             SearchCancelCommand = new DelegateCommand(LoadInitData);
             SettingTagCommand = new DelegateCommand(() => SendSettingTagRequest.Raise(new SettingTagViewModel(), r =>

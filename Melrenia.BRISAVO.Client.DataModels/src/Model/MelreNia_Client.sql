@@ -273,6 +273,9 @@ CREATE TABLE IF NOT EXISTS "LockKeyWordsInfo" (
     "RightLowRanking" int NOT NULL,
     "URL" nvarchar,
     "priority" int NOT NULL,
+    "IsLeftAbort" bit NOT NULL DEFAULT 0,
+    "IsRightAbort" bit NOT NULL DEFAULT 0,
+    "HisLock" bit NOT NULL DEFAULT 1,
     PRIMARY KEY ("KeyWrodID")
 );
 
@@ -311,8 +314,8 @@ CREATE TABLE IF NOT EXISTS "LockKeywordsTimeInfo" (
 
 -- The locked keywords as the rank-lock page reads them: each lock row with its keyword, ad group,
 -- campaign (through the account that owns it) and locked region (-1: the whole country). The
--- H-prefixed columns are the keyword's own settings, which it goes back to outside its periods;
--- a side whose low ranking is 0 is given up (abort).
+-- H-prefixed columns are the keyword's own settings, which it goes back to outside its periods.
+-- Every column but RegionID is a table column, so that it keeps its declared type.
 CREATE VIEW IF NOT EXISTS "V_LockKeywordsInfo" AS
 SELECT
     l."KeyWrodID" AS "SEKeywordID",
@@ -336,17 +339,17 @@ SELECT
     l."RightLowRanking" AS "HrightLowRanking",
     l."MaxPrice" AS "HmaxPrice",
     l."MinPrice" AS "HminPrice",
-    0 AS "HisLock",
+    l."HisLock" AS "HisLock",
     g."AdGroupName" AS "AdGroupName",
     c."CampaignName" AS "CampaignName",
     k."KeywordName" AS "KeywordName",
     l."LockKeyWordTag" AS "LockKeyWordTag",
     l."LockKeywordFlag" AS "LockKeywordFlag",
     l."MaxPrice" AS "MaxPrice",
-    ifnull(l."MinPrice", 0) AS "MinPrice",
+    l."MinPrice" AS "MinPrice",
     l."URL" AS "URL",
-    l."LeftLowRanking" = 0 AS "IsLeftAbort",
-    l."RightLowRanking" = 0 AS "IsRightAbort"
+    l."IsLeftAbort" AS "IsLeftAbort",
+    l."IsRightAbort" AS "IsRightAbort"
 FROM "LockKeyWordsInfo" l
 JOIN "Keyword" k ON k."SEKeywordID" = l."KeyWrodID"
 JOIN "AdGroup" g ON g."ParentID" = k."AdGroupID"
