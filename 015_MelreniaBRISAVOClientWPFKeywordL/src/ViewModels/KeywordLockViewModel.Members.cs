@@ -7,6 +7,7 @@ using System.IO;
 using System.Linq;
 using System.Runtime.Remoting.Messaging;
 using System.Windows;
+using System.Windows.Threading;
 using Melrenia.BRISAVO.AsyncPipes.Message;
 using Melrenia.BRISAVO.Client.DataModels;
 using Melrenia.BRISAVO.Client.WPF.Business;
@@ -166,7 +167,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
             LookRunInfoHistroyCommand = new DelegateCommand<LockKeywordEdit>(d => SendRunInfoRequest.Raise(new RunInfoHistroyViewModel { LockKeywordEdit = d }), d => d != null);
             LookLockKeywordCommand = new DelegateCommand<LockKeywordEdit>(d => GoKeyword(d.Entity.KeywordName), d => d != null);
             LookKeywordCommand = new DelegateCommand<LockKeywordEdit>(d => GoCreative(d.Entity.KeywordName), d => d != null);
-            SendAddKeywordCommand = new DelegateCommand(() => SendAddKeywordRequest.Raise(new AddKeywordViewModel(), r => { if (r.Confirmed) QueryLockKeywords(); }));
+            SendAddKeywordCommand = new DelegateCommand(() => SendAddKeywordRequest.Raise(new AddKeywordViewModel { Accounts = AccountList.Where(a => a.ParentID != -1).ToList() }, r => { if (r.Confirmed) QueryLockKeywords(); }));
             SendSettingCommand = new DelegateCommand(() => SendSettingRequest.Raise(new SettingViewModel()));
             SendBiddingRecordCommand = new DelegateCommand<LockKeywordEdit>(d => SendBiddingRecordRequest.Raise(new BiddingRecordViewModel { LockKeywordEdit = d }), d => d != null);
             SendTryOutCommand = new DelegateCommand(() => SendTrialRequest.Raise(new LockkeywordTrialVM()));
@@ -186,7 +187,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
             ExportSettingCommand = new DelegateCommand(ExportSetting);
             ImportSettingCommand = new DelegateCommand(ImportSetting);
             RegionSearchCommand = new DelegateCommand(RefreshRegionSearchDetail);
-            CustomColumnCommand = new DelegateCommand(() => ColumnCustomRequest.Raise(new LockKeywordsCustomColumnsVM()));
+            CustomColumnCommand = new DelegateCommand(() => ColumnCustomRequest.Raise(new LockKeywordsCustomColumnsVM { Columns = DataGrid.Columns.Select(c => new ColumnChoice(c)).ToList() }));
             ServerCommand = new DelegateCommand(ButtonSwitchCommand);
             SearchCancelCommand = new DelegateCommand(LoadInitData);
             SettingTagCommand = new DelegateCommand(() => SendSettingTagRequest.Raise(new SettingTagViewModel(), r =>
@@ -203,13 +204,32 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
             AdGroupList.Add(new AdGroup { AdGroupName = "全部adgroup", ParentID = -1 });
             SelectAdGroup = AdGroupList.FirstOrDefault();
             TagManger = new List<string>();
+            PriorityPolicy = LockCustomEntity.PriorityPolicys.FirstOrDefault();
+            DevicePolicy = LockCustomEntity.DevicePolicys.FirstOrDefault();
             BackgroundPolicy();
+            KeywordSearchCommand = new DelegateCommand(() => PolicySearchCommand(new SearchObject { EntityType = EntityTypeEnum.Keyword, SearchText = SearchBarViewModel.KeyWord }));
 
             EventAggregator.GetEvent<SearchBarEvent>().Subscribe(PolicySearchCommand);
             EventAggregator.GetEvent<LockKeyWordAccountLoadEvent>().Subscribe(OnStatusChange);
             EventAggregator.GetEvent<LockKeywordListUpdate>().Subscribe(OnStateChange);
             ConnectServerHost();
+
+            // The engine writes each keyword's lock log; the rows show the newest ones.
+            var logTimer = new DispatcherTimer { Interval = TimeSpan.FromSeconds(LogPollSeconds) };
+            logTimer.Tick += (sender, e) => ProcessLog();
+            logTimer.Start();
         }
+
+        /// <summary>
+        /// How often the rows read the engine's lock logs.
+        /// </summary>
+        private const int LogPollSeconds = 10;
+
+        /// <summary>
+        /// Filters the list by the search bar's keyword text (the filter row opens while a filter
+        /// is set).
+        /// </summary>
+        public DelegateCommand KeywordSearchCommand { get; private set; }
 
         #endregion
 
