@@ -35,8 +35,8 @@ namespace Microsoft.Practices.Prism.Events
     }
 
     /// <summary>
-    /// An event with a payload of type TPayload. Subscribers run on the publisher's thread, in
-    /// the order they subscribed. A subscription holds its handler's target weakly, so it ends
+    /// An event with a payload of type TPayload. Subscribers run on the publisher's thread, the
+    /// latest subscriber first, as in Prism. A subscription holds its handler's target weakly, so it ends
     /// when the subscriber is collected.
     /// </summary>
     public class CompositePresentationEvent<TPayload>
@@ -69,7 +69,7 @@ namespace Microsoft.Practices.Prism.Events
                     }
                     else
                     {
-                        live.Insert(0, action);
+                        live.Add(action);
                     }
                 }
             }
