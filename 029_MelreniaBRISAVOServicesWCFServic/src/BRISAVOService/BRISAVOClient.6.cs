@@ -63,5 +63,6 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         
         public event System.EventHandler<FromSEMUpdateToSDTTimeCompletedEventArgs> FromSEMUpdateToSDTTimeCompleted;
         
+        public event System.EventHandler<AppendDorraLiaUserEnterpriseInfoCompletedEventArgs> AppendDorraLiaUserEnterpriseInfoCompleted;
     }
 }

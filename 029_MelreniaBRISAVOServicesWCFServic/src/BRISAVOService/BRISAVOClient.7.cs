@@ -7,6 +7,10 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         /// </summary>
         public event System.EventHandler<GetRankKeyWordDictionaryCompletedEventArgs> GetRankKeyWordDictionaryCompleted;
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> UploadLockKeywordCompleted;
+        public event System.EventHandler<GetLoginVCodeCompletedEventArgs> GetLoginVCodeCompleted;
+        public event System.EventHandler<GetSnifferVCodeCompletedEventArgs> GetSnifferVCodeCompleted;
+        public event System.EventHandler<GetRegionDetailsCompletedEventArgs> GetRegionDetailsCompleted;
+        public event System.EventHandler<GetRegionSearchEnginesCompletedEventArgs> GetRegionSearchEnginesCompleted;
 
         /// <summary>
         /// Blocks the calling thread until the service replies or the binding's timeout expires.

@@ -305,5 +305,143 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
             base.InvokeAsync(this.onBeginGetRankKeyWordDictionaryDelegate, null, this.onEndGetRankKeyWordDictionaryDelegate, this.onGetRankKeyWordDictionaryCompletedDelegate, userState);
         }
         
+        public long HelloWorld() {
+            return base.Channel.HelloWorld();
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public System.IAsyncResult BeginHelloWorld(System.AsyncCallback callback, object asyncState) {
+            return base.Channel.BeginHelloWorld(callback, asyncState);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public long EndHelloWorld(System.IAsyncResult result) {
+            return base.Channel.EndHelloWorld(result);
+        }
+        
+        public long PostClientInfo(Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService.ClientInfo model) {
+            return base.Channel.PostClientInfo(model);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public System.IAsyncResult BeginPostClientInfo(Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService.ClientInfo model, System.AsyncCallback callback, object asyncState) {
+            return base.Channel.BeginPostClientInfo(model, callback, asyncState);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public long EndPostClientInfo(System.IAsyncResult result) {
+            return base.Channel.EndPostClientInfo(result);
+        }
+        
+        public long InsertAccountMonitor(long sEAccountID, bool isMonitor) {
+            return base.Channel.InsertAccountMonitor(sEAccountID, isMonitor);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public System.IAsyncResult BeginInsertAccountMonitor(long sEAccountID, bool isMonitor, System.AsyncCallback callback, object asyncState) {
+            return base.Channel.BeginInsertAccountMonitor(sEAccountID, isMonitor, callback, asyncState);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public long EndInsertAccountMonitor(System.IAsyncResult result) {
+            return base.Channel.EndInsertAccountMonitor(result);
+        }
+        
+        public System.Collections.Generic.List<Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService.RegionDetail> GetRegionDetails() {
+            return base.Channel.GetRegionDetails();
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public System.IAsyncResult BeginGetRegionDetails(System.AsyncCallback callback, object asyncState) {
+            return base.Channel.BeginGetRegionDetails(callback, asyncState);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public System.Collections.Generic.List<Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService.RegionDetail> EndGetRegionDetails(System.IAsyncResult result) {
+            return base.Channel.EndGetRegionDetails(result);
+        }
+        
+        private System.IAsyncResult OnBeginGetRegionDetails(object[] inValues, System.AsyncCallback callback, object asyncState) {
+            return this.BeginGetRegionDetails(callback, asyncState);
+        }
+        
+        private object[] OnEndGetRegionDetails(System.IAsyncResult result) {
+            System.Collections.Generic.List<Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService.RegionDetail> retVal = this.EndGetRegionDetails(result);
+            return new object[] {
+                    retVal};
+        }
+        
+        private void OnGetRegionDetailsCompleted(object state) {
+            if ((this.GetRegionDetailsCompleted != null)) {
+                InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
+                this.GetRegionDetailsCompleted(this, new GetRegionDetailsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+            }
+        }
+        
+        public void GetRegionDetailsAsync() {
+            this.GetRegionDetailsAsync(null);
+        }
+        
+        public void GetRegionDetailsAsync(object userState) {
+            if ((this.onBeginGetRegionDetailsDelegate == null)) {
+                this.onBeginGetRegionDetailsDelegate = new BeginOperationDelegate(this.OnBeginGetRegionDetails);
+            }
+            if ((this.onEndGetRegionDetailsDelegate == null)) {
+                this.onEndGetRegionDetailsDelegate = new EndOperationDelegate(this.OnEndGetRegionDetails);
+            }
+            if ((this.onGetRegionDetailsCompletedDelegate == null)) {
+                this.onGetRegionDetailsCompletedDelegate = new System.Threading.SendOrPostCallback(this.OnGetRegionDetailsCompleted);
+            }
+            base.InvokeAsync(this.onBeginGetRegionDetailsDelegate, null, this.onEndGetRegionDetailsDelegate, this.onGetRegionDetailsCompletedDelegate, userState);
+        }
+        
+        public System.Collections.Generic.List<Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService.RegionSearchEngine> GetRegionSearchEngines() {
+            return base.Channel.GetRegionSearchEngines();
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public System.IAsyncResult BeginGetRegionSearchEngines(System.AsyncCallback callback, object asyncState) {
+            return base.Channel.BeginGetRegionSearchEngines(callback, asyncState);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public System.Collections.Generic.List<Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService.RegionSearchEngine> EndGetRegionSearchEngines(System.IAsyncResult result) {
+            return base.Channel.EndGetRegionSearchEngines(result);
+        }
+        
+        private System.IAsyncResult OnBeginGetRegionSearchEngines(object[] inValues, System.AsyncCallback callback, object asyncState) {
+            return this.BeginGetRegionSearchEngines(callback, asyncState);
+        }
+        
+        private object[] OnEndGetRegionSearchEngines(System.IAsyncResult result) {
+            System.Collections.Generic.List<Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService.RegionSearchEngine> retVal = this.EndGetRegionSearchEngines(result);
+            return new object[] {
+                    retVal};
+        }
+        
+        private void OnGetRegionSearchEnginesCompleted(object state) {
+            if ((this.GetRegionSearchEnginesCompleted != null)) {
+                InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
+                this.GetRegionSearchEnginesCompleted(this, new GetRegionSearchEnginesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+            }
+        }
+        
+        public void GetRegionSearchEnginesAsync() {
+            this.GetRegionSearchEnginesAsync(null);
+        }
+        
+        public void GetRegionSearchEnginesAsync(object userState) {
+            if ((this.onBeginGetRegionSearchEnginesDelegate == null)) {
+                this.onBeginGetRegionSearchEnginesDelegate = new BeginOperationDelegate(this.OnBeginGetRegionSearchEngines);
+            }
+            if ((this.onEndGetRegionSearchEnginesDelegate == null)) {
+                this.onEndGetRegionSearchEnginesDelegate = new EndOperationDelegate(this.OnEndGetRegionSearchEngines);
+            }
+            if ((this.onGetRegionSearchEnginesCompletedDelegate == null)) {
+                this.onGetRegionSearchEnginesCompletedDelegate = new System.Threading.SendOrPostCallback(this.OnGetRegionSearchEnginesCompleted);
+            }
+            base.InvokeAsync(this.onBeginGetRegionSearchEnginesDelegate, null, this.onEndGetRegionSearchEnginesDelegate, this.onGetRegionSearchEnginesCompletedDelegate, userState);
+        }
+        
     }
 }

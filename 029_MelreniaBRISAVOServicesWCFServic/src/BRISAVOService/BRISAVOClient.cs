@@ -1055,8 +1055,18 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         
         private System.EventHandler<FromSEMUpdateToSDTTimeCompletedEventArgs> fromSEMUpdateToSDTTimeCompleted;
         
+        private System.EventHandler<AppendDorraLiaUserEnterpriseInfoCompletedEventArgs> appendDorraLiaUserEnterpriseInfoCompleted;
+        
         private System.EventHandler<GetRankKeyWordDictionaryCompletedEventArgs> getRankKeyWordDictionaryCompleted;
         
         private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> uploadLockKeywordCompleted;
+        
+        private System.EventHandler<GetLoginVCodeCompletedEventArgs> getLoginVCodeCompleted;
+        
+        private System.EventHandler<GetSnifferVCodeCompletedEventArgs> getSnifferVCodeCompleted;
+        
+        private System.EventHandler<GetRegionDetailsCompletedEventArgs> getRegionDetailsCompleted;
+        
+        private System.EventHandler<GetRegionSearchEnginesCompletedEventArgs> getRegionSearchEnginesCompleted;
     }
 }

@@ -5,6 +5,30 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
     [System.ServiceModel.ServiceContractAttribute(ConfigurationName="BRISAVOService.IESEMT")]
     public interface IESEMT {
         
+        [System.ServiceModel.OperationContractAttribute(Action="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/HelloWorld", ReplyAction="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/HelloWorldResponse")]
+        long HelloWorld();
+        
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/HelloWorld", ReplyAction="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/HelloWorldResponse")]
+        System.IAsyncResult BeginHelloWorld(System.AsyncCallback callback, object asyncState);
+        
+        long EndHelloWorld(System.IAsyncResult result);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/PostClientInfo", ReplyAction="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/PostClientInfoResponse")]
+        long PostClientInfo(Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService.ClientInfo model);
+        
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/PostClientInfo", ReplyAction="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/PostClientInfoResponse")]
+        System.IAsyncResult BeginPostClientInfo(Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService.ClientInfo model, System.AsyncCallback callback, object asyncState);
+        
+        long EndPostClientInfo(System.IAsyncResult result);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/InsertAccountMonitor", ReplyAction="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/InsertAccountMonitorResponse")]
+        long InsertAccountMonitor(long sEAccountID, bool isMonitor);
+        
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/InsertAccountMonitor", ReplyAction="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/InsertAccountMonitorResponse")]
+        System.IAsyncResult BeginInsertAccountMonitor(long sEAccountID, bool isMonitor, System.AsyncCallback callback, object asyncState);
+        
+        long EndInsertAccountMonitor(System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/ClientSynAccount", ReplyAction="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/ClientSynAccountResponse")]
         [System.ServiceModel.FaultContractAttribute(typeof(Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService.FaultMessage), Action="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/ClientSynAccountFaultMessageFault", Name="FaultMessage", Namespace="http://schemas.datacontract.org/2004/07/Melrenia.BRISAVO.Services.WCF.Contract")]
         OperationResult ClientSynAccount(Account account);
@@ -1146,6 +1170,24 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         System.IAsyncResult BeginGetRankKeyWordDictionary(System.AsyncCallback callback, object asyncState);
         
         System.Collections.Generic.List<Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService.RankKeyWordDictionary> EndGetRankKeyWordDictionary(System.IAsyncResult result);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/GetRegionDetails", ReplyAction="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/GetRegionDetailsResponse")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService.FaultMessage), Action="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/GetRegionDetailsFaultMessageFault", Name="FaultMessage", Namespace="http://schemas.datacontract.org/2004/07/Melrenia.BRISAVO.Services.WCF.Contract")]
+        System.Collections.Generic.List<Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService.RegionDetail> GetRegionDetails();
+        
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/GetRegionDetails", ReplyAction="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/GetRegionDetailsResponse")]
+        System.IAsyncResult BeginGetRegionDetails(System.AsyncCallback callback, object asyncState);
+        
+        System.Collections.Generic.List<Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService.RegionDetail> EndGetRegionDetails(System.IAsyncResult result);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/GetRegionSearchEngines", ReplyAction="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/GetRegionSearchEnginesResponse")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService.FaultMessage), Action="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/GetRegionSearchEnginesFaultMessageFault", Name="FaultMessage", Namespace="http://schemas.datacontract.org/2004/07/Melrenia.BRISAVO.Services.WCF.Contract")]
+        System.Collections.Generic.List<Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService.RegionSearchEngine> GetRegionSearchEngines();
+        
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/GetRegionSearchEngines", ReplyAction="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/GetRegionSearchEnginesResponse")]
+        System.IAsyncResult BeginGetRegionSearchEngines(System.AsyncCallback callback, object asyncState);
+        
+        System.Collections.Generic.List<Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService.RegionSearchEngine> EndGetRegionSearchEngines(System.IAsyncResult result);
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
