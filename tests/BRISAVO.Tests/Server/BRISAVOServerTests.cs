@@ -1,0 +1,130 @@
+namespace BRISAVO.Tests.Server
+{
+    using System;
+    using System.Collections.Generic;
+    using System.IO;
+    using System.Net;
+    using System.Net.Sockets;
+    using System.Security.Cryptography;
+    using System.ServiceModel;
+    using System.Text;
+    using BRISAVOServer;
+    using Melrenia.BRISAVO.Services.WCF.ServiceReferences;
+    using Xunit;
+
+    /// <summary>
+    /// The server stand-in's hosts, opened here on a free loopback port over a copy of its data
+    /// file; the client runs in its own application domain whose configuration file holds the
+    /// client endpoints, as a program's App.config does.
+    /// </summary>
+    public class BRISAVOServerTests : IDisposable
+    {
+        private readonly List<ServiceHost> hosts;
+        private readonly AppDomain clientDomain;
+        private readonly string configFile;
+        private readonly string dataFile;
+
+        public BRISAVOServerTests()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+
+            string baseAddress = "http://127.0.0.1:" + port + "/";
+            dataFile = Path.Combine(Path.GetTempPath(), "brisavo-server-" + port + ".xml");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BRISAVOServer.data.xml"), dataFile, true);
+            hosts = Program.Open(Store.Load(dataFile), baseAddress);
+
+            configFile = Path.Combine(Path.GetTempPath(), "brisavo-server-" + port + ".config");
+            File.WriteAllText(configFile,
+@"<?xml version=""1.0"" encoding=""utf-8""?>
+<configuration>
+  <system.serviceModel>
+    <client>
+      <endpoint address=""" + baseAddress + @"BRISAVOService.svc"" binding=""basicHttpBinding"" contract=""BRISAVOService.IESEMT"" name=""BasicHttpBinding_IESEMT"" />
+      <endpoint address=""" + baseAddress + @"Passport.svc"" binding=""basicHttpBinding"" contract=""PassportService.IPassport"" name=""BasicHttpBinding_IPassport"" />
+    </client>
+  </system.serviceModel>
+</configuration>");
+            var setup = new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = configFile };
+            clientDomain = AppDomain.CreateDomain("BRISAVO client", null, setup);
+        }
+
+        [Fact]
+        public void SignInAcceptsTheRightPasswordAndRefusesAWrongOne()
+        {
+            ClientSide client = CreateClient();
+
+            string[] signedIn = client.SDTLoginValidate("demo", "demo2026");
+            string[] refused = client.SDTLoginValidate("demo", "demo2027");
+
+            Assert.Equal("True", signedIn[0]);
+            Assert.Equal("6f1c2a3e-0d4b-4c8e-9a51-2b7e5d9c1a01", signedIn[1]);
+            Assert.False(string.IsNullOrEmpty(signedIn[2]));
+            Assert.Equal(new[] { "False", PassportService.WrongPassword }, new[] { refused[0], refused[3] });
+        }
+
+        [Fact]
+        public void UserSettingFileRoundTripsThroughTheServerAndItsDataFile()
+        {
+            ClientSide client = CreateClient();
+            byte[] settings = Encoding.UTF8.GetBytes("<ArrayOfV_LockKeywordsInfo />");
+
+            byte[] downloaded = client.UploadThenDownloadSettings("demo", "demo2026", settings);
+
+            Assert.Equal(settings, downloaded);
+            Assert.Equal(settings, Store.Load(dataFile).Users[0].SettingFile);
+        }
+
+        public void Dispose()
+        {
+            AppDomain.Unload(clientDomain);
+            hosts.ForEach(h => h.Close());
+            File.Delete(configFile);
+            File.Delete(dataFile);
+        }
+
+        private ClientSide CreateClient()
+        {
+            return (ClientSide)clientDomain.CreateInstanceAndUnwrap(typeof(ClientSide).Assembly.FullName, typeof(ClientSide).FullName);
+        }
+
+        /// <summary>The client program: signs in as SDTMainWindow.Logining does, then calls through BRISAVOReferences.</summary>
+        public class ClientSide : MarshalByRefObject
+        {
+            public string[] SDTLoginValidate(string userName, string password)
+            {
+                var info = new BRISAVOReferences().PassportService.SDTLoginValidate(DESEncrypt(userName, "USERKEY0"), DESEncrypt(password, "PASSKEY0"), DateTime.Now);
+                return new[] { info.IfLoginValid.ToString(), info.UserID, info.TokenID, info.Message };
+            }
+
+            public byte[] UploadThenDownloadSettings(string userName, string password, byte[] settings)
+            {
+                string[] info = SDTLoginValidate(userName, password);
+                BRISAVOReferences.TokenId = info[2];
+                Guid userId = new Guid(info[1]);
+                if (!new BRISAVOReferences().BRISAVOService.UploadUserSettingFile(settings, userId))
+                {
+                    return null;
+                }
+                return new BRISAVOReferences().BRISAVOService.DownloadUserSettingFile(userId);
+            }
+
+            /// <summary>SDTMainWindow.DESEncrypt: DES with the key as key and IV, UTF-8 text, Base64.</summary>
+            private static string DESEncrypt(string text, string key)
+            {
+                using (var des = new DESCryptoServiceProvider { Key = Encoding.ASCII.GetBytes(key), IV = Encoding.ASCII.GetBytes(key) })
+                using (var ms = new MemoryStream())
+                {
+                    using (var cs = new CryptoStream(ms, des.CreateEncryptor(), CryptoStreamMode.Write))
+                    {
+                        byte[] bytes = Encoding.UTF8.GetBytes(text);
+                        cs.Write(bytes, 0, bytes.Length);
+                    }
+                    return Convert.ToBase64String(ms.ToArray());
+                }
+            }
+        }
+    }
+}
