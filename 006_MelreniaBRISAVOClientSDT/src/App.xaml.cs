@@ -136,6 +136,7 @@ namespace Melrenia.BRISAVO.Client.SDT
                 Shutdown(1);
                 return;
             }
+            Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOReferences.TokenId = MelreNia.BRISAVO.Client.Login.Common.ClientUserInfo.TokenID;
             // Deferred until the dispatcher loop runs after OnStartup returns. Two or more
             // arguments pass the first two, one passes it alone, and none uses the default window.
             System.Windows.Threading.Dispatcher.CurrentDispatcher.BeginInvoke(

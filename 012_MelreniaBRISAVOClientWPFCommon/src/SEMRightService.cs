@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 using Melrenia.BRISAVO.Client.DataModels;
 using Melrenia.BRISAVO.Services.WCF.ServiceReferences;
@@ -7,15 +8,19 @@ using Melrenia.BRISAVO.Services.WCF.ServiceReferences;
 namespace Melrenia.BRISAVO.Client.WPF.Common
 {
     /// <summary>
-    /// Whether the signed-in user may change data (the operation buttons bind to it).
+    /// Whether the signed-in user may change data (the operation buttons bind to it): the
+    /// permission service's preloaded permissions of the user, asked for once per user.
     /// </summary>
     public class SEMRightService
     {
         private static readonly SEMRightService instance = new SEMRightService();
 
+        private Guid loadedFor;
+
+        private bool isOperateEnable;
+
         private SEMRightService()
         {
-            IsOperateEnable = true;
         }
 
         public static SEMRightService Instance
@@ -23,7 +28,44 @@ namespace Melrenia.BRISAVO.Client.WPF.Common
             get { return instance; }
         }
 
-        public bool IsOperateEnable { get; set; }
+        /// <summary>
+        /// True when the server grants the signed-in user any of its preloaded permissions;
+        /// false before sign-in and when the permissions can't be had.
+        /// </summary>
+        public bool IsOperateEnable
+        {
+            get
+            {
+                Guid userId = UserInfo.Instance.UserID;
+                if (userId != Guid.Empty && userId != loadedFor)
+                {
+                    loadedFor = userId;
+                    isOperateEnable = LoadOperateRight(userId);
+                }
+                return isOperateEnable;
+            }
+            set
+            {
+                isOperateEnable = value;
+            }
+        }
+
+        private bool LoadOperateRight(Guid userId)
+        {
+            var client = new Melrenia.BRISAVO.Services.WCF.ServiceReferences.PermissionService.PermissionServiceClient();
+            try
+            {
+                bool granted = client.PreLoadPermissions(userId).Any(p => p.HavePermissionk__BackingField);
+                client.Close();
+                return granted;
+            }
+            catch (Exception ex)
+            {
+                client.Abort();
+                this.Log_Error("获取用户权限出错", ex);
+                return false;
+            }
+        }
     }
 
     /// <summary>
