@@ -4,6 +4,7 @@ using System.Linq;
 using System.Threading;
 using Melrenia.BRISAVO.Client.DataModels;
 using Melrenia.BRISAVO.Client.WPF.Business;
+using Melrenia.BRISAVO.Services.WCF.ServiceReferences;
 
 namespace Melrenia.BRISAVO.Client.WPF.Common
 {
@@ -33,6 +34,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Common
                         {
                             using (var business = new BaseBusiness())
                             {
+                                LocalRegions.FillFromServer(business._objectContext);
                                 ListRegionDetail = business._objectContext.RegionDetails.ToList();
                             }
                             IfLoad = true;
@@ -50,6 +52,48 @@ namespace Melrenia.BRISAVO.Client.WPF.Common
                     handler(this, EventArgs.Empty);
                 }
             });
+        }
+    }
+
+    /// <summary>
+    /// The local database's region tables, filled from the server's regions and search engines'
+    /// regions (GetRegionDetails, GetRegionSearchEngines) while they are empty.
+    /// </summary>
+    public static class LocalRegions
+    {
+        private static readonly object Sync = new object();
+
+        public static void FillFromServer(MelreNia_ClientEntities entities)
+        {
+            lock (Sync)
+            {
+                if (entities.RegionDetails.Any())
+                {
+                    return;
+                }
+                var service = new BRISAVOReferences().BRISAVOService;
+                foreach (var region in service.GetRegionDetails())
+                {
+                    entities.RegionDetails.AddObject(new RegionDetail
+                    {
+                        RegionID = region.RegionID,
+                        ParentRegionDetail_RegionID = region.ParentRegionDetail_RegionID,
+                        RegionName = region.RegionName,
+                        RegoinLevel = region.RegoinLevel,
+                    });
+                }
+                foreach (var region in service.GetRegionSearchEngines())
+                {
+                    entities.RegionSearchEngines.AddObject(new RegionSearchEngine
+                    {
+                        RegionID = region.RegionID,
+                        SearchEngineID = region.SearchEngineID,
+                        FengchaoRegionCode = region.FengchaoRegionCode,
+                        RegionCode = region.RegionCode,
+                    });
+                }
+                entities.SaveChanges();
+            }
         }
     }
 
@@ -81,6 +125,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Common
             List<RegionDetail> regions;
             using (var business = new BaseBusiness())
             {
+                LocalRegions.FillFromServer(business._objectContext);
                 regions = business._objectContext.RegionDetails.ToList();
             }
             return regions.Where(r => r.RegoinLevel == 1)

@@ -47,6 +47,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Common
         {
             using (MelreNia_ClientEntities entities = MelreNia_ClientEntities.GetEntityUseLocalDataSource())
             {
+                LocalRegions.FillFromServer(entities);
                 Dictionary<long, string> names = entities.RegionDetails.ToList().GroupBy(r => r.RegionID).ToDictionary(g => g.Key, g => g.First().RegionName);
                 List<RegionSearchEngine> list = entities.RegionSearchEngines.ToList();
                 list.ForEach(r => r.SERegionName = names.ContainsKey(r.RegionID) ? names[r.RegionID] : null);
