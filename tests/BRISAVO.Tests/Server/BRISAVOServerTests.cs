@@ -44,6 +44,7 @@ namespace BRISAVO.Tests.Server
     <client>
       <endpoint address=""" + baseAddress + @"BRISAVOService.svc"" binding=""basicHttpBinding"" contract=""BRISAVOService.IESEMT"" name=""BasicHttpBinding_IESEMT"" />
       <endpoint address=""" + baseAddress + @"Passport.svc"" binding=""basicHttpBinding"" contract=""PassportService.IPassport"" name=""BasicHttpBinding_IPassport"" />
+      <endpoint address=""" + baseAddress + @"PermissionService.svc"" binding=""basicHttpBinding"" contract=""PermissionService.IPermissionService"" name=""BasicHttpBinding_IPermissionService"" />
     </client>
   </system.serviceModel>
 </configuration>");
@@ -75,6 +76,14 @@ namespace BRISAVO.Tests.Server
 
             Assert.Equal(settings, downloaded);
             Assert.Equal(settings, Store.Load(dataFile).Users[0].SettingFile);
+        }
+
+        [Fact]
+        public void OperateRightFollowsTheSignedInUsersServedPermissions()
+        {
+            ClientSide client = CreateClient();
+
+            Assert.Equal(new[] { true, false }, client.IsOperateEnable(new Guid("6f1c2a3e-0d4b-4c8e-9a51-2b7e5d9c1a01"), Guid.NewGuid()));
         }
 
         public void Dispose()
@@ -109,6 +118,15 @@ namespace BRISAVO.Tests.Server
                     return null;
                 }
                 return new BRISAVOReferences().BRISAVOService.DownloadUserSettingFile(userId);
+            }
+
+            /// <summary>Common's SEMRightService.IsOperateEnable for one signed-in user, then another.</summary>
+            public bool[] IsOperateEnable(Guid first, Guid second)
+            {
+                Melrenia.BRISAVO.Client.WPF.Common.UserInfo.Instance.UserID = first;
+                bool firstRight = Melrenia.BRISAVO.Client.WPF.Common.SEMRightService.Instance.IsOperateEnable;
+                Melrenia.BRISAVO.Client.WPF.Common.UserInfo.Instance.UserID = second;
+                return new[] { firstRight, Melrenia.BRISAVO.Client.WPF.Common.SEMRightService.Instance.IsOperateEnable };
             }
 
             /// <summary>SDTMainWindow.DESEncrypt: DES with the key as key and IV, UTF-8 text, Base64.</summary>
