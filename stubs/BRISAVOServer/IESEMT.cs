@@ -1,6 +1,6 @@
-// Stand-in for the product's server (not rebuilt): the server's side of the main service (BRISAVOService.svc), holding only
-// the operations that the built client code calls, with the names, actions and data contracts
-// that the client's proxy sends.
+// Stand-in for the product's server (not rebuilt): the server's side of the main service (BRISAVOService.svc),
+// holding only the operations that the built client code calls, with the names, actions and data
+// contracts that the client's proxy sends.
 namespace BRISAVOServer
 {
     using Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService;

@@ -21,7 +21,11 @@ namespace BRISAVOServer
             string baseAddress = ConfigurationManager.AppSettings["BaseAddress"] ?? "http://localhost:8733/";
             List<ServiceHost> hosts = Open(Store.Load(dataFile), baseAddress);
             Console.WriteLine("BRISAVO server stand-in at {0} (data: {1}); Enter stops it.", baseAddress, dataFile);
-            Console.ReadLine();
+            if (Console.ReadLine() == null)
+            {
+                // No console input (started in the background): it runs until it is stopped.
+                System.Threading.Thread.Sleep(System.Threading.Timeout.Infinite);
+            }
             hosts.ForEach(h => h.Close());
             return 0;
         }
