@@ -127,6 +127,12 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                 return;
             }
             CreativeAdvanceWebModifyParameter = new AdvanceWebModifyViewModel();
+            AdvanceWebModifyViewModel dialog = CreativeAdvanceWebModifyParameter;
+            dialog.ModifyAdvanceWebCommand = new DelegateCommand(() =>
+            {
+                dialog.Confirmed = true;
+                dialog.CloseWindow = true;
+            });
             SendCreativeAdvanceWebModifyRequest.Raise(CreativeAdvanceWebModifyParameter, parameter =>
             {
                 if (parameter.Confirmed)

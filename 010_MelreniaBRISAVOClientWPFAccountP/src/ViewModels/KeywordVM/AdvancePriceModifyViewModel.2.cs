@@ -85,6 +85,32 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
             PriceSelectedItem2 = PriceComboBoxItem2.ToArray()[0];
 
             WindowsCancelCommand = new DelegateCommand(WindowsCancel);
+            SendModifyPriceRequest = new InteractionRequest<Confirmation>();
+            SendModifyPriceCommand = new DelegateCommand(SendModifyPrice);
+            ConfirmCommand = new DelegateCommand(() => updateKeywordPrice(SelectedKeywordEditList));
+        }
+
+        /// <summary>
+        /// The keywords the edit applies to: the keyword list's selection.
+        /// </summary>
+        public ObservableCollection<KeywordEdit> SelectedKeywordEditList { get; set; }
+
+        /// <summary>
+        /// The dialog's OK: applies the edit to SelectedKeywordEditList.
+        /// </summary>
+        public DelegateCommand ConfirmCommand { get; private set; }
+
+        /// <summary>
+        /// Opens the dialog for the selected keywords.
+        /// </summary>
+        private void SendModifyPrice()
+        {
+            if (SelectedKeywordEditList == null || SelectedKeywordEditList.Count == 0)
+            {
+                MessageBoxInDispatcher.Show("请选择关键词");
+                return;
+            }
+            SendModifyPriceRequest.Raise(this);
         }
 
         #endregion

@@ -35,7 +35,13 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
         {
             Instance = this;
             PageChangedCommand = new PageChangeCommand(page => SetDataSourceByPageChanged(Convert.ToInt32(page)));
+            AdvancePriceModifyViewModel = new AdvancePriceModifyViewModel { SelectedKeywordEditList = selectedKeywordList };
         }
+
+        /// <summary>
+        /// The advanced price edit of the selected keywords (its SendModifyPriceCommand opens it).
+        /// </summary>
+        public AdvancePriceModifyViewModel AdvancePriceModifyViewModel { get; private set; }
 
         public static KeywordListViewModel Instance { get; private set; }
 
@@ -62,6 +68,10 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
             set
             {
                 keywordList = value;
+                foreach (KeywordEdit keyword in value)
+                {
+                    keyword.PropertyChanged += KeywordSelectionChanged;
+                }
                 RaisePropertyChanged("KeywordList");
             }
         }
@@ -72,6 +82,10 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
             set
             {
                 selectedKeywordList = value;
+                if (AdvancePriceModifyViewModel != null)
+                {
+                    AdvancePriceModifyViewModel.SelectedKeywordEditList = value;
+                }
                 RaisePropertyChanged("SelectedKeywordList");
             }
         }
@@ -150,6 +164,26 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
             KeywordList = new ObservableCollection<KeywordEdit>(
                 allKeywords.Skip((CurrentIndex - 1) * PageSize).Take(PageSize).Select(k => new KeywordEdit(k)));
             SelectedKeywordList = new ObservableCollection<KeywordEdit>();
+        }
+
+        /// <summary>
+        /// Keeps SelectedKeywordList to the rows of the page whose IsSelected is set.
+        /// </summary>
+        private void KeywordSelectionChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            KeywordEdit keyword = (KeywordEdit)sender;
+            if (e.PropertyName != "IsSelected" || !KeywordList.Contains(keyword))
+            {
+                return;
+            }
+            if (!keyword.IsSelected)
+            {
+                SelectedKeywordList.Remove(keyword);
+            }
+            else if (!SelectedKeywordList.Contains(keyword))
+            {
+                SelectedKeywordList.Add(keyword);
+            }
         }
 
         /// <summary>

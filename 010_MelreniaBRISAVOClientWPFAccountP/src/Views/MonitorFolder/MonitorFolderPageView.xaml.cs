@@ -19,5 +19,25 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Views.MonitorFolder
         {
             set { this.DataContext = value; }
         }
+
+        /// <summary>
+        /// The rows the user selected are the folders Deleted removes.
+        /// </summary>
+        private void FolderGrid_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            var list = folderGrid.DataContext as MonitorFolderListViewModel;
+            if (list == null)
+            {
+                return;
+            }
+            foreach (FolderEdit folder in e.RemovedItems)
+            {
+                list.SelectedFoldersList.Remove(folder);
+            }
+            foreach (FolderEdit folder in e.AddedItems)
+            {
+                list.SelectedFoldersList.Add(folder);
+            }
+        }
     }
 }

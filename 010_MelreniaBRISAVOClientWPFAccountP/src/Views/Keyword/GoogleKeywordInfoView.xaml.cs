@@ -1,0 +1,15 @@
+using Melrenia.BRISAVO.Client.WPF.Common.Controls;
+
+namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Views.Keyword
+{
+    /// <summary>
+    /// 添加Google关键词: its data context is the view model the interaction request hands over.
+    /// </summary>
+    public partial class GoogleKeywordInfoView : ChildWindow
+    {
+        public GoogleKeywordInfoView()
+        {
+            InitializeComponent();
+        }
+    }
+}
