@@ -304,6 +304,17 @@ namespace Melrenia.BRISAVO.Client.WPF
                     MelreNia.BRISAVO.Client.Login.Common.ClientUserInfo.CurrentUser.Quit_Alert);
             }
 
+            // The user's clients, whom the fee notice (ShellViewModel.CheckIfShowFee) and the
+            // account downloads ask about; without the service the list stays empty.
+            try
+            {
+                UserInfo.Instance.LoadClients();
+            }
+            catch (Exception ex)
+            {
+                MelreniaLogger.Log_Error(this, ex.ToString());
+            }
+
             try
             {
                 var setting = new LockKeywordBusiness().GetLockKeywordSetting("IsRun");

@@ -108,11 +108,20 @@ namespace Melrenia.BRISAVO.Client.WPF
         }
 
         /// <summary>
-        /// The title and tray menu are set only for the DYB and DYBHYB editions. Other editions
-        /// keep the menu defined in XAML.
+        /// The title is the one a second start of the edition looks for (App.OnStartup); the
+        /// XAML's title serves the other editions. The tray menu is set only for the DYB and
+        /// DYBHYB editions. Other editions keep the menu defined in XAML.
         /// </summary>
         void Shell_Loaded(object sender, RoutedEventArgs e)
         {
+            if (SysInfo.SysInfo.SysType == SystypeEnum.SDT)
+            {
+                this.Title = "商道通 · 新竞价大师";
+            }
+            if (SysInfo.SysInfo.SysType == SystypeEnum.HYB)
+            {
+                this.Title = "商道通 · 新竞价大师 - 行业版";
+            }
             if (SysInfo.SysInfo.SysType == SystypeEnum.DYB)
             {
                 this.Title = "商道通 · 新竞价大师";
@@ -507,8 +516,8 @@ namespace Melrenia.BRISAVO.Client.WPF
         private void LoadMyNotifyIconContextMenu()
         {
             // The menu is rebuilt from scratch, replacing the items defined in XAML. Items with a
-            // Tag route through MenuItem_Click, and the Tag names the target module, for example
-            // "LogOut" for Exit.
+            // Tag route through MenuItem_Click, and the Tag is the value its subscriber compares,
+            // for example "注销" for Exit (the main menu then closes the program).
             this.MyNotifyIcon.ContextMenu.Items.Clear();
 
             var circleMargen = new Thickness(0, 3, 0, 0);
@@ -533,7 +542,7 @@ namespace Melrenia.BRISAVO.Client.WPF
             Jiance.MenuItem.Click += new RoutedEventHandler(MenuItem_Click);
             MyNotifyIcon.ContextMenu.Items.Add(Jiance.MenuItem);
 
-            CreatMenuItem Gjingtai = new CreatMenuItem("我的工作台", @"pack://application:,,,/Melrenia.BRISAVO.Client.NewWPF;component/Img/gongzuotai.png", "HomePage", menuHeigth, menuMargen, this.ShellVM);
+            CreatMenuItem Gjingtai = new CreatMenuItem("我的工作台", @"pack://application:,,,/Melrenia.BRISAVO.Client.NewWPF;component/Img/gongzuotai.png", "HOME_PAGE", menuHeigth, menuMargen, this.ShellVM);
             Gjingtai.Image.Width = 26;
             Gjingtai.Image.Margin = imageMargen;
             Gjingtai.MenuItem.VerticalAlignment = VerticalAlignment.Center;
@@ -571,7 +580,7 @@ namespace Melrenia.BRISAVO.Client.WPF
             separator2.Style = (System.Windows.Style)this.Resources["SeparatorStyle"];
             MyNotifyIcon.ContextMenu.Items.Add(separator2);
 
-            CreatMenuItem Exit = new CreatMenuItem("退出", null, "LogOut", menuHeigth, menu2Margen, null);
+            CreatMenuItem Exit = new CreatMenuItem("退出", null, "注销", menuHeigth, menu2Margen, null);
             Exit.MenuItem.Click += new RoutedEventHandler(MenuItem_Click);
             MyNotifyIcon.ContextMenu.Items.Add(Exit.MenuItem);
         }
@@ -599,7 +608,7 @@ namespace Melrenia.BRISAVO.Client.WPF
             PaiMing.MenuItem.Click += new RoutedEventHandler(MenuItem_Click);
             MyNotifyIcon.ContextMenu.Items.Add(PaiMing.MenuItem);
 
-            CreatMenuItem Gjingtai = new CreatMenuItem("推广概述", @"pack://application:,,,/Melrenia.BRISAVO.Client.WPF;component/Img/tuiguangguanli.png", "HomePage", menuHeigth, menuMargen, this.ShellVM);
+            CreatMenuItem Gjingtai = new CreatMenuItem("推广概述", @"pack://application:,,,/Melrenia.BRISAVO.Client.WPF;component/Img/tuiguangguanli.png", "HOME_PAGE", menuHeigth, menuMargen, this.ShellVM);
             Gjingtai.Image.Width = 26;
             Gjingtai.Image.Margin = imageMargen;
             Gjingtai.MenuItem.VerticalAlignment = VerticalAlignment.Center;
@@ -630,7 +639,7 @@ namespace Melrenia.BRISAVO.Client.WPF
             separator2.Style = (System.Windows.Style)this.Resources["SeparatorStyle"];
             MyNotifyIcon.ContextMenu.Items.Add(separator2);
 
-            CreatMenuItem Exit = new CreatMenuItem("退出", null, "LogOut", menuHeigth, menu2Margen, null);
+            CreatMenuItem Exit = new CreatMenuItem("退出", null, "注销", menuHeigth, menu2Margen, null);
             Exit.MenuItem.Click += new RoutedEventHandler(MenuItem_Click);
             MyNotifyIcon.ContextMenu.Items.Add(Exit.MenuItem);
         }

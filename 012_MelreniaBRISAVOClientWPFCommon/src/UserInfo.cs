@@ -2,6 +2,7 @@ using System;
 using System.Collections.ObjectModel;
 using Melrenia.BRISAVO.Client.DataModels;
 using Melrenia.BRISAVO.Client.WPF.Common.UserInfoIOFile;
+using Melrenia.BRISAVO.Services.WCF.ServiceReferences;
 
 namespace Melrenia.BRISAVO.Client.WPF.Common
 {
@@ -53,5 +54,20 @@ namespace Melrenia.BRISAVO.Client.WPF.Common
         /// The clients (companies) whose accounts the user works with.
         /// </summary>
         public ObservableCollection<ClientEntity> ClientCollection { get; set; }
+
+        /// <summary>
+        /// Fills ClientCollection with the signed-in user's clients, as the passport service lists
+        /// them, and sets IsClientLoad. The App calls it after the login.
+        /// </summary>
+        public void LoadClients()
+        {
+            var clients = new BRISAVOReferences().PassportService.GetClientInfoByUserID(UserID.ToString());
+            ClientCollection.Clear();
+            foreach (var client in clients)
+            {
+                ClientCollection.Add(new ClientEntity { ClientID = client.Key, ClientName = client.Value });
+            }
+            IsClientLoad = true;
+        }
     }
 }

@@ -501,12 +501,19 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.PassportService {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="ArrayOfKeyValueOfguidstringKeyValueOfguidstring", Namespace="http://schemas.microsoft.com/2003/10/Serialization/Arrays")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="KeyValueOfguidstring", Namespace="http://schemas.microsoft.com/2003/10/Serialization/Arrays")]
     [System.SerializableAttribute()]
     public partial class ArrayOfKeyValueOfguidstringKeyValueOfguidstring : object, System.Runtime.Serialization.IExtensibleDataObject, System.ComponentModel.INotifyPropertyChanged {
         
         [System.NonSerializedAttribute()]
         private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
+        
+        /// <summary>An entry of the server's Dictionary&lt;Guid, string&gt; (a client's id and name).</summary>
+        [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
+        public System.Guid Key { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
+        public string Value { get; set; }
         
         [global::System.ComponentModel.BrowsableAttribute(false)]
         public System.Runtime.Serialization.ExtensionDataObject ExtensionData {

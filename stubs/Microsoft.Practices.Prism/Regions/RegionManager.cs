@@ -16,15 +16,23 @@ namespace Microsoft.Practices.Prism.Regions
         IRegionManager AddToRegion(string regionName, object view);
 
         /// <summary>
-        /// Creates a view of the type (through the ServiceLocator) in the named region, now if the
-        /// region exists, otherwise when its host appears.
-        /// </summary>
-        IRegionManager RegisterViewWithRegion(string regionName, Type viewType);
-
-        /// <summary>
         /// Shows the view named by the URI ("ViewName?key=value") in the region.
         /// </summary>
         void RequestNavigate(string regionName, Uri source);
+    }
+
+    public static class RegionManagerExtensions
+    {
+        /// <summary>
+        /// Creates a view of the type (through the ServiceLocator) in the named region, now if the
+        /// region exists, otherwise when its host appears. As in Prism, the registration is global:
+        /// the manager it is called on is not used, so it may be null (an import not filled yet).
+        /// </summary>
+        public static IRegionManager RegisterViewWithRegion(this IRegionManager regionManager, string regionName, Type viewType)
+        {
+            RegionManager.RegisterView(regionName, viewType);
+            return regionManager;
+        }
     }
 
     public class RegionManager : IRegionManager
@@ -40,8 +48,10 @@ namespace Microsoft.Practices.Prism.Regions
         private static RegionManager hostManager;
         private static readonly List<DependencyObject> PendingHosts = new List<DependencyObject>();
 
+        // The view types registered for each region name, for every manager.
+        private static readonly Dictionary<string, List<Type>> Registrations = new Dictionary<string, List<Type>>();
+
         private readonly RegionCollection regions = new RegionCollection();
-        private readonly Dictionary<string, List<Type>> registrations = new Dictionary<string, List<Type>>();
 
         public RegionManager()
         {
@@ -85,20 +95,20 @@ namespace Microsoft.Practices.Prism.Regions
             return this;
         }
 
-        public IRegionManager RegisterViewWithRegion(string regionName, Type viewType)
+        internal static void RegisterView(string regionName, Type viewType)
         {
             List<Type> types;
-            if (!registrations.TryGetValue(regionName, out types))
+            if (!Registrations.TryGetValue(regionName, out types))
             {
                 types = new List<Type>();
-                registrations.Add(regionName, types);
+                Registrations.Add(regionName, types);
             }
             types.Add(viewType);
-            if (regions.ContainsRegionWithName(regionName))
+            RegionManager manager = hostManager;
+            if (manager != null && manager.regions.ContainsRegionWithName(regionName))
             {
-                regions[regionName].Add(ServiceLocator.Current.GetInstance(viewType));
+                manager.regions[regionName].Add(ServiceLocator.Current.GetInstance(viewType));
             }
-            return this;
         }
 
         public void RequestNavigate(string regionName, Uri source)
@@ -200,9 +210,10 @@ namespace Microsoft.Practices.Prism.Regions
             Region region = regions.GetOrCreate(regionName, out created);
             region.Host = element;
             List<Type> types;
-            if (created && registrations.TryGetValue(regionName, out types))
+            if (created && Registrations.TryGetValue(regionName, out types))
             {
-                foreach (Type viewType in types)
+                // A view that is created here may register more views.
+                foreach (Type viewType in types.ToArray())
                 {
                     region.Add(ServiceLocator.Current.GetInstance(viewType));
                 }
