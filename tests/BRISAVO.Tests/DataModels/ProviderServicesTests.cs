@@ -39,6 +39,13 @@ namespace BRISAVO.Tests.DataModels
             {
                 DbProviderFactory factory = DbProviderFactories.GetFactory("System.Data.SQLite");
                 var services = (DbProviderServices)((IServiceProvider)factory).GetService(typeof(DbProviderServices));
+                // What EF asks of them first, with the store's connection (Mono's System.Data.Entity
+                // can't load the manifest that follows).
+                using (DbConnection connection = factory.CreateConnection())
+                {
+                    connection.ConnectionString = "data source=:memory:";
+                    Assert.False(string.IsNullOrEmpty(services.GetProviderManifestToken(connection)));
+                }
                 return services.GetType().FullName;
             }
         }
