@@ -12,6 +12,9 @@ namespace BRISAVOServer
         [System.ServiceModel.FaultContractAttribute(typeof(Melrenia.BRISAVO.Services.WCF.ServiceReferences.PassportService.FaultMessage), Action="http://tempuri.org/IPassport/GetDorraliaUserInfoFaultMessageFault", Name="FaultMessage", Namespace="http://schemas.datacontract.org/2004/07/Melrenia.BRISAVO.Services.WCF.Web.Contract" )]
         Melrenia.BRISAVO.Services.WCF.ServiceReferences.PassportService.DorraliaUserInfo GetDorraliaUserInfo(string dorraliaUserID);
         
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IPassport/GetClientInfoByUserID", ReplyAction="http://tempuri.org/IPassport/GetClientInfoByUserIDResponse")]
+        System.Collections.Generic.List<Melrenia.BRISAVO.Services.WCF.ServiceReferences.PassportService.ArrayOfKeyValueOfguidstringKeyValueOfguidstring> GetClientInfoByUserID(string UserID);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IPassport/GetLinkIDByTokenID", ReplyAction="http://tempuri.org/IPassport/GetLinkIDByTokenIDResponse")]
         string GetLinkIDByTokenID(string tokenId);
         

@@ -131,6 +131,15 @@ namespace BRISAVOServer
             }
         }
 
+        public System.Collections.Generic.List<ArrayOfKeyValueOfguidstringKeyValueOfguidstring> GetClientInfoByUserID(string UserID)
+        {
+            lock (store)
+            {
+                return store.Clients.Where(c => c.UserID.ToString() == (UserID ?? string.Empty).ToLowerInvariant())
+                    .Select(c => new ArrayOfKeyValueOfguidstringKeyValueOfguidstring { Key = c.ClientID, Value = c.Name }).ToList();
+            }
+        }
+
         public string GetLinkIDByTokenID(string tokenId)
         {
             lock (store)

@@ -3,6 +3,7 @@ namespace BRISAVO.Tests.Server
     using System;
     using System.Collections.Generic;
     using System.IO;
+    using System.Linq;
     using System.Net;
     using System.Net.Sockets;
     using System.Security.Cryptography;
@@ -86,6 +87,14 @@ namespace BRISAVO.Tests.Server
             Assert.Equal(new[] { true, false }, client.IsOperateEnable(new Guid("6f1c2a3e-0d4b-4c8e-9a51-2b7e5d9c1a01"), Guid.NewGuid()));
         }
 
+        [Fact]
+        public void AfterSignInTheClientLoadsTheUsersClients()
+        {
+            string[] clients = CreateClient().LoadClients("demo", "demo2026");
+
+            Assert.Equal(new[] { "True", "0b6e4f1a-7c2d-4e9b-8a3f-5d1c2b3a4e01 演示客户" }, clients);
+        }
+
         public void Dispose()
         {
             AppDomain.Unload(clientDomain);
@@ -118,6 +127,16 @@ namespace BRISAVO.Tests.Server
                     return null;
                 }
                 return new BRISAVOReferences().BRISAVOService.DownloadUserSettingFile(userId);
+            }
+
+            /// <summary>App.OnStartup after the login: UserInfo takes the user, then loads the user's clients.</summary>
+            public string[] LoadClients(string userName, string password)
+            {
+                var user = Melrenia.BRISAVO.Client.WPF.Common.UserInfo.Instance;
+                user.UserID = new Guid(SDTLoginValidate(userName, password)[1]);
+                user.LoadClients();
+                return new[] { user.IsClientLoad.ToString() }
+                    .Concat(user.ClientCollection.Select(c => c.ClientID + " " + c.ClientName)).ToArray();
             }
 
             /// <summary>Common's SEMRightService.IsOperateEnable for one signed-in user, then another.</summary>
