@@ -26,5 +26,27 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Views.MonitorKeyword
                 this.DataContext = value;
             }
         }
+
+        /// <summary>
+        /// The rows the user selected are the monitors DeletedCommand removes; the list then
+        /// enables or disables its delete button.
+        /// </summary>
+        private void MonitorGrid_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            var list = monitorGrid.DataContext as MonitorKeywordListViewModel;
+            if (list == null)
+            {
+                return;
+            }
+            foreach (MonitorEdit monitor in e.RemovedItems)
+            {
+                list.SelectedMonitorKeywordList.Remove(monitor);
+            }
+            foreach (MonitorEdit monitor in e.AddedItems)
+            {
+                list.SelectedMonitorKeywordList.Add(monitor);
+            }
+            list.SelectionChangeCommand.Execute(monitorGrid.SelectedItems);
+        }
     }
 }
