@@ -525,7 +525,10 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
                 // The second argument joins ClientName with PipeDateTime into a single string. For
                 // example, a name of "A" and a time part of "B" give "AB". Any change to how
                 // either part is formed changes that string.
-                myFun.BeginInvoke(SelectKeywordLockList.Select(x => x.Id).ToList().ToArray(), SEMServicesOperation.ClientName + SEMServicesOperation.PipeDateTime, ShowViewRank, (ar) =>
+                myFun.BeginInvoke(SelectKeywordLockList.Select(x => x.Id).ToList().ToArray(), SEMServicesOperation.ClientName + SEMServicesOperation.PipeDateTime, (mode) =>
+                {
+                    ShowViewRank(mode);
+                }, (ar) =>
                 {
                 }, null);
 
@@ -535,7 +538,10 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
                 // Same dispatch as the selected branch, fed from the full KeywordList instead of
                 // SelectKeywordLockList. Keep both branches in step when changing the arguments.
                 var myFun = new Action<long[],string, Action<ViewRankMode>>(ViewRankController.View);
-                myFun.BeginInvoke(KeywordList.Select(x => x.Id).ToList().ToArray(), SEMServicesOperation.ClientName + SEMServicesOperation.PipeDateTime, ShowViewRank, (ar) =>
+                myFun.BeginInvoke(KeywordList.Select(x => x.Id).ToList().ToArray(), SEMServicesOperation.ClientName + SEMServicesOperation.PipeDateTime, (mode) =>
+                {
+                    ShowViewRank(mode);
+                }, (ar) =>
                 {
                 }, null);
             }
