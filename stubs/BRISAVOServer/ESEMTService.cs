@@ -115,7 +115,8 @@ namespace BRISAVOServer
                 {
                     SEAccountID = model.SEAccountID,
                     Week = model.Week,
-                    Desc = model.Desc,
+                    // The upload dialog shows Desc as the time of the last upload.
+                    Desc = model.Desc ?? DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"),
                     KeywordCount = model.KeywordCount ?? 0,
                     OneStar = model.OneStarPercent ?? 0,
                     TwoStar = model.TowStarPercent ?? 0,
@@ -188,7 +189,12 @@ namespace BRISAVOServer
                 row.UserID = account.UserID;
                 row.AccountName = account.AccountName;
                 row.Password = account.Password;
-                row.TokenID = account.AccountTokenID;
+                row.TokenID = account.TokenID;
+                row.AppToken = account.AccountTokenID ?? row.AppToken;
+                row.GoolgeInvalid = account.GoolgeInvalid;
+                row.OperationStatus = account.OperationStatus;
+                row.Regions = (account.Regional ?? new List<Regional>()).Select(r => new AccountRegion { RegionID = r.RegionID, RegionFlag = r.RegionFlag }).ToList();
+                row.ExcludedIPs = (account.IPExcluded ?? new List<IPExcluded>()).Select(i => new AccountIP { IP = i.IP, Flag = i.IPEccludedFlag }).ToList();
                 row.SearchEngineID = account.SearchEngineID;
                 row.IndustryID = account.IndustryID;
                 row.Balance = account.Balance;
@@ -242,56 +248,6 @@ namespace BRISAVOServer
             return Read(() => store.Accounts.Any(a => a.SEAccountID == sEAccountID && !string.IsNullOrEmpty(a.AppToken)) ? new BaiduComeUser() : null);
         }
 
-        public List<DashBoardDetailEntity> GetCompareKeywordAveRankingBySEMReport(long? accountId, DateTime scheduleDate, DateTime? queryNowDate, int topNum)
-        {
-            return Compare("AveRanking", accountId, scheduleDate, topNum);
-        }
-
-        public List<DashBoardDetailEntity> GetCompareKeywordCPCBySEMReport(long? accountId, DateTime scheduleDate, DateTime? queryNowDate, int topNum)
-        {
-            return Compare("CPC", accountId, scheduleDate, topNum);
-        }
-
-        public List<DashBoardDetailEntity> GetCompareKeywordCTRBySEMReport(long? accountId, DateTime scheduleDate, DateTime? queryNowDate, int topNum)
-        {
-            return Compare("CTR", accountId, scheduleDate, topNum);
-        }
-
-        public List<DashBoardDetailEntity> GetCompareKeywordClickBySEMReport(long? accountId, DateTime scheduleDate, DateTime? queryNowDate, int topNum)
-        {
-            return Compare("Click", accountId, scheduleDate, topNum);
-        }
-
-        public List<DashBoardDetailEntity> GetCompareKeywordCostBySEMReport(long? accountId, DateTime scheduleDate, DateTime? queryNowDate, int topNum)
-        {
-            return Compare("Cost", accountId, scheduleDate, topNum);
-        }
-
-        public List<DashBoardDetailEntity> GetCompareKeywordImpressionBySEMReport(long? accountId, DateTime scheduleDate, DateTime? queryNowDate, int topNum)
-        {
-            return Compare("Impression", accountId, scheduleDate, topNum);
-        }
-
-        /// <summary>The keywords whose figure changed most against the day before, largest change first.</summary>
-        private List<DashBoardDetailEntity> Compare(string measure, long? accountId, DateTime scheduleDate, int topNum)
-        {
-            return Read(() => store.Comparisons
-                .Where(c => c.Measure == measure && (accountId == null || c.AccountID == accountId) && c.ScheduleDate.Date == scheduleDate.Date)
-                .OrderByDescending(c => Math.Abs(c.Current - c.Previous))
-                .Take(topNum)
-                .Select(c => new DashBoardDetailEntity
-                {
-                    AccountId = c.AccountID,
-                    KeyWordId = c.KeywordID,
-                    KeyWordName = c.Keyword,
-                    CurrentNum = c.Current,
-                    PreviousNum = c.Previous,
-                    GapNum = c.Current - c.Previous,
-                    Flag = Math.Sign(c.Current - c.Previous),
-                })
-                .ToList());
-        }
-
         public string GetInviteFriendsAddress(out int haveInvitedCount, string userId)
         {
             lock (store)
@@ -315,15 +271,6 @@ namespace BRISAVOServer
         public List<KPIGroup> GetKPIGroups()
         {
             return Read(() => store.KPIGroups.Select(g => new KPIGroup { KPIGroupID = g.KPIGroupID, KPIGroupName = g.Name, KPIGroupDesc = g.Desc }).ToList());
-        }
-
-        public List<KPI> GetKPIs()
-        {
-            return Read(() =>
-            {
-                User caller = Caller(store);
-                return caller == null ? new List<KPI>() : store.KPIs.Where(k => k.OUID == caller.UserID).Select(ToKpi).ToList();
-            });
         }
 
         public List<KPI> GetKPIsByKPIIDAndOUID(long KPIID, Guid OUID)
@@ -372,8 +319,11 @@ namespace BRISAVOServer
 
         public KeywordCalculateModel GetKeywordCalculateModel()
         {
-            // The store holds no calculation weights: the model comes back empty.
-            return new KeywordCalculateModel { listIndicatorIndustryWeight = new List<IndicatorIndustryWeight>(), listLinarFunctionDef = new List<LinearFunctionDef>() };
+            return Read(() => new KeywordCalculateModel
+            {
+                listIndicatorIndustryWeight = store.IndicatorWeights.Select(w => new IndicatorIndustryWeight { IndicatorID = w.IndicatorID, Weight = w.Weight }).ToList(),
+                listLinarFunctionDef = store.ScoreBands.Select(b => new LinearFunctionDef { IndicatorID = b.IndicatorID, MinValue = b.MinValue, MaxValue = b.MaxValue, Score = b.Score }).ToList(),
+            });
         }
 
         public string GetMonitorCode(long SEAccountID)
@@ -517,7 +467,12 @@ namespace BRISAVOServer
                 UserID = a.UserID,
                 AccountName = a.AccountName,
                 Password = a.Password,
-                AccountTokenID = a.TokenID,
+                TokenID = a.TokenID,
+                AccountTokenID = a.AppToken,
+                GoolgeInvalid = a.GoolgeInvalid,
+                OperationStatus = a.OperationStatus,
+                Regional = a.Regions.Select(r => new Regional { RegionID = r.RegionID, RegionFlag = r.RegionFlag }).ToList(),
+                IPExcluded = a.ExcludedIPs.Select(i => new IPExcluded { IP = i.IP, IPEccludedFlag = i.Flag }).ToList(),
                 SearchEngineID = a.SearchEngineID,
                 IndustryID = a.IndustryID,
                 Balance = a.Balance,
@@ -558,7 +513,8 @@ namespace BRISAVOServer
 
         public List<KPIWarningDataClient> GetWarnDataByPageSizeClient(Guid userID, int pageCount, int selectPageSize, long kpiId, long? accountID, string searchKeyWord)
         {
-            return Read(() => Page(Warnings(userID, accountID, kpiId, searchKeyWord), pageCount, selectPageSize).Select(w => new KPIWarningDataClient
+            // The warning list sends its page size as pageCount and the page (from 0) as selectPageSize.
+            return Read(() => Page(Warnings(userID, accountID, kpiId, searchKeyWord), selectPageSize + 1, pageCount).Select(w => new KPIWarningDataClient
             {
                 SEAccountID = w.SEAccountID,
                 SEAccountName = w.SEAccountName,
@@ -652,16 +608,6 @@ namespace BRISAVOServer
                     kpi.UpdateTime = DateTime.Now;
                 }
                 return kpis.Count;
-            });
-        }
-
-        public OperationResult UpdateKeywordFromKPI(long keywordID, double price, string userName)
-        {
-            return Write(() =>
-            {
-                store.KeywordPrices.RemoveAll(p => p.KeywordID == keywordID);
-                store.KeywordPrices.Add(new KeywordPrice { KeywordID = keywordID, Price = price, UserName = userName });
-                return Result(true, null);
             });
         }
 

@@ -72,30 +72,6 @@ namespace BRISAVOServer
         [System.ServiceModel.FaultContractAttribute(typeof(Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService.FaultMessage), Action="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/GetAppUserInfoFaultMessageFault", Name="FaultMessage", Namespace="http://schemas.datacontract.org/2004/07/Melrenia.BRISAVO.Services.WCF.Contract")]
         Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService.BaiduComeUser GetAppUserInfo(long sEAccountID);
         
-        [System.ServiceModel.OperationContractAttribute(Action="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/GetCompareKeywordAveRankingBySEMReport", ReplyAction="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/GetCompareKeywordAveRankingBySEMReportResponse")]
-        [System.ServiceModel.FaultContractAttribute(typeof(Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService.FaultMessage), Action="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/GetCompareKeywordAveRankingBySEMReportFaultMessageFault", Name="FaultMessage", Namespace="http://schemas.datacontract.org/2004/07/Melrenia.BRISAVO.Services.WCF.Contract")]
-        System.Collections.Generic.List<DashBoardDetailEntity> GetCompareKeywordAveRankingBySEMReport(System.Nullable<long> accountId, System.DateTime scheduleDate, System.Nullable<System.DateTime> queryNowDate, int topNum);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/GetCompareKeywordCPCBySEMReport", ReplyAction="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/GetCompareKeywordCPCBySEMReportResponse")]
-        [System.ServiceModel.FaultContractAttribute(typeof(Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService.FaultMessage), Action="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/GetCompareKeywordCPCBySEMReportFaultMessageFault", Name="FaultMessage", Namespace="http://schemas.datacontract.org/2004/07/Melrenia.BRISAVO.Services.WCF.Contract")]
-        System.Collections.Generic.List<DashBoardDetailEntity> GetCompareKeywordCPCBySEMReport(System.Nullable<long> accountId, System.DateTime scheduleDate, System.Nullable<System.DateTime> queryNowDate, int topNum);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/GetCompareKeywordCTRBySEMReport", ReplyAction="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/GetCompareKeywordCTRBySEMReportResponse")]
-        [System.ServiceModel.FaultContractAttribute(typeof(Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService.FaultMessage), Action="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/GetCompareKeywordCTRBySEMReportFaultMessageFault", Name="FaultMessage", Namespace="http://schemas.datacontract.org/2004/07/Melrenia.BRISAVO.Services.WCF.Contract")]
-        System.Collections.Generic.List<DashBoardDetailEntity> GetCompareKeywordCTRBySEMReport(System.Nullable<long> accountId, System.DateTime scheduleDate, System.Nullable<System.DateTime> queryNowDate, int topNum);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/GetCompareKeywordClickBySEMReport", ReplyAction="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/GetCompareKeywordClickBySEMReportResponse")]
-        [System.ServiceModel.FaultContractAttribute(typeof(Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService.FaultMessage), Action="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/GetCompareKeywordClickBySEMReportFaultMessageFault", Name="FaultMessage", Namespace="http://schemas.datacontract.org/2004/07/Melrenia.BRISAVO.Services.WCF.Contract")]
-        System.Collections.Generic.List<DashBoardDetailEntity> GetCompareKeywordClickBySEMReport(System.Nullable<long> accountId, System.DateTime scheduleDate, System.Nullable<System.DateTime> queryNowDate, int topNum);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/GetCompareKeywordCostBySEMReport", ReplyAction="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/GetCompareKeywordCostBySEMReportResponse")]
-        [System.ServiceModel.FaultContractAttribute(typeof(Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService.FaultMessage), Action="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/GetCompareKeywordCostBySEMReportFaultMessageFault", Name="FaultMessage", Namespace="http://schemas.datacontract.org/2004/07/Melrenia.BRISAVO.Services.WCF.Contract")]
-        System.Collections.Generic.List<Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService.DashBoardDetailEntity> GetCompareKeywordCostBySEMReport(System.Nullable<long> accountId, System.DateTime scheduleDate, System.Nullable<System.DateTime> queryNowDate, int topNum);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/GetCompareKeywordImpressionBySEMReport", ReplyAction="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/GetCompareKeywordImpressionBySEMReportResponse")]
-        [System.ServiceModel.FaultContractAttribute(typeof(Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService.FaultMessage), Action="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/GetCompareKeywordImpressionBySEMReportFaultMessageFault", Name="FaultMessage", Namespace="http://schemas.datacontract.org/2004/07/Melrenia.BRISAVO.Services.WCF.Contract")]
-        System.Collections.Generic.List<DashBoardDetailEntity> GetCompareKeywordImpressionBySEMReport(System.Nullable<long> accountId, System.DateTime scheduleDate, System.Nullable<System.DateTime> queryNowDate, int topNum);
-        
         [System.ServiceModel.OperationContractAttribute(Action="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/GetInviteFriendsAddress", ReplyAction="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/GetInviteFriendsAddressResponse")]
         [System.ServiceModel.FaultContractAttribute(typeof(Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService.FaultMessage), Action="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/GetInviteFriendsAddressFaultMessageFault", Name="FaultMessage", Namespace="http://schemas.datacontract.org/2004/07/Melrenia.BRISAVO.Services.WCF.Contract")]
         string GetInviteFriendsAddress(out int haveInvitedCount, string userId);
@@ -111,10 +87,6 @@ namespace BRISAVOServer
         [System.ServiceModel.OperationContractAttribute(Action="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/GetKPIGroups", ReplyAction="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/GetKPIGroupsResponse")]
         [System.ServiceModel.FaultContractAttribute(typeof(Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService.FaultMessage), Action="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/GetKPIGroupsFaultMessageFault", Name="FaultMessage", Namespace="http://schemas.datacontract.org/2004/07/Melrenia.BRISAVO.Services.WCF.Contract")]
         System.Collections.Generic.List<KPIGroup> GetKPIGroups();
-        
-        [System.ServiceModel.OperationContractAttribute(Action="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/GetKPIs", ReplyAction="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/GetKPIsResponse")]
-        [System.ServiceModel.FaultContractAttribute(typeof(Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService.FaultMessage), Action="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/GetKPIsFaultMessageFault", Name="FaultMessage", Namespace="http://schemas.datacontract.org/2004/07/Melrenia.BRISAVO.Services.WCF.Contract")]
-        System.Collections.Generic.List<KPI> GetKPIs();
         
         [System.ServiceModel.OperationContractAttribute(Action="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/GetKPIsByKPIIDAndOUID", ReplyAction="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/GetKPIsByKPIIDAndOUIDResponse")]
         [System.ServiceModel.FaultContractAttribute(typeof(Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService.FaultMessage), Action="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/GetKPIsByKPIIDAndOUIDFaultMessageFault", Name="FaultMessage", Namespace="http://schemas.datacontract.org/2004/07/Melrenia.BRISAVO.Services.WCF.Contract")]
@@ -219,10 +191,6 @@ namespace BRISAVOServer
         [System.ServiceModel.OperationContractAttribute(Action="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/UpdateKPIPriceByColumnName", ReplyAction="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/UpdateKPIPriceByColumnNameResponse")]
         [System.ServiceModel.FaultContractAttribute(typeof(Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService.FaultMessage), Action="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/UpdateKPIPriceByColumnNameFaultMessageFault", Name="FaultMessage", Namespace="http://schemas.datacontract.org/2004/07/Melrenia.BRISAVO.Services.WCF.Contract")]
         int UpdateKPIPriceByColumnName(long kpiid, System.Guid ouid, double obj, string columnName);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/UpdateKeywordFromKPI", ReplyAction="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/UpdateKeywordFromKPIResponse")]
-        [System.ServiceModel.FaultContractAttribute(typeof(Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService.FaultMessage), Action="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/UpdateKeywordFromKPIFaultMessageFault", Name="FaultMessage", Namespace="http://schemas.datacontract.org/2004/07/Melrenia.BRISAVO.Services.WCF.Contract")]
-        OperationResult UpdateKeywordFromKPI(long keywordID, double price, string userName);
         
         [System.ServiceModel.OperationContractAttribute(Action="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/UploadUserSettingFile", ReplyAction="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/UploadUserSettingFileResponse")]
         [System.ServiceModel.FaultContractAttribute(typeof(Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService.FaultMessage), Action="Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/UploadUserSettingFileFaultMessageFault", Name="FaultMessage", Namespace="http://schemas.datacontract.org/2004/07/Melrenia.BRISAVO.Services.WCF.Contract")]

@@ -52,22 +52,23 @@ namespace BRISAVOServer
 
         public LoginUserInfo LoginValidate(string userName, string password, DateTime clienttime)
         {
-            return Login(userName, password);
+            return Login(userName, password, false);
         }
 
+        /// <summary>The SDT edition's sign-in (and MainWindow's for an e-mail address): by e-mail or name.</summary>
         public LoginUserInfo SDTLoginValidate(string userName, string password, DateTime clienttime)
         {
-            return Login(userName, password);
+            return Login(userName, password, true);
         }
 
-        private LoginUserInfo Login(string desUserName, string desPassword)
+        private LoginUserInfo Login(string desUserName, string desPassword, bool byEmail)
         {
             lock (store)
             {
                 foreach (string[] key in Keys)
                 {
                     string name = DESDecrypt(desUserName ?? string.Empty, key[0]);
-                    User user = store.Users.FirstOrDefault(u => name != null && u.Name == name);
+                    User user = store.Users.FirstOrDefault(u => name != null && (u.Name == name || (byEmail && u.Email == name)));
                     if (user == null)
                     {
                         continue;
@@ -123,7 +124,8 @@ namespace BRISAVOServer
                     return new OperationResult { IfOk = false, ErrorMessage = "用户不存在" };
                 }
                 row.Email = user.Email;
-                row.VanityName = user.Vanity_name;
+                row.VanityName = user.Vanity_name ?? row.VanityName;
+                row.Password = string.IsNullOrEmpty(user.Password) ? row.Password : user.Password;
                 row.PasswordQuestion = user.PasswordQuestion;
                 row.PasswordAnswer = user.PasswordAnswer;
                 store.Save();

@@ -29,14 +29,14 @@ namespace BRISAVOServer
         public List<KpiBase> KPIBases = new List<KpiBase>();
         public List<Kpi> KPIs = new List<Kpi>();
         public List<KpiWarning> KPIWarnings = new List<KpiWarning>();
-        public List<KeywordPrice> KeywordPrices = new List<KeywordPrice>();
+        public List<IndicatorWeight> IndicatorWeights = new List<IndicatorWeight>();
+        public List<ScoreBand> ScoreBands = new List<ScoreBand>();
         public List<Visit> Visits = new List<Visit>();
         public List<RetainedIP> RetentionIPs = new List<RetainedIP>();
         public List<Interception> Interceptions = new List<Interception>();
         public List<Quality> Qualities = new List<Quality>();
         public List<Cost> Costs = new List<Cost>();
         public List<RegionCost> RegionCosts = new List<RegionCost>();
-        public List<Comparison> Comparisons = new List<Comparison>();
         public List<Operation> Operations = new List<Operation>();
         public List<ErrorReport> Errors = new List<ErrorReport>();
         public Version Version = new Version();
@@ -149,11 +149,29 @@ namespace BRISAVOServer
         [XmlAttribute] public int State;
         [XmlAttribute] public int SEAccountStatus;
         [XmlAttribute] public int MaxLockCount;
+        [XmlAttribute] public bool GoolgeInvalid;
+        [XmlAttribute] public int OperationStatus;
         /// <summary>The access token of the account's app user, empty when it has none.</summary>
         [XmlAttribute] public string AppToken;
         [XmlAttribute] public string MonitorCode;
         [XmlAttribute] public string MonitorUrl;
         public DateTime CreatDateTime;
+        public List<AccountRegion> Regions = new List<AccountRegion>();
+        public List<AccountIP> ExcludedIPs = new List<AccountIP>();
+    }
+
+    /// <summary>A region the synced account targets.</summary>
+    public class AccountRegion
+    {
+        [XmlAttribute] public long RegionID;
+        [XmlAttribute] public long RegionFlag;
+    }
+
+    /// <summary>An IP the synced account excludes.</summary>
+    public class AccountIP
+    {
+        [XmlAttribute] public string IP;
+        public byte? Flag;
     }
 
     public class Region
@@ -239,11 +257,20 @@ namespace BRISAVOServer
         public DateTime? ScheduleDate;
     }
 
-    public class KeywordPrice
+    /// <summary>The keyword calculation model's industry weight of an indicator (GetKeywordCalculateModel).</summary>
+    public class IndicatorWeight
     {
-        [XmlAttribute] public long KeywordID;
-        [XmlAttribute] public double Price;
-        [XmlAttribute] public string UserName;
+        [XmlAttribute] public int IndicatorID;
+        public double? Weight;
+    }
+
+    /// <summary>The keyword calculation model's score of an indicator's value band.</summary>
+    public class ScoreBand
+    {
+        [XmlAttribute] public int IndicatorID;
+        public double? MinValue;
+        public double? MaxValue;
+        public double? Score;
     }
 
     public class Visit
@@ -302,18 +329,6 @@ namespace BRISAVOServer
         [XmlAttribute] public int Region;
         [XmlAttribute] public string RegionName;
         public DateTime Time;
-    }
-
-    /// <summary>A keyword's report figure (Cost, Click, Impression, AveRanking, CPC or CTR) on a day and the day before.</summary>
-    public class Comparison
-    {
-        [XmlAttribute] public string Measure;
-        [XmlAttribute] public long AccountID;
-        [XmlAttribute] public long KeywordID;
-        [XmlAttribute] public string Keyword;
-        [XmlAttribute] public decimal Current;
-        [XmlAttribute] public decimal Previous;
-        public DateTime ScheduleDate;
     }
 
     public class Operation

@@ -60,11 +60,15 @@ namespace BRISAVO.Tests.Server
 
             string[] signedIn = client.SDTLoginValidate("demo", "demo2026");
             string[] refused = client.SDTLoginValidate("demo", "demo2027");
+            string[] byEmail = client.SDTLoginValidate("demo@example.com", "demo2026");
+            string[] mainWindow = client.LoginValidate("demo", "demo2026");
+            string[] mainWindowRefused = client.LoginValidate("demo", "demo2027");
 
             Assert.Equal("True", signedIn[0]);
             Assert.Equal("6f1c2a3e-0d4b-4c8e-9a51-2b7e5d9c1a01", signedIn[1]);
             Assert.False(string.IsNullOrEmpty(signedIn[2]));
             Assert.Equal(new[] { "False", PassportService.WrongPassword }, new[] { refused[0], refused[3] });
+            Assert.Equal(new[] { "True", "True", "False" }, new[] { byEmail[0], mainWindow[0], mainWindowRefused[0] });
         }
 
         [Fact]
@@ -114,6 +118,13 @@ namespace BRISAVO.Tests.Server
             public string[] SDTLoginValidate(string userName, string password)
             {
                 var info = new BRISAVOReferences().PassportService.SDTLoginValidate(DESEncrypt(userName, "USERKEY0"), DESEncrypt(password, "PASSKEY0"), DateTime.Now);
+                return new[] { info.IfLoginValid.ToString(), info.UserID, info.TokenID, info.Message };
+            }
+
+            /// <summary>MainWindow.Logining for a user name: its own keys, the LoginValidate call.</summary>
+            public string[] LoginValidate(string userName, string password)
+            {
+                var info = new BRISAVOReferences().PassportService.LoginValidate(DESEncrypt(userName, "USERKEY1"), DESEncrypt(password, "PASSKEY2"), DateTime.Now);
                 return new[] { info.IfLoginValid.ToString(), info.UserID, info.TokenID, info.Message };
             }
 
