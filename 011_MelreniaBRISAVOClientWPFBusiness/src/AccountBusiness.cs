@@ -83,6 +83,13 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                     {
                         continue;
                     }
+                    // The server's regions carry no code; the lock's region check reads it.
+                    foreach (Regional regional in account.Regional)
+                    {
+                        long regionID = regional.RegionID;
+                        regional.Code = _objectContext.RegionSearchEngines.Where(r => r.RegionID == regionID && r.SearchEngineID == searchEngineID)
+                            .Select(r => r.RegionCode).FirstOrDefault();
+                    }
                     AddEntityParent(account);
                     added.Add(account);
                 }
