@@ -62,6 +62,19 @@ namespace Melrenia.BRISAVO.Client.WPF.MainMenu.ViewModels
             set { passwordQuestionEntity = value; NotifyPropertyChanged("PasswordQuestionEntity"); }
         }
 
+        /// <summary>
+        /// The security question's text as the dialog edits it; a question typed in is chosen.
+        /// </summary>
+        public string PasswordQuestion
+        {
+            get { return passwordQuestionEntity.Text; }
+            set
+            {
+                PasswordQuestionEntity = new PasswordQuestionEntity { Value = string.IsNullOrEmpty(value) ? "0" : "1", Text = value };
+                NotifyPropertyChanged("PasswordQuestion");
+            }
+        }
+
         public void SetInfo(LoginUserInfo info)
         {
             loaded = info;
@@ -78,11 +91,7 @@ namespace Melrenia.BRISAVO.Client.WPF.MainMenu.ViewModels
             Password = loaded.Password;
             PasswordAnswer = loaded.PasswordAnswer;
             Email = loaded.Email;
-            PasswordQuestionEntity = new PasswordQuestionEntity
-            {
-                Value = string.IsNullOrEmpty(loaded.PasswordQuestion) ? "0" : "1",
-                Text = loaded.PasswordQuestion
-            };
+            PasswordQuestion = loaded.PasswordQuestion;
         }
 
         public bool Validate()

@@ -40,7 +40,7 @@ namespace BRISAVO.Tests.MainMenu
         }
 
         [Fact]
-        public void AProfileWithoutAQuestionHasNoneChosen()
+        public void AProfileWithoutAQuestionHasNoneChosenUntilOneIsTyped()
         {
             var info = Loaded();
             info.PasswordQuestion = null;
@@ -49,6 +49,11 @@ namespace BRISAVO.Tests.MainMenu
             entity.SetInfo(info);
 
             Assert.Equal("0", entity.PasswordQuestionEntity.Value);
+
+            // The question the dialog's box takes is the one chosen, so the save may go on.
+            entity.PasswordQuestion = "城市?";
+            Assert.Equal("城市?", entity.PasswordQuestionEntity.Text);
+            Assert.NotEqual("0", entity.PasswordQuestionEntity.Value);
         }
 
         [Fact]
