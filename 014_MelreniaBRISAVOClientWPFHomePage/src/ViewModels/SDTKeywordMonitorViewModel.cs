@@ -237,10 +237,10 @@ namespace Melrenia.BRISAVO.Client.WPF.HomePage.ViewModels
             //数据实现类
             getData = new KeywordMonitorGetData();
             //初始化推广计划排名数据 
-            this.RankKeyWordMonitorEntityOC = new KeyWordMonitorSource("30,DESC");
+            this.RankKeyWordMonitorEntityOC = new KeyWordMonitorSource("排名加入关键词");
 
             //初始化关键词点击量数据 
-            this.ClickKeyWordMonitorEntityOC = new KeyWordMonitorSource("0,DESC");
+            this.ClickKeyWordMonitorEntityOC = new KeyWordMonitorSource("点击量加入关键词");
             this.SendSDTAddKeywordMonitorViewRequest = new InteractionRequest<SDTAddKeywordMonitorViewModel>();
             this.AddKeywordMonitorCommand = new DelegateCommand(AddKeywordMonitorAction);
             //初始化界面状态
