@@ -37,7 +37,8 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
         /// <summary>
         /// Stores the campaigns the engine gave for the download's account, merged with the local
         /// ones by SECampaignID, then their ad groups (by SEAdGroupID), keywords and creatives
-        /// (by their engine ids), as the engine has them now.
+        /// (by their engine ids): a local one takes the fields the engines give and keeps its own
+        /// (creation time, quality, marks); what the engine no longer has stays local.
         /// </summary>
         private void SetSEMCampaignList(Guid cacheId, Campaign[] campaigns)
         {
@@ -55,7 +56,16 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                 campaign.AccountID = account.ParentID;
                 campaign.SearchEngineID = account.SearchEngineID;
                 campaign.OperationStatus = MelreniaOperationStatus.Normal;
-                storedCampaigns.Add(MergeEntityParent(localCampaigns.FirstOrDefault(c => c.SECampaignID == campaign.SECampaignID), campaign));
+                campaign.UpdateTime = DateTime.Now;
+                Campaign stored = MergeEntityParent(localCampaigns.FirstOrDefault(c => c.SECampaignID == campaign.SECampaignID), campaign);
+                stored.OperationStatus = MelreniaOperationStatus.Normal;
+                stored.UpdateTime = campaign.UpdateTime;
+                stored.CampaignName = campaign.CampaignName;
+                stored.DailyBudget = campaign.DailyBudget;
+                stored.IsEnable = campaign.IsEnable;
+                stored.CampaignState = campaign.CampaignState;
+                stored.CreativeExpression = campaign.CreativeExpression;
+                storedCampaigns.Add(stored);
             }
             SaveChanges();
 
@@ -70,7 +80,15 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                     adGroup.CampaignID = campaignID;
                     adGroup.SearchEngineID = account.SearchEngineID;
                     adGroup.OperationStatus = MelreniaOperationStatus.Normal;
-                    storedAdGroups.Add(MergeEntityParent(localAdGroups.FirstOrDefault(a => a.SEAdGroupID == adGroup.SEAdGroupID), adGroup));
+                    adGroup.UpdateTime = DateTime.Now;
+                    AdGroup stored = MergeEntityParent(localAdGroups.FirstOrDefault(a => a.SEAdGroupID == adGroup.SEAdGroupID), adGroup);
+                    stored.OperationStatus = MelreniaOperationStatus.Normal;
+                    stored.UpdateTime = adGroup.UpdateTime;
+                    stored.AdGroupName = adGroup.AdGroupName;
+                    stored.DefaultPrice = adGroup.DefaultPrice;
+                    stored.IsEnabled = adGroup.IsEnabled;
+                    stored.AdGroupState = adGroup.AdGroupState;
+                    storedAdGroups.Add(stored);
                 }
             }
             SaveChanges();
@@ -97,8 +115,14 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                         }
                         else
                         {
-                            keyword.KeywordID = stored.KeywordID;
-                            _objectContext.ApplyCurrentValues("Keywords", keyword);
+                            stored.KeywordName = keyword.KeywordName;
+                            stored.MatchType = keyword.MatchType;
+                            stored.Price = keyword.Price;
+                            stored.URL = keyword.URL;
+                            stored.IsEnabled = keyword.IsEnabled;
+                            stored.KeywordState = keyword.KeywordState;
+                            stored.OperationStatus = MelreniaOperationStatus.Normal;
+                            stored.UpdateTime = DateTime.Now;
                         }
                     }
                 }
@@ -118,8 +142,15 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                         }
                         else
                         {
-                            creative.CreativeID = stored.CreativeID;
-                            _objectContext.ApplyCurrentValues("Creatives", creative);
+                            stored.CreativeTitle = creative.CreativeTitle;
+                            stored.Description1 = creative.Description1;
+                            stored.Description2 = creative.Description2;
+                            stored.ShowURL = creative.ShowURL;
+                            stored.URL = creative.URL;
+                            stored.IsEnabled = creative.IsEnabled;
+                            stored.CreativeState = creative.CreativeState;
+                            stored.OperationStatus = MelreniaOperationStatus.Normal;
+                            stored.UpdateTime = DateTime.Now;
                         }
                     }
                 }
@@ -128,8 +159,8 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
         }
 
         /// <summary>
-        /// Adds what the engine gave when nothing local stands for it; else the local entity takes
-        /// the engine's values (its children are merged by the caller). Returns the stored one.
+        /// Adds what the engine gave when nothing local stands for it and returns it, else returns
+        /// the local one (the caller copies the engine's fields onto it).
         /// </summary>
         private T MergeEntityParent<T>(T stored, T fetched) where T : EntityParent
         {
@@ -138,8 +169,6 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                 AddEntityParent(fetched);
                 return fetched;
             }
-            fetched.ParentID = stored.ParentID;
-            _objectContext.ApplyCurrentValues("EntityParents", fetched);
             return stored;
         }
 

@@ -31,7 +31,8 @@ namespace Melrenia.BRISAVO.Client.WPF.Common
 
         /// <summary>
         /// The signed-in user's id. Business files accounts it adds under the wcf_UserID setting,
-        /// so that setting follows the user (saved in the program's config).
+        /// so that setting follows the user (saved in the program's config when it changes; where
+        /// the program's folder can't be written, the setting stays and the failure is logged).
         /// </summary>
         public Guid UserID
         {
@@ -39,11 +40,22 @@ namespace Melrenia.BRISAVO.Client.WPF.Common
             set
             {
                 userID = value;
-                Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
-                config.AppSettings.Settings.Remove("wcf_UserID");
-                config.AppSettings.Settings.Add("wcf_UserID", value.ToString());
-                config.Save(ConfigurationSaveMode.Modified);
-                ConfigurationManager.RefreshSection("appSettings");
+                if (ConfigurationManager.AppSettings["wcf_UserID"] == value.ToString())
+                {
+                    return;
+                }
+                try
+                {
+                    Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
+                    config.AppSettings.Settings.Remove("wcf_UserID");
+                    config.AppSettings.Settings.Add("wcf_UserID", value.ToString());
+                    config.Save(ConfigurationSaveMode.Modified);
+                    ConfigurationManager.RefreshSection("appSettings");
+                }
+                catch (ConfigurationErrorsException ex)
+                {
+                    MelreniaLogger.Log_Error(this, ex);
+                }
             }
         }
 

@@ -3,15 +3,19 @@ using System.Collections.Generic;
 using System.Linq;
 using Melrenia.BRISAVO.Client.DataModels;
 using Melrenia.BRISAVO.SEMAPI;
+using Melrenia.SEMAPI.Baidu.FengChaoCapturer;
+using Melrenia.SEMAPI.Baidu.FengChaoCapturer.RequestData;
+using Melrenia.SEMAPI.Baidu.FengChaoCapturer.ResponseData;
 
 namespace Melrenia.SEMAPI.Baidu
 {
     /// <summary>
     /// The ISEMController members the console's pieces can serve: the lists they capture, with the
     /// console's ids in the parent keys (planid in CampaignID, unitid in AdGroupID), grouped and
-    /// filtered by those ids. The console pieces hold no request that adds, updates or deletes
-    /// whole campaigns, ad groups, keywords or creatives, nor one that changes the account, so
-    /// those members stay unsupported (see the README).
+    /// filtered by those ids, and the keywords' prices. The console pieces hold no request that
+    /// deletes, none that changes the account, adds whose replies carry no typed ids to fill the
+    /// arrays, and updates of a few fields only, so those members stay unsupported (see the
+    /// README).
     /// </summary>
     public partial class FengChaoController
     {
@@ -119,7 +123,22 @@ namespace Melrenia.SEMAPI.Baidu
 
         void ISEMController.UpdateKeywords(ref Keyword[] keywordArr, Action<List<SEMRemoteErrorInfo>> callBackError) { throw new NotSupportedException(); }
 
-        void ISEMController.UpdateKeywordPrice(Keyword[] keywordArr, Action<List<SEMRemoteErrorInfo>> callBackError) { throw new NotSupportedException(); }
+        /// <summary>
+        /// Sets the keywords' prices through the console's keyword update (UpdateKeywordRequestData),
+        /// one request per price; a reply other than 200 goes to callBackError.
+        /// </summary>
+        public void UpdateKeywordPrice(Keyword[] keywordArr, Action<List<SEMRemoteErrorInfo>> callBackError)
+        {
+            foreach (var samePrice in keywordArr.Where(k => k.SEKeywordID.HasValue).GroupBy(k => k.Price))
+            {
+                UpdateKeywordRequestData request = new UpdateKeywordRequestData(AccountInfo.AccountName, AccountInfo.Password, samePrice.Select(k => k.SEKeywordID.Value).ToArray(), (float)samePrice.Key, AccountInfo.SEAccountID.Value, loginCookie, dicSetting);
+                IFengChaoUpdateResponseData response = new FengChaoDataCapturer<UpdateKeywordRequestData>().GetData<IFengChaoUpdateResponseData>(request);
+                if (response.status != 200 && callBackError != null)
+                {
+                    callBackError(new List<SEMRemoteErrorInfo> { new SEMRemoteErrorInfo { Code = response.errorCode, Message = "修改关键词出价失败" } });
+                }
+            }
+        }
 
         void ISEMController.DeleteKeywords(Keyword[] keywordArr, Action<List<SEMRemoteErrorInfo>> callBackError) { throw new NotSupportedException(); }
 
