@@ -360,7 +360,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels
 
             CookieCollection cookieCollection = null;
 
-            Dictionary<string, string> dic = Melrenia.BRISAVO.ClientRankingLock.LockKeyWordsHelper.RankKeyWordConfigDictionary; //the FengChao settings the ranking lock reads from the server
+            Dictionary<string, string> dic = RedirectUrlClass.dic; //301重定向map
             // A login cookie is obtained before the copy starts; without one the copy is not
             // attempted at all.
             FengChaoLoginCookie login = CoolkieController.GetFreeCoolkie(AccountName, Password, seAccountID);

@@ -1,11 +1,17 @@
+using System;
 using System.Collections.Generic;
 using System.Configuration;
+using Melrenia.BRISAVO.Services.WCF.ServiceReferences;
 
 namespace Melrenia.BRISAVO.Client.WPF.Redirect
 {
     /// <summary>
     /// The client's address map: every appSettings entry by name (pages of the portal, search
-    /// engine patterns, prices such as QuatPrice).
+    /// engine patterns, prices such as QuatPrice), then the server's settings
+    /// (BRISAVOService.GetRankKeyWordDictionary: the FengChao console's paths, fields and referers
+    /// that copy campaign's requests read), a repeated key keeping the server's value. Read on
+    /// first use; when the server can't be reached the map holds the appSettings and the failure
+    /// is logged.
     /// </summary>
     public static class RedirectUrlClass
     {
@@ -17,6 +23,17 @@ namespace Melrenia.BRISAVO.Client.WPF.Redirect
             foreach (string key in ConfigurationManager.AppSettings.AllKeys)
             {
                 map[key] = ConfigurationManager.AppSettings[key];
+            }
+            try
+            {
+                foreach (var item in new BRISAVOReferences().BRISAVOService.GetRankKeyWordDictionary())
+                {
+                    map[item.Key] = item.Value;
+                }
+            }
+            catch (Exception ex)
+            {
+                MelreniaLogger.Log_Error(typeof(RedirectUrlClass), ex);
             }
             return map;
         }
