@@ -4,8 +4,6 @@ namespace BRISAVO.Tests.Server
     using System.Collections.Generic;
     using System.IO;
     using System.Linq;
-    using System.Net;
-    using System.Net.Sockets;
     using System.Security.Cryptography;
     using System.ServiceModel;
     using System.Text;
@@ -21,36 +19,15 @@ namespace BRISAVO.Tests.Server
     public class BRISAVOServerTests : IDisposable
     {
         private readonly List<ServiceHost> hosts;
-        private readonly AppDomain clientDomain;
-        private readonly string configFile;
+        private readonly WcfClientDomain clientDomain = new WcfClientDomain(
+            "BRISAVOService.svc BRISAVOService.IESEMT", "Passport.svc PassportService.IPassport", "PermissionService.svc PermissionService.IPermissionService");
         private readonly string dataFile;
 
         public BRISAVOServerTests()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-
-            string baseAddress = "http://127.0.0.1:" + port + "/";
-            dataFile = Path.Combine(Path.GetTempPath(), "brisavo-server-" + port + ".xml");
+            dataFile = Path.Combine(Path.GetTempPath(), "brisavo-server-" + clientDomain.Port + ".xml");
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BRISAVOServer.data.xml"), dataFile, true);
-            hosts = Program.Open(Store.Load(dataFile), baseAddress);
-
-            configFile = Path.Combine(Path.GetTempPath(), "brisavo-server-" + port + ".config");
-            File.WriteAllText(configFile,
-@"<?xml version=""1.0"" encoding=""utf-8""?>
-<configuration>
-  <system.serviceModel>
-    <client>
-      <endpoint address=""" + baseAddress + @"BRISAVOService.svc"" binding=""basicHttpBinding"" contract=""BRISAVOService.IESEMT"" name=""BasicHttpBinding_IESEMT"" />
-      <endpoint address=""" + baseAddress + @"Passport.svc"" binding=""basicHttpBinding"" contract=""PassportService.IPassport"" name=""BasicHttpBinding_IPassport"" />
-      <endpoint address=""" + baseAddress + @"PermissionService.svc"" binding=""basicHttpBinding"" contract=""PermissionService.IPermissionService"" name=""BasicHttpBinding_IPermissionService"" />
-    </client>
-  </system.serviceModel>
-</configuration>");
-            var setup = new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = configFile };
-            clientDomain = AppDomain.CreateDomain("BRISAVO client", null, setup);
+            hosts = Program.Open(Store.Load(dataFile), clientDomain.BaseAddress);
         }
 
         [Fact]
@@ -101,15 +78,14 @@ namespace BRISAVO.Tests.Server
 
         public void Dispose()
         {
-            AppDomain.Unload(clientDomain);
+            clientDomain.Dispose();
             hosts.ForEach(h => h.Close());
-            File.Delete(configFile);
             File.Delete(dataFile);
         }
 
         private ClientSide CreateClient()
         {
-            return (ClientSide)clientDomain.CreateInstanceAndUnwrap(typeof(ClientSide).Assembly.FullName, typeof(ClientSide).FullName);
+            return clientDomain.Create<ClientSide>();
         }
 
         /// <summary>The client program: signs in as SDTMainWindow.Logining does, then calls through BRISAVOReferences.</summary>

@@ -1,9 +1,6 @@
 namespace BRISAVO.Tests.Wcf
 {
     using System;
-    using System.IO;
-    using System.Net;
-    using System.Net.Sockets;
     using System.Runtime.Serialization;
     using System.ServiceModel;
     using System.Threading;
@@ -22,38 +19,13 @@ namespace BRISAVO.Tests.Wcf
         private const string Actions = "Melrenia.BRISAVO.Services.WCF.Contract.IESEMT/";
 
         private readonly ServiceHost host;
-        private readonly AppDomain clientDomain;
-        private readonly string configFile;
+        private readonly WcfClientDomain clientDomain = new WcfClientDomain("BRISAVOService.svc BRISAVOService.IESEMT", "Passport.svc PassportService.IPassport");
 
         public BRISAVOReferencesTests()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-
-            string baseAddress = "http://127.0.0.1:" + port + "/";
-            host = new ServiceHost(typeof(ESEMTService), new Uri(baseAddress));
+            host = new ServiceHost(typeof(ESEMTService), new Uri(clientDomain.BaseAddress));
             host.AddServiceEndpoint(typeof(IESEMTServer), new BasicHttpBinding(), "BRISAVOService.svc");
             host.Open();
-
-            configFile = Path.Combine(Path.GetTempPath(), "brisavo-wcf-" + port + ".config");
-            File.WriteAllText(configFile,
-@"<?xml version=""1.0"" encoding=""utf-8""?>
-<configuration>
-  <system.serviceModel>
-    <client>
-      <endpoint address=""" + baseAddress + @"BRISAVOService.svc"" binding=""basicHttpBinding"" contract=""BRISAVOService.IESEMT"" name=""BasicHttpBinding_IESEMT"" />
-      <endpoint address=""" + baseAddress + @"Passport.svc"" binding=""basicHttpBinding"" contract=""PassportService.IPassport"" name=""BasicHttpBinding_IPassport"" />
-    </client>
-  </system.serviceModel>
-</configuration>");
-            var setup = new AppDomainSetup
-            {
-                ApplicationBase = AppDomain.CurrentDomain.BaseDirectory,
-                ConfigurationFile = configFile,
-            };
-            clientDomain = AppDomain.CreateDomain("BRISAVO client", null, setup);
         }
 
         [Fact]
@@ -78,14 +50,13 @@ namespace BRISAVO.Tests.Wcf
 
         public void Dispose()
         {
-            AppDomain.Unload(clientDomain);
+            clientDomain.Dispose();
             host.Close();
-            File.Delete(configFile);
         }
 
         private ClientSide CreateClient()
         {
-            return (ClientSide)clientDomain.CreateInstanceAndUnwrap(typeof(ClientSide).Assembly.FullName, typeof(ClientSide).FullName);
+            return clientDomain.Create<ClientSide>();
         }
 
         /// <summary>The client program: it uses only what the callers use.</summary>
