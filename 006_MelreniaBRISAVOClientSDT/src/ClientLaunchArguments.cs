@@ -1,5 +1,6 @@
 using System;
 using MelreNia.BRISAVO.Client.Login.Common;
+using static Melrenia.BRISAVO.Client.WPF.Common.CommandLineArguments;
 
 namespace Melrenia.BRISAVO.Client.SDT
 {
@@ -30,30 +31,6 @@ namespace Melrenia.BRISAVO.Client.SDT
                 string.IsNullOrEmpty(param)?"":QuoteArgument("SDTToJSQuickTickId:"+param)
 
             });
-        }
-
-        private static string QuoteArgument(string value)
-        {
-            if (!string.IsNullOrEmpty(value) && value.IndexOfAny(new[] { ' ', '\t', '\n', '\v', '"' }) < 0)
-            {
-                return value;
-            }
-            var sb = new System.Text.StringBuilder("\"");
-            int backslashes = 0;
-            foreach (char c in value ?? "")
-            {
-                if (c == '\\')
-                {
-                    backslashes++;
-                    continue;
-                }
-                sb.Append('\\', c == '"' ? backslashes * 2 + 1 : backslashes);
-                backslashes = 0;
-                sb.Append(c);
-            }
-            sb.Append('\\', backslashes * 2);
-            sb.Append('"');
-            return sb.ToString();
         }
     }
 }

@@ -15,6 +15,7 @@ using System.Threading;
 using System.ServiceModel;
 using Melrenia.BRISAVO.Client.CheckUpdate;
 using System.Net;
+using static Melrenia.BRISAVO.Client.WPF.Common.CommandLineArguments;
 
 namespace Updater.ViewModel
 {
@@ -446,30 +447,6 @@ namespace Updater.ViewModel
         public static string JoinArguments(object[] values)
         {
             return String.Join(" ", values.Select(value => QuoteArgument(Convert.ToString(value))));
-        }
-
-        private static string QuoteArgument(string value)
-        {
-            if (!string.IsNullOrEmpty(value) && value.IndexOfAny(new[] { ' ', '\t', '\n', '\v', '"' }) < 0)
-            {
-                return value;
-            }
-            var sb = new System.Text.StringBuilder("\"");
-            int backslashes = 0;
-            foreach (char c in value)
-            {
-                if (c == '\\')
-                {
-                    backslashes++;
-                    continue;
-                }
-                sb.Append('\\', c == '"' ? backslashes * 2 + 1 : backslashes);
-                backslashes = 0;
-                sb.Append(c);
-            }
-            sb.Append('\\', backslashes * 2);
-            sb.Append('"');
-            return sb.ToString();
         }
 
         private void CopyRerenceAssemblies(Assembly assembly, string updateFolder)
