@@ -23,9 +23,5 @@ namespace Melrenia.BRISAVO.ClientRankingLock.Model
         MinorAdjust = 15,
         LastRuan = 16,
         BaiduError = 17,
-        Stoped = 18,
-        Notice = 19,
-        Finished = 20,
-        AllAvgExec = 21,
     }
 }

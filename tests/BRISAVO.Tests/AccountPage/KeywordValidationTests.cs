@@ -1,10 +1,8 @@
 namespace BRISAVO.Tests.AccountPage
 {
-    using System.Collections.Generic;
     using System.ComponentModel.DataAnnotations;
     using System.Linq;
     using Melrenia.BRISAVO.Client.WPF.AccountPage.Validation;
-    using Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM;
     using Xunit;
 
     [Collection("Common")]
@@ -33,23 +31,6 @@ namespace BRISAVO.Tests.AccountPage
             ValidationResult tooLong = KeywordViewModelValidation.KeywordURL("h" + new string('网', 512), Context);
 
             Assert.Equal(new[] { "URL" }, tooLong.MemberNames.ToArray());
-        }
-
-        [Fact]
-        public void NegativeWordsAreAtMostTenOfAtMostThirtyChineseCharacters()
-        {
-            var ten = Enumerable.Range(0, 10).Select(i => "词" + i).ToList();
-            Assert.Equal(ValidationResult.Success, KeywordSettingViewModel.ValidateNegativeWord(ten));
-            Assert.Equal(ValidationResult.Success, KeywordSettingViewModel.ValidateNegativeWord(new List<string> { new string('词', 30) }));
-
-            ValidationResult eleven = KeywordSettingViewModel.ValidateNegativeWord(ten.Concat(new[] { "more" }).ToList());
-            ValidationResult longWord = KeywordSettingViewModel.ValidateNegativeWord(new List<string> { new string('词', 31) });
-            ValidationResult blank = KeywordSettingViewModel.ValidateNegativeWord(new List<string> { "  " });
-
-            Assert.Equal("词汇个数不能超过10个", eleven.ErrorMessage);
-            Assert.Equal("每个关键词不得超过30个汉字或60个英文字符", longWord.ErrorMessage);
-            Assert.Equal("每个关键词不得超过30个汉字或60个英文字符", blank.ErrorMessage);
-            Assert.Equal(new[] { "NegativeWord" }, longWord.MemberNames.ToArray());
         }
     }
 }

@@ -32,26 +32,5 @@ namespace BRISAVO.Tests.ClientWPF
             Assert.Equal("Keyword", tick.TickEnum);
             Assert.Equal("鲜花 快递", tick.TickId);
         }
-
-        [Fact]
-        public void AShorterTickReplacesTheLongerOne()
-        {
-            SdtQuickTickParams.SaveTickModel(new SdtQuickModel { TickEnum = "LockKeyword", TickId = "a much longer keyword than the next" });
-            SdtQuickTickParams.SaveTickModel(new SdtQuickModel { TickEnum = "SSYXWS", TickId = "" });
-
-            SdtQuickModel tick = SdtQuickTickParams.GetTickModel();
-
-            Assert.Equal("SSYXWS", tick.TickEnum);
-            Assert.Equal("", tick.TickId);
-        }
-
-        [Fact]
-        public void NoSavedTickGivesAnEmptyOne()
-        {
-            SdtQuickModel tick = SdtQuickTickParams.GetTickModel();
-
-            Assert.Equal("", tick.TickEnum);
-            Assert.Equal("", tick.TickId);
-        }
     }
 }

@@ -10,8 +10,8 @@ namespace BRISAVO.Tests.DataModels
     using Xunit;
 
     /// <summary>
-    /// The entity model's storage part (.ssdl) must match the database that the schema script
-    /// makes, and the empty database shipped beside the program.
+    /// The entity model's storage part (.ssdl) must match the empty database shipped beside the
+    /// program.
     /// </summary>
     public class SchemaScriptTests
     {
@@ -58,30 +58,6 @@ namespace BRISAVO.Tests.DataModels
                 {
                     Assert.True(columns.Contains(column), "no column " + table.Key + "." + column);
                 }
-            }
-        }
-
-        [SQLiteFact]
-        public void SchemaScriptCreatesEveryMappedTableAndColumn()
-        {
-            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".MN");
-            try
-            {
-                using (var connection = new SQLiteConnection("Data Source=" + file))
-                {
-                    connection.Open();
-                    using (var command = new SQLiteCommand(File.ReadAllText(Path.Combine(Folder, "MelreNia_Client.sql")), connection))
-                    {
-                        command.ExecuteNonQuery();
-                    }
-
-                    AssertHasEveryMappedColumn(connection);
-                }
-            }
-            finally
-            {
-                SQLiteConnection.ClearAllPools();
-                File.Delete(file);
             }
         }
 

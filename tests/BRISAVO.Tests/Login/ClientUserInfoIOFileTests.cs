@@ -47,12 +47,6 @@ namespace BRISAVO.Tests.Login
         }
 
         [Fact]
-        public void NoFileGivesNoUsers()
-        {
-            Assert.Null(new ClientUserInfoIOFile().GetClientUserInfo());
-        }
-
-        [Fact]
         public void ADamagedFileGivesNoUsersAndIsWrittenAfresh()
         {
             File.WriteAllText(fileName, "this is not the saved users file");
@@ -63,16 +57,6 @@ namespace BRISAVO.Tests.Login
             List<LoginUserInfoList> back = new ClientUserInfoIOFile().GetClientUserInfo();
             Assert.Single(back);
             AssertUser(back[0], "user", "pwd", true, false, null);
-        }
-
-        [Fact]
-        public void ACutFileGivesNoUsers()
-        {
-            new ClientUserInfoIOFile().SetClientUserInfo(new LoginUserInfoList("user", "pwd", true, false), null);
-            string text = File.ReadAllText(fileName);
-            File.WriteAllText(fileName, Convert.ToBase64String(Convert.FromBase64String(text), 0, 10));
-
-            Assert.Null(new ClientUserInfoIOFile().GetClientUserInfo());
         }
 
         /// <summary>

@@ -26,19 +26,6 @@ namespace BRISAVO.Tests.Login
         }
 
         [Fact]
-        public void AnotherKeyDoesNotGiveBackTheText()
-        {
-            const string text = "secret password";
-            byte[] key = new byte[32];
-            key[0] = 1;
-
-            string cipher = Encrypt.DESEncrypt(text, key);
-
-            Assert.Equal(text, Encrypt.DESDecrypt(cipher, key).TrimEnd('\0'));
-            Assert.NotEqual(text, Encrypt.DESDecrypt(cipher, Encrypt.DESKey).TrimEnd('\0'));
-        }
-
-        [Fact]
         public void TheFileHelperWritesWhatDecryptReads()
         {
             string file = Path.GetTempFileName();

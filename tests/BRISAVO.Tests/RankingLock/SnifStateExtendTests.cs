@@ -14,7 +14,7 @@ namespace BRISAVO.Tests.RankingLock
                 Maxprise = 3,
                 TargetRanking = 2,
                 NextUrl = "b.example",
-                PriceAdjustState = new PriceAdjustState { CurrentPrice = 2f, NewPrice = 2.5f, LockState = LockState.Stoped, Msg = "对手不在首页" },
+                PriceAdjustState = new PriceAdjustState { CurrentPrice = 2f, NewPrice = 2.5f, LockState = LockState.BaiduError, Msg = "对手不在首页" },
             };
 
             var log = keyword.ConvertToLockKeywordLog(5);
@@ -23,7 +23,7 @@ namespace BRISAVO.Tests.RankingLock
             Assert.Equal(5, log.CurrentRanking);
             Assert.Equal(0.5f, log.PriceFluctuations);
             Assert.Equal(3d, log.MaxPrice);
-            Assert.Equal((int)LockState.Stoped, log.State);
+            Assert.Equal((int)LockState.BaiduError, log.State);
             Assert.Equal("对手不在首页", log.Info);
             Assert.Equal("b.example", log.NextUrl);
         }

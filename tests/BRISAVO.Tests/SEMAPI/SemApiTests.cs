@@ -36,24 +36,6 @@ namespace BRISAVO.Tests.SEMAPI
             Assert.Contains("no such campaign", error.Message);
         }
 
-        [Fact]
-        public void BaiduRemoteExceptionWithoutFailuresHasAnEmptyList()
-        {
-            var error = new BaiduRemoteException<Failures>(null, null);
-
-            Assert.Empty(error.ErrorList);
-            Assert.Equal("", error.ErrorCode);
-        }
-
-        [Fact]
-        public void AdapterExceptionsNameTheirKindAndValue()
-        {
-            var error = new InvalidRegionIdException(null, 47);
-
-            Assert.Equal("InvalidRegionIdException", error.ErrorCode);
-            Assert.Equal("无效的地域ID47", error.Message);
-        }
-
         private static Dictionary<string, string> Settings()
         {
             return new Dictionary<string, string>

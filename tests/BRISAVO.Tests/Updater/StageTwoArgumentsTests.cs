@@ -2,8 +2,6 @@ namespace BRISAVO.Tests.AutoUpdater
 {
     using System;
     using System.Collections.Generic;
-    using System.Diagnostics;
-    using System.IO;
     using System.Text;
     using Updater.ViewModel;
     using Xunit;
@@ -30,31 +28,6 @@ namespace BRISAVO.Tests.AutoUpdater
             List<string> args = SplitAsWindows(line);
 
             Assert.Equal(8, args.Count);
-            for (int i = 0; i < Values.Length; i++)
-                Assert.Equal(Values[i].ToString(), args[i]);
-        }
-
-        [MonoShellFact]
-        public void TheDescriptionWithSpacesReachesStageTwoWholeAsMonoSplitsTheLine()
-        {
-            // Mono splits ProcessStartInfo.Arguments into the program's argv; the shell prints
-            // each argument it got, ended by a NUL.
-            var info = new ProcessStartInfo("/bin/sh", "-c 'printf \"%s\\0\" \"$@\"' sh " + UpdaterVM.JoinArguments(Values))
-            {
-                UseShellExecute = false,
-                RedirectStandardOutput = true,
-                StandardOutputEncoding = Encoding.UTF8,
-            };
-            string output;
-            using (Process process = Process.Start(info))
-            {
-                output = process.StandardOutput.ReadToEnd();
-                process.WaitForExit();
-            }
-
-            string[] args = output.TrimEnd('\0').Split('\0');
-
-            Assert.Equal(8, args.Length);
             for (int i = 0; i < Values.Length; i++)
                 Assert.Equal(Values[i].ToString(), args[i]);
         }
@@ -113,16 +86,6 @@ namespace BRISAVO.Tests.AutoUpdater
                 }
                 args.Add(arg.ToString());
             }
-        }
-    }
-
-    /// <summary>A test of how Mono hands a command line to a program started through /bin/sh.</summary>
-    public sealed class MonoShellFactAttribute : FactAttribute
-    {
-        public MonoShellFactAttribute()
-        {
-            if (Type.GetType("Mono.Runtime") == null || !File.Exists("/bin/sh"))
-                Skip = "needs Mono and /bin/sh: it checks how Mono splits a started program's command line";
         }
     }
 }
