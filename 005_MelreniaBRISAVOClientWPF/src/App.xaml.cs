@@ -304,10 +304,13 @@ namespace Melrenia.BRISAVO.Client.WPF
                     MelreNia.BRISAVO.Client.Login.Common.ClientUserInfo.CurrentUser.Quit_Alert);
             }
 
-            // The user's clients, whom the fee notice (ShellViewModel.CheckIfShowFee) and the
-            // account downloads ask about; without the service the list stays empty.
+            // The Baidu tokens stored by the account authorisation, which the API header takes from
+            // AuthHeaderInfo; then the user's clients, whom the fee notice
+            // (ShellViewModel.CheckIfShowFee) and the account downloads ask about; without the
+            // service the list stays empty.
             try
             {
+                new BaiduAuthInfoBusiness().GetBaiduAuthInfo();
                 UserInfo.Instance.LoadClients();
             }
             catch (Exception ex)

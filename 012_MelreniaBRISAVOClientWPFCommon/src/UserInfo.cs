@@ -40,22 +40,27 @@ namespace Melrenia.BRISAVO.Client.WPF.Common
             set
             {
                 userID = value;
-                if (ConfigurationManager.AppSettings["wcf_UserID"] == value.ToString())
-                {
-                    return;
-                }
-                try
-                {
-                    Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
-                    config.AppSettings.Settings.Remove("wcf_UserID");
-                    config.AppSettings.Settings.Add("wcf_UserID", value.ToString());
-                    config.Save(ConfigurationSaveMode.Modified);
-                    ConfigurationManager.RefreshSection("appSettings");
-                }
-                catch (ConfigurationErrorsException ex)
-                {
-                    MelreniaLogger.Log_Error(this, ex);
-                }
+                SaveSetting("wcf_UserID", value.ToString());
+            }
+        }
+
+        private void SaveSetting(string key, string value)
+        {
+            if (ConfigurationManager.AppSettings[key] == value)
+            {
+                return;
+            }
+            try
+            {
+                Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
+                config.AppSettings.Settings.Remove(key);
+                config.AppSettings.Settings.Add(key, value);
+                config.Save(ConfigurationSaveMode.Modified);
+                ConfigurationManager.RefreshSection("appSettings");
+            }
+            catch (ConfigurationErrorsException ex)
+            {
+                MelreniaLogger.Log_Error(this, ex);
             }
         }
 
@@ -88,7 +93,9 @@ namespace Melrenia.BRISAVO.Client.WPF.Common
 
         /// <summary>
         /// Fills ClientCollection with the signed-in user's clients, as the passport service lists
-        /// them, and sets IsClientLoad. The App calls it after the login.
+        /// them, and sets IsClientLoad. Accounts Business adds are filed under the wcf_ClientID
+        /// setting, which takes the first of them, as wcf_UserID follows the user. The App calls it
+        /// after the login.
         /// </summary>
         public void LoadClients()
         {
@@ -97,6 +104,10 @@ namespace Melrenia.BRISAVO.Client.WPF.Common
             foreach (var client in clients)
             {
                 ClientCollection.Add(new ClientEntity { ClientID = client.Key, ClientName = client.Value });
+            }
+            if (ClientCollection.Count > 0)
+            {
+                SaveSetting("wcf_ClientID", ClientCollection[0].ClientID.ToString());
             }
             IsClientLoad = true;
         }

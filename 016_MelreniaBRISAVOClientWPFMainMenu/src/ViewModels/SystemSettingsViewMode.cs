@@ -225,6 +225,9 @@ namespace Melrenia.BRISAVO.Client.WPF.MainMenu.ViewModels
                 if(Min) type = false;
                 else if(Quit) type = true;
                 QuitInfo.SetQuitInfo(type);
+                // The shell reads the choice from the user's saved login, as the quit dialog saves it.
+                UserInfo.Instance.CurrentUser.Quit_Alert = type;
+                new UserIOFileInfo().SetClientUserInfo(UserInfo.Instance.CurrentUser, null);
 
                 // The startup entry points at the product executable in the application folder,
                 // not at the running process path.

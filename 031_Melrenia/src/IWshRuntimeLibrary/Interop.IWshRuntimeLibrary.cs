@@ -9,6 +9,7 @@ namespace IWshRuntimeLibrary {
     [System.Runtime.InteropServices.GuidAttribute("F935DC23-1CF0-11D0-ADB9-00C04FD58A0B")]
     [System.Reflection.DefaultMemberAttribute("FullName")]
     [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     public interface IWshShortcut {
         
         /// <summary>

@@ -73,7 +73,7 @@ namespace BRISAVO.Tests.Server
         {
             string[] clients = CreateClient().LoadClients("demo", "demo2026");
 
-            Assert.Equal(new[] { "True", "0b6e4f1a-7c2d-4e9b-8a3f-5d1c2b3a4e01 演示客户" }, clients);
+            Assert.Equal(new[] { "True", "0b6e4f1a-7c2d-4e9b-8a3f-5d1c2b3a4e01", "0b6e4f1a-7c2d-4e9b-8a3f-5d1c2b3a4e01 演示客户" }, clients);
         }
 
         public void Dispose()
@@ -116,13 +116,14 @@ namespace BRISAVO.Tests.Server
                 return new BRISAVOReferences().BRISAVOService.DownloadUserSettingFile(userId);
             }
 
-            /// <summary>App.OnStartup after the login: UserInfo takes the user, then loads the user's clients.</summary>
+            /// <summary>App.OnStartup after the login: UserInfo takes the user, then loads the user's clients (the first filing new accounts).</summary>
             public string[] LoadClients(string userName, string password)
             {
                 var user = Melrenia.BRISAVO.Client.WPF.Common.UserInfo.Instance;
                 user.UserID = new Guid(SDTLoginValidate(userName, password)[1]);
                 user.LoadClients();
-                return new[] { user.IsClientLoad.ToString() }
+                var saved = System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.None);
+                return new[] { user.IsClientLoad.ToString(), saved.AppSettings.Settings["wcf_ClientID"].Value }
                     .Concat(user.ClientCollection.Select(c => c.ClientID + " " + c.ClientName)).ToArray();
             }
 
