@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using Melrenia.BRISAVO.Client.DataModels;
 using Melrenia.BRISAVO.SEMAPI;
+using Melrenia.SEMAPI.Baidu;
+using Melrenia.SEMAPI.Baidu.Model;
 using SVC = Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService;
 
 namespace Melrenia.BRISAVO.Client.WPF.Business
@@ -197,7 +199,8 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                 {
                     return "账户不存在";
                 }
-                ISEMController adapter = getAdapterBySearchEngineId(account.SearchEngineID, account);
+                // The quality is read as the V4 controller offers it (pcQuality), so Baidu only.
+                BaiduAdapter adapter = getAdapterBySearchEngineId(account.SearchEngineID, account) as BaiduAdapter;
                 if (adapter == null)
                 {
                     return "不支持此搜索引擎";
@@ -205,29 +208,22 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                 List<long> campaignIDs = GetCampaigns().Where(c => c.AccountID == accountID).Select(c => c.ParentID).ToList();
                 List<long> adGroupIDs = GetAdGroups().Where(g => campaignIDs.Contains(g.CampaignID)).Select(g => g.ParentID).ToList();
                 List<Keyword> keywords = GetKeywords().Where(k => adGroupIDs.Contains(k.AdGroupID) && k.SEKeywordID.HasValue).ToList();
-                string error = null;
-                Action<List<SEMRemoteErrorInfo>> onError = errors =>
-                {
-                    if (errors != null && errors.Count > 0)
-                    {
-                        error = errors[0].Message;
-                    }
-                };
                 // Asked in slices, as one request may carry only so many ids.
                 for (int i = 0; i < keywords.Count; i += 1000)
                 {
                     List<Keyword> slice = keywords.Skip(i).Take(1000).ToList();
-                    Keyword[] remote = adapter.GetKeywordsByKeywordID(slice.Select(k => k.SEKeywordID.Value).ToArray(), onError);
-                    if (error != null)
+                    QualityType[] remote;
+                    ResHeader header = adapter.selectKeyword(out remote, slice.Select(k => k.SEKeywordID.Value).ToArray());
+                    if (header.status != 0)
                     {
-                        return error;
+                        return header.failures != null && header.failures.Length > 0 ? header.failures[0].message : "百度无返回错误提示！请下载最新数据进行重试！";
                     }
-                    foreach (Keyword remoteKeyword in remote ?? new Keyword[0])
+                    foreach (QualityType remoteQuality in remote ?? new QualityType[0])
                     {
-                        Keyword local = slice.FirstOrDefault(k => k.SEKeywordID == remoteKeyword.SEKeywordID);
+                        Keyword local = slice.FirstOrDefault(k => k.SEKeywordID == remoteQuality.id);
                         if (local != null)
                         {
-                            local.Quality = remoteKeyword.Quality;
+                            local.Quality = remoteQuality.quality ?? 0;
                         }
                     }
                 }

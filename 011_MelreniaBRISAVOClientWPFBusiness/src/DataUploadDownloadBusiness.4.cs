@@ -42,14 +42,19 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                             {
                                 //数据库中的地域
                                 var regionalsBydb = _objectContext.Regionals.Where(re => re.ParentID == accountParentID).ToList();
+                                // The engine's rows hang on the account object it built; they take the
+                                // local account's id instead, so the comparer matches them and the added
+                                // ones join this account.
+                                var regionalsByEngine = objAccountBychoice.Regional.ToList();
+                                regionalsByEngine.ForEach(Re => { Re.EntityParent = null; Re.ParentID = accountParentID; });
 
                                 //先添加需要添加的地域
-                                var regionalsNeedToAdd = regionalsBydb.Except(objAccountBychoice.Regional.ToList(), new RegionalComparer()).ToList();
+                                var regionalsNeedToAdd = regionalsByEngine.Except(regionalsBydb, new RegionalComparer()).ToList();
 
                                 regionalsNeedToAdd.ForEach(Re => _objectContext.Regionals.AddObject(Re));
 
                                 //需要删除的地域
-                                var regionaNeedToDel = objAccountBychoice.Regional.Except(regionalsBydb, new RegionalComparer()).ToList();
+                                var regionaNeedToDel = regionalsBydb.Except(regionalsByEngine, new RegionalComparer()).ToList();
 
                                 regionaNeedToDel.ForEach(Re => _objectContext.Regionals.DeleteObject(Re));
                             }
@@ -59,13 +64,15 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                                 // Local rows marked Delete or Syn are left out, so they take no
                                 // part in either set difference below.
                                 var IPExcludedByDB = _objectContext.IPExcludeds.Where(re => re.ParentID == accountParentID && re.OperationStatus != MelreniaOperationStatus.Delete && re.OperationStatus != MelreniaOperationStatus.Syn).ToList();
+                                var IPExcludedByEngine = objAccountBychoice.IPExcluded.ToList();
+                                IPExcludedByEngine.ForEach(Re => { Re.EntityParent = null; Re.ParentID = accountParentID; });
                                 //先添加需要添加的排除IP
-                                var IPExcludedNeedToAdd = IPExcludedByDB.Except(objAccountBychoice.IPExcluded.ToList(), new IPExcludedComparer()).ToList();
+                                var IPExcludedNeedToAdd = IPExcludedByEngine.Except(IPExcludedByDB, new IPExcludedComparer()).ToList();
 
                                 IPExcludedNeedToAdd.ForEach(Re => _objectContext.IPExcludeds.AddObject(Re));
 
                                 //需要删除的排除IP
-                                var IPExcludedNeedToDel = objAccountBychoice.IPExcluded.Except(IPExcludedByDB, new IPExcludedComparer()).ToList();
+                                var IPExcludedNeedToDel = IPExcludedByDB.Except(IPExcludedByEngine, new IPExcludedComparer()).ToList();
 
                                 IPExcludedNeedToDel.ForEach(Re => _objectContext.IPExcludeds.DeleteObject(Re));
                             }

@@ -256,11 +256,13 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
             List<KeywordRankInterval> result = new List<KeywordRankInterval>();
             var keywords = GetKeywords().Where(k => keywordIDs.Contains(k.KeywordID) && k.SEKeywordID.HasValue)
                 .Select(k => k.SEKeywordID.Value).ToList();
+            // Report rows are dated at midnight, so the period starts at the first day's start.
+            DateTime firstDay = startDate.Date;
             foreach (long seKeywordID in keywords)
             {
                 long id = seKeywordID;
                 List<double> rankings = _objectContext.SEMReportDataInfo
-                    .Where(r => r.SEKeywordID == id && r.ScheduleDate >= startDate && r.ScheduleDate <= endDate && r.AveRanking.HasValue)
+                    .Where(r => r.SEKeywordID == id && r.ScheduleDate >= firstDay && r.ScheduleDate <= endDate && r.AveRanking.HasValue)
                     .Select(r => r.AveRanking.Value).ToList();
                 result.Add(new KeywordRankInterval
                 {

@@ -66,6 +66,9 @@ namespace Melrenia.SEMAPI.Baidu
                 plancyc = cyc
             };
             string requestjsonbody = JsonConvert.SerializeObject(model);
+            // The serialized JSON is URL-encoded before it is handed to the request object, so the
+            // body is carried in encoded form.
+            requestjsonbody = HttpUtility.UrlEncode(requestjsonbody);
             FengChaoDataCapturer<FengChaoCapture.RequestData.AddCampaignRequestData> captuer = new FengChaoDataCapturer<FengChaoCapture.RequestData.AddCampaignRequestData>();
             FengChaoCapture.RequestData.AddCampaignRequestData requestdata = new FengChaoCapture.RequestData.AddCampaignRequestData(this.AccountInfo.AccountName, this.AccountInfo.Password, requestjsonbody, this.AccountInfo.SEAccountID.Value, this.loginCookie, this.dicSetting, 4);
             IFengChaoUpdateResponseData responsedata = captuer.GetData<IFengChaoUpdateResponseData>(requestdata);
@@ -85,6 +88,7 @@ namespace Melrenia.SEMAPI.Baidu
                 wbudget = wbudget
             };
             string requestjsonbody = JsonConvert.SerializeObject(model);
+            requestjsonbody = HttpUtility.UrlEncode(requestjsonbody);
             FengChaoDataCapturer<FengChaoCapture.RequestData.AddCampaignRequestData> captuer = new FengChaoDataCapturer<FengChaoCapture.RequestData.AddCampaignRequestData>();
             FengChaoCapture.RequestData.AddCampaignRequestData requestdata = new FengChaoCapture.RequestData.AddCampaignRequestData(this.AccountInfo.AccountName, this.AccountInfo.Password, requestjsonbody, this.AccountInfo.SEAccountID.Value, this.loginCookie, this.dicSetting, 4);
             IFengChaoUpdateResponseData responsedata = captuer.GetData<IFengChaoUpdateResponseData>(requestdata);
@@ -116,6 +120,7 @@ namespace Melrenia.SEMAPI.Baidu
                     negative = nagativestr
                 };
                 string requestjsonbody = JsonConvert.SerializeObject(model);
+                requestjsonbody = HttpUtility.UrlEncode(requestjsonbody);
                 FengChaoDataCapturer<FengChaoCapture.RequestData.AddCampaignRequestData> captuer = new FengChaoDataCapturer<FengChaoCapture.RequestData.AddCampaignRequestData>();
                 FengChaoCapture.RequestData.AddCampaignRequestData requestdata = new FengChaoCapture.RequestData.AddCampaignRequestData(this.AccountInfo.AccountName, this.AccountInfo.Password, requestjsonbody, this.AccountInfo.SEAccountID.Value, this.loginCookie, this.dicSetting, 4);
                 IFengChaoUpdateResponseData responsedata = captuer.GetData<IFengChaoUpdateResponseData>(requestdata);
@@ -143,6 +148,7 @@ namespace Melrenia.SEMAPI.Baidu
                         accuratenegative = accuratenagativestr
                     };
                     string requestjsonbody = JsonConvert.SerializeObject(model);
+                    requestjsonbody = HttpUtility.UrlEncode(requestjsonbody);
                     FengChaoDataCapturer<FengChaoCapture.RequestData.AddCampaignRequestData> captuer = new FengChaoDataCapturer<FengChaoCapture.RequestData.AddCampaignRequestData>();
                     FengChaoCapture.RequestData.AddCampaignRequestData requestdata = new FengChaoCapture.RequestData.AddCampaignRequestData(this.AccountInfo.AccountName, this.AccountInfo.Password, requestjsonbody, this.AccountInfo.SEAccountID.Value, this.loginCookie, this.dicSetting, 4);
                     IFengChaoUpdateResponseData responsedata = captuer.GetData<IFengChaoUpdateResponseData>(requestdata);
@@ -177,6 +183,7 @@ namespace Melrenia.SEMAPI.Baidu
                     negative = nagativestr
                 };
                 string requestjsonbody = JsonConvert.SerializeObject(model);
+                requestjsonbody = HttpUtility.UrlEncode(requestjsonbody);
                 FengChaoDataCapturer<FengChaoCapture.RequestData.AddCampaignRequestData> captuer53 = new FengChaoDataCapturer<FengChaoCapture.RequestData.AddCampaignRequestData>();
                 FengChaoCapture.RequestData.AddCampaignRequestData requestdata53 = new FengChaoCapture.RequestData.AddCampaignRequestData(this.AccountInfo.AccountName, this.AccountInfo.Password, requestjsonbody, this.AccountInfo.SEAccountID.Value, this.loginCookie, this.dicSetting, 5);
                 IFengChaoUpdateResponseData responsedata3 = captuer53.GetData<IFengChaoUpdateResponseData>(requestdata53);
@@ -204,6 +211,7 @@ namespace Melrenia.SEMAPI.Baidu
                         accuratenegative = accuratenagativestr
                     };
                     string requestjsonbody = JsonConvert.SerializeObject(model);
+                    requestjsonbody = HttpUtility.UrlEncode(requestjsonbody);
                     FengChaoDataCapturer<FengChaoCapture.RequestData.AddCampaignRequestData> captuer = new FengChaoDataCapturer<FengChaoCapture.RequestData.AddCampaignRequestData>();
                     FengChaoCapture.RequestData.AddCampaignRequestData requestdata = new FengChaoCapture.RequestData.AddCampaignRequestData(this.AccountInfo.AccountName, this.AccountInfo.Password, requestjsonbody, this.AccountInfo.SEAccountID.Value, this.loginCookie, this.dicSetting, 5);
                     IFengChaoUpdateResponseData responsedata = captuer.GetData<IFengChaoUpdateResponseData>(requestdata);

@@ -1,7 +1,6 @@
 using System.IO;
 using System.Net;
 using System.Text;
-using System.Web;
 using Newtonsoft.Json;
 
 namespace Melrenia.BRISAVO.FengChaoCapturer
@@ -13,12 +12,13 @@ namespace Melrenia.BRISAVO.FengChaoCapturer
     public static class FengChaoHttp
     {
         /// <summary>
-        /// POSTs the parameters (JSON, form-encoded with the user id) to the address and returns
-        /// the reply's text. The tag names the call in a failure's message.
+        /// POSTs the parameters (JSON as given, with the user id; the callers encode what needs
+        /// it) to the address and returns the reply's text. The tag names the call in a failure's
+        /// message.
         /// </summary>
         public static string Post(string url, long userId, object parameters, string referer, CookieCollection loginCookies, string tag)
         {
-            string body = "userid=" + userId + "&params=" + HttpUtility.UrlEncode(JsonConvert.SerializeObject(parameters));
+            string body = "userid=" + userId + "&params=" + JsonConvert.SerializeObject(parameters);
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
             request.Method = "POST";
             request.ContentType = "application/x-www-form-urlencoded;charset=utf-8";

@@ -4,6 +4,7 @@ namespace BRISAVO.Tests.AccountPage
     using System.Linq;
     using Melrenia.BRISAVO.Client.DataModels;
     using Melrenia.BRISAVO.Client.WPF.AccountPage.Common;
+    using Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.AccountVM;
     using Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.AdGroupVM;
     using Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.Campaigns;
     using Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.NavigatTree;
@@ -16,7 +17,7 @@ namespace BRISAVO.Tests.AccountPage
 
     /// <summary>
     /// The account page's jobs that run without WPF: a node the tree publishes fills the campaign
-    /// and ad group pages, and the search bar's command publishes the search.
+    /// and ad group pages and the account line, and the search bar's command publishes the search.
     /// </summary>
     [Collection("Common")]
     public class AccountTreeJobTests
@@ -44,6 +45,20 @@ namespace BRISAVO.Tests.AccountPage
 
             Assert.Equal(new[] { "kept" }, campaignPage.CampaignListViewModel.CampaignList.Select(c => c.CampaignName));
             Assert.Equal("group", Assert.Single(adGroupPage.AdGroupListViewModel.AdGroupList).AdGroupName);
+        }
+
+        [Fact]
+        public void APublishedAdGroupNodeShowsItsAccountOnTheAccountLine()
+        {
+            var accountLine = new AccountStatisticInfoViewModel();
+            var accountNode = new AccountNode(eventAggregator).CreateNode(new Account { AccountName = "a", Balance = 12.5, DailyBudget = 300 }, NodeType.Account, null);
+            var adGroupNode = LoadedChild(LoadedChild(accountNode, new Campaign { CampaignName = "plan" }), new AdGroup { AdGroupName = "group" });
+
+            adGroupNode.PublishCommand.Execute(adGroupNode);
+            accountLine.OnNavigatedTo(null);
+
+            Assert.Equal(300, accountLine.DailyBudget);
+            Assert.Equal(12.5.ToString(), accountLine.Balance);
         }
 
         [Fact]

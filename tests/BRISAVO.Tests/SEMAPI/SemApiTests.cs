@@ -99,7 +99,8 @@ namespace BRISAVO.Tests.SEMAPI
 
             Assert.Equal(200, reply.Params.status);
             Assert.Equal("/update/word", seen.Result.Item1);
-            string parameters = HttpUtility.ParseQueryString(seen.Result.Item2)["params"];
+            // The parameters go out as the request gives them, encoded by no one else.
+            string parameters = seen.Result.Item2;
             Assert.Contains("\"winfoid\":[5,6]", parameters);
             Assert.Contains("\"bid\":1.5", parameters);
         }

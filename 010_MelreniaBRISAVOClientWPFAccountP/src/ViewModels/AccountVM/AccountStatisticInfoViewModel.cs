@@ -187,8 +187,8 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.AccountVM
                 else if (AccordingNode.NodeType == NodeType.AdGroup)
                 {
                     // For an ad group node, the account is taken from the entity of the node's
-                    // parent.
-                    CurrentAccount = AccordingNode.Parent.Entity as Account;//相应节点的实体
+                    // grandparent (its parent is the campaign node).
+                    CurrentAccount = AccordingNode.Parent.Parent.Entity as Account;//相应节点的实体
 
                     DailyBudget = CurrentAccount.DailyBudget;//账户日消费预算
                     Balance = CurrentAccount.Balance.ToString();//账户余额    

@@ -38,7 +38,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
             PageChangedCommand = new PageChangeCommand(page => ShowPage(Convert.ToInt32(page)));
             SendCreativeWordReplaceRequest = new InteractionRequest<WordReplaceViewModel>();
             SendCreativeAdvanceWebModifyRequest = new InteractionRequest<AdvanceWebModifyViewModel>();
-            QueryMatchStringCommand = new DelegateCommand(btnClickConfirmQuery);
+            QueryMatchStringCommand = new DelegateCommand(Yes_Click);
             OpenCreativeWordReplaceCommand = new DelegateCommand(openCreativeWordReplaceParameter);
             OpenCreativeAdvanceWebModifyCommand = new DelegateCommand(openCreativeAdvanceWebModify);
         }

@@ -8,6 +8,7 @@ using System.Windows;
 using System.Windows.Input;
 using Melrenia.BRISAVO.Client.DataModels;
 using Melrenia.BRISAVO.Client.WPF.AccountPage.Common;
+using Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.NavigatTree;
 using Melrenia.BRISAVO.Client.WPF.Business;
 using Melrenia.BRISAVO.Client.WPF.Common.DataGridPager;
 using Melrenia.BRISAVO.Client.WPF.Common.ExceptionProcess;
@@ -230,6 +231,13 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
             if (keywordID != 0)
             {
                 keywords = keywords.Where(k => k.KeywordID == keywordID).ToList();
+            }
+            // The header's search: the keyword equal to the text when 精确 is ticked, else containing it.
+            string text = SearchBarCViewModel.Instance.KeyWord;
+            bool accurate = SearchBarCViewModel.Instance.IsAccurate;
+            if (!string.IsNullOrEmpty(text))
+            {
+                keywords = keywords.Where(k => accurate ? k.KeywordName == text : k.KeywordName != null && k.KeywordName.Contains(text)).ToList();
             }
             return keywords;
         }
