@@ -124,9 +124,8 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
         }
 
         /// <summary>
-        /// Changes a locked keyword: the values set in info (those differing from a new
-        /// LockKeyWordsInfo's) are written over the stored row of info.KeyWrodID, and logText goes
-        /// to its log.
+        /// Changes a locked keyword: the columns set on info (0 included) are written over the
+        /// stored row of info.KeyWrodID, and logText goes to its log.
         /// </summary>
         public OperationResult UpdateLockKeyword(LockKeyWordsInfo info, string logText)
         {
@@ -138,7 +137,6 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                 {
                     return new OperationResult("锁定关键词不存在");
                 }
-                LockKeyWordsInfo unset = new LockKeyWordsInfo();
                 foreach (var property in typeof(LockKeyWordsInfo).GetProperties())
                 {
                     if (property.Name == "KeyWrodID" || !property.CanWrite || property.GetIndexParameters().Length > 0
@@ -146,10 +144,9 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                     {
                         continue;
                     }
-                    object value = property.GetValue(info, null);
-                    if (!Equals(value, property.GetValue(unset, null)))
+                    if (info.IsSet(property.Name))
                     {
-                        property.SetValue(stored, value, null);
+                        property.SetValue(stored, property.GetValue(info, null), null);
                     }
                 }
                 AddLog(id, logText);

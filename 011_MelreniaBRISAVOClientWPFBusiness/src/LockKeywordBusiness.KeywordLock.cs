@@ -54,8 +54,8 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
 
         /// <summary>
         /// Puts the keywords (search-engine keyword ids) under lock: each gets a lock row with no
-        /// rule set yet (whole country, PC, stable-band ranking, no prices), which the page then
-        /// reads through V_LockKeywordsInfo (its minimum price 0: none). A keyword already locked keeps its row. Returns the
+        /// rule set yet (whole country, PC, stable-band ranking, prices 0: none), which the page then
+        /// reads through V_LockKeywordsInfo. A keyword already locked keeps its row. Returns the
         /// number of rows added.
         /// </summary>
         public int AddLockKeywords(IEnumerable<long> seKeywordIDs)
@@ -89,8 +89,8 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
             using (DbCommand command = connection.CreateCommand())
             {
                 command.Transaction = transaction;
-                command.CommandText = "insert or ignore into LockKeyWordsInfo (KeyWrodID, BiddingPolicy, Device, LeftHighRanking, LeftLowRanking, LockKeywordFlag, MinPrice, "
-                    + "PriceSetPolicy, RankingPolicy, RightHighRanking, RightLowRanking, priority) values (@id, 0, 0, 0, 0, 1, 0, 0, 0, 0, 0, 0)";
+                command.CommandText = "insert or ignore into LockKeyWordsInfo (KeyWrodID, BiddingPolicy, Device, LeftHighRanking, LeftLowRanking, LockKeywordFlag, MaxPrice, MinPrice, "
+                    + "PriceSetPolicy, RankingPolicy, RightHighRanking, RightLowRanking, priority) values (@id, 0, 0, 0, 0, 1, 0, 0, 0, 0, 0, 0, 0)";
                 DbParameter id = command.CreateParameter();
                 id.ParameterName = "@id";
                 command.Parameters.Add(id);

@@ -10,6 +10,7 @@ namespace Melrenia.BRISAVO.Client.DataModels
     /// <summary>
     /// Per-property error texts of an entity edited in a grid or form (IDataErrorInfo).
     /// </summary>
+    [Serializable]
     internal class EntityErrors
     {
         private readonly Dictionary<string, string> _errors = new Dictionary<string, string>();

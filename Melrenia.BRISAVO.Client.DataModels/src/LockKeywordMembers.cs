@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 
@@ -59,6 +60,7 @@ namespace Melrenia.BRISAVO.Client.DataModels
     /// <summary>
     /// One choice of a lock policy list: ID, ItemId and Value are all the stored policy number.
     /// </summary>
+    [Serializable]
     public class LockCustomItem
     {
         public LockCustomItem(int value, string name)
@@ -86,6 +88,7 @@ namespace Melrenia.BRISAVO.Client.DataModels
     /// <summary>
     /// The choices of each lock policy, each list headed by the "none set" choice (-1).
     /// </summary>
+    [Serializable]
     public class LockCustomEntity
     {
         public LockCustomEntity()
@@ -215,6 +218,25 @@ namespace Melrenia.BRISAVO.Client.DataModels
             HrightLowRanking = RightLowRanking;
             HmaxPrice = MaxPrice;
             HminPrice = MinPrice;
+        }
+    }
+
+    public partial class LockKeyWordsInfo
+    {
+        private readonly HashSet<string> _setColumns = new HashSet<string>();
+
+        /// <summary>
+        /// True when the column was set on this instance (to any value, 0 included).
+        /// </summary>
+        public bool IsSet(string column)
+        {
+            return _setColumns.Contains(column);
+        }
+
+        protected override void OnPropertyChanged(string property)
+        {
+            _setColumns.Add(property);
+            base.OnPropertyChanged(property);
         }
     }
 

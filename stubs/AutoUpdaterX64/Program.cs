@@ -5,6 +5,7 @@
 // task started, the aborted keywords' locks are canceled, the task ended. It checks no rank and
 // changes no bid.
 using System;
+using System.IO.Pipes;
 using System.Linq;
 using System.Threading;
 using Melrenia.BRISAVO.AsyncPipes;
@@ -42,9 +43,27 @@ namespace Melrenia.BRISAVO.ClientRankingLock
 
             Notify(NotifyState.任务开始, 0, "已启动");
             Notify(NotifyState.任务结束, 0, NoEngine);
-            // Runs until the client stops it, or until the client's pipe is gone.
-            clientGone.WaitOne();
+            // Runs until the client's pipe is gone: a send to it fails or it no longer opens.
+            while (!clientGone.WaitOne(5000) && ClientPipeOpens(parts[1]))
+            {
+            }
             return 0;
+        }
+
+        private static bool ClientPipeOpens(string pipeName)
+        {
+            try
+            {
+                using (var pipe = new NamedPipeClientStream(".", pipeName, PipeDirection.Out))
+                {
+                    pipe.Connect(2000);
+                }
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
         }
 
         private static void Handle(ActionMsg action)

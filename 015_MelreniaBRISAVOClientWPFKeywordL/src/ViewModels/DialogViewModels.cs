@@ -26,8 +26,8 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
 
         public SettingTimeIntervalViewModel()
         {
-            DelTimeIntervalCommand = new DelegateCommand<LockKeywordsTimeInfoEdit>(d => TimeInfoList.Remove(d), d => d != null && TimeInfoList != null);
-            LockWeekCommand = new DelegateCommand<LockKeywordsTimeInfoEdit>(d => d.Entity.WeekDays = AllWeekDays, d => d != null);
+            DelTimeIntervalCommand = new DelegateCommand<LockKeywordsTimeInfoEdit>(d => TimeInfoList.Remove(d));
+            LockWeekCommand = new DelegateCommand<LockKeywordsTimeInfoEdit>(d => d.Entity.WeekDays = AllWeekDays);
             AddTimeIntervalCommand = new DelegateCommand(AddTimeInterval);
             OkCommand = new DelegateCommand(Save);
         }
@@ -54,7 +54,8 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
                 LeftHighRanking = 0,
                 LeftLowRanking = 0,
                 RightHighRanking = 0,
-                RightLowRanking = 0
+                RightLowRanking = 0,
+                MaxPrice = 0
             };
             if (LockKeywordEditEntity != null)
             {

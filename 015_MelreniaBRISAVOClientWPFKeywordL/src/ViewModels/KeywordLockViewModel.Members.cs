@@ -163,13 +163,13 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
             BatchOperationCommand = new DelegateCommand(DoAddKeywordLockCommand);
             BatchDelOperationCommand = new DelegateCommand(DoDelKeywordLockCommand);
             OnLineShopCommand = new DelegateCommand(() => OpenUrlService.OpenUrl(CommonRedirectUrl.OnlineShoppingUrl));
-            DelLockKeywordCommand = new DelegateCommand<LockKeywordEdit>(d => DoDelKeywordLock(new List<LockKeywordEdit> { d }), d => d != null);
-            LookRunInfoHistroyCommand = new DelegateCommand<LockKeywordEdit>(d => SendRunInfoRequest.Raise(new RunInfoHistroyViewModel { LockKeywordEdit = d }), d => d != null);
-            LookLockKeywordCommand = new DelegateCommand<LockKeywordEdit>(d => GoKeyword(d.Entity.KeywordName), d => d != null);
-            LookKeywordCommand = new DelegateCommand<LockKeywordEdit>(d => GoCreative(d.Entity.KeywordName), d => d != null);
+            DelLockKeywordCommand = new DelegateCommand<LockKeywordEdit>(d => DoDelKeywordLock(new List<LockKeywordEdit> { d }));
+            LookRunInfoHistroyCommand = new DelegateCommand<LockKeywordEdit>(d => SendRunInfoRequest.Raise(new RunInfoHistroyViewModel { LockKeywordEdit = d }));
+            LookLockKeywordCommand = new DelegateCommand<LockKeywordEdit>(d => GoKeyword(d.Entity.KeywordName));
+            LookKeywordCommand = new DelegateCommand<LockKeywordEdit>(d => GoCreative(d.Entity.KeywordName));
             SendAddKeywordCommand = new DelegateCommand(() => SendAddKeywordRequest.Raise(new AddKeywordViewModel { Accounts = AccountList.Where(a => a.ParentID != -1).ToList() }, r => { if (r.Confirmed) QueryLockKeywords(); }));
             SendSettingCommand = new DelegateCommand(() => SendSettingRequest.Raise(new SettingViewModel()));
-            SendBiddingRecordCommand = new DelegateCommand<LockKeywordEdit>(d => SendBiddingRecordRequest.Raise(new BiddingRecordViewModel { LockKeywordEdit = d }), d => d != null);
+            SendBiddingRecordCommand = new DelegateCommand<LockKeywordEdit>(d => SendBiddingRecordRequest.Raise(new BiddingRecordViewModel { LockKeywordEdit = d }));
             SendTryOutCommand = new DelegateCommand(() => SendTrialRequest.Raise(new LockkeywordTrialVM()));
             StartCommand = new DelegateCommand(() => SEMServicesOperation.Instance.Start());
             PauseCommand = new DelegateCommand(() =>
@@ -186,7 +186,11 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
             ApplyLockkeywordsPolicyCommand = new DelegateCommand(BackgroundPolicy);
             ExportSettingCommand = new DelegateCommand(ExportSetting);
             ImportSettingCommand = new DelegateCommand(ImportSetting);
-            RegionSearchCommand = new DelegateCommand(RefreshRegionSearchDetail);
+            RegionSearchCommand = new DelegateCommand(() =>
+            {
+                RefreshRegionSearchDetail();
+                RaisePropertyChanged("KeywordList");
+            });
             CustomColumnCommand = new DelegateCommand(() => ColumnCustomRequest.Raise(new LockKeywordsCustomColumnsVM { Columns = DataGrid.Columns.Select(c => new ColumnChoice(c)).ToList() }));
             ServerCommand = new DelegateCommand(ButtonSwitchCommand);
             SearchCancelCommand = new DelegateCommand(LoadInitData);

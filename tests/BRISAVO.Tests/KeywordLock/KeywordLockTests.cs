@@ -46,7 +46,7 @@ namespace BRISAVO.Tests.KeywordLock
                 Assert.Equal(0, LockKeywordBusiness.AddLockKeywords(connection, new List<long> { 902 }));
 
                 Assert.Equal(2L, Scalar(connection, "select count(*) from V_LockKeywordsInfo"));
-                using (var command = new SQLiteCommand("select KeywordName, AdGroupName, CampaignName, CampaignID, RegionID, LockKeywordFlag, IsLeftAbort, HisLock, MinPrice, BiddingPolicy from V_LockKeywordsInfo where SEKeywordID = 901", connection))
+                using (var command = new SQLiteCommand("select KeywordName, AdGroupName, CampaignName, CampaignID, RegionID, LockKeywordFlag, IsLeftAbort, HisLock, MinPrice, BiddingPolicy, MaxPrice from V_LockKeywordsInfo where SEKeywordID = 901", connection))
                 using (SQLiteDataReader reader = command.ExecuteReader())
                 {
                     Assert.True(reader.Read());
@@ -60,6 +60,7 @@ namespace BRISAVO.Tests.KeywordLock
                     Assert.Equal(new[] { typeof(bool), typeof(bool), typeof(double), typeof(int) },
                         new[] { reader.GetFieldType(6), reader.GetFieldType(7), reader.GetFieldType(8), reader.GetFieldType(9) });
                     Assert.Equal(0.0, reader.GetDouble(8));
+                    Assert.Equal(0.0, reader.GetDouble(10));
                 }
             }
         }
