@@ -231,8 +231,10 @@ namespace Melrenia.BRISAVO.Client.WPF
 
                 // Launch arguments are read by position: 0 session id, 1 user id (must parse as a
                 // Guid), 2 user name, 3 role, 4 token, 5 to 7 login details with 6 and 7 parsed as
-                // bools, 8 display name. With fewer than nine arguments or a bad Guid or bool this
-                // throws outside any try block.
+                // bools, 8 display name. With fewer than nine arguments or a bad Guid or bool the
+                // error is logged and the application shuts down with exit code 1.
+                try
+                {
                 if (e.Args.Count() != 0)
                 {
                     UserInfo.Instance.Sem_Id = e.Args[0];
@@ -276,6 +278,13 @@ namespace Melrenia.BRISAVO.Client.WPF
                     {
                         ifSdtQuickTick = true;
                     }
+                }
+                }
+                catch (Exception ex)
+                {
+                    MelreniaLogger.Log_Error(this, ex.ToString());
+                    Shutdown(1);
+                    return;
                 }
                 // The full argument list goes to the bootstrapper as well, so the modules see the
                 // same positional values.
