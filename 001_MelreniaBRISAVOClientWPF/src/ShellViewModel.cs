@@ -217,9 +217,9 @@ namespace Melrenia.BRISAVO.Client.WPF
         public ImageBrush NavigationBackground
         {
             get { return _NavigationBackground; }
-            // The notice names "NvgBg", not this property, so bindings to NavigationBackground do
-            // not see a new brush.
-            set { _NavigationBackground = value; RaisePropertyChanged("NvgBg"); }
+            // The notice names this property, so bindings to NavigationBackground see a new
+            // brush.
+            set { _NavigationBackground = value; RaisePropertyChanged("NavigationBackground"); }
         }
         /// <summary>
         /// 下次再看
