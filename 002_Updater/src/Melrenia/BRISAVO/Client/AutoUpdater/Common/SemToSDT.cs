@@ -52,6 +52,11 @@ namespace Melrenia.BRISAVO.Client.AutoUpdater.Common
                 }
             }
 
+            if (InstallStr == null)
+            {
+                throw new InvalidOperationException("Install location is not known.");
+            }
+
             // CreateSubKey opens the key or creates it. Writing under LocalMachine needs
             // administrative rights, and a failure here throws and stops every step after it.
             RegistryKey registryKey = Registry.LocalMachine.CreateSubKey(GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(3440));
