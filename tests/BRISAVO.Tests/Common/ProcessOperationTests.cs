@@ -44,5 +44,39 @@ namespace BRISAVO.Tests.Common
                 }
             }
         }
+
+        [Fact]
+        public void StopsAProgramNamedWithoutItsExtension()
+        {
+            // The client stops its engine by name without ".exe" (KillProcess("AutoUpdaterX64"));
+            // the running file carries the extension.
+            string name = "brisavoeng";
+            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name + ".exe");
+            File.Copy("/bin/sleep", path, true);
+            Process.Start("chmod", "+x \"" + path + "\"").WaitForExit();
+
+            using (Process started = Process.Start(path, "60"))
+            {
+                try
+                {
+                    DateTime until = DateTime.Now.AddSeconds(10);
+                    while (!ProcessOperation.IfProcessExists(name) && DateTime.Now < until)
+                    {
+                        System.Threading.Thread.Sleep(100);
+                    }
+                    Assert.Equal(name, started.ProcessName);
+
+                    ProcessOperation.KillProcess(name);
+                    Assert.True(started.WaitForExit(10000));
+                }
+                finally
+                {
+                    if (!started.HasExited)
+                    {
+                        started.Kill();
+                    }
+                }
+            }
+        }
     }
 }

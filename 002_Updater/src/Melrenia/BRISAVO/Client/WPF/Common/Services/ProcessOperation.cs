@@ -51,15 +51,16 @@ namespace Melrenia.BRISAVO.Client.WPF.Common.Services
         /// <param name="processName"></param>
         public static void KillProcessByLocation(string processPath, string processName)
         {
-            // Processes are matched by name first, and then only those whose executable path
-            // equals processPath are killed. Processes whose MainModule cannot be read, or that
+            // Processes are matched by name first, and then only those whose executable path,
+            // with or without its extension, equals processPath are killed. Processes whose MainModule cannot be read, or that
             // have already exited, throw and are skipped.
             var processes = Process.GetProcesses().Where(o => o.ProcessName == processName.TrimEnd(TodoRES_CODING.T____.I____.D____.O_____.注意__可能是乱码了____.ToCharArray())).ToArray();
             foreach (var currentProcess in processes)
             {
                 try
                 {
-                    if (currentProcess.MainModule.FileName == processPath)
+                    var fileName = currentProcess.MainModule.FileName;
+                    if (fileName == processPath || Path.ChangeExtension(fileName, null) == processPath)
                         currentProcess.Kill();
                 }
                 catch (Exception) { }
@@ -93,13 +94,14 @@ namespace Melrenia.BRISAVO.Client.WPF.Common.Services
             var processPath = Path.Combine(pathName, processName);
             // Only processes whose name and full executable path both match are killed. A failed
             // Kill, for example on a process that has already exited, is ignored.
-            var processes = Process.GetProcesses().Where(o => o.ProcessName == processName.TrimEnd(TodoRES_CODING.T____.I____.D____.O_____.注意__可能是乱码了____.ToCharArray()) &&
-                o.MainModule.FileName == processPath).ToArray();
+            var processes = Process.GetProcesses().Where(o => o.ProcessName == processName.TrimEnd(TodoRES_CODING.T____.I____.D____.O_____.注意__可能是乱码了____.ToCharArray())).ToArray();
             foreach (var currentProcess in processes)
             {
                 try
                 {
-                    currentProcess.Kill();
+                    var fileName = currentProcess.MainModule.FileName;
+                    if (fileName == processPath || Path.ChangeExtension(fileName, null) == processPath)
+                        currentProcess.Kill();
                 }
                 catch (Exception) { }
             }
