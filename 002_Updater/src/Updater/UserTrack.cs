@@ -19,7 +19,7 @@ namespace Updater
                 {
                     new Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOReferences().BRISAVOService.AddUserOperatDetailAsync(new Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService.UserOperatDetail()
                     {
-                        UOPid = new Guid(),
+                        UOPid = Guid.NewGuid(),
                         OPdate = System.DateTime.Now,
                         OperaterID = 1000204,
                         UserID = System.Guid.NewGuid(),
@@ -30,7 +30,7 @@ namespace Updater
                 {
                     new Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOReferences().BRISAVOService.AddUserOperatDetailAsync(new Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService.UserOperatDetail()
                     {
-                        UOPid = new Guid(),
+                        UOPid = Guid.NewGuid(),
                         OPdate = System.DateTime.Now,
                         OperaterID = 2000204,
                         UserID = System.Guid.NewGuid(),
