@@ -130,7 +130,7 @@ namespace MelreNia.BRISAVO.Client.Login
                 String errInfo = "";
                 if (dic.ContainsKey("error"))
                 {
-                    errInfo = dic["error"] + ": " + dic["error_description"];
+                    errInfo = dic["error"] + (dic.ContainsKey("error_description") ? ": " + dic["error_description"] : "");
                 }
                 else
                 {
@@ -165,8 +165,15 @@ namespace MelreNia.BRISAVO.Client.Login
                 MelreniaLogger.Log_Error(this, "增加账户错误！" + e.Message);
             }
             // Reached after the catch, so the dialog closes as OK even when storing or
-            // registration failed.
-            this.DialogResult = DialogResult.OK;
+            // registration failed. The result is set on the UI thread; a dialog the user has
+            // already closed is left as it is.
+            try
+            {
+                this.Invoke((MethodInvoker)delegate { this.DialogResult = DialogResult.OK; });
+            }
+            catch (InvalidOperationException)
+            {
+            }
         }
     }
 }
