@@ -204,7 +204,10 @@ namespace Melrenia.BRISAVO.Client.SDT
                     else
                     {
                         if (e.Exception is InvalidOperationException && e.Exception.Message.Contains("无法关闭撤消单元"))
+                        {
+                            e.Handled = true;
                             return;
+                        }
                         MessageBox.Show("系统出现无法预知的错误！如果频繁出现此类错误，请重新登录！", "系统错误", MessageBoxButton.OK, MessageBoxImage.Question, Visibility.Visible, "异常消息:" + e.Exception.Message + "\r\n异常堆栈：" + e.Exception.StackTrace.ToString());
                     }
                     MelreniaLogger.Log_Error(this, e.Exception);
