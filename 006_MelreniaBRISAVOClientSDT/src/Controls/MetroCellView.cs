@@ -23,6 +23,12 @@ namespace Melrenia.BRISAVO.Client.SDT.Controls
             new FrameworkPropertyMetadata(typeof(MetroCellView)));
         }
 
+        public MetroCellView()
+        {
+            SetValue(NoticeViewsProperty, new ObservableCollection<MetroCellViewItem>());
+            SetValue(ADViewsProperty, new ObservableCollection<MetroCellViewItem>());
+        }
+
         public override void OnApplyTemplate()
         {
             base.OnApplyTemplate();
@@ -50,6 +56,8 @@ namespace Melrenia.BRISAVO.Client.SDT.Controls
                 overView.Content = this.MouseOverView.Content;
             }
 
+            cellView.Statue = this.Statue;
+
         }
 
         #region 首次登录样式
@@ -65,13 +73,16 @@ namespace Melrenia.BRISAVO.Client.SDT.Controls
 
         /// <summary>
         /// Setting DefaultView pushes the new view into the active cell and moves the previous
-        /// DefaultView into the hover cell; on the first assignment OldValue is null, which
-        /// setMouseOverView dereferences once overView exists.
+        /// DefaultView into the hover cell; on the first assignment OldValue is null and the
+        /// hover cell is left as it is.
         /// </summary>
         private static void OnDefaultViewChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             ((MetroCellView)d).setActiveView(e.NewValue as MetroCellViewItem);
-            ((MetroCellView)d).setMouseOverView(e.OldValue as MetroCellViewItem);
+            if (e.OldValue != null)
+            {
+                ((MetroCellView)d).setMouseOverView(e.OldValue as MetroCellViewItem);
+            }
         }
 
         #endregion
@@ -155,8 +166,8 @@ namespace Melrenia.BRISAVO.Client.SDT.Controls
         }
 
         /// <summary>
-        /// The default collection is created once in the metadata and is shared by every
-        /// MetroCellView that never assigns its own; adding items to it affects all such instances.
+        /// Each MetroCellView receives its own collection in the instance constructor, so items
+        /// added to it affect only that instance.
         /// </summary>
         public static readonly DependencyProperty NoticeViewsProperty =
         DependencyProperty.Register("NoticeViews", typeof(ObservableCollection<MetroCellViewItem>), typeof(MetroCellView), new UIPropertyMetadata(new ObservableCollection<MetroCellViewItem>(), OnNoticeViewsChanged));
@@ -173,8 +184,7 @@ namespace Melrenia.BRISAVO.Client.SDT.Controls
         }
 
         /// <summary>
-        /// This default collection is likewise shared across all instances that leave ADViews
-        /// unset.
+        /// Each instance likewise receives its own ADViews collection in the constructor.
         /// </summary>
         public static readonly DependencyProperty ADViewsProperty =
         DependencyProperty.Register("ADViews", typeof(ObservableCollection<MetroCellViewItem>), typeof(MetroCellView), new UIPropertyMetadata(new ObservableCollection<MetroCellViewItem>(), OnADViewsChanged));
@@ -224,7 +234,7 @@ namespace Melrenia.BRISAVO.Client.SDT.Controls
             if (cellView != null)
             {
                 // The value is only forwarded while the template part exists; a Statue set before
-                // OnApplyTemplate is not copied to cellView later.
+                // OnApplyTemplate is copied to cellView there.
                 cellView.Statue = Statue;
             }
         }
