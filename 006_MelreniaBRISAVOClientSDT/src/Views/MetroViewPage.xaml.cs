@@ -129,8 +129,8 @@ namespace Melrenia.BRISAVO.Client.SDT.Views
             if (this.currentMetorCell != null)
             {
                 string StartMenuPath = Environment.GetFolderPath(Environment.SpecialFolder.StartMenu);
-                // Creates the start menu folder, but CreateShortCut still writes only to the
-                // desktop.
+                // Creates the start menu folder and copies the shortcut that CreateShortCut
+                // writes on the desktop into it.
                 string programsPath = StartMenuPath + "\\Programs\\商道通";
                 string childFolderPath = System.IO.Path.Combine(programsPath,
                     ConfigurationManager.AppSettings["StartMenuChildFolderName"]);
@@ -139,7 +139,16 @@ namespace Melrenia.BRISAVO.Client.SDT.Views
                     Directory.CreateDirectory(childFolderPath);
                 }
                 // Requires a selected tile; the fade-out starts either way.
+                string lnkName = this.currentMetorCell.AppModule.ToString() + ".lnk";
+                string desktopLnk = System.IO.Path.Combine(
+                    Environment.GetFolderPath(Environment.SpecialFolder.Desktop), lnkName);
+                bool desktopLnkExisted = File.Exists(desktopLnk);
                 CreateShortCut(this.currentMetorCell.AppModule);
+                File.Copy(desktopLnk, System.IO.Path.Combine(childFolderPath, lnkName), true);
+                if (!desktopLnkExisted)
+                {
+                    File.Delete(desktopLnk);
+                }
             }
             else
             {
