@@ -21,6 +21,8 @@ namespace Melrenia.BRISAVO.Client.WPF
 
         private System.Threading.Mutex mutex;
 
+        private bool mutexCreatedNew;
+
         private static System.Net.Security.RemoteCertificateValidationCallback _ServerCertificateValidationCallback;
 
         /// <summary>
@@ -75,6 +77,7 @@ namespace Melrenia.BRISAVO.Client.WPF
             // name. The handle stays in a field so the name remains claimed for this process's
             // lifetime.
             mutex = new System.Threading.Mutex(false, AppName, out IsNew);
+            mutexCreatedNew = IsNew;
             if (IsNew)
             {
                 qform.Clear();
@@ -123,8 +126,8 @@ namespace Melrenia.BRISAVO.Client.WPF
         protected override void OnExit(ExitEventArgs e)
         {
             bool IsNew;
-            // Cleanup runs only when this call creates the named mutex fresh.
-            mutex = new System.Threading.Mutex(false, AppName, out IsNew);
+            // Cleanup runs only when startup created the named mutex fresh.
+            IsNew = mutexCreatedNew;
             if (IsNew)
             {
                 mutex.Close();
