@@ -527,7 +527,7 @@ namespace Melrenia.BRISAVO.Client.WPF
             {
                 url = CommonRedirectUrl.RegisteUserUrl;
             }
-            if (SysInfo.SysInfo.SysType == SystypeEnum.教考系统)
+            if (SysInfo.SysInfo.SysType == SystypeEnum.顺达通)
             {
                 url = url + "?sys=sdt";
             }
