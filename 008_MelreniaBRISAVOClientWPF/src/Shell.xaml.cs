@@ -274,11 +274,12 @@ namespace Melrenia.BRISAVO.Client.WPF
         {
             // Reacts only to WM_SYSCOMMAND (0x112) with SC_CLOSE (0xF060) whose lParam is exactly
             // 1212; a close command without that lParam falls through unhandled to normal closing.
-            // When it matches, the window is shown again instead of closed, and handled stays
-            // false.
+            // When it matches, the window is shown again instead of closed, and the message is
+            // marked handled.
             if (msg == 0x112 && wParam.ToInt32() == 0xF060 && lParam.ToInt32() == 1212)
             {
                 this.WindowIsShow = true;
+                handled = true;
             }
             return IntPtr.Zero;
         }
@@ -473,7 +474,7 @@ namespace Melrenia.BRISAVO.Client.WPF
             MenuItem miMinimized = new MenuItem();
             miMinimized.Height = 29;
             miMinimized.Padding = new Thickness(0, 5, 0, 0);
-            miMinimized.Click += NotifyMenu_Restore;
+            miMinimized.Click += NotifyMenu_Minimized;
             miMinimized.Header = "最小化";
             MyNotifyIcon.ContextMenu.Items.Add(miMinimized);
 
@@ -481,7 +482,7 @@ namespace Melrenia.BRISAVO.Client.WPF
             MenuItem miRevert = new MenuItem();
             miRevert.Height = 29;
             miRevert.Padding = new Thickness(0, 3, 0, 0);
-            miRevert.Click += NotifyMenu_Minimized;
+            miRevert.Click += NotifyMenu_Restore;
             miRevert.Header = "还原";
             MyNotifyIcon.ContextMenu.Items.Add(miRevert);
 
