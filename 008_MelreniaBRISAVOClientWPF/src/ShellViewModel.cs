@@ -70,7 +70,7 @@ namespace Melrenia.BRISAVO.Client.WPF
             NvgFinishCount = 10;
             // A pack URI format string whose placeholder is the page number, e.g. NvgCount 3 gives
             // ".../services/3.jpg".
-            NvgCovertPath = "Melrenia.BRISAVO.Client.WPF.Technique;component/Resources/services/{0}.jpg";
+            NvgCovertPath = "pack://application:,,,/Melrenia.BRISAVO.Client.WPF.Technique;component/Resources/services/{0}.jpg";
             NvgFlag = "NvgFlag";
             VisibleChangeCommand = new DelegateCommand(SetVisible);
 
@@ -105,8 +105,8 @@ namespace Melrenia.BRISAVO.Client.WPF
                         FinishVisibility = Visibility.Collapsed;
                         //导航窗体背景
                         NvgBg = new ImageBrush();
-                        // Relative pack URIs need "/" in front; this format string has none, so it
-                        // depends on the Uri constructor accepting the pack form as written.
+                        // The format string is an absolute pack URI, so the Uri constructor
+                        // accepts it as written.
                         NvgBg.ImageSource = new BitmapImage(new Uri(string.Format(NvgCovertPath, NvgCount)));
                         //记录本次导航已经启动
                         LockKeywordBusiness.SetNvgShow(NvgFlag);
