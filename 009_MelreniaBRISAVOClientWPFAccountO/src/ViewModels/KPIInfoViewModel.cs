@@ -566,17 +566,19 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountOptimization.ViewModels
                     })
                     );
 
-                    // On failure this line is skipped, so the busy state stays set after the error
-                    // is reported.
+                    // On failure this line is skipped; the catch blocks release the busy state
+                    // after the error is reported.
                     ReleaseBusyState();
                 }
                 catch (FaultException<FaultMessage> ex)
                 {
                     ExceptionCommon.ExceptionCatch(ex);
+                    ReleaseBusyState();
                 }
                 catch (Exception ex)
                 {
                     ExceptionCommon.ExceptionCatch(ex);
+                    ReleaseBusyState();
                 }
             }, null);
         }
@@ -611,10 +613,12 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountOptimization.ViewModels
                 catch (FaultException<FaultMessage> ex)
                 {
                     ExceptionCommon.ExceptionCatch(ex);
+                    ReleaseBusyState();
                 }
                 catch (Exception ex)
                 {
                     ExceptionCommon.ExceptionCatch(ex);
+                    ReleaseBusyState();
                 }
             }, null);
         }
