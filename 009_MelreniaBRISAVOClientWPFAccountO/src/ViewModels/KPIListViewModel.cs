@@ -276,6 +276,11 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountOptimization.ViewModels
                             ExceptionCommon.ExceptionCatch(ex);
                             IsOperateEnable = SEMRightService.Instance.IsOperateEnable;
                         }
+                        catch (Exception ex)
+                        {
+                            ExceptionCommon.ExceptionCatch(ex);
+                            IsOperateEnable = SEMRightService.Instance.IsOperateEnable;
+                        }
                     }, null);
                 }
                 catch (Exception)
@@ -329,6 +334,11 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountOptimization.ViewModels
                              ExceptionCommon.ExceptionCatch(ex);
                              IsOperateEnable = SEMRightService.Instance.IsOperateEnable;
                          }
+                         catch (Exception ex)
+                         {
+                             ExceptionCommon.ExceptionCatch(ex);
+                             IsOperateEnable = SEMRightService.Instance.IsOperateEnable;
+                         }
                      }, null);
                 }
                 catch (Exception)
@@ -375,6 +385,11 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountOptimization.ViewModels
                         ExceptionCommon.ExceptionCatch(ex);
                         IsOperateEnable = SEMRightService.Instance.IsOperateEnable;
                     }
+                    catch (Exception ex)
+                    {
+                        ExceptionCommon.ExceptionCatch(ex);
+                        IsOperateEnable = SEMRightService.Instance.IsOperateEnable;
+                    }
                 }, null);
             }
             catch (Exception)
@@ -404,6 +419,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountOptimization.ViewModels
                         // indicators against them.
                         Application.Current.Dispatcher.Invoke(new Action(() =>
                         {
+                            KpiGroupList.Clear();
                             foreach (KPIGroup kpiGroup in kpiGroupQuery)
                             {
                                 KpiGroupList.Add(kpiGroup);
