@@ -25,7 +25,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage
         {
             // The Contains check keeps a second Initialize from adding the page view or
             // registering the region views twice.
-            if (!RegionManager.Regions["Content"].Views.Contains(AccountPageView))
+            if (!RegionManager.Regions.ContainsRegionWithName("Content") || !RegionManager.Regions["Content"].Views.Contains(AccountPageView))
             {
                 if (RegionManager.Regions.ContainsRegionWithName("Content"))
                 {
