@@ -19,9 +19,23 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Common
         public Encoding Encoding { get; set; }
         
         /// <summary>
-        /// On any other exception an empty list is returned, so callers never receive null.
+        /// Retries after the first attempt, so up to 4 requests per keyword.
+        /// </summary>
+        private const int MaxRetryCount = 3;
+
+        /// <summary>
+        /// On any exception an empty list is returned, so callers never receive null.
         /// </summary>
         public IList<CreativeInfo> SnifCreativeInfo(string keyword)
+        {
+            return SnifCreativeInfo(keyword, MaxRetryCount);
+        }
+
+        /// <summary>
+        /// A WebException is retried at most MaxRetryCount times, so a request that keeps failing
+        /// ends with an empty list.
+        /// </summary>
+        private IList<CreativeInfo> SnifCreativeInfo(string keyword, int retries)
         {
             try
             {
@@ -29,9 +43,9 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Common
             }
             catch (WebException)
             {
-                // A WebException calls the method again with no count or delay, so a request that
-                // keeps failing keeps retrying.
-                return SnifCreativeInfo(keyword);
+                if (retries > 0)
+                    return SnifCreativeInfo(keyword, retries - 1);
+                return new List<CreativeInfo>();
             }
             catch (Exception)
             {
