@@ -43,7 +43,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Converters
                 }
                 else if (value is IList<DataModels.Regional>)
                 {
-                    temp = (List<DataModels.Regional>)value;
+                    temp = ((IList<DataModels.Regional>)value).ToList();
                 }
                 else if (value is EntityCollection<Regional>)
                 {
@@ -65,8 +65,8 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Converters
                     {
                         // Here no cache is used. A lone region with RegionID 47 is shown as
                         // "全部地域", and any other single region is shown as "指定地域(1)".
-                        Regional model = temp.FirstOrDefault();
-                        if (model.RegionID == 47)
+                        Regional model = temp == null ? null : temp.FirstOrDefault();
+                        if (model != null && model.RegionID == 47)
                         {
                             return "全部地域";
                         }
