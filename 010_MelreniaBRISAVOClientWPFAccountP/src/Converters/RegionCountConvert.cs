@@ -58,7 +58,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Converters
                     {
                         return "使用账户推广地域";
                     }
-                    else if (regionCount == 1)
+                    else if (regionCount == 1 && temp != null)
                     {
                         Regional model = temp[0];
                         RegionDetail region = null;
