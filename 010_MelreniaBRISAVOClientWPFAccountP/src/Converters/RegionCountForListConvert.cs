@@ -29,7 +29,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Converters
                 // gives a count of 0 and the label "使用账户推广地域".
                 if (value is IList<Regional>)
                 {
-                    regionalTemp = (List<Regional>)value;
+                    regionalTemp = new List<Regional>((IList<Regional>)value);
                 }
                 else if (value is Campaign)
                 {
