@@ -85,8 +85,8 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.CustomControls
                 uc.test.Children.Clear();
                 uc.test.ColumnDefinitions.Clear();
 
-                // The new value must be a List<string>; null makes the loop below throw.
-                List<string> list = e.NewValue as List<string>;
+                // The new value is a List<string>; null is treated as an empty list.
+                List<string> list = e.NewValue as List<string> ?? new List<string>();
 
                 foreach (string item in list)
                 {
