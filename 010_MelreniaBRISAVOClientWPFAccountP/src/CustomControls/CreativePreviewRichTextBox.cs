@@ -277,7 +277,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.CustomControls
                     {
                         FontSize = 14,
                         NavigateUri = uri,
-                        Runs = new List<RunXamlWriter> {new RunXamlWriter(GetExpressions()) {Text = Title.Replace("", "")}},
+                        Runs = new List<RunXamlWriter> {new RunXamlWriter(GetExpressions()) {Text = Title}},
                         Foreground = Colors.Blue
                     }
                 }
