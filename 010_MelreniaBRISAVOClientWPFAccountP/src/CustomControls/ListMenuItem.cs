@@ -117,7 +117,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.CustomControls
             // differently typed part leaves the field null, and the subscriptions below then
             // throw.
             _root = this.GetTemplateChild("Root") as Panel;
-            _Toggle = this.GetTemplateChild("ToggleButton") as ToggleButton;
+            _Toggle = (this.GetTemplateChild("Toggle") ?? this.GetTemplateChild("ToggleButton")) as ToggleButton;
             _HeaderContentPanel = this.GetTemplateChild("HeaderContentPanel") as Grid;
 
             _HeaderContentPanel.MouseLeftButtonUp += new MouseButtonEventHandler(_HeaderContent_MouseLeftButtonUp);
