@@ -177,7 +177,18 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.AdGroupVM
             // whole check has finished.
             action.BeginInvoke(listGroup, new AsyncCallback(delegate(System.IAsyncResult res)
             {
-                BatchOperationAdGroupVM.ReleaseBusyState();
+                try
+                {
+                    action.EndInvoke(res);
+                }
+                catch (Exception ex)
+                {
+                    MessageBoxInDispatcher.Show("验证数据出错," + ex.Message);
+                }
+                finally
+                {
+                    BatchOperationAdGroupVM.ReleaseBusyState();
+                }
             }), null);
         }
         /// <summary>
@@ -257,7 +268,17 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.AdGroupVM
             // thread, and the busy state is released before the result is acted on.
             funcSave.BeginInvoke(AddGroup ? AddAdGroupList.ToList() : null, UpdateGroup ? UpdateAdGroupList.ToList() : null, res =>
             {
-                var operationResult = funcSave.EndInvoke(res);
+                OperationResult operationResult;
+                try
+                {
+                    operationResult = funcSave.EndInvoke(res);
+                }
+                catch (Exception ex)
+                {
+                    BatchOperationAdGroupVM.ReleaseBusyState();
+                    MessageBoxInDispatcher.Show("保存出错," + ex.Message);
+                    return;
+                }
                 BatchOperationAdGroupVM.ReleaseBusyState();
                 if (operationResult.IfOk)
                 {
