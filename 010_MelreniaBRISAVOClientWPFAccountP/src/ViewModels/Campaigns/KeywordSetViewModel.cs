@@ -80,9 +80,9 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.Campaigns
             {
                 foreach (var item in denyKeywordList)
                 {
-                    if (item != null)
+                    if (item != null && item.KeywordName != null)
                     {
-                        // A keyword with a null name would throw inside getByteCount.
+                        // A keyword with a null name is skipped; getByteCount cannot take null.
                         var byteCount = getByteCount(item.KeywordName);
 
                         if (byteCount > 40)
