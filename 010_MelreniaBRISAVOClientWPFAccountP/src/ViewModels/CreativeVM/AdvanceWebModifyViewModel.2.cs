@@ -423,7 +423,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                 foreach (var keywordEntity in keywordList)
                 {
                     //拼接网址
-                    if (ReplaceWrodWeb.Length > 7 && ReplaceWrodWeb.Substring(0, 7).Equals("http://", StringComparison.OrdinalIgnoreCase))
+                    if ((ReplaceWrodWeb.Length > 7 && ReplaceWrodWeb.Substring(0, 7).Equals("http://", StringComparison.OrdinalIgnoreCase)) || (ReplaceWrodWeb.Length > 8 && ReplaceWrodWeb.Substring(0, 8).Equals("https://", StringComparison.OrdinalIgnoreCase)))
                     {
                         newWeb = ReplaceWrodWeb;
                     }
