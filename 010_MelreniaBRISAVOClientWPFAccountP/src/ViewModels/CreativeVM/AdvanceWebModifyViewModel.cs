@@ -432,8 +432,8 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
 
                                     // EndInvoke rethrows any exception from UpdateKeyWord; it is
                                     // handled by the catch below and the window then stays open.
-                                    // If IfOk is false, no message is shown but the window still
-                                    // closes.
+                                    // If IfOk is false, a failure message is shown and the window
+                                    // stays open.
                                     var result = funcUpdateKeyWord.EndInvoke(res);
                                     if (result.IfOk)
                                     {
@@ -462,10 +462,15 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                                             // and 3 skipped as over-length.
                                             MessageBoxInDispatcher.Show(string.Format(Message.MODIFY_PART_SUCCESS_P99_PART, successCount, SelectedKeywordList.Count - successCount));
                                         }
-                                    }
 
-                                    //修改完成之后，关闭窗口
-                                    CloseWindow = true;
+                                        //修改完成之后，关闭窗口
+                                        CloseWindow = true;
+                                    }
+                                    else
+                                    {
+                                        //修改不成功
+                                        MessageBoxInDispatcher.Show(string.Format(Message.CANNOT_MODIFY_KEY_WORD_RESULT_P99_PART, 0, SelectedKeywordList.Count));
+                                    }
                                 }
                                 catch (Exception e)
                                 {
@@ -502,7 +507,8 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
             {
                 foreach (var o in keywordList)
                 {
-                    if ((this.ReplaceWrodWeb.Length > 8) && (this.ReplaceWrodWeb.Substring(0, 8).Equals("HTTPS://", StringComparison.OrdinalIgnoreCase)))
+                    if ((this.ReplaceWrodWeb != null) && (((this.ReplaceWrodWeb.Length > 8) && (this.ReplaceWrodWeb.Substring(0, 8).Equals("HTTPS://", StringComparison.OrdinalIgnoreCase)))
+                        || ((this.ReplaceWrodWeb.Length > 7) && (this.ReplaceWrodWeb.Substring(0, 7).Equals("HTTP://", StringComparison.OrdinalIgnoreCase)))))
                     {
                         w = this.ReplaceWrodWeb;
                     }
@@ -612,7 +618,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                     {
                         w = this.RemoveParameterFromWeb;
                         //例如w="name",URL="http://www.example.com/index.php?&lt;name=123&gt;&lt;name=123&gt;"
-                        if (o.URL.Contains("&" + w) && o.URL.IndexOf("&") == o.URL.IndexOf("?" + w))
+                        if (o.URL.Contains("&" + w) && o.URL.IndexOf("?") < o.URL.IndexOf("&" + w))
                         {
                             newKeywordList.Add(o);
                         }
