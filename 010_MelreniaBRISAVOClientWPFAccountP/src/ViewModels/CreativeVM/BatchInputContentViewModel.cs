@@ -46,7 +46,10 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
         public void GetClientData()
         {
             if(AccordingNode == null)
-                 AccordingNode = AccordingPageService.GetCurrentNode();
+            {
+                 _accordingNode = AccordingPageService.GetCurrentNode();
+                 this.RaisePropertyChanged("AccordingNode");
+            }
 
             AdgroupNodeList = new List<INode>();
 
@@ -70,7 +73,8 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                             // selection errors reflect the loaded state.
                             selectedAccountNode.LoadDatas<CampaignNode>(CampaignNodeList, false, false, nodes =>
                             {
-                                AdgroupNodeList = SelectedCampaignNode.Children.Where(o=>o.EntityState!=3).ToList();
+                                if (SelectedCampaignNode != null)
+                                    AdgroupNodeList = SelectedCampaignNode.Children.Where(o=>o.EntityState!=3).ToList();
                                 if (AdgroupNodeList != null)
                                 {
                                     SelectedAdgroupNode = AdgroupNodeList.FirstOrDefault();
