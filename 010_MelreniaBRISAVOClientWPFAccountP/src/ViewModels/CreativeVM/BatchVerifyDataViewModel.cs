@@ -367,6 +367,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                         else
                         {
                             MessageBoxInDispatcher.Show(result.ErrorMessage);
+                            batchOperationCreativeViewModel.IsOk = true;
                             batchOperationCreativeViewModel.Confirmed = false;
                             batchOperationCreativeViewModel.CloseWindow = false;
                         }
