@@ -44,7 +44,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                             string urlModify = "";
                             if (urlContent.Length > 7)
                             {
-                                if (urlContent.Substring(0, 7).Equals("http://", StringComparison.OrdinalIgnoreCase))
+                                if (urlContent.StartsWith("http://", StringComparison.OrdinalIgnoreCase) || urlContent.StartsWith("https://", StringComparison.OrdinalIgnoreCase))
                                 {
                                     urlModify = urlContent;
                                 }
@@ -338,7 +338,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                             string showUrlReplaceString = "";
                             if (urlContent.Length > 7)
                             {
-                                if (urlContent.Substring(0, 7).Equals("http://", StringComparison.OrdinalIgnoreCase))
+                                if (urlContent.StartsWith("http://", StringComparison.OrdinalIgnoreCase) || urlContent.StartsWith("https://", StringComparison.OrdinalIgnoreCase))
                                 {
                                     urlModify = urlContent;
                                     showUrlReplaceString = urlContent;
@@ -650,6 +650,18 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                         // callback runs on that worker thread, not the UI thread.
                         updatefunc.BeginInvoke(creativeList, (ee) =>
                         {
+                            try
+                            {
+                                OperationResult result = updatefunc.EndInvoke(ee);
+                                if (!result.IfOk)
+                                {
+                                    MessageBoxInDispatcher.Show(result.ErrorMessage);
+                                }
+                            }
+                            catch (Exception endEx)
+                            {
+                                endEx.ExceptionCatch();
+                            }
                             CreativeAdvanceWebModifyParameter.ButtonEnabled = true;
                             CreativeAdvanceWebModifyParameter.ReleaseBusyState();
                         }, null);
@@ -678,7 +690,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
 
         /// <summary>
         /// Returns the creatives whose link, in the selected mode, contains the parameter text
-        /// directly after "?". It returns an empty list when the remove option is off, the
+        /// directly after "?" or after a later "&". It returns an empty list when the remove option is off, the
         /// parameter is null or empty, or no link flag is set; the remove branch of the caller then
         /// edits nothing. In the combined mode a creative qualifies if either of its links does.
         /// </summary>
@@ -695,7 +707,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                         {
                             string removeString = modifyParameter.RemoveParameterFromWeb;
 
-                            if (creative.URL.Contains("&" + removeString) && creative.URL.IndexOf("?") == creative.URL.IndexOf("&" + removeString))
+                            if (creative.URL.Contains("&" + removeString) && creative.URL.IndexOf("?") < creative.URL.IndexOf("&" + removeString))
                             {
                                 needModifyCreatives.Add(creative);
                             }
@@ -717,7 +729,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                         {
                             string removeString = modifyParameter.RemoveParameterFromWeb;
 
-                            if (creative.ShowURL.Contains("&" + removeString) && creative.ShowURL.IndexOf("?") == creative.ShowURL.IndexOf("&" + removeString))
+                            if (creative.ShowURL.Contains("&" + removeString) && creative.ShowURL.IndexOf("?") < creative.ShowURL.IndexOf("&" + removeString))
                             {
                                 needModifyCreatives.Add(creative);
                             }
@@ -740,7 +752,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                         {
                             string removeString = modifyParameter.RemoveParameterFromWeb;
 
-                            if (creative.URL.Contains("&" + removeString) && creative.URL.IndexOf("?") == creative.URL.IndexOf("&" + removeString) || creative.ShowURL.Contains("&" + removeString) && creative.ShowURL.IndexOf("?") == creative.ShowURL.IndexOf("&" + removeString))
+                            if (creative.URL.Contains("&" + removeString) && creative.URL.IndexOf("?") < creative.URL.IndexOf("&" + removeString) || creative.ShowURL.Contains("&" + removeString) && creative.ShowURL.IndexOf("?") < creative.ShowURL.IndexOf("&" + removeString))
                             {
                                 needModifyCreatives.Add(creative);
                             }
