@@ -208,8 +208,8 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                         {
                             isHave1 = getIsEqualsAndIsUpLower(item.KeywordName,OldWrod);
                         }
-                        // A null URL throws here and in the whole-text branch below; the substring
-                        // branches treat a null or empty URL as no match.
+                        // A null URL counts as no match here and in the whole-text branch below, as
+                        // the substring branches treat a null or empty URL.
                         bool isHave2 = getIsEqualsAndIsUpLower(item.URL, OldWrod);
                         AddListByComboBoxItemSelected(matchKeywordList, item, isHave1, isHave2);
                     }
@@ -302,11 +302,11 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
         }
         private bool getIsEqualsAndIsUpLower(string oldString, string newString)
         {
-            return oldString.Equals(newString);
+            return string.Equals(oldString, newString);
         }
         private bool getIsEqualsAndIsNotUpLower(string oldString, string newString)
         {
-            return oldString.Equals(newString, StringComparison.OrdinalIgnoreCase);
+            return string.Equals(oldString, newString, StringComparison.OrdinalIgnoreCase);
         }
         private bool getIsUpLowerMatch(string oldString, string newString)
         {
@@ -345,6 +345,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
             selectedKeywordList = Serializer.CloneObject<List<Keyword>>(selectedKeywordList);
             selectedKeywordList.ForEach(o => { o.IfCheck = false; });
             List<Keyword> matchKeywordList = getMatchStringByMatchType(selectedKeywordList);
+            int matchCount = matchKeywordList.Count;
             // Replacing marks keywords that would exceed a length limit with the Exception search
             // engine ID instead of raising an error; the filter below removes them, so only
             // keywords that fit are sent.
@@ -386,9 +387,8 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                 }
             }
             matchKeywordList = matchKeywordList.Where(o => { return o.SearchEngineID != (long)KeywordSearchEngineIDEnum.Exception; }).ToList();
-            // Because matchKeywordList is filtered to this same count, the later comparisons of
-            // matchKeywordList.Count with SuccessCount are always equal, so the success branch
-            // always shows the "all succeeded" message.
+            // The later comparisons use matchCount, taken before any keyword was dropped, so
+            // keywords that failed are reported.
             int SuccessCount = matchKeywordList.Count;
             if (SuccessCount > 0)
             {
@@ -442,13 +442,13 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                                     OperationResult result = funcAddKeywordsModel.EndInvoke(res);
                                     if (result.IfOk == true)
                                     {
-                                        if (matchKeywordList.Count == SuccessCount)
+                                        if (matchCount == SuccessCount)
                                         {
                                             MessageBoxInDispatcher.Show("关键词文字替换成功！");
                                         }
                                         else
                                         {
-                                            MessageBoxInDispatcher.Show(string.Format("关键词文字替换：{0}条成功，{1}条失败。", SuccessCount, matchKeywordList.Count - SuccessCount));
+                                            MessageBoxInDispatcher.Show(string.Format("关键词文字替换：{0}条成功，{1}条失败。", SuccessCount, matchCount - SuccessCount));
                                         }
                                         Confirmed = true;
                                     }
@@ -683,10 +683,10 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
             bool isHave1 = getIsNotUpLower(oldString, matchString);
             if (isHave1)
             {
-                // The case-insensitive path replaces on an upper-cased copy, so the result keeps
-                // the rest of the text in upper case. For example, "Shoes Sale" with "sale"
-                // replaced by "deal" gives "SHOES deal".
-                newString = oldString.ToUpper().Replace(matchString.ToUpper(), replaceString);
+                // The case-insensitive path replaces each match in place, so the rest of the text
+                // keeps its case. For example, "Shoes Sale" with "sale" replaced by "deal" gives
+                // "Shoes deal".
+                newString = replaceIgnoreCase(oldString, matchString, replaceString);
             }
             if (newString.Length <= 0)
             {
@@ -700,11 +700,23 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
             bool isHave1 = getIsNotUpLower(oldString, matchString);
             if (isHave1)
             {
-                // As with names, the whole URL is upper-cased, but an empty result is kept here,
-                // since URLs have no empty-result fallback.
-                newString = oldString.ToUpper().Replace(matchString.ToUpper(), replaceString);
+                // As with names, the rest of the URL keeps its case, but an empty result is kept
+                // here, since URLs have no empty-result fallback.
+                newString = replaceIgnoreCase(oldString, matchString, replaceString);
             }
             return newString;
+        }
+        private static string replaceIgnoreCase(string oldString, string matchString, string replaceString)
+        {
+            System.Text.StringBuilder builder = new System.Text.StringBuilder();
+            int start = 0;
+            int index;
+            while (matchString.Length > 0 && (index = oldString.IndexOf(matchString, start, StringComparison.OrdinalIgnoreCase)) >= 0)
+            {
+                builder.Append(oldString, start, index - start).Append(replaceString);
+                start = index + matchString.Length;
+            }
+            return builder.Append(oldString, start, oldString.Length - start).ToString();
         }
         #endregion
     }
