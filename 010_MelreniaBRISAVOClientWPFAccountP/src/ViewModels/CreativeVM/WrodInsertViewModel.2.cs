@@ -328,6 +328,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                             // adding 10 shows 4993 existing and 10 new.
                             if (existKeywordCount > 5000)
                             {
+                                ReleaseBusyState();
                                 MessageBoxInDispatcher.Show(string.Format("该推广单元下已有{0}条数据，现要添加{1}条有效数据使该推广单元下关键词超出了5000条！操作被取消！", existKeywordCount - successCount, successCount));
                                 CloseWindow = true;
                                 return;
@@ -450,6 +451,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                 {
                     // Reached when every keyword was rejected. It reports 0 succeeded and closes
                     // without saving.
+                    ReleaseBusyState();
                     MessageBoxInDispatcher.Show(string.Format("关键词前后缀插入：{0}条成功，{1}条失败。", successCount, SelectedKeywordList.Count - successCount));
                     CloseWindow = true;
                 }
@@ -552,10 +554,12 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
         private string getURLNewStringInsertBefore(string oldString, string insertString)
         {
             string result = oldString;
-            Regex regex = new Regex(@"http:\/\/|^");
+            Regex regex = new Regex(@"^([a-zA-Z][a-zA-Z0-9+.\-]*:\/\/)?");
             if (!string.IsNullOrEmpty(oldString))
             {
-                result = "http://" + regex.Replace(oldString, insertString);
+                Match match = regex.Match(oldString);
+                string scheme = match.Groups[1].Success ? match.Value : "http://";
+                result = scheme + insertString + oldString.Substring(match.Length);
             }
             else
             {
