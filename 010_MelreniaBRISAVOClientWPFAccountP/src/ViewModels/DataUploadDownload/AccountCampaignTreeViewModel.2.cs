@@ -67,11 +67,14 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.DataUploadDownload
                 foreach (Account account in accounts)
                 {
                     // Defaults match All mode: every account is selected and locked, and no
-                    // campaigns are loaded. Only Campaign mode starts with accounts unselected.
+                    // campaigns are loaded. Account and Campaign modes start with accounts
+                    // unselected and selectable, and only Campaign mode lets campaigns load.
                     AccountTreeNode acc = (new AccountTreeNode(null, account) { CanLoadCampaign = false, IsSelect = true, IsEnabled = false });
-                    if (this.TreeNodeModel == TreeNodeModel.Campaign)
+                    if (this.TreeNodeModel == TreeNodeModel.Campaign || this.TreeNodeModel == TreeNodeModel.Account)
                     {
                         acc.IsSelect = false;
+                        acc.IsEnabled = true;
+                        acc.CanLoadCampaign = this.TreeNodeModel == TreeNodeModel.Campaign;
                     }
                     this.TreeNodeCollection.Add(acc);
                 }
