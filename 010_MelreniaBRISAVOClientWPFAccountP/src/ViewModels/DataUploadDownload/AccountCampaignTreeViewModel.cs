@@ -317,9 +317,9 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.DataUploadDownload
                 {
                     //全部
                     case TreeNodeModel.All:
-                        // Writes the backing field, so no CanSelect change notification is raised
+                        // Writes through the property, so a CanSelect change notification is raised
                         // here.
-                        canSelect = false;
+                        CanSelect = false;
                         RaisePropertyChanged("IsAllNode");
                         foreach (var item in TreeNodeCollection)
                         {
@@ -333,7 +333,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.DataUploadDownload
                         break;
                     //账户
                     case TreeNodeModel.Account:
-                        canSelect = true;
+                        CanSelect = true;
                         RaisePropertyChanged("IsAccountNode");
                         foreach (var item in TreeNodeCollection)
                         {
@@ -345,7 +345,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.DataUploadDownload
                         break;
                     //计划
                     case TreeNodeModel.Campaign:
-                        canSelect = true;
+                        CanSelect = true;
                         RaisePropertyChanged("IsCampaignNode");
                         foreach (var item in TreeNodeCollection)
                         {
