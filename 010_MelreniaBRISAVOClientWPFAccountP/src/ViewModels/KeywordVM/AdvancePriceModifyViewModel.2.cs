@@ -683,7 +683,9 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                     }
                     catch (Exception ex)
                     {
+                        ReleaseBusyState();
                         ExceptionCommon.ExceptionCatch(ex);
+                        CloseWindow = true;
                     }
                 }, null);
             }
