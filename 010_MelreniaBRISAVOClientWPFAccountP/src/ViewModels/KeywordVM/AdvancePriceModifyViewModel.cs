@@ -483,8 +483,8 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                 else
                 {
                     // Without the limit box, only the 999.99 cap from ProcessKeywordOutPriceRange
-                    // applies. Any option other than RaisePrice_OP3 is applied as a fixed amount.
-                    if (PriceSelectedItem1.Trim().Equals(AdvancePriceModifyLanguage.RaisePrice_OP3))
+                    // applies. Any option other than RaisePrice_OP1 is applied as a fixed amount.
+                    if (PriceSelectedItem1.Trim().Equals(AdvancePriceModifyLanguage.RaisePrice_OP1))
                     {
                         foreach (Keyword tmp in keywordList)
                         {
@@ -566,7 +566,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                     // Without the limit box there is no lower limit, only the fallback for
                     // negative bids. overPriceKeywordCount stays 0 on every reduce path, so the
                     // plain summary message is shown.
-                    if (PriceSelectedItem2.Trim().Equals(AdvancePriceModifyLanguage.ReducePrice_OP3))
+                    if (PriceSelectedItem2.Trim().Equals(AdvancePriceModifyLanguage.ReducePrice_OP1))
                     {
                         foreach (Keyword tmp in keywordList)
                         {
@@ -651,7 +651,9 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                         }
                         catch (Exception ex)
                         {
+                            ReleaseBusyState();
                             ExceptionCommon.ExceptionCatch(ex);
+                            CloseWindow = true;
                         }
                     }, null);
             }
