@@ -209,7 +209,8 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                             {
                                 // This disables the Confirm button so the add cannot be submitted
                                 // twice while it runs. RaiseCanExecuteChanged makes WPF query
-                                // CanSave again. Only the success branch sets it back to true.
+                                // CanSave again. It is set back to true when the add finishes,
+                                // whether it succeeded or not.
                                 cansave = false;
                                 ConfirmCommand.RaiseCanExecuteChanged();
                                 long adGroupID = SelectAdGroup.ParentID;
@@ -266,10 +267,14 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                                             else
                                             {
                                                 MessageBoxInDispatcher.Show(result.ErrorMessage);
+                                                cansave = true;
+                                                ConfirmCommand.RaiseCanExecuteChanged();
                                             }
                                         }
                                         catch (Exception ex)
                                         {
+                                            cansave = true;
+                                            ConfirmCommand.RaiseCanExecuteChanged();
                                             ExceptionCommon.ExceptionCatch(ex);
                                         }
                                     }, null);
@@ -288,7 +293,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                         }
                         catch (Exception ex)
                         {
-
+                            ReleaseBusyState();
                             ExceptionCommon.ExceptionCatch(ex);
                         }
                     }, null);
