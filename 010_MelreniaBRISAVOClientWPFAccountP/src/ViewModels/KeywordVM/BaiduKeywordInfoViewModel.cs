@@ -201,8 +201,8 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                             }else if (this.Validate())
                             {
                                 // Disables the confirm command while the save runs, so a second
-                                // click cannot queue a second add. Only the success path below
-                                // sets it back to true.
+                                // click cannot queue a second add. It is enabled again when the
+                                // save finishes, whether it succeeded or not.
                                 isValidationReady = false;
                                 this.ConfirmCommand.RaiseCanExecuteChanged();
                                 long pid = SelectAdGroup.ParentID;
@@ -279,12 +279,16 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                                             }
                                             else
                                             {
+                                                this.isValidationReady = true;
+                                                this.ConfirmCommand.RaiseCanExecuteChanged();
                                                 MessageBoxInDispatcher.Show(result.ErrorMessage);
                                             }
                                             
                                         }
                                         catch (Exception ex)
                                         {
+                                            this.isValidationReady = true;
+                                            this.ConfirmCommand.RaiseCanExecuteChanged();
                                             ExceptionCommon.ExceptionCatch(ex);
                                         }
                                     };
@@ -299,6 +303,8 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                                 catch (Exception ex)
                                 {
                                     ReleaseBusyState();
+                                    this.isValidationReady = true;
+                                    this.ConfirmCommand.RaiseCanExecuteChanged();
                                     ExceptionCommon.ExceptionCatch(ex);
                                 }
                             }
