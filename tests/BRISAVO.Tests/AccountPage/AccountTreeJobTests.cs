@@ -7,6 +7,7 @@ namespace BRISAVO.Tests.AccountPage
     using Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.AccountVM;
     using Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.AdGroupVM;
     using Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.Campaigns;
+    using Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM;
     using Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.NavigatTree;
     using Melrenia.BRISAVO.Client.WPF.Common.Controls;
     using Melrenia.BRISAVO.Client.WPF.Common.Events;
@@ -73,6 +74,22 @@ namespace BRISAVO.Tests.AccountPage
 
             Assert.Equal(EntityTypeEnum.Keyword, published.EntityType);
             Assert.Equal("鲜花", published.SearchText);
+        }
+
+        [Fact]
+        public void ChoosingAnotherCampaignInTheBatchKeywordInputSelectsThatCampaignsAdGroup()
+        {
+            var accountNode = new AccountNode(eventAggregator).CreateNode(new Account { AccountName = "a" }, NodeType.Account, null);
+            var groupA = LoadedChild(LoadedChild(accountNode, new Campaign { CampaignName = "A" }), new AdGroup { AdGroupName = "a1" });
+            var planB = LoadedChild(accountNode, new Campaign { CampaignName = "B" });
+            var groupB = LoadedChild(planB, new AdGroup { AdGroupName = "b1" });
+            var batch = new BatchOperationKeywordViewModel();
+            batch.AccordingNode = groupA;
+            Assert.Same(groupA, batch.BatchInputContentViewModel.SelectedAdgroupNode);
+
+            batch.BatchInputContentViewModel.SelectedCampaignNode = planB;
+
+            Assert.Same(groupB, batch.BatchInputContentViewModel.SelectedAdgroupNode);
         }
 
         private static NodeBase LoadedChild(NodeBase parent, EntityParent entity)

@@ -85,7 +85,11 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
             // The current navigation node is used only when no node was set from outside.
             if (AccordingNode == null)
             {
-                this.AccordingNode = AccordingPageService.GetCurrentNode();
+                var currentNode = AccordingPageService.GetCurrentNode();
+                if (currentNode != null)
+                {
+                    this.AccordingNode = currentNode;
+                }
             }
             if (AccordingNode != null)
             {
@@ -383,9 +387,9 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
             {
                 this._adgroupNodeList = value;
                 // While the view was opened on an ad group node, that node stays selected whenever
-                // the list reloads. This setter dereferences AccordingNode, so AccordingNode has
+                // the reloaded list contains it. This setter dereferences AccordingNode, so AccordingNode has
                 // to be set before any list assignment.
-                if (AccordingNode.NodeType == NodeType.AdGroup)
+                if (AccordingNode.NodeType == NodeType.AdGroup && value != null && value.Contains(AccordingNode))
                 {
                     SelectedAdgroupNode = AccordingNode;
                 }
