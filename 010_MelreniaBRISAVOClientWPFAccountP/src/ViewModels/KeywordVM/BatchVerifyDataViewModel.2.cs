@@ -338,6 +338,10 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                 }
             }
 
+            if (SelectedAccountNode == null)
+            {
+                return;
+            }
             ((IDataController)(SelectedAccountNode)).LoadDatas(SelectedAccountNode, true, true, node =>
                     {
                         SelectedAccountNode.SelectedValue = SelectedAccountNode;
