@@ -343,7 +343,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                 try
                 {
                     // ToList takes snapshots on the calling thread before the worker starts.
-                    funcBatchOperateKeyword.BeginInvoke(AddKeywordList.ToList(), UpdateKeywordList.ToList(), res =>
+                    funcBatchOperateKeyword.BeginInvoke(AddTwo ? new List<Keyword>() : AddKeywordList.ToList(), UpdateTwo ? new List<Keyword>() : UpdateKeywordList.ToList(), res =>
                     {
                         try
                         {
