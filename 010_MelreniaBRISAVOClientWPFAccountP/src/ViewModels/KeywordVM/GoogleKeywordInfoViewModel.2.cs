@@ -28,8 +28,8 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
     {
          /// <summary>
          /// Backs the confirm command's CanExecute. It is cleared while an add is in flight so a
-         /// second click cannot submit the same keyword twice, and it is set back to true after a
-         /// successful add.
+         /// second click cannot submit the same keyword twice, and it is set back to true when the
+         /// add finishes, whatever the result.
          /// </summary>
          bool cansave = true;
 
@@ -125,8 +125,8 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                                 // this point with no message.
                                 if (this.Validate())
                                 {
-                                    // Disabled before the add starts; only a successful result
-                                    // sets it back.
+                                    // Disabled before the add starts; set back when the add
+                                    // finishes.
                                     this.cansave = false;
                                     this.ConfirmCommand.RaiseCanExecuteChanged();
                                     var accountId = SelectAdGroup.ParentID;
@@ -210,10 +210,14 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                                                     // On failure the service's message is shown and the
                                                     // dialog stays open.
                                                     MessageBoxInDispatcher.Show(ostatus.ErrorMessage);
+                                                    this.cansave = true;
+                                                    this.ConfirmCommand.RaiseCanExecuteChanged();
                                                 }
                                             }
                                             catch (Exception e)
                                             {
+                                                this.cansave = true;
+                                                this.ConfirmCommand.RaiseCanExecuteChanged();
                                                 ExceptionCommon.ExceptionCatch(e);
                                             }
                                         }, null);
@@ -224,6 +228,8 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                                         // Reached only if BeginInvoke itself throws; without this
                                         // the busy state would never be released.
                                         this.ReleaseBusyState();
+                                        this.cansave = true;
+                                        this.ConfirmCommand.RaiseCanExecuteChanged();
                                         ExceptionCommon.ExceptionCatch(e);
 
                                     }
