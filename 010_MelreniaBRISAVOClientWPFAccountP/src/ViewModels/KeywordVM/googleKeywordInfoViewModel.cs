@@ -50,8 +50,8 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                 CloseWindow = true;
             });
             // Confirm is enabled only while IsWidowLastChecked is true. OkClick clears it before
-            // saving and sets it back only after a successful save, so a second click cannot start
-            // another save meanwhile.
+            // saving and sets it back when the save finishes, whatever the result, so a second
+            // click cannot start another save meanwhile.
             ConfirmCommand = new DelegateCommand<object>(OkClick, obj => IsWidowLastChecked);
             KeywordName = "按电脑搜索";
            
@@ -202,11 +202,15 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                                                     }
                                                     else
                                                     {
+                                                        IsWidowLastChecked = true;
+                                                        ConfirmCommand.RaiseCanExecuteChanged();
                                                         MessageBoxInDispatcher.Show(result.ErrorMessage);
                                                     }
                                                 }
                                                 catch (Exception exp)
                                                 {
+                                                    IsWidowLastChecked = true;
+                                                    ConfirmCommand.RaiseCanExecuteChanged();
                                                     ExceptionCommon.ExceptionCatch(exp);
                                                 }
                                             }, null);
@@ -217,6 +221,8 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                                             // callback never runs in that case, so the busy state
                                             // has to be released here.
                                             ReleaseBusyState();
+                                            IsWidowLastChecked = true;
+                                            ConfirmCommand.RaiseCanExecuteChanged();
                                             ExceptionCommon.ExceptionCatch(ex);
                                         }
 
