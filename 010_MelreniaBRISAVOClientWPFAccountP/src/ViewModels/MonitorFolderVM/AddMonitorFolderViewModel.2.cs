@@ -184,7 +184,18 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.MonitorFolderVM
                 // the callback.
                 func.BeginInvoke(NewFolder, res =>
                                                 {
-                                                    var op = func.EndInvoke(res);
+                                                    OperationResult op;
+                                                    try
+                                                    {
+                                                        op = func.EndInvoke(res);
+                                                    }
+                                                    catch (Exception ex)
+                                                    {
+                                                        ReleaseBusyState();
+                                                        ExceptionCommon.ExceptionCatch(ex);
+                                                        SaveEnable = true;
+                                                        return;
+                                                    }
                                                     if (op.IfOk)
                                                     {
                                                         ReleaseBusyState();
