@@ -150,22 +150,30 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.MonitorFolderVM
             try
             {
                 // The callback runs on a thread-pool thread, and EndInvoke there rethrows anything
-                // AddFolder threw, outside this try.
+                // AddFolder threw, so it is handled inside the callback.
                 func.BeginInvoke(NewFolder, res =>
                 {
-                    var ret = func.EndInvoke(res);
-                    if (ret.IfOk)
+                    try
                     {
-                        ReleaseBusyState();
-                        // Confirmed is set before CloseWindow so the result is in place when
-                        // closing is signalled.
-                        Confirmed = true;
-                        CloseWindow = true;
+                        var ret = func.EndInvoke(res);
+                        if (ret.IfOk)
+                        {
+                            ReleaseBusyState();
+                            // Confirmed is set before CloseWindow so the result is in place when
+                            // closing is signalled.
+                            Confirmed = true;
+                            CloseWindow = true;
+                        }
+                        else
+                        {
+                            ReleaseBusyState();
+                            MessageBoxInDispatcher.Show("添加关注词组失败：" + ret.ErrorMessage);
+                        }
                     }
-                    else
+                    catch (Exception ex)
                     {
                         ReleaseBusyState();
-                        MessageBoxInDispatcher.Show("添加关注词组失败：" + ret.ErrorMessage);
+                        MessageBoxInDispatcher.Show("添加关注词组失败：" + ex.Message);
                     }
                     SaveEnable = true;
                 }, null);
