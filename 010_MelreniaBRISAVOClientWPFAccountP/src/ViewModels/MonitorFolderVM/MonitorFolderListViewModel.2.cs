@@ -328,7 +328,16 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.MonitorFolderVM
                     Func<long, ObservableCollection<Folder>> func = MonitorKeywordBll.GetMonitorFolders;
                     func.BeginInvoke(currentAccount.ParentID, res =>
                     {
-                        ObservableCollection<Folder> list = func.EndInvoke(res);
+                        ObservableCollection<Folder> list;
+                        try
+                        {
+                            list = func.EndInvoke(res);
+                        }
+                        catch (Exception e)
+                        {
+                            ExceptionCommon.ExceptionCatch(e);
+                            return;
+                        }
 
                         // Invoke is synchronous, so SetSourceCom below already sees the filled
                         // collection. The bound collection is only changed on the UI thread.
@@ -391,7 +400,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.MonitorFolderVM
         public void RefreshFolderHandle(Account account)
         {
             // Reloads only when the changed account shares a ParentID with the one shown.
-            if (currentAccount.ParentID == account.ParentID)
+            if (currentAccount != null && currentAccount.ParentID == account.ParentID)
             {
                 SetDataSource();//重新加载文件夹
             }
