@@ -301,6 +301,8 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.MonitorFolderVM
                     // matches on ParentID too.
                     func.BeginInvoke(currentAccount.ParentID, res =>
                     {
+                        try
+                        {
                         var folderList = func.EndInvoke(res);
                         // Dispatcher.Invoke blocks until the UI thread has refilled Folders, so
                         // InitFolders publishes and counts the new list.
@@ -314,6 +316,11 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.MonitorFolderVM
                         }));
                         //更新其他页面的文件夹
                         this.InitFolders();
+                        }
+                        catch (Exception ex)
+                        {
+                            ExceptionCommon.ExceptionCatch(ex);
+                        }
                     }, null);
                 }
                 else
@@ -369,8 +376,8 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.MonitorFolderVM
         /// <param name="account"></param>
         public void RefreshFolderHandle(Account account)
         {
-            // currentAccount must already be set, or this line throws.
-            if (currentAccount.ParentID == account.ParentID)
+            // With no account selected there is nothing to refresh.
+            if (currentAccount != null && currentAccount.ParentID == account.ParentID)
             {
                 SetDataSource();
             }
