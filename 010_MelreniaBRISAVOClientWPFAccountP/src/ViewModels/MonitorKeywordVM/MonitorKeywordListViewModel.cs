@@ -42,6 +42,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.MonitorKeywordVM
         private IList<Keyword> _keywords;
         private Account _tempAccount;
         private bool _isAccount;
+        private int _loadVersion;
         private ICommand _cellEndEditCommand;
 
         #endregion
@@ -458,9 +459,9 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.MonitorKeywordVM
             // refilling it.
             MonitorKeywords = new ObservableCollection<MonitorEdit>();
             EventAggregator.GetEvent<SelectedFolderChangedEvent>().Subscribe(SeletedFolderChangedEventHandle);
-            // The refresh event reuses the folder handler. A refresh carrying a folder reloads
-            // that folder, and a null one reloads the account view.
-            EventAggregator.GetEvent<RefreshMonitorKeywordEvent>().Subscribe(SeletedFolderChangedEventHandle);
+            // A refresh always reloads: one carrying a folder reloads that folder, and a null one
+            // reloads the account view.
+            EventAggregator.GetEvent<RefreshMonitorKeywordEvent>().Subscribe(RefreshMonitorKeywordEventHandle);
             EventAggregator.GetEvent<DownLoadRefreshMonitorKeywordEvent>().Subscribe(DownLoadRefreshMonitorKeywordHandler);
 
             PageSize = 1000;
@@ -507,6 +508,12 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.MonitorKeywordVM
             }
         }
 
+        private void RefreshMonitorKeywordEventHandle(Folder folder)
+        {
+            SelectFolder = folder;
+            LoadData();
+        }
+
         public void DownLoadRefreshMonitorKeywordHandler(Account account)
         {
             // Clearing the remembered account makes the following call reload even for the same
@@ -517,24 +524,36 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.MonitorKeywordVM
 
         private void LoadData()
         {
+            int version = System.Threading.Interlocked.Increment(ref _loadVersion);
+            IList<AdGroup> adgroup = null;
+            IList<Campaign> campaigns = null;
+            IList<Keyword> keywords = null;
             if (SelectFolder != null)
             {
                 // The lookup lists are filled inside the background delegate before it returns.
                 // They are therefore in place when BindingDataGrid reads them in the callback.
-                // SelectFolder is read on the pool thread at the moment the delegate runs.
+                // The folder is captured when the load starts.
+                Folder folder = SelectFolder;
                 Func<ObservableCollection<Monitor>> func = () =>
                 {
-                    ObservableCollection<Monitor> collection = MonitorKeywordBll.GetMonitors(SelectFolder.FolderID);
-                    _adgroup = MonitorKeywordBll.GetMonitorAdGroup(new List<string> { SelectFolder.FolderID });
-                    _campaigns = MonitorKeywordBll.GetMonitorCampaing(new List<string> { SelectFolder.FolderID });
-                    _keywords = MonitorKeywordBll.GetMonitorKeyword(new List<string> { SelectFolder.FolderID });
+                    ObservableCollection<Monitor> collection = MonitorKeywordBll.GetMonitors(folder.FolderID);
+                    adgroup = MonitorKeywordBll.GetMonitorAdGroup(new List<string> { folder.FolderID });
+                    campaigns = MonitorKeywordBll.GetMonitorCampaing(new List<string> { folder.FolderID });
+                    keywords = MonitorKeywordBll.GetMonitorKeyword(new List<string> { folder.FolderID });
                     return collection;
                 };
                 _isAccount = false;
                 func.BeginInvoke(res =>
                 {
-                    ObservableCollection<Monitor> monitors = func.EndInvoke(res);
-                    BindingDataGrid(monitors);
+                    try
+                    {
+                        ObservableCollection<Monitor> monitors = func.EndInvoke(res);
+                        BindLoadedData(version, monitors, adgroup, campaigns, keywords);
+                    }
+                    catch (Exception ex)
+                    {
+                        ExceptionCommon.ExceptionCatch(ex);
+                    }
                 }, null);
             }
             else
@@ -554,15 +573,22 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.MonitorKeywordVM
                         collection = MonitorKeywordBll.GetMonitors(a.ParentID);
                         ObservableCollection<Folder> folders = MonitorKeywordBll.GetMonitorFolders(a.ParentID);
                         var list = folders.Select(v => v.FolderID).ToList();
-                        _adgroup = MonitorKeywordBll.GetMonitorAdGroup(list);
-                        _campaigns = MonitorKeywordBll.GetMonitorCampaing(list);
-                        _keywords = MonitorKeywordBll.GetMonitorKeyword(list);
+                        adgroup = MonitorKeywordBll.GetMonitorAdGroup(list);
+                        campaigns = MonitorKeywordBll.GetMonitorCampaing(list);
+                        keywords = MonitorKeywordBll.GetMonitorKeyword(list);
                         return collection;
                     };
                     func.BeginInvoke(account, res =>
                     {
-                        ObservableCollection<Monitor> monitors = func.EndInvoke(res);
-                        BindingDataGrid(monitors);
+                        try
+                        {
+                            ObservableCollection<Monitor> monitors = func.EndInvoke(res);
+                            BindLoadedData(version, monitors, adgroup, campaigns, keywords);
+                        }
+                        catch (Exception ex)
+                        {
+                            ExceptionCommon.ExceptionCatch(ex);
+                        }
                     }, null);
                 }
                 else
@@ -574,10 +600,25 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.MonitorKeywordVM
             }
         }
 
+        private void BindLoadedData(int version, ObservableCollection<Monitor> monitors, IList<AdGroup> adgroup, IList<Campaign> campaigns, IList<Keyword> keywords)
+        {
+            Application.Current.Dispatcher.Invoke(new Action(() =>
+            {
+                if (version != _loadVersion)
+                {
+                    return;
+                }
+                _adgroup = adgroup;
+                _campaigns = campaigns;
+                _keywords = keywords;
+                BindingDataGrid(monitors);
+            }));
+        }
+
         private void BindingDataGrid(ObservableCollection<Monitor> monitors)
         {
-            // This runs on the pool thread that finished the load. Invoke blocks that thread until
-            // MonitorKeywords, which the grid binds to, has been refilled on the UI thread.
+            // Called from BindLoadedData on the UI thread, where this Invoke runs inline, or from
+            // LoadData with an empty list; MonitorKeywords is refilled on the UI thread either way.
             Application.Current.Dispatcher.Invoke(new Action(() =>
             {
                 MonitorKeywords.Clear();
