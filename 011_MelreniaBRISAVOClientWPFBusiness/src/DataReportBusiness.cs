@@ -278,7 +278,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                                                 Impression = o.data[10] == "--" ? 0 : decimal.Parse(o.data[10]),
                                                 Click = o.data[11] == "--" ? 0 : decimal.Parse(o.data[11]),
                                                 Cost = o.data[12] == "--" ? 0 : double.Parse(o.data[12]),
-                                                AveRanking = o.data[13] == "--" ? 0 : double.Parse(o.data[13]),
+                                                AveRanking = o.data[13].TrimEnd('\r') == "--" ? 0 : double.Parse(o.data[13]),
                                                 TerminalType = (int)TerminalType.All
                                             })
                                             .ToList();
