@@ -389,8 +389,10 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                         // for every ad group to get an ID.
                         foreach (AdGroup fo in adgroupCompanset)
                         {
-                            // AddWithValue is called on the same command each pass, and only
-                            // @TestName is set here while the text also names @GUID.
+                            // The parameters are cleared on each pass and both @GUID and
+                            // @TestName are bound.
+                            backupCommand.Parameters.Clear();
+                            backupCommand.Parameters.AddWithValue("@GUID", Guid);
                             backupCommand.Parameters.AddWithValue("@TestName", Guid);
                             backupCommand.ExecuteNonQuery();
                         }
@@ -536,11 +538,13 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                             newID = dicAdGroup[(long)agp.SEAdGroupID];
                             foreach (DenyKeyword dp in agp.DenyKeyword)
                             {
+                                bCommand.Parameters.Clear();
                                 bCommand.Parameters.AddWithValue("@KeywordName", dp.KeywordName);
                                 bCommand.Parameters.AddWithValue("@AdGroupID", newID);
                                 // SearchEngineID is written as 0 here, while the parsed entities
                                 // use Constant.SEName.百度.
                                 bCommand.Parameters.AddWithValue("@SearchEngineID", 0);
+                                bCommand.Parameters.AddWithValue("@SECreativeID", DBNull.Value);
                                 bCommand.Parameters.AddWithValue("@CreatDateTime", System.DateTime.Now);
                                 bCommand.ExecuteNonQuery();
                             }
