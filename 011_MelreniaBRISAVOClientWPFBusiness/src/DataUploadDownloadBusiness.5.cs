@@ -198,7 +198,10 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                 }
             }
             // Runs whatever is left over after the last full batch of 5000.
-            _objectContext.ExecuteStoreCommand(sql.ToString());
+            if (sql.Length > 0)
+            {
+                _objectContext.ExecuteStoreCommand(sql.ToString());
+            }
 
             if (isMove)
             {
@@ -256,7 +259,10 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                     }
                 }
             }
-            _objectContext.ExecuteStoreCommand(sql.ToString());
+            if (sql.Length > 0)
+            {
+                _objectContext.ExecuteStoreCommand(sql.ToString());
+            }
         }
 
         /// <summary>
@@ -305,7 +311,10 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                     sql.Clear();
                 }
             }
-            _objectContext.ExecuteStoreCommand(sql.ToString());
+            if (sql.Length > 0)
+            {
+                _objectContext.ExecuteStoreCommand(sql.ToString());
+            }
         }
 
         /// <summary>
