@@ -264,13 +264,13 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
         private AdGroup ParseCleanedAdGroup(SplitLine<string, string[]> line)
         {
             // Same column layout as ParseAdGroup. The name is also run through CleanText, and
-            // IsEnabled is compared against a different status text.
+            // IsEnabled is compared against the same paused status text.
             return new AdGroup
             {
                 AdGroupName = CleanText(DynamicKRWordReplace(line.data[2])),
                 DefaultPrice = double.Parse(line.data[3]),
                 SEAdGroupID = new long?(long.Parse(line.data[1])),
-                IsEnabled = (line.data[6] != "拷贝状态"),
+                IsEnabled = (line.data[6] != "暂停推广"),
                 CreatDateTime = DateTime.Now,
                 AdGroupState = int.Parse(line.data[7]),
                 OperationStatus = 0,
