@@ -147,11 +147,12 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                                 Message = Resources.Sync_RemoveLocalAdGroup_OK
                             });
                         }
+                        localAdgroupList.RemoveAll(p => notExistAdGroupList.Contains(p));
 
                         // Each adgroup goes to exactly one of the update, upload or insert lists
                         // by its OperationStatus, and the steps run in that order. An adgroup
-                        // deleted just above is still in localAdgroupList, so it can also appear
-                        // in one of these lists.
+                        // deleted just above is taken out of localAdgroupList first, so it appears
+                        // in none of these lists.
                         List<AdGroup> updateList = localAdgroupList.Where(
                             p => (p.OperationStatus == (int)SychroStatus.Update || p.OperationStatus == (int)SychroStatus.Updating)).ToList();
                         lstsycResult.AddRange(UpdateAdgroup(semanager, account, campaign, updateList));
@@ -177,13 +178,14 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
 
                         List<Creative> localList = new List<Creative>();
                         // Creatives and keywords are gathered from the same local adgroup list,
-                        // including adgroups just deleted as missing at the engine.
+                        // excluding adgroups just deleted as missing at the engine.
                         localAdgroupList.ForEach(p => localList.AddRange(p.Creatives));
 
                         // A local creative is removed when no engine creative under the fetched
                         // adgroups matches it by CreativeComparer. When the engine returned no
-                        // adgroups, every creative of the local adgroups is taken as removed.
-                        var notExistList = localList.Where(p => !localCreativeList.Contains(p, new CreativeComparer())).ToList();
+                        // adgroups, every creative of the local adgroups not marked Add is taken
+                        // as removed.
+                        var notExistList = localList.Where(p => p.OperationStatus != (int)SychroStatus.Add && !localCreativeList.Contains(p, new CreativeComparer())).ToList();
                         for (int i = notExistList.Count() - 1; i >= 0; i--)
                         {
                             //创意在SE中被删除,直接删除本地
@@ -228,8 +230,9 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                         localAdgroupList.ForEach(p => localAllList.AddRange(p.Keywords));
 
                         // Same rule as for creatives, using keywordComparer: with an empty keyword
-                        // dictionary, every keyword under the local adgroups is deleted locally.
-                        var notExistListk = localAllList.Where(p => !localKeywordList.Contains(p, new keywordComparer())).ToList();
+                        // dictionary, every keyword under the local adgroups not marked Add is
+                        // deleted locally.
+                        var notExistListk = localAllList.Where(p => p.OperationStatus != (int)SychroStatus.Add && !localKeywordList.Contains(p, new keywordComparer())).ToList();
                         for (int i = notExistListk.Count() - 1; i >= 0; i--)
                         {
                             //关键词在SE中被删除,直接删除本地
