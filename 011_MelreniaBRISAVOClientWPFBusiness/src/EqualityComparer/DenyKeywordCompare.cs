@@ -22,7 +22,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business.EqualityComparer
         {
             // A non-null entry needs a non-null KeywordName, because Trim is called on it; a null
             // entry hashes to zero.
-            return ReferenceEquals(obj, null) ? 0 : obj.ParentID.GetHashCode() ^ obj.KeywordName.Trim().GetHashCode();
+            return ReferenceEquals(obj, null) ? 0 : obj.KeywordName.Trim().GetHashCode();
         }
 
         #endregion

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Melrenia.BRISAVO.Client.DataModels;
 using Melrenia.BRISAVO.Client.WPF.Business;
+using DenyKeywordCompareExt = Melrenia.BRISAVO.Client.WPF.Business.EqualityComparer.DenyKeywordCompare;
 using IPExcludedComparer = Melrenia.BRISAVO.Client.WPF.Business.EqualityComparer.IPExcludedComparer;
 using IPExcludedComparerExt = Melrenia.BRISAVO.Client.WPF.Business.EqualityComparer.IPExcludedComparerExt;
 using RegionalComparer = Melrenia.BRISAVO.Client.WPF.Business.EqualityComparer.RegionalComparer;
@@ -41,6 +42,7 @@ namespace BRISAVO.Tests.Business
             var words = new[] { new DenyKeyword { KeywordName = "free", ParentID = 1 }, new DenyKeyword { KeywordName = "free", ParentID = 2 }, new DenyKeyword { KeywordName = "cheap", ParentID = 1 } };
 
             Assert.Equal(new[] { "free", "cheap" }, words.Distinct(new DenyKeywordCompare()).Select(w => w.KeywordName).ToArray());
+            Assert.Equal(new[] { "free", "cheap" }, words.Distinct(new DenyKeywordCompareExt()).Select(w => w.KeywordName).ToArray());
         }
     }
 }
