@@ -635,7 +635,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
 MAX(QueryNow.Cost) - MAX(QueryPrevious.Cost) AS Difference,MAX(QueryNow.Cost) - MAX(QueryPrevious.Cost) AS Baseline
 FROM  
 (
-select *  from SEMReportDataInfo where KeywordID in (
+select *  from SEMReportDataInfo where SEAccountID=#seaccountid# and ScheduleDate=#queryNowDate# and KeywordID in (
 select 
 DISTINCT Top #topnum# keywordid
 from 
@@ -670,7 +670,7 @@ ORDER BY Baseline DESC";
 MAX(QueryNow.Click) - MAX(QueryPrevious.Click) AS Difference,MAX(QueryNow.Click) - MAX(QueryPrevious.Click) AS Baseline
 FROM  
 (
-select *  from SEMReportDataInfo where KeywordID in (
+select *  from SEMReportDataInfo where SEAccountID=#seaccountid# and ScheduleDate=#queryNowDate# and KeywordID in (
 select 
 DISTINCT Top #topnum# keywordid
 from 
