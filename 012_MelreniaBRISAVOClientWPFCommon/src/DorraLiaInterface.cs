@@ -13,7 +13,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Common {
 			}
 			text += "&userCode=" + userName;
 			text += "&identify=" + EncodingSign(userName);
-			text += "&redirectUrl=" + url;
+			text += "&redirectUrl=" + Uri.EscapeDataString(url ?? string.Empty);
 			text = text + "&divType=" + type;
 			return text;
 		}
