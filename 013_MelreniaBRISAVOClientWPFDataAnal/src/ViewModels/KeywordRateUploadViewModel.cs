@@ -250,8 +250,8 @@ namespace Melrenia.BRISAVO.Client.WPF.DataAnalysis.ViewModels
 
                         // DayOfWeek "d" gives 0 for Sunday through 6 for Saturday, so the week
                         // starts on Monday. Example: on Wednesday (3), add 1-3 = -2 days to get
-                        // Monday. On Sunday (0), add 1 day, giving the following Monday.
-                        DateTime firstDay = now.AddDays(1 - Convert.ToInt32(now.DayOfWeek.ToString("d")));
+                        // Monday. On Sunday (0), go back 6 days, giving the preceding Monday.
+                        DateTime firstDay = now.AddDays(-((Convert.ToInt32(now.DayOfWeek.ToString("d")) + 6) % 7));
                         DateTime lastday = firstDay.AddDays(6);
 
                         NowQualityPercentForAccount.WeekStartDate = firstDay;
@@ -395,8 +395,8 @@ namespace Melrenia.BRISAVO.Client.WPF.DataAnalysis.ViewModels
         }
         public void OK()
         {
-            // The empty-account check applies only when current data was loaded.
-            if (NowQualityPercentForAccount != null && NowQualityPercentForAccount.KeywordCount == 0)
+            // The upload is refused when current data was not loaded or the account has no keywords.
+            if (NowQualityPercentForAccount == null || NowQualityPercentForAccount.KeywordCount == 0)
             {
                 MessageBoxInDispatcher.Show("该账户下暂时不存在词语,请先下载或上传词语");
                 return;
@@ -444,11 +444,13 @@ namespace Melrenia.BRISAVO.Client.WPF.DataAnalysis.ViewModels
                     {
                         ReleaseBusyState();
                         ExceptionCommon.ExceptionCatch(ex);
+                        return;
                     }
                     catch (Exception ex)
                     {
                         ReleaseBusyState();
                         ExceptionCommon.ExceptionCatch(ex);
+                        return;
                     }
                     finally
                     {
@@ -459,8 +461,8 @@ namespace Melrenia.BRISAVO.Client.WPF.DataAnalysis.ViewModels
 
 
 
-                    // Runs after the try block on the callback thread; the change notifications
-                    // for CloseWindow and Confirmed are raised from that thread.
+                    // Runs after a successful try block on the callback thread; the change
+                    // notifications for CloseWindow and Confirmed are raised from that thread.
                     ReleaseBusyState();
                     CloseWindow = true;
                     this.Confirmed = true;
