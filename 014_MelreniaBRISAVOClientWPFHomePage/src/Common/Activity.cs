@@ -11,7 +11,7 @@ namespace Melrenia.BRISAVO.Client.WPF.HomePage.Common
     /// <summary>
     /// 活动拥有类型
     /// </summary>
-    public class Activity
+    public class Activity : System.ComponentModel.INotifyPropertyChanged
     {
         public event EventHandler OnLoadPermissionCompleted;
         private AccountListViewModel accountListViewModel;
@@ -39,29 +39,39 @@ namespace Melrenia.BRISAVO.Client.WPF.HomePage.Common
         public Activity()
         {
             accountListViewModel = new AccountListViewModel();
+            accountListViewModel.OnLoadDataCompleted += accountListViewModel_Refreshing;
             LockPermission = new List<LockKeywordPermission>();
             showActivity = Visibility.Hidden;
+            accountListViewModel.LoadData();
         }
 
         /// <summary>
         /// Requests balance and lock limits for every account off the UI thread. The callback
         /// returns through the dispatcher, so the list swap, ShowActivity and the completion event
-        /// all run on the UI thread. An empty account list sends no request, and every account
-        /// needs an SEAccountID because Value is read.
+        /// all run on the UI thread. An empty account list sends no request; accounts without an
+        /// SEAccountID are left out.
         /// </summary>
         void accountListViewModel_Refreshing(object sender, EventArgs e)
         {
             if (accountListViewModel.AccountList.Count > 0)
             {
                 List<LockKeywordPermission> perms = new List<LockKeywordPermission>();
-                foreach (Melrenia.BRISAVO.Client.DataModels.Account acc in accountListViewModel.AccountList)
+                foreach (Melrenia.BRISAVO.Client.DataModels.Account acc in accountListViewModel.AccountList.Where(a => a.SEAccountID.HasValue))
                 {
                     perms.Add(new LockKeywordPermission { SEAccountID = acc.SEAccountID.Value, ClientID = acc.ClientID });
                 }
                 Func<List<LockKeywordPermission>, List<LockKeywordPermission>> funcGet = new BRISAVOReferences().BRISAVOService.GetUserBalanceAndMaxCount;
                 funcGet.BeginInvoke(perms, (ret) => Application.Current.Dispatcher.Invoke(new Action(() =>
                 {
-                    var sdtLockPerms = funcGet.EndInvoke(ret);
+                    List<LockKeywordPermission> sdtLockPerms;
+                    try
+                    {
+                        sdtLockPerms = funcGet.EndInvoke(ret);
+                    }
+                    catch (Exception)
+                    {
+                        return;
+                    }
                     // The list is replaced whole, not merged, so accounts missing from the reply
                     // lose their entry.
                     LockPermission = sdtLockPerms;
@@ -111,7 +121,7 @@ namespace Melrenia.BRISAVO.Client.WPF.HomePage.Common
             // loaded permissions or no entry for the ID all give Hidden.
             if (account != null && this.LockPermission != null && this.LockPermission.Count > 0)
             {
-                LockKeywordPermission sdtPerm = this.LockPermission.Where(o => o.SEAccountID == account.SEAccountID.Value).FirstOrDefault();
+                LockKeywordPermission sdtPerm = this.LockPermission.Where(o => o.SEAccountID == account.SEAccountID).FirstOrDefault();
                 if (sdtPerm != null)
                 {
                     if (sdtPerm.Balance <= 0 && sdtPerm.MaxLockCount <= 5 && sdtPerm.MaxLockCount > 0)
