@@ -22,16 +22,19 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
         {
             // Runs on a thread-pool thread via BeginInvoke. totalCount is filled by the out
             // parameter only when the call returns. Only the first LockkeywordTotalInfo is used;
-            // an empty result makes this null, and the callback then throws on listInfo.
+            // an empty result makes this null, and the callback then returns without changes.
             Func<LockkeywordTotalInfo> func = () => keywordBusiness.GetLockkeywordInfoBysearch(user_UserID, ManagerUnitID, strWhere, base.Start, base.Limit, out totalCount, strFields, strOrderby).FirstOrDefault();
             AsyncCallback callback = delegate(IAsyncResult asyncResult)
             {
                 // The bound collections below must be changed on the UI thread, so the whole
                 // result handling is marshalled through the dispatcher. EndInvoke runs here as
-                // well, so a server exception surfaces on the UI thread.
+                // well; a query exception is swallowed and the page is left as it was.
                 Application.Current.Dispatcher.Invoke(new Action(() =>
                 {
-                    var lockkeywordTotalInfo = func.EndInvoke(asyncResult);
+                    LockkeywordTotalInfo lockkeywordTotalInfo;
+                    try { lockkeywordTotalInfo = func.EndInvoke(asyncResult); }
+                    catch { return; }
+                    if (lockkeywordTotalInfo == null || lockkeywordTotalInfo.listInfo == null) return;
                     var list = lockkeywordTotalInfo.listInfo;
                     // The selection and region lists are cleared along with the main list so no
                     // selection can point at an item from the previous page.
@@ -79,11 +82,11 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
                             info2.IsRankingPolicy = true;
                             // Each time slot gets its own LockCustomEntity, and the policy
                             // entities are looked up from its lists by value. A value with no
-                            // match leaves the entity null. PriceSetPolicy.Value and
-                            // BiddingPolicy.Value throw if those nullable fields are empty.
+                            // match leaves the entity null. An empty PriceSetPolicy or
+                            // BiddingPolicy matches nothing.
                             info2.LockCustomEntity = new LockCustomEntity();
-                            info2.PriceSetPolicyEntity = info2.LockCustomEntity.PriceSetPolicys.Where(d => d.Value == info2.PriceSetPolicy.Value).FirstOrDefault();
-                            info2.BiddingPolicyEntity = info2.LockCustomEntity.BiddingPolicys.Where(d => d.Value == info2.BiddingPolicy.Value).FirstOrDefault();
+                            info2.PriceSetPolicyEntity = info2.LockCustomEntity.PriceSetPolicys.Where(d => d.Value == info2.PriceSetPolicy).FirstOrDefault();
+                            info2.BiddingPolicyEntity = info2.LockCustomEntity.BiddingPolicys.Where(d => d.Value == info2.BiddingPolicy).FirstOrDefault();
                         }
                         item.Entity.LockCustomEntity = new LockCustomEntity();
                         // -1 is the "no log received yet" state. ProcessLog overwrites the ranking
@@ -158,9 +161,9 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
                         this.LockNumLable = "关键词保位监控完成" + this.KeywordLockList.Count + "条";
                     }
 
-                    // LockKeywordFlag.Value throws if any row has a null flag. A single row whose
+                    // A null flag counts as not 1. A single row whose
                     // flag is not 1 shows the warning.
-                    if (list.Where(d => d.LockKeywordFlag.Value != 1).Count() > 0)
+                    if (list.Where(d => d.LockKeywordFlag != 1).Count() > 0)
                     {
                         WarningInfo = "请维护完账号会员卡，再重新登陆，以免影响程序备份";
                         WarningV = System.Windows.Visibility.Visible;
