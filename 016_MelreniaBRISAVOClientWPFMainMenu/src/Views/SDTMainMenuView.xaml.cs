@@ -45,8 +45,10 @@ namespace Melrenia.BRISAVO.Client.WPF.MainMenu.Views
         {
             
 
-            // These run on every Loaded event, so reloading the view registers the same views
-            // again. Prism creates each type when the region first appears and adds them in this
+            this.Loaded -= this.OnLoad;
+
+            // These run on the first Loaded event only, so reloading the view does not register the
+            // same views again. Prism creates each type when the region first appears and adds them in this
             // order, which sets the order of the panels.
             RegionManager.RegisterViewWithRegion(RegionNames.TelecastRegion, typeof(GoKeywordLockView));
            RegionManager.RegisterViewWithRegion(RegionNames.TelecastRegion, typeof(GoMonitorView));
