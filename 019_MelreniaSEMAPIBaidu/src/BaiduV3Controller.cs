@@ -611,7 +611,7 @@ namespace Melrenia.SEMAPI.Baidu
                                 // This assignment is overwritten two lines down with the negated
                                 // value. Only the later assignment takes effect.
                                 keywordArr[i].IsEnabled = keywordTypeArr[i].pause;
-                                keywordArr[i].URL = string.IsNullOrEmpty(keywordTypeArr[i].pcDestinationUrl) ? "" : (keywordTypeArr[i].pcDestinationUrl.Contains("http://") ? keywordTypeArr[i].pcDestinationUrl : "http://" + keywordTypeArr[i].pcDestinationUrl);
+                                keywordArr[i].URL = string.IsNullOrEmpty(keywordTypeArr[i].pcDestinationUrl) ? "" : ((keywordTypeArr[i].pcDestinationUrl.Contains("http://") || keywordTypeArr[i].pcDestinationUrl.Contains("https://")) ? keywordTypeArr[i].pcDestinationUrl : "http://" + keywordTypeArr[i].pcDestinationUrl);
                                 keywordArr[i].IsEnabled = !keywordTypeArr[i].pause;
                                 keywordArr[i].KeywordState = keywordTypeArr[i].status;
                                 keywordArr[i].CreatDateTime = DateTime.Now;
@@ -1091,8 +1091,8 @@ namespace Melrenia.SEMAPI.Baidu
                     account.Balance = accountInfoType.balance;
                     string ipType = System.Configuration.ConfigurationManager.AppSettings["IPByType"];
                     // The null check is made only on excludeIp or includeIp. For types "1" and "3"
-                    // the list actually read is excludeIp2 or includeIp2, and that list is not
-                    // checked here.
+                    // the list actually read is excludeIp2 or includeIp2, and that list is only
+                    // checked at the loop below.
                     if (((ipType == "0" || ipType == "1") && accountInfoType.excludeIp != null)
                         || ((ipType == "2" || ipType == "3") && accountInfoType.includeIp != null)
                         )
@@ -1102,7 +1102,7 @@ namespace Melrenia.SEMAPI.Baidu
                         // includeIp2. Any other value, or a missing key, skips IP import
                         // altogether.
                         string[] ips = ipType == "0" ? accountInfoType.excludeIp : (ipType == "1" ? accountInfoType.excludeIp2 : (ipType == "2" ? accountInfoType.includeIp : accountInfoType.includeIp2));
-                        foreach (var _Excluded in ips)
+                        foreach (var _Excluded in ips ?? new string[0])
                         {
                             IPExcluded _temp = new IPExcluded();
                             _temp.IP = _Excluded;
@@ -2512,7 +2512,7 @@ namespace Melrenia.SEMAPI.Baidu
                 Melrenia.SEMAPI.Baidu.BaiduKRService.SeedFilter _filter = SeedFilterConvert(filter);
                 Melrenia.SEMAPI.Baidu.BaiduKRService.KRResult[] krResults;
                 //根据issue 1743，固定返回广泛匹配的粗粒度数 据,KRResultInfo设置为1
-                this.KrService.getKRCustom(this.BaiduKRAuthHeader, 0, type, _filter, 1, out krResults);
+                this.KrService.getKRCustom(this.BaiduKRAuthHeader, id, type, _filter, 1, out krResults);
                 Melrenia.BRISAVO.Client.DataModels.KRResult[] rtnKRResults = convertKRArray(krResults);
                 return rtnKRResults;
             }
@@ -2950,14 +2950,14 @@ namespace Melrenia.SEMAPI.Baidu
         {
             flag = false;
             int statu = 0;
-            // This polls every 10 seconds until the state is 3. It stops early as soon as the
-            // header carries any failures array, even an empty one, and the loop has no time
+            // This polls every 10 seconds until the state is 3. It stops early only when the
+            // header carries a non-empty failures array, and the loop has no time
             // limit.
             while (statu != 3)
             {
                 System.Threading.Thread.Sleep(10000);
                 var resHeader = BulkJobService.getFileState(BaiduBulkJobAuthHeader, fileId, out statu);
-                if (resHeader.failures != null)
+                if (resHeader.failures != null && resHeader.failures.Count() > 0)
                 {
                     break;
                 }
