@@ -90,8 +90,8 @@ namespace Melrenia.SEMAPI.Baidu
         {
             try
             {
-                // The catch below only logs an unknown id. The indexer that follows still throws
-                // KeyNotFoundException to the caller.
+                // The catch below only logs an unknown id, and null is then returned to the
+                // caller.
                 if (!_regionIdToCodeMap.ContainsKey(regionId))
                 {
                     throw new InvalidRegionIdException(this, regionId);
@@ -103,9 +103,8 @@ namespace Melrenia.SEMAPI.Baidu
                     "BaiduAdapter", "GetRegionCodeByRegionId"));
                 MelreniaLogger.Log_Error(this, "根据地域ID取得地域码失败！", exection);
             }
-            // Reached after a logged miss too, so an unknown regionId always ends in an exception
-            // from this line.
-            return _regionIdToCodeMap[regionId];
+            // Reached after a logged miss too, so an unknown regionId yields null from this line.
+            return _regionIdToCodeMap.ContainsKey(regionId) ? _regionIdToCodeMap[regionId] : null;
         }
 
         public long GetRegionIdByRegionCode(string regionCode)
