@@ -44,10 +44,13 @@ namespace Melrenia.SEMAPI.Baidu
 
                 // A group that appears more than once in the unlocked result keeps only its first
                 // id array.
-                foreach (GroupKeywordId groupKeywordId in groupKeywordIdArr1)
+                if (groupKeywordIdArr1 != null)
                 {
-                    if (!dicResult.ContainsKey(groupKeywordId.adgroupId.Value))
-                        dicResult.Add(groupKeywordId.adgroupId.Value, groupKeywordId.keywordIds);
+                    foreach (GroupKeywordId groupKeywordId in groupKeywordIdArr1)
+                    {
+                        if (!dicResult.ContainsKey(groupKeywordId.adgroupId.Value))
+                            dicResult.Add(groupKeywordId.adgroupId.Value, groupKeywordId.keywordIds);
+                    }
                 }
                 // Locked ids are appended after the unlocked ids of the same group, so each
                 // group's array lists unlocked ids first.
