@@ -134,7 +134,7 @@ namespace Melrenia.SEMAPI.Baidu.Common
             {
                 // The length argument LastIndexOf(">") - 1 equals the name length only when '<' is
                 // the first character. For example, "<Id>k__BackingField" gives "Id".
-                string field = item.Name.Substring(item.Name.IndexOf("<") + 1, item.Name.LastIndexOf(">") - 1);
+                string field = item.Name.IndexOf("<") < 0 ? item.Name : item.Name.Substring(item.Name.IndexOf("<") + 1, item.Name.LastIndexOf(">") - 1);
                 string newName = field;
                 // GetTypeField maps source names (EqualName) to target property names, and names
                 // not in the map are kept as they are.
@@ -166,7 +166,7 @@ namespace Melrenia.SEMAPI.Baidu.Common
             FieldInfo[] properties = type.GetFields(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
             foreach (FieldInfo item in properties)
             {
-                string field = item.Name.Substring(item.Name.IndexOf("<") + 1, item.Name.LastIndexOf(">") - 1);
+                string field = item.Name.IndexOf("<") < 0 ? item.Name : item.Name.Substring(item.Name.IndexOf("<") + 1, item.Name.LastIndexOf(">") - 1);
                 string newName = field;
                 if (map.ContainsKey(field)) { map.TryGetValue(field, out newName); }
                 if (t.GetProperties().Where(o => o.Name == newName).Count() > 0)
@@ -179,7 +179,7 @@ namespace Melrenia.SEMAPI.Baidu.Common
                         if (prop.PropertyType.IsArray)
                         {
                             // The array cast requires the source value to be an object array of
-                            // reference types. A null value throws inside ConvertTo.
+                            // reference types. A null value gives a null array.
                             prop.SetValue(model, ConvertTo<S>((object[])item.GetValue(source)), null);
 
                         }
@@ -205,7 +205,7 @@ namespace Melrenia.SEMAPI.Baidu.Common
         public static T[] ConvertTo<T>(this object[] source)
         {
             //1，生成动态对象 
-            T[] list = new T[source.Length];
+            T[] list = source == null ? null : new T[source.Length];
             Dictionary<string, string> map = GetTypeField(typeof(T));
             if (source != null && source.Length > 0)
             {
@@ -217,7 +217,7 @@ namespace Melrenia.SEMAPI.Baidu.Common
                     FieldInfo[] properties = type.GetFields(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
                     foreach (FieldInfo item in properties)
                     {
-                        string field = item.Name.Substring(item.Name.IndexOf("<") + 1, item.Name.LastIndexOf(">") - 1);
+                        string field = item.Name.IndexOf("<") < 0 ? item.Name : item.Name.Substring(item.Name.IndexOf("<") + 1, item.Name.LastIndexOf(">") - 1);
                         string newName = field;
                         if (map.ContainsKey(field)) { map.TryGetValue(field, out newName); }
                         if (t.GetProperties().Where(o => o.Name == newName).Count() > 0)
@@ -247,7 +247,7 @@ namespace Melrenia.SEMAPI.Baidu.Common
                     FieldInfo[] properties = type.GetFields(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
                     foreach (FieldInfo item in properties)
                     {
-                        string field = item.Name.Substring(item.Name.IndexOf("<") + 1, item.Name.LastIndexOf(">") - 1);
+                        string field = item.Name.IndexOf("<") < 0 ? item.Name : item.Name.Substring(item.Name.IndexOf("<") + 1, item.Name.LastIndexOf(">") - 1);
                         string newName = field;
                         if (map.ContainsKey(field)) { map.TryGetValue(field, out newName); }
                         if (t.GetProperties().Where(o => o.Name == newName).Count() > 0)
@@ -327,12 +327,12 @@ namespace Melrenia.SEMAPI.Baidu.Common
                 if (obj.Length > 0)
                 {
                     // Only the first attribute on each property is checked, and the cast gives
-                    // null when it is not a BaiduVersionAttribute. That null makes the Type check
-                    // throw.
+                    // null when it is not a BaiduVersionAttribute. Such a property is
+                    // skipped.
                     var baidu = (obj[0] as BaiduVersionAttribute);
                     // Only properties tagged with version "4" that list the requested operation
                     // are included, each one once, in reflection order.
-                    if (baidu.Type.Equals("4") && baidu.Operation != null)
+                    if (baidu != null && baidu.Type.Equals("4") && baidu.Operation != null)
                     {
                         foreach (BaiduOperation o in baidu.Operation)
                         {
