@@ -511,9 +511,9 @@ namespace Melrenia.SEMAPI.Baidu.Common
                             }
                         }
                     }
-                    // The same last-comma trim is applied to each element. An element with no
-                    // values can cut back into the previous element or the "[".
-                    if (strModel.Contains(","))
+                    // A trailing comma is trimmed from each element. An element with no values
+                    // has no trailing comma, so nothing is cut.
+                    if (strModel.EndsWith(","))
                     {
                         strModel = strModel.Substring(0, strModel.LastIndexOf(","));
                     }
