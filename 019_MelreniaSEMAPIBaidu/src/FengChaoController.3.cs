@@ -51,8 +51,8 @@ namespace Melrenia.SEMAPI.Baidu
         public Account AccountInfo { get; set; }
 
         /// <summary>
-        /// Only one request, for page 1, is made here, so campaigns past the first page are never
-        /// fetched. The seAccountId and campaignIds arguments are not used; the account comes from
+        /// Fetches every campaign in the account, page by page, mapping each page as it arrives.
+        /// The seAccountId and campaignIds arguments are not used; the account comes from
         /// AccountInfo.
         /// </summary>
         public List<Campaign> GetFengchaoCampagign(long seAccountId, List<long> campaignIds)
@@ -64,6 +64,19 @@ namespace Melrenia.SEMAPI.Baidu
             CampaignListRequestData rd = new CampaignListRequestData(AccountInfo.AccountName, AccountInfo.Password, AccountInfo.SEAccountID.Value, loginCookie, dicSetting, 1);
             var response = client.GetData<IFengChaoGetListResponseData>(rd);
             list = GetLocalCampaign(response);
+            var totalCount = response.Params.data.totalCount;
+            var pagesize = ((FengChaoGetListRequestParams)rd.Params).pageSize;
+            if (totalCount > pagesize)
+            {
+                var pages = Math.Ceiling((decimal)totalCount / (decimal)pagesize);
+                for (int i = 2; i <= pages; i++)
+                {
+                    rd = new CampaignListRequestData(AccountInfo.AccountName, AccountInfo.Password, AccountInfo.SEAccountID.Value, loginCookie, dicSetting, i);
+                    response = client.GetData<IFengChaoGetListResponseData>(rd);
+                    list.AddRange(GetLocalCampaign(response));
+                }
+
+            }
             return list;
         }
         /// <summary>
