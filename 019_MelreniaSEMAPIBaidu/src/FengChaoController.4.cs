@@ -275,7 +275,7 @@ namespace Melrenia.SEMAPI.Baidu
             {
                 List<long> singlebatchids = ids.Skip(i * batch).Take(batch).ToList();
                 FengChaoDataCapturer<UpdateKeywordBidRequest> captuer = new FengChaoDataCapturer<UpdateKeywordBidRequest>();
-                UpdateKeywordBidRequest drequestdata = new UpdateKeywordBidRequest(this.AccountInfo.AccountName, this.AccountInfo.Password, this.AccountInfo.SEAccountID.Value, this.loginCookie, this.dicSetting, singlebatchids, "null");
+                UpdateKeywordBidRequest drequestdata = new UpdateKeywordBidRequest(this.AccountInfo.AccountName, this.AccountInfo.Password, this.AccountInfo.SEAccountID.Value, this.loginCookie, this.dicSetting, singlebatchids, bid);
                 var responsedata = captuer.GetData<IFengChaoUpdateURLResponseData>(drequestdata);
             }
         }
