@@ -47,6 +47,13 @@ namespace Melrenia.BRISAVO.ClientRankingLock
         /// </summary>
         private List<long> seAccountIdsQuota = new List<long>();
 
+        /// <summary>
+        /// True when this round runs the cloud workers, which pick keywords without the API quota
+        /// check.
+        /// </summary>
+        private bool cloudEnabled;
+
+
         public IRankAutoDataBusiness Bll { get; private set; }
 
         /// <summary>
@@ -366,9 +373,12 @@ namespace Melrenia.BRISAVO.ClientRankingLock
         private void AddKeyword(long[] keywords)
         {
             var list = Bll.GetSnifKeywordsByKeywordID(keywords);
-            foreach (var word in list)
+            lock (lockObj)
             {
-                AllKeyWords.Add(word);
+                foreach (var word in list)
+                {
+                    AllKeyWords.Add(word);
+                }
             }
             SendLockCountAsyn();
         }
@@ -721,8 +731,8 @@ namespace Melrenia.BRISAVO.ClientRankingLock
         {
             seAccountId = 0;
             List<LockKeyWordCheckResoult> resoult = new List<LockKeyWordCheckResoult>();
-        // Target of the jump used when a same-region keyword is excluded. Results gathered so far
-        // stay in the list, and the search starts again from a fresh keyword.
+        // Label of the outer search loop. An excluded same-region keyword is skipped inside the
+        // inner loop, so the batch keeps one account and one cookie.
         Flag2:
             while (true)
             {
@@ -756,15 +766,30 @@ namespace Melrenia.BRISAVO.ClientRankingLock
                     continue;
                 }
 
-                // Out-of-quota accounts are remembered for the rest of this round, so later picks
-                // stop offering their keywords. This keyword goes back to flag 0 so it can run
-                // again in a later round.
+                // Out-of-quota accounts are remembered for the rest of this round, so later API
+                // picks stop offering their keywords.
                 if (!isCloud && !TokenRecorder.CanUserApi(validatekeyword.SEAccountID))
                 {
                     seAccountIdsQuota.Add(validatekeyword.SEAccountID);
-                    // Flag 0 puts the keyword back in the pending pool rather than marking it
-                    // done.
-                    validatekeyword.flag = 0;
+                    if (cloudEnabled)
+                    {
+                        // Flag 0 puts the keyword back in the pending pool; the cloud workers,
+                        // which do not check API quota, pick it up.
+                        validatekeyword.flag = 0;
+                    }
+                    else
+                    {
+                        // No cloud worker runs, so the account's keywords cannot be picked again
+                        // this round; flag 4 lets the completion check pass.
+                        lock (lockObj)
+                        {
+                            validatekeyword.flag = 4;
+                            foreach (var w in AllKeyWords.Where(u => u.SEAccountID == validatekeyword.SEAccountID && u.flag == 0))
+                            {
+                                w.flag = 4;
+                            }
+                        }
+                    }
                     continue;
                 }
 
@@ -811,10 +836,9 @@ namespace Melrenia.BRISAVO.ClientRankingLock
                                         Info = "此关键词在锁定排除列表中，本次不进行调价",
                                     }).GetByteData());
                             regionvalidate.flag = 4;
-                            // Jumps back to the outer loop with the results kept. The cookie taken
-                            // for the seed is not given back on this path before a new one is
-                            // taken.
-                            goto Flag2;
+                            // Skips this keyword and keeps searching the same region, account and
+                            // cookie for the batch.
+                            continue;
                         }
                         LockKeyWordCheckResoult regionkeywordresult = CheckKeyword(regionvalidate, cookie);
                         if (regionkeywordresult != null && regionkeywordresult.IsOk)
@@ -887,6 +911,7 @@ namespace Melrenia.BRISAVO.ClientRankingLock
             bool isTryBaidu = LockKeyWordsHelper.RankKeyWordConfigDictionary["NewRankUseBaiduTry"].ToString() == "1";
             bool isFormalAli = LockKeyWordsHelper.RankKeyWordConfigDictionary["NewRankUseAliFormal"].ToString() == "1";
             bool isFormalBaidu = LockKeyWordsHelper.RankKeyWordConfigDictionary["NewRankUseBaiduFormal"].ToString() == "1";
+            cloudEnabled = Program.IsFormalVersion ? isFormalAli : isTryAli;
             LogCreator.Error("启动线程数" + num);
             try
             {
