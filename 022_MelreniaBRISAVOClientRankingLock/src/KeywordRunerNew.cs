@@ -36,7 +36,8 @@ namespace Melrenia.BRISAVO.ClientRankingLock
             this.pipeMsgSender = pipeMsgSender;
             this.pipeMsgReceiver = pipeMsgReceiver;
             // Handlers fire on the pipe thread and change AllKeyWords while the runner threads
-            // read it. Only SetKeywordHighRun, SetKeywordNextRun and the getters take lockObj.
+            // read it. The add, delete and update handlers, SetKeywordHighRun, SetKeywordNextRun
+            // and the getters take lockObj.
             this.pipeMsgReceiver.MessageReceived += new MessageEventHandler(pipeMsgReceiver_MessageReceived);
             // The constructor sorts by account, campaign, ad group and keyword, the same order
             // Start uses.
@@ -367,6 +368,7 @@ namespace Melrenia.BRISAVO.ClientRankingLock
         private void AddKeyword(long[] keywords)
         {
             var words = Bll.GetSnifKeywordsByKeywordID(keywords);
+            lock (lockObj)
             foreach (var word in words)
             {
                 AllKeyWords.Add(word);
@@ -380,6 +382,7 @@ namespace Melrenia.BRISAVO.ClientRankingLock
         private void DeleteKeyword(long[] keywords)
         {
 
+            lock (lockObj)
             foreach (var key in keywords)
             {
                 var word = AllKeyWords.Where(u => u.SEKeywordID == key).FirstOrDefault();
@@ -396,6 +399,7 @@ namespace Melrenia.BRISAVO.ClientRankingLock
         /// </summary>
         private void UpdataKeyword(LockInfo[] keywords)
         {
+            lock (lockObj)
             foreach (var key in keywords)
             {
                 var word = AllKeyWords.Where(u => u.SEKeywordID == key.SEKeywordID).FirstOrDefault();
@@ -729,8 +733,8 @@ namespace Melrenia.BRISAVO.ClientRankingLock
 
                     // After one keyword passes, further keywords with the same region, device and
                     // account are pulled so they can share its cookie and one sniff call. The
-                    // inner loop ends by returning at 5 words or when none is left, or by breaking
-                    // on a filtered word.
+                    // inner loop ends by returning at 5 words or when none is left; a filtered
+                    // word is skipped.
                     while (true)
                     {
                         SnifKeyword word = new SnifKeyword() { flag = 0 };
@@ -741,7 +745,7 @@ namespace Melrenia.BRISAVO.ClientRankingLock
                         {
                             pipeMsgSender.SendMessage(new NotifyMsg(pipeMsgSender.PipeName, new LockLog() { State = NotifyState.Information, KeyWordID = word.SEKeywordID, UpdateTime = DateTime.Now, Flag = 2, Info ="此关键词在锁定排除列表中，本次不进行调价" }).GetByteData());
                             word.flag = 4;
-                            break;
+                            continue;
                         }
                         var w = this.CheckKeyword(word, cookie);
                         if (w != null && w.IsOk)
@@ -768,10 +772,6 @@ namespace Melrenia.BRISAVO.ClientRankingLock
                             this.HanldvalidateKeywordsResoult(chec);
                         }
                     }
-                    // The outer continue restarts the search for a first keyword and never reaches
-                    // the release below, so the cookie taken for this batch stays held. The caller
-                    // releases it in its finally block.
-                    continue;
                 }
                 // Reached only when the first keyword fails its check. The cookie is released
                 // before the next attempt, so each loop turn holds at most one cookie.
@@ -1112,6 +1112,10 @@ namespace Melrenia.BRISAVO.ClientRankingLock
                                     seAccountId = cloudkeyword.SEAccountID;
                                     Words.Add(c);
                                 }
+                                else
+                                {
+                                    cloudkeyword.flag = 4;
+                                }
                             }
                             else
                             {
@@ -1202,11 +1206,11 @@ namespace Melrenia.BRISAVO.ClientRankingLock
                                     finally
                                     {
                                         // In quick mode the keyword is marked done (flag 4)
-                                        // whatever speed.Start did. The strategy checks below
-                                        // require flag == 1, so they skip it, except the economy
-                                        // branches, which do not test flag.
+                                        // whatever speed.Start did, and the strategy checks below
+                                        // are skipped for it.
                                         Words.Where(u => u.SnifKeyword == validatekeyword.SnifKeyword).FirstOrDefault().SnifKeyword.flag = 4;
                                     }
+                                    continue;
                                 }
                                 try
                                 {
