@@ -35,7 +35,7 @@ namespace Melrenia.BRISAVO.ClientRankingLock.PriceAdjust
             // keyword is ended with a report instead of a price change.
             if (targetRank == 0)
             {
-                keyword.PriceAdjustState.LockState = LockState.AllAvgExec;
+                keyword.PriceAdjustState.LockState = LockState.Finished;
                 keyword.PriceAdjustState.Msg = "对手不在首页，无法压制。";
 
                 NotifyMsg nMsg = new NotifyMsg(PipeMsgSender.PipeName, NotifyMsgHelper.GetLockLog(
