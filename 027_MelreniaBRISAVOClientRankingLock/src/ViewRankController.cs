@@ -233,10 +233,10 @@ namespace Melrenia.BRISAVO.ClientRankingLock.ViewRank
                 RankKeyWordConfigDictionary.Add(item.Key, item.Value);
             }
 
-            // Exactly five workers run, and each takes at most one keyword, so only the first five
-            // keywords are ever queried.
+            // At most five workers run at once, and each iteration takes one keyword, so every
+            // keyword is queried.
             int threadCount = 5;
-            System.Threading.Tasks.Parallel.For(0, threadCount, (j) =>
+            System.Threading.Tasks.Parallel.For(0, AllKeyWords.Count, new System.Threading.Tasks.ParallelOptions { MaxDegreeOfParallelism = threadCount }, (j) =>
             {
                 var sniffer = new FengChaoKeywordRankSniffer(regionFile, RankKeyWordConfigDictionary);
                 try
@@ -338,6 +338,8 @@ namespace Melrenia.BRISAVO.ClientRankingLock.ViewRank
         {
             // Tries each distinct URL in three stages and returns the first hit, so the order of
             // keyword.Urls decides which ad wins when several match.
+            if (keyword.Urls == null)
+                return 0;
             var showUrls = keyword.Urls.Distinct().ToArray();
             foreach (var url in showUrls)
             {
@@ -421,7 +423,7 @@ namespace Melrenia.BRISAVO.ClientRankingLock.ViewRank
                     if (list != null)
                     {
                         // Only creatives with ideastat 0 supply display URLs; when none qualify
-                        // Urls stays null and GetRank will fail on it.
+                        // Urls stays null and GetRank reports no rank.
                         if (list.Where(u => (int)((dynamic)u)["ideastat"] == 0).Count() != 0)
                         {
                             keyword.Urls = list.Where(u => (int)((dynamic)u)["ideastat"] == 0).Select(o => (string)((dynamic)o)["showurl"].ToString()).ToList();
