@@ -160,10 +160,12 @@ namespace Melrenia.BRISAVO.Client.WPF.Monitor.ViewModels
                     _services = new BRISAVOReferences().BRISAVOService;
                 }
 
-                // The subscription in the constructor applies only to the instance it was made on.
+                // The completed handler is moved from the discarded client to its replacement.
                 if (_services.InnerChannel.State == System.ServiceModel.CommunicationState.Faulted || _services.InnerChannel.State == System.ServiceModel.CommunicationState.Closed || _services.InnerChannel.State == System.ServiceModel.CommunicationState.Closing)
                 {
+                    _services.ApplyMonitorCodeCompleted -= ApplyMonitorCodeCompletedHandle;
                     _services = new BRISAVOReferences().BRISAVOService;
+                    _services.ApplyMonitorCodeCompleted += ApplyMonitorCodeCompletedHandle;
                 }
                 return _services;
             }
