@@ -64,8 +64,8 @@ namespace Melrenia.BRISAVO.Client.WPF.Monitor.ViewModels
         private bool isCustom=false;
         /// <summary>
         /// This is a static copy of IsCustom for ContextValidate, a static validation method that
-        /// cannot reach the instance. The field is shared by every instance, so the last IsCustom
-        /// set on any instance decides whether Context is required.
+        /// cannot reach the instance. Each Validate method copies the validated instance's value
+        /// here before validating.
         /// </summary>
         private static bool customStatic = false;
         public bool IsCustom
@@ -81,8 +81,8 @@ namespace Melrenia.BRISAVO.Client.WPF.Monitor.ViewModels
 
         private int remindPage;
         /// <summary>
-        /// This is a static copy of RemindPage for RemindURLValidate. It is shared by every
-        /// instance, so the last RemindPage set on any instance decides whether a URL is required.
+        /// This is a static copy of RemindPage for RemindURLValidate. Each Validate method copies
+        /// the validated instance's value here before validating.
         /// </summary>
         private static int remindNum;
         public int RemindPage
@@ -253,7 +253,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Monitor.ViewModels
             List<string> list = new List<string> { "Context" };
             #region             
 
-            // Context is required only while IsCustom was last set true, and then any non-empty
+            // Context is required only while the validated IsCustom is true, and then any non-empty
             // string passes, even whitespace.
             if (customStatic)
             {
@@ -353,6 +353,8 @@ namespace Melrenia.BRISAVO.Client.WPF.Monitor.ViewModels
             // Clearing first drops errors of properties that now pass. Passing true validates all
             // properties, which is what makes the property-level CustomValidation attributes run.
             ClearError();
+            customStatic = isCustom;
+            remindNum = remindPage;
             List<ValidationResult> validationResults = new List<ValidationResult>();
 
             var context = new ValidationContext(this, null, null);
@@ -386,6 +388,8 @@ namespace Melrenia.BRISAVO.Client.WPF.Monitor.ViewModels
             {
                 this.RemoveError(str);
             }
+            customStatic = isCustom;
+            remindNum = remindPage;
             List<ValidationResult> validationResults = new List<ValidationResult>();
 
             var context = new ValidationContext(this, null, null);
@@ -421,6 +425,8 @@ namespace Melrenia.BRISAVO.Client.WPF.Monitor.ViewModels
 
             // MemberName selects whose attributes are checked, and value is validated as given,
             // even if it differs from the stored field.
+            customStatic = isCustom;
+            remindNum = remindPage;
             var context = new ValidationContext(this, null, null) { MemberName = validatePropertyName };
             if (!Validator.TryValidateProperty(value, context, validationResults))
             {
