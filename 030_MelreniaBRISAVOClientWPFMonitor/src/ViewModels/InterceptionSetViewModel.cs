@@ -119,10 +119,18 @@ namespace Melrenia.BRISAVO.Client.WPF.Monitor.ViewModels
                 // message.
                 if (iset.IsKeywords != null && iset.IsKeywords.Count > 0)                
                 {
-                    Services.BeginAddInterceptionSet(iset, result =>
+                    BRISAVOClient services = Services;
+                    services.BeginAddInterceptionSet(iset, result =>
                     {
                         // Ending the call completes it, and its return value is not used here.
-                        Services.EndAddInterceptionSet(result);
+                        try
+                        {
+                            services.EndAddInterceptionSet(result);
+                        }
+                        catch (Exception ex)
+                        {
+                            ExceptionCommon.ExceptionCatch(ex);
+                        }
                     }, null);
                 }
             }
