@@ -504,8 +504,8 @@ namespace Melrenia.BRISAVO.Client.WPF.Monitor.ViewModels
             //价格第一个参数
             UriQuery query = new UriQuery();
             // The account id is the only query parameter; an empty string is sent when no account
-            // is selected. A selected account must have SEAccountID set, or .Value throws.
-            query.Add("Monitor_SeAccountId", (CurrentAccount != null) ? CurrentAccount.SEAccountID.Value.ToString() : string.Empty);
+            // is selected or the selected account has no SEAccountID.
+            query.Add("Monitor_SeAccountId", (CurrentAccount != null && CurrentAccount.SEAccountID != null) ? CurrentAccount.SEAccountID.Value.ToString() : string.Empty);
 
             NavigationService.RequestNavigate("MonitorModule", "Content", "ViewExceptedIPView", new Uri("ViewExceptedIPView" + query.ToString(), UriKind.Relative));
         }
@@ -739,7 +739,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Monitor.ViewModels
                 // The setter raises change notification for the new empty collection; items are
                 // then added through the field, which refers to the same instance.
                 MonitorIPList = new ObservableCollection<VisitIPSet>();
-                if (arg.Result != null)
+                if (arg.Error == null && !arg.Cancelled && arg.Result != null)
                 {
                     arg.Result.ForEach(param => { monitorIPList.Add(param); });
                 }
