@@ -127,7 +127,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Monitor.ViewModels
             // A new collection is assigned so that rows from the previous page never remain. If
             // Result is null, the grid is left empty.
             this.MonitorIPDetailCollection = new ObservableCollection<IPMonitorDataForKeyWord>();
-            if (arg.Result != null) {
+            if (arg.Error == null && !arg.Cancelled && arg.Result != null) {
                 arg.Result.ForEach(param => MonitorIPDetailCollection.Add(param));
                 // Rows are shown ordered by IPAddress rather than in server order. Assigning the
                 // sorted collection raises PropertyChanged again.
