@@ -207,7 +207,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Monitor.ViewModels
         {
             // On success the other monitor screens are told to refresh through
             // RefreshMonitorDataEvent, then this list is reloaded at the current page.
-            if (arg.Result == true)
+            if (arg.Error == null && arg.Result == true)
             {
                 MessageBoxInDispatcher.Show("删除受保护的IP成功！");
 
@@ -252,7 +252,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Monitor.ViewModels
             // A new collection is assigned on every reply, so the previous page is dropped even
             // when the reply is null or empty.
             this.MonitorProtectedIPList = new ObservableCollection<RetentionIP>();
-            if (arg.Result != null)
+            if (arg.Error == null && arg.Result != null)
             {
                 arg.Result.ForEach((param) => {
                     this.MonitorProtectedIPList.Add(param);
