@@ -73,9 +73,9 @@ namespace Melrenia.BRISAVO.Client.KillAllProcess
         {
             // Matching both the short name and the full image path limits the kill to copies
             // started from this folder; a same-named program elsewhere is left running. MainModule
-            // can throw for processes this one may not inspect, and that exception is outside the
-            // try.
-            Process[] processes = Process.GetProcesses().Where(o => o.ProcessName == TrimExe(processName) && o.MainModule.FileName == processPath).ToArray();
+            // can throw for processes this one may not inspect; such processes are treated as not
+            // matching.
+            Process[] processes = Process.GetProcesses().Where(o => o.ProcessName == TrimExe(processName) && MainModulePath(o) == processPath).ToArray();
             foreach (var process in processes)
             {
                 try
@@ -91,7 +91,7 @@ namespace Melrenia.BRISAVO.Client.KillAllProcess
         }
         public static bool FindProcessByLocation(string processPath, string processName)
         {
-            Process[] processes = Process.GetProcesses().Where(o => o.ProcessName == TrimExe(processName) && o.MainModule.FileName == processPath).ToArray();
+            Process[] processes = Process.GetProcesses().Where(o => o.ProcessName == TrimExe(processName) && MainModulePath(o) == processPath).ToArray();
             if (processes.Count() > 0)
             {
                 return true;
@@ -137,6 +137,18 @@ namespace Melrenia.BRISAVO.Client.KillAllProcess
                 return processName.Substring(0, processName.Length - ".exe".Length);
             }
             return processName;
+        }
+
+        static string MainModulePath(Process process)
+        {
+            try
+            {
+                return process.MainModule.FileName;
+            }
+            catch (Exception)
+            {
+                return null;
+            }
         }
 
         static void WriteInfo(string info)
