@@ -32,9 +32,19 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Common
         #endregion
 
         /// <summary>
+        /// Retries after the first attempt, so up to 4 requests per keyword.
+        /// </summary>
+        private const int MaxRetryCount = 3;
+
+        /// <summary>
         /// 获取创意
         /// </summary>
         public IList<CreativeInfo> SnifCreativeInfo(string keyword)
+        {
+            return SnifCreativeInfo(keyword, MaxRetryCount);
+        }
+
+        private IList<CreativeInfo> SnifCreativeInfo(string keyword, int retries)
         {
             try
             {
@@ -43,7 +53,9 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Common
             }
             catch (System.Net.WebException ex)//Web异常
             {
-                return this.SnifCreativeInfo(keyword);
+                if (retries > 0)
+                    return this.SnifCreativeInfo(keyword, retries - 1);
+                return new List<CreativeInfo>();
             }
             catch (Exception ex)
             {
