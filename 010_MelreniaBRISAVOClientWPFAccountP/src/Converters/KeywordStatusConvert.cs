@@ -540,7 +540,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Converters
                 }
                 else if (value is IList<DataModels.Regional>)
                 {
-                    list = (List<DataModels.Regional>)value;
+                    list = ((IList<DataModels.Regional>)value).ToList();
                 }
                 else if (value is System.Data.Objects.DataClasses.EntityCollection<DataModels.Regional>)
                 {
@@ -616,7 +616,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Converters
                 }
                 else if (value is IList<DataModels.Regional>)
                 {
-                    list = (List<DataModels.Regional>)value;
+                    list = ((IList<DataModels.Regional>)value).ToList();
                 }
                 else if (value is System.Data.Objects.DataClasses.EntityCollection<DataModels.Regional>)
                 {
@@ -683,7 +683,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Converters
                 // other type leaves the count at 0, so it shows "设置地域".
                 if (value is IList<DataModels.Regional>)
                 {
-                    list = (List<DataModels.Regional>)value;
+                    list = ((IList<DataModels.Regional>)value).ToList();
                 }
                 else if (value is DataModels.Campaign)
                 {

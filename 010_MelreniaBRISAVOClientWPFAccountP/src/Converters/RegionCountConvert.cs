@@ -40,7 +40,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Converters
                 }
                 else if (value is IList<DataModels.Regional>)
                 {
-                    temp = (List<DataModels.Regional>)value;
+                    temp = ((IList<DataModels.Regional>)value).ToList();
                 }
                 else if (value is EntityCollection<Regional>)
                 {
