@@ -130,6 +130,12 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
             AdvanceWebModifyViewModel dialog = CreativeAdvanceWebModifyParameter;
             dialog.ModifyAdvanceWebCommand = new DelegateCommand(() =>
             {
+                // A checked replace or append option needs its text, as the dialog's rules say.
+                if (!dialog.Validate(new[] { "ReplaceWrodWeb", "InsertWrodAfterWeb" }))
+                {
+                    MessageBoxInDispatcher.Show(dialog.Error);
+                    return;
+                }
                 dialog.Confirmed = true;
                 dialog.CloseWindow = true;
             });
