@@ -99,7 +99,8 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                             SelectedCampaignNode = CampaignNodeList.Where(o => o.Entity.ParentID == AccordingNode.Entity.ParentID).FirstOrDefault();
                             selectedAccountNode.LoadDatas<CampaignNode>(CampaignNodeList, false, false, nodes =>
                             {
-                                AdgroupNodeList = SelectedCampaignNode.Children.Where(o => o.EntityState != 3).ToList();
+                                if (SelectedCampaignNode != null)
+                                    AdgroupNodeList = SelectedCampaignNode.Children.Where(o => o.EntityState != 3).ToList();
                                 if (AdgroupNodeList != null)
                                 {
                                     SelectedAdgroupNode = AdgroupNodeList.FirstOrDefault();

@@ -333,11 +333,11 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
 
         public void GetClientData()
         {
-            // Assigning AccordingNode goes through its setter, which calls GetClientData again;
-            // this outer call then rebuilds both lists once more.
+            // The field is set directly: the setter would call GetClientData again, without end
+            // when there is no current node.
             if (AccordingNode == null)
             {
-                AccordingNode = AccordingPageService.GetCurrentNode();
+                _accordingNode = AccordingPageService.GetCurrentNode();
             }
 
             // Both lists start empty, so entries from an earlier node never survive a node type
