@@ -376,10 +376,14 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                                 {
                                     MessageBoxInDispatcher.Show(String.Format("关键词网址修改：{0}条成功，{1}条失败。", successCount, SelectedKeywordList.Count - successCount));
                                 }
+                                this.CloseWindow = true;
                             }
-                            // The window closes whether or not IfOk is true. When the update is
-                            // not ok, the entities keep their old values and no count is shown.
-                            this.CloseWindow = true;
+                            else
+                            {
+                                // When the update is not ok, the entities keep their old values,
+                                // the failure is shown and the window stays open.
+                                MessageBoxInDispatcher.Show(String.Format("关键词网址修改：{0}条成功，{1}条失败。", 0, SelectedKeywordList.Count));
+                            }
                         }
                         catch (Exception exception)
                         {
@@ -423,7 +427,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                 foreach (var keywordEntity in keywordList)
                 {
                     //拼接网址
-                    if ((ReplaceWrodWeb.Length > 7 && ReplaceWrodWeb.Substring(0, 7).Equals("http://", StringComparison.OrdinalIgnoreCase)) || (ReplaceWrodWeb.Length > 8 && ReplaceWrodWeb.Substring(0, 8).Equals("https://", StringComparison.OrdinalIgnoreCase)))
+                    if (ReplaceWrodWeb != null && ((ReplaceWrodWeb.Length > 7 && ReplaceWrodWeb.Substring(0, 7).Equals("http://", StringComparison.OrdinalIgnoreCase)) || (ReplaceWrodWeb.Length > 8 && ReplaceWrodWeb.Substring(0, 8).Equals("https://", StringComparison.OrdinalIgnoreCase))))
                     {
                         newWeb = ReplaceWrodWeb;
                     }
