@@ -456,6 +456,10 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                     CloseWindow = true;
                 }
             }
+            else
+            {
+                ReleaseBusyState();
+            }
         }
 
         private List<Keyword> getInsertWordBeforeOrAfter(List<Keyword> keywordList)

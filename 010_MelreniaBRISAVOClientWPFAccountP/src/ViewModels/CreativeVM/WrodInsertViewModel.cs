@@ -409,6 +409,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                         // fills {0} with count minus successCount and {1} with successCount.
                         if (count > 5000)
                         {
+                            ReleaseBusyState();
                             MessageBoxInDispatcher.Show(String.Format(ResourceString.GetResString(MessageKey.InsertedNumberOverLimit),
                                 count - successCount, successCount));
                             this.CloseWindow = true;
@@ -516,11 +517,16 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                 {
                     // Every keyword was skipped or rejected, so this reports zero saved and the
                     // whole selection as failed, and closes without calling the service.
+                    ReleaseBusyState();
                     MessageBoxInDispatcher.Show(string.Format(ResourceString.GetResString(MessageKey.OperationPartialSucceeded) + "\n操作失败的关键词数：{1}", successCount, SelectedKeywordList.Count - successCount));
 
                     this.CloseWindow = true;
                     return;
                 }
+            }
+            else
+            {
+                ReleaseBusyState();
             }
         }
 
