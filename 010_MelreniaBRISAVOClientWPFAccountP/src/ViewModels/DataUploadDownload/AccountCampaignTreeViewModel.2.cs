@@ -93,9 +93,11 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.DataUploadDownload
                 foreach (var item in hasrightaccounts)
                 {
                     AccountTreeNode acc = (new AccountTreeNode(null, item) { CanLoadCampaign = false, IsSelect = true, IsEnabled = false });
-                    if (this.TreeNodeModel == TreeNodeModel.Campaign)
+                    if (this.TreeNodeModel == TreeNodeModel.Campaign || this.TreeNodeModel == TreeNodeModel.Account)
                     {
                         acc.IsSelect = false;
+                        acc.IsEnabled = true;
+                        acc.CanLoadCampaign = this.TreeNodeModel == TreeNodeModel.Campaign;
                     }
                     System.Windows.Application.Current.Dispatcher.BeginInvoke(new Action(() =>
                     {

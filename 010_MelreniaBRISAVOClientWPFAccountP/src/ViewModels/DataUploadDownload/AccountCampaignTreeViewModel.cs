@@ -203,9 +203,11 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.DataUploadDownload
 
                     // TreeNodeModel starts as All, the enum's default, unless it was set before
                     // this runs.
-                    if (TreeNodeModel == TreeNodeModel.Campaign)
+                    if (TreeNodeModel == TreeNodeModel.Campaign || TreeNodeModel == TreeNodeModel.Account)
                     {
                         accountNode.IsSelect = false;
+                        accountNode.IsEnabled = true;
+                        accountNode.CanLoadCampaign = TreeNodeModel == TreeNodeModel.Campaign;
                     }
                     TreeNodeCollection.Add(accountNode);
                 }
@@ -238,9 +240,11 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.DataUploadDownload
 
                     };
 
-                    if (TreeNodeModel == TreeNodeModel.Campaign)
+                    if (TreeNodeModel == TreeNodeModel.Campaign || TreeNodeModel == TreeNodeModel.Account)
                     {
                         accountNode.IsSelect = false;
+                        accountNode.IsEnabled = true;
+                        accountNode.CanLoadCampaign = TreeNodeModel == TreeNodeModel.Campaign;
                     }
                     // Goes through the dispatcher because this branch can be reached from an
                     // OnLoadComplete callback on another thread.
