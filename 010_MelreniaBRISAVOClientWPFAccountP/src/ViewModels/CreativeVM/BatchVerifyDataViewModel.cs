@@ -342,7 +342,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
             {
                 // ToList passes copies of the lists to the background save; the Creative items
                 // themselves are shared.
-                updataFunc.BeginInvoke(AddCreativeList.ToList(), UpdateCreativeList.ToList(), res =>
+                updataFunc.BeginInvoke(this.AddTwo ? new List<Creative>() : AddCreativeList.ToList(), this.UpdateTwo ? new List<Creative>() : UpdateCreativeList.ToList(), res =>
                 {
                     try
                     {

@@ -273,7 +273,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
             {
                 // ToList hands the background call fixed copies, so later edits to the bound
                 // collections cannot affect the submit.
-                funcBatchOperateKeyword.BeginInvoke(AddKeywordList.ToList(), UpdateKeywordList.ToList(), res =>
+                funcBatchOperateKeyword.BeginInvoke(AddTwo ? new List<Keyword>() : AddKeywordList.ToList(), UpdateTwo ? new List<Keyword>() : UpdateKeywordList.ToList(), res =>
                 {
                     try
                     {
