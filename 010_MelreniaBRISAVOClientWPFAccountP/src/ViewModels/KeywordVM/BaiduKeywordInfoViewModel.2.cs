@@ -524,10 +524,10 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
             {
                 _adgroupNodeList = value;
                 // AccordingNode must be set before this list is assigned, or this line throws.
-                // When the dialog was opened from an ad group, selection stays pinned to that
-                // group. Otherwise the first group is picked, and an empty list keeps the old
-                // selection.
-                if (AccordingNode.NodeType == NodeType.AdGroup)
+                // When the dialog was opened from an ad group, selection stays on that group while
+                // the list holds it. Otherwise the first group is picked, and an empty list keeps
+                // the old selection.
+                if (AccordingNode.NodeType == NodeType.AdGroup && value != null && value.Contains(AccordingNode))
                 {
                     SelectedAdgroupNode = AccordingNode;
                 }

@@ -544,10 +544,10 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
 
                 // AccordingNode is read here without a null check, so it must be set before any
                 // code assigns this list, including indirectly through the SelectedCampaignNode
-                // setter. When the dialog opened on a keyword node, the ad group choice stays
-                // pinned to that node. Otherwise the first item is selected. An empty or null list
-                // leaves the previous selection as it was.
-                if (this.AccordingNode.NodeType == NodeType.KeywordNode)
+                // setter. When the dialog opened on a keyword node, the ad group choice stays on
+                // that node while the list holds it. Otherwise the first item is selected. An empty
+                // or null list leaves the previous selection as it was.
+                if (this.AccordingNode.NodeType == NodeType.KeywordNode && value != null && value.Contains(this.AccordingNode))
                 {
                     this.SelectedAdgroupNode = this.AccordingNode;
                 }

@@ -453,9 +453,9 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                 _adgroupNodeList = value;
                 // AccordingNode is read without a null check, so it must be set before this list
                 // is assigned. If the dialog was opened on an ad group, that ad group stays
-                // selected. Otherwise the first entry is selected, and an empty or null list
-                // leaves the previous selection.
-                if (this.AccordingNode.NodeType == NodeType.AdGroup)
+                // selected while the list holds it. Otherwise the first entry is selected, and an
+                // empty or null list leaves the previous selection.
+                if (this.AccordingNode.NodeType == NodeType.AdGroup && value != null && value.Contains(this.AccordingNode))
                 {
                     this.SelectedAdgroupNode = this.AccordingNode;
                 }

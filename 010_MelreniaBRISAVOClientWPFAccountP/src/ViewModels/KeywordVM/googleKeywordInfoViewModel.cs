@@ -454,9 +454,9 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                 _AdgroupNodeList = value;
                 // This setter reads AccordingNode.NodeType, so AccordingNode must be set before
                 // any ad group list is assigned. When the dialog was opened on an ad group, that
-                // node stays selected whatever the list holds. Otherwise the first entry is
+                // node stays selected while the list holds it. Otherwise the first entry is
                 // picked, and an empty or null list leaves the previous selection.
-                if (AccordingNode.NodeType == NodeType.Adgroup)
+                if (AccordingNode.NodeType == NodeType.Adgroup && value != null && value.Contains(AccordingNode))
                 {
                     SelectedAdgroupNode = AccordingNode;
                 }
