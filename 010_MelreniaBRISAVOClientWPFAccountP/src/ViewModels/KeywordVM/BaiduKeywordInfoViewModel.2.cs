@@ -285,6 +285,8 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                                     // Failures inside the call surface from EndInvoke in the
                                     // callback.
                                     ReleaseBusyState();
+                                    cansave = true;
+                                    ConfirmCommand.RaiseCanExecuteChanged();
                                     ExceptionCommon.ExceptionCatch(ex);
                                 }
                             }

@@ -311,6 +311,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                         }
                         catch (Exception ex)
                         {
+                            this.ReleaseBusyState();
                             ExceptionCommon.ExceptionCatch(ex);
                         }
                     }, null);
