@@ -383,7 +383,8 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
 
         /// <summary>
         /// Reloads the account-level node that contains the current one. Level3 goes up one parent,
-        /// Level4 goes up two, and any other type reloads itself. A current node must exist.
+        /// Level4 goes up two, and any other type reloads itself. With no current node nothing
+        /// is reloaded.
         /// </summary>
         private void SelectedNodeToSelectedValue()
         {
@@ -404,6 +405,10 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                 {
                     SelectedAccountNode = node.Parent.Parent;
                 }
+            }
+            if (SelectedAccountNode == null)
+            {
+                return;
             }
             // The callback reselects the node after loading so the tree shows it as selected
             // again.
