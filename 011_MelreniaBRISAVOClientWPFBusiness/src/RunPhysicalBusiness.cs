@@ -705,7 +705,7 @@ ORDER BY Baseline DESC";
 MAX(QueryNow.Impression) - MAX(QueryPrevious.Impression) AS Difference,MAX(QueryNow.Impression) - MAX(QueryPrevious.Impression) AS Baseline
 FROM  
 (
-select *  from SEMReportDataInfo where KeywordID in (
+select *  from SEMReportDataInfo where SEAccountID=#seaccountid# and ScheduleDate=#queryNowDate# and KeywordID in (
 select 
 DISTINCT Top #topnum# keywordid
 from 
@@ -742,7 +742,7 @@ ORDER BY Baseline DESC";
 MAX(QueryNow.AveRanking) - MAX(QueryPrevious.AveRanking) AS Difference,MAX(QueryNow.AveRanking) - MAX(QueryPrevious.AveRanking) AS Baseline
 FROM  
 (
-select *  from SEMReportDataInfo where KeywordID in (
+select *  from SEMReportDataInfo where SEAccountID=#seaccountid# and ScheduleDate=#queryNowDate# and KeywordID in (
 select 
 DISTINCT Top #topnum# keywordid
 from 
@@ -777,7 +777,7 @@ ORDER BY Baseline DESC";
 MAX(QueryNow.CPC) - MAX(QueryPrevious.CPC) AS Difference,MAX(QueryNow.CPC) - MAX(QueryPrevious.CPC) AS Baseline
 FROM  
 (
-select *  from SEMReportDataInfo where KeywordID in (
+select *  from SEMReportDataInfo where SEAccountID=#seaccountid# and ScheduleDate=#queryNowDate# and KeywordID in (
 select 
 DISTINCT Top #topnum# keywordid
 from 
@@ -812,7 +812,7 @@ GROUP BY QueryNow.Keyword ,QueryNow.KeywordID
 MAX(QueryNow.CTR) - MAX(QueryPrevious.CTR) AS Difference,MAX(QueryNow.CTR) - MAX(QueryPrevious.CTR) AS Baseline
 FROM  
 (
-select *  from SEMReportDataInfo where KeywordID in (
+select *  from SEMReportDataInfo where SEAccountID=#seaccountid# and ScheduleDate=#queryNowDate# and KeywordID in (
 select 
 DISTINCT Top #topnum# keywordid
 from 
