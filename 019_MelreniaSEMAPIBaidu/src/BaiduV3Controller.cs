@@ -1030,8 +1030,8 @@ namespace Melrenia.SEMAPI.Baidu
 
             }
             // The lookup runs outside the try block. For an unknown ID the exception above is only
-            // logged, and this indexer then throws KeyNotFoundException to the caller.
-            return _regionIdToCodeMap[regionId];
+            // logged, and null is then returned to the caller.
+            return _regionIdToCodeMap.ContainsKey(regionId) ? _regionIdToCodeMap[regionId] : null;
         }
 
         /// <summary>
@@ -2047,13 +2047,14 @@ namespace Melrenia.SEMAPI.Baidu
                 Melrenia.SEMAPI.Baidu.BaiduKeywordService.GroupKeywordId[] groupKeywordIdArrNoPause;
                 Melrenia.SEMAPI.Baidu.BaiduKeywordService.ResHeader resHeaderPause = this.KeywordService.getKeywordIdByAdgroupId(this.BaiduKeywordAuthHeader, adGroupIdArr, 1, out groupKeywordIdArrPause);
                 Melrenia.SEMAPI.Baidu.BaiduKeywordService.ResHeader resHeaderNoPause = this.KeywordService.getKeywordIdByAdgroupId(this.BaiduKeywordAuthHeader, adGroupIdArr, 0, out groupKeywordIdArrNoPause);
-                // This loop has no null check, unlike the second loop. If the first call returns
-                // null, the method ends with an empty dictionary and the error is only logged.
-                foreach (var item in groupKeywordIdArrPause)
+                if (groupKeywordIdArrPause != null)
                 {
-                    if (!dic.ContainsKey(item.adgroupId))
+                    foreach (var item in groupKeywordIdArrPause)
                     {
-                        dic.Add(item.adgroupId, item.keywordIds);
+                        if (!dic.ContainsKey(item.adgroupId))
+                        {
+                            dic.Add(item.adgroupId, item.keywordIds);
+                        }
                     }
                 }
                 if (groupKeywordIdArrNoPause != null)
@@ -3047,7 +3048,7 @@ namespace Melrenia.SEMAPI.Baidu
             {
                 System.Threading.Thread.Sleep(10000);
                 var resHeader = this.ReportService.getReportState(this.BaiduReportAuthHeader, reportId, out statu);
-                if (resHeader.failures != null)
+                if (resHeader.failures != null && resHeader.failures.Count() > 0)
                 {
                     break;
                 }

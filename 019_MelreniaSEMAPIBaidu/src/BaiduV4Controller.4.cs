@@ -548,7 +548,7 @@ namespace Melrenia.SEMAPI.Baidu
 
         /// <summary>
         /// The method blocks the calling thread, polling every 10 seconds until the state is 3. A
-        /// header with any non-null failures array stops the loop, and flag is then true only if
+        /// header with a non-empty failures array stops the loop, and flag is then true only if
         /// state 3 was reached.
         /// </summary>
         public void getFileState(string fileId, out bool flag)
@@ -560,7 +560,7 @@ namespace Melrenia.SEMAPI.Baidu
                 // The method sleeps before the first poll, so it always takes at least 10 seconds.
                 Thread.Sleep(10000);
                 ResHeader header = selectFileState(fileId, out state_code);
-                if (header.failures != null)
+                if (header.failures != null && header.failures.Length > 0)
                 {
                      
                     break;
@@ -659,7 +659,7 @@ namespace Melrenia.SEMAPI.Baidu
             {
                 Thread.Sleep(10000);
                 ResHeader header = selectReportState(reportId, out state_code);
-                if (header.failures != null)
+                if (header.failures != null && header.failures.Length > 0)
                 {
                      
                     break;
