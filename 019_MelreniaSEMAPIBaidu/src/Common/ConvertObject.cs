@@ -235,7 +235,7 @@ namespace Melrenia.SEMAPI.Baidu.Common
         public static T[] ConvertTo<T, S>(this object[] source)
         {
             //1，生成动态对象 
-            T[] list = new T[source.Length];
+            T[] list = source == null ? null : new T[source.Length];
             Dictionary<string, string> map = GetTypeField(typeof(T));
             if (source != null && source.Length > 0)
             {
