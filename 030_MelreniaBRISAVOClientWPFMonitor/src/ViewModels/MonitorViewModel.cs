@@ -725,7 +725,10 @@ namespace Melrenia.BRISAVO.Client.WPF.Monitor.ViewModels
             if (CurrentAccount != null && CurrentAccount.SEAccountID != null)
             {
                 GoToBusyState("正在获取监测IP信息！");
-                // The busy state set here is released only in GetMonitorDataCompletedHandle.
+                // The busy state set here is released only in GetMonitorDataCompletedHandle, which
+                // is moved onto a client made anew after a fault.
+                Services.GetMonitorIPDataCompleted -= GetMonitorDataCompletedHandle;
+                Services.GetMonitorIPDataCompleted += GetMonitorDataCompletedHandle;
                 Services.GetMonitorIPDataAsync(StartDate, EndDate, CurrentAccount.SEAccountID.Value, pageIndex, pageSize);
             }
         }

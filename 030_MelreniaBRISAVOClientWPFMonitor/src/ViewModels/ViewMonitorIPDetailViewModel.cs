@@ -112,6 +112,8 @@ namespace Melrenia.BRISAVO.Client.WPF.Monitor.ViewModels
                 // Busy state is entered only when a request is sent, and it is released in the
                 // completed handler whether or not rows came back.
                 GoToBusyState("正在获取受监测IP详细信息！");
+                base.Services.GetMonitorIPListDateCompleted -= Services_GetMonitorIPListDateCompleted;
+                base.Services.GetMonitorIPListDateCompleted += Services_GetMonitorIPListDateCompleted;
                 base.Services.GetMonitorIPListDateAsync
                (
                 this.StartTime.Value,

@@ -198,6 +198,8 @@ namespace Melrenia.BRISAVO.Client.WPF.Monitor.ViewModels
                     // The busy state set here is released only in DelProtectedIPCompletedHandle.
                     this.GoToBusyState("正在删除受保护的IP...");
 
+                    this.Services.DelRetentionIPCompleted -= DelProtectedIPCompletedHandle;
+                    this.Services.DelRetentionIPCompleted += DelProtectedIPCompletedHandle;
                     this.Services.DelRetentionIPAsync(this.SeAccountId.Value, 
                                                       this.CurrentSelectedMonitorProtectedIP.RetentionIP1);
                 }
@@ -244,6 +246,8 @@ namespace Melrenia.BRISAVO.Client.WPF.Monitor.ViewModels
             {
                 this.GoToBusyState("正在获取受保护IP信息！");
 
+                this.Services.GetRetentionIPDataCompleted -= this.GetProtectedIPDataCompletedHandle;
+                this.Services.GetRetentionIPDataCompleted += this.GetProtectedIPDataCompletedHandle;
                 this.Services.GetRetentionIPDataAsync(this.SeAccountId.Value, pageIndex, pageSize);
             }
         }
