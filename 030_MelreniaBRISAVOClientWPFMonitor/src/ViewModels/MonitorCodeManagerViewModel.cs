@@ -137,9 +137,10 @@ namespace Melrenia.BRISAVO.Client.WPF.Monitor.ViewModels
             if (navigationContext != null)
             {
 
-                // Convert turns a missing parameter into 0, so SeAccountId is never null here and
-                // the service is still queried.
-                SeAccountId = Convert.ToInt64(navigationContext.Parameters["Monitor_SeAccountId"]); 
+                // An empty parameter, sent when no account or no SEAccountID is selected, leaves
+                // SeAccountId null.
+                string id = navigationContext.Parameters["Monitor_SeAccountId"];
+                SeAccountId = string.IsNullOrEmpty(id) ? (long?)null : Convert.ToInt64(id);
                 bool ret=GetMonitorCode();
                 ControlWindowsControlState(ret);
                 

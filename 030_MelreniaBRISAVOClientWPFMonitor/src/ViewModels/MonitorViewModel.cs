@@ -515,7 +515,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Monitor.ViewModels
         {
             //价格第一个参数
             UriQuery query = new UriQuery();
-            query.Add("Monitor_SeAccountId", (CurrentAccount != null) ? CurrentAccount.SEAccountID.Value.ToString() : string.Empty);
+            query.Add("Monitor_SeAccountId", (CurrentAccount != null && CurrentAccount.SEAccountID != null) ? CurrentAccount.SEAccountID.Value.ToString() : string.Empty);
 
 
             NavigationService.RequestNavigate("MonitorModule", "Content", "ViewProtectedIPView", new Uri("ViewProtectedIPView" + query.ToString(), UriKind.Relative));
@@ -525,7 +525,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Monitor.ViewModels
         {
             //加载添加监测代码界面
             UriQuery query = new UriQuery();
-            query.Add("Monitor_SeAccountId", (CurrentAccount != null) ? CurrentAccount.SEAccountID.Value.ToString() : string.Empty);
+            query.Add("Monitor_SeAccountId", (CurrentAccount != null && CurrentAccount.SEAccountID != null) ? CurrentAccount.SEAccountID.Value.ToString() : string.Empty);
 
             NavigationService.RequestNavigate("MonitorModule", "Content", "MonitorCodeManagerView", new Uri("MonitorCodeManagerView" + query.ToString(), UriKind.Relative));
         }
@@ -599,7 +599,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Monitor.ViewModels
             }
             //价格第一个参数
             UriQuery query = new UriQuery();
-            query.Add("Monitor_SeAccountId", (CurrentAccount != null) ? CurrentAccount.SEAccountID.Value.ToString() : string.Empty);
+            query.Add("Monitor_SeAccountId", (CurrentAccount != null && CurrentAccount.SEAccountID != null) ? CurrentAccount.SEAccountID.Value.ToString() : string.Empty);
             // Dates are formatted with the current culture's short date pattern, so the receiving
             // view must parse them with the same culture.
             query.Add("Monitor_IP", CurrentSelectedMonitorIP.IpAddress);
@@ -634,7 +634,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Monitor.ViewModels
         {
             //价格第一个参数
             UriQuery query = new UriQuery();
-            query.Add("Monitor_SeAccountId", (CurrentAccount != null) ? CurrentAccount.SEAccountID.Value.ToString() : string.Empty);
+            query.Add("Monitor_SeAccountId", (CurrentAccount != null && CurrentAccount.SEAccountID != null) ? CurrentAccount.SEAccountID.Value.ToString() : string.Empty);
             //显示拦截设置界面
             NavigationService.RequestNavigate("MonitorModule", "Content", "InterceptionSetView", new Uri("InterceptionSetView" + query.ToString(), UriKind.Relative));
 

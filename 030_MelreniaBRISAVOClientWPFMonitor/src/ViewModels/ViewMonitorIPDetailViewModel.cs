@@ -165,10 +165,10 @@ namespace Melrenia.BRISAVO.Client.WPF.Monitor.ViewModels
         {
             if (navigationContext != null)
             {
-                // Missing parameters convert to 0 for the account id and to DateTime.MinValue for
-                // the dates. SeAccountId is therefore never null after navigation, and data is
-                // still requested.
-                SeAccountId = Convert.ToInt64(navigationContext.Parameters["Monitor_SeAccountId"]);
+                // An empty account id, sent when no account or no SEAccountID is selected, leaves
+                // SeAccountId null; missing dates convert to DateTime.MinValue.
+                string id = navigationContext.Parameters["Monitor_SeAccountId"];
+                SeAccountId = string.IsNullOrEmpty(id) ? (long?)null : Convert.ToInt64(id);
                 CurrentMonitorIP = navigationContext.Parameters["Monitor_IP"];
                 StartTime = Convert.ToDateTime(navigationContext.Parameters["Monitor_StartDate"]);
                 EndTime = Convert.ToDateTime(navigationContext.Parameters["Monitor_EndDate"]);

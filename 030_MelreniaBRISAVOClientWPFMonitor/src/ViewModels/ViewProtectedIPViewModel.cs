@@ -299,9 +299,10 @@ namespace Melrenia.BRISAVO.Client.WPF.Monitor.ViewModels
         {
             if (navigationContext != null)
             {
-                // Convert.ToInt64 returns 0 when the parameter is missing, so seAccountId is never
-                // null after this line, and the data is fetched for account 0.
-                this.seAccountId = Convert.ToInt64(navigationContext.Parameters["Monitor_SeAccountId"]);
+                // An empty parameter, sent when no account or no SEAccountID is selected, leaves
+                // seAccountId null, and no data is fetched.
+                string id = navigationContext.Parameters["Monitor_SeAccountId"];
+                this.seAccountId = string.IsNullOrEmpty(id) ? (long?)null : Convert.ToInt64(id);
                 
                 this.GetData();
             }
