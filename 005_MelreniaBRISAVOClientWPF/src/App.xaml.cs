@@ -33,6 +33,7 @@ namespace Melrenia.BRISAVO.Client.WPF
         private static string STRINGCOUNT;
 
         private Mutex mtx;
+        private bool mtxCreatedNew;
         private ServiceHost host;
         private static RemoteCertificateValidationCallback k;
         private bool IfSdtQuickTick;
@@ -169,6 +170,7 @@ namespace Melrenia.BRISAVO.Client.WPF
                 // createdNew is true only for the first copy. The handle is kept in a field so the
                 // mutex lives as long as this instance.
                 mtx = new Mutex(false, STRINGCOUNT, out createdNew);
+                mtxCreatedNew = createdNew;
 
                 if (createdNew)
                 {
@@ -242,7 +244,9 @@ namespace Melrenia.BRISAVO.Client.WPF
             // Argument layout: 0 sem id, 1 user GUID, 2 user name, 3 role, 4 token, 5 password, 6
             // and 7 booleans, 8 DorraliaName, optional 9 download flag ("null" or unparsable means
             // null), optional 10 company id and 11 vanity name. Fewer than 9 arguments, or a bad
-            // GUID or boolean, throws here.
+            // GUID or boolean, is logged and ends the program with exit code 1.
+            try
+            {
             if (e.Args.Count() != 0)
             {
                 UserInfo.Instance.Sem_Id = e.Args[0];
@@ -303,6 +307,14 @@ namespace Melrenia.BRISAVO.Client.WPF
                     MelreNia.BRISAVO.Client.Login.Common.ClientUserInfo.CurrentUser.Automatic_login,
                     MelreNia.BRISAVO.Client.Login.Common.ClientUserInfo.CurrentUser.Quit_Alert);
             }
+            }
+            catch (Exception ex)
+            {
+                MelreniaLogger.Log_Error(this, ex.ToString());
+                Shutdown(1);
+                return;
+            }
+
 
             // The Baidu tokens stored by the account authorisation, which the API header takes from
             // AuthHeaderInfo; then the user's clients, whom the fee notice
@@ -384,16 +396,12 @@ namespace Melrenia.BRISAVO.Client.WPF
         }
 
         /// <summary>
-        /// Reopening the mutex reports created only if no other handle exists. The field's handle
-        /// from OnStartup stays open in a running first copy, so this branch runs only when that is
-        /// not the case.
+        /// Only the first copy, the one that created the mutex at start, closes it and releases the
+        /// services.
         /// </summary>
         protected override void OnExit(ExitEventArgs e)
         {
-            bool created;
-            mtx = new Mutex(false, STRINGCOUNT, out created);
-
-            if (created)
+            if (mtxCreatedNew)
             {
                 mtx.Close();
                 SEMServicesOperation.Dispose();
