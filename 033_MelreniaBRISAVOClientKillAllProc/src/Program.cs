@@ -103,7 +103,7 @@ namespace Melrenia.BRISAVO.Client.KillAllProcess
         public static void KillProcess(string pathName, string processName)
         {
             string processPath = Path.Combine(pathName, processName);
-            Process[] processes = Process.GetProcesses().Where(o => o.ProcessName == TrimExe(processName) && o.MainModule.FileName == processPath).ToArray();
+            Process[] processes = Process.GetProcesses().Where(o => o.ProcessName == TrimExe(processName) && MainModulePath(o) == processPath).ToArray();
             foreach (var process in processes)
             {
                 try

@@ -116,7 +116,10 @@ namespace Updater.ViewModel
             MessageBoxResult mResult;
             foreach (var item in ps)
             {
-                if (processName == item.ProcessName && item.MainModule.FileName == realPath)
+                // A same-named process whose MainModule cannot be read is taken as another copy.
+                string fileName = null;
+                try { fileName = processName == item.ProcessName ? item.MainModule.FileName : null; } catch (Exception) { }
+                if (processName == item.ProcessName && fileName == realPath)
                 {
                     if (alert)
                     {

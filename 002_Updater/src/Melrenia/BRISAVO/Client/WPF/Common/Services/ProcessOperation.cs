@@ -75,12 +75,17 @@ namespace Melrenia.BRISAVO.Client.WPF.Common.Services
         public static bool FindProcessByLocation(string processPath, string processName)
         {
 
-            // Reading MainModule inside the filter is not guarded, so one process whose module
-            // cannot be read makes the whole lookup throw instead of returning false.
-            var processes = Process.GetProcesses().Where(o => o.ProcessName == processName.TrimEnd(TodoRES_CODING.T____.I____.D____.O_____.注意__可能是乱码了____.ToCharArray()) &&
-                o.MainModule.FileName == processPath).ToArray();
-            if (processes.Count() > 0)
-                return true;
+            // A process whose MainModule cannot be read, or that has already exited, is skipped.
+            var processes = Process.GetProcesses().Where(o => o.ProcessName == processName.TrimEnd(TodoRES_CODING.T____.I____.D____.O_____.注意__可能是乱码了____.ToCharArray())).ToArray();
+            foreach (var currentProcess in processes)
+            {
+                try
+                {
+                    if (currentProcess.MainModule.FileName == processPath)
+                        return true;
+                }
+                catch (Exception) { }
+            }
             return false;
         }
 
