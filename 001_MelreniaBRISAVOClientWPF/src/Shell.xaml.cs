@@ -394,6 +394,7 @@ namespace Melrenia.BRISAVO.Client.WPF
             if (msg == 0x112 && wParam.ToInt32() == 0xF020 && lParam.ToInt32() == 1212)
             {
                 this.WindowIsShow = true;
+                handled = true;
             }
             else if (msg == 0x112 && lParam.ToInt32() == 1412)
             {
