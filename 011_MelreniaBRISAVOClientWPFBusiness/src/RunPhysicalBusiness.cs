@@ -635,7 +635,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
 MAX(QueryNow.Cost) - MAX(QueryPrevious.Cost) AS Difference,MAX(QueryNow.Cost) - MAX(QueryPrevious.Cost) AS Baseline
 FROM  
 (
-select *  from SEMReportDataInfo where KeywordID in (
+select *  from SEMReportDataInfo where SEAccountID=#seaccountid# and ScheduleDate=#queryNowDate# and KeywordID in (
 select 
 DISTINCT Top #topnum# keywordid
 from 
@@ -670,7 +670,7 @@ ORDER BY Baseline DESC";
 MAX(QueryNow.Click) - MAX(QueryPrevious.Click) AS Difference,MAX(QueryNow.Click) - MAX(QueryPrevious.Click) AS Baseline
 FROM  
 (
-select *  from SEMReportDataInfo where KeywordID in (
+select *  from SEMReportDataInfo where SEAccountID=#seaccountid# and ScheduleDate=#queryNowDate# and KeywordID in (
 select 
 DISTINCT Top #topnum# keywordid
 from 
@@ -705,7 +705,7 @@ ORDER BY Baseline DESC";
 MAX(QueryNow.Impression) - MAX(QueryPrevious.Impression) AS Difference,MAX(QueryNow.Impression) - MAX(QueryPrevious.Impression) AS Baseline
 FROM  
 (
-select *  from SEMReportDataInfo where KeywordID in (
+select *  from SEMReportDataInfo where SEAccountID=#seaccountid# and ScheduleDate=#queryNowDate# and KeywordID in (
 select 
 DISTINCT Top #topnum# keywordid
 from 
@@ -742,7 +742,7 @@ ORDER BY Baseline DESC";
 MAX(QueryNow.AveRanking) - MAX(QueryPrevious.AveRanking) AS Difference,MAX(QueryNow.AveRanking) - MAX(QueryPrevious.AveRanking) AS Baseline
 FROM  
 (
-select *  from SEMReportDataInfo where KeywordID in (
+select *  from SEMReportDataInfo where SEAccountID=#seaccountid# and ScheduleDate=#queryNowDate# and KeywordID in (
 select 
 DISTINCT Top #topnum# keywordid
 from 
@@ -777,7 +777,7 @@ ORDER BY Baseline DESC";
 MAX(QueryNow.CPC) - MAX(QueryPrevious.CPC) AS Difference,MAX(QueryNow.CPC) - MAX(QueryPrevious.CPC) AS Baseline
 FROM  
 (
-select *  from SEMReportDataInfo where KeywordID in (
+select *  from SEMReportDataInfo where SEAccountID=#seaccountid# and ScheduleDate=#queryNowDate# and KeywordID in (
 select 
 DISTINCT Top #topnum# keywordid
 from 
@@ -812,7 +812,7 @@ GROUP BY QueryNow.Keyword ,QueryNow.KeywordID
 MAX(QueryNow.CTR) - MAX(QueryPrevious.CTR) AS Difference,MAX(QueryNow.CTR) - MAX(QueryPrevious.CTR) AS Baseline
 FROM  
 (
-select *  from SEMReportDataInfo where KeywordID in (
+select *  from SEMReportDataInfo where SEAccountID=#seaccountid# and ScheduleDate=#queryNowDate# and KeywordID in (
 select 
 DISTINCT Top #topnum# keywordid
 from 

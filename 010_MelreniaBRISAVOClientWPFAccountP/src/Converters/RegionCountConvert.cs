@@ -40,7 +40,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Converters
                 }
                 else if (value is IList<DataModels.Regional>)
                 {
-                    temp = (List<DataModels.Regional>)value;
+                    temp = ((IList<DataModels.Regional>)value).ToList();
                 }
                 else if (value is EntityCollection<Regional>)
                 {
@@ -58,7 +58,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Converters
                     {
                         return "使用账户推广地域";
                     }
-                    else if (regionCount == 1)
+                    else if (regionCount == 1 && temp != null)
                     {
                         Regional model = temp[0];
                         RegionDetail region = null;

@@ -504,8 +504,8 @@ namespace Melrenia.BRISAVO.Client.WPF.Monitor.ViewModels
             //价格第一个参数
             UriQuery query = new UriQuery();
             // The account id is the only query parameter; an empty string is sent when no account
-            // is selected. A selected account must have SEAccountID set, or .Value throws.
-            query.Add("Monitor_SeAccountId", (CurrentAccount != null) ? CurrentAccount.SEAccountID.Value.ToString() : string.Empty);
+            // is selected or the selected account has no SEAccountID.
+            query.Add("Monitor_SeAccountId", (CurrentAccount != null && CurrentAccount.SEAccountID != null) ? CurrentAccount.SEAccountID.Value.ToString() : string.Empty);
 
             NavigationService.RequestNavigate("MonitorModule", "Content", "ViewExceptedIPView", new Uri("ViewExceptedIPView" + query.ToString(), UriKind.Relative));
         }
@@ -515,7 +515,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Monitor.ViewModels
         {
             //价格第一个参数
             UriQuery query = new UriQuery();
-            query.Add("Monitor_SeAccountId", (CurrentAccount != null) ? CurrentAccount.SEAccountID.Value.ToString() : string.Empty);
+            query.Add("Monitor_SeAccountId", (CurrentAccount != null && CurrentAccount.SEAccountID != null) ? CurrentAccount.SEAccountID.Value.ToString() : string.Empty);
 
 
             NavigationService.RequestNavigate("MonitorModule", "Content", "ViewProtectedIPView", new Uri("ViewProtectedIPView" + query.ToString(), UriKind.Relative));
@@ -525,7 +525,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Monitor.ViewModels
         {
             //加载添加监测代码界面
             UriQuery query = new UriQuery();
-            query.Add("Monitor_SeAccountId", (CurrentAccount != null) ? CurrentAccount.SEAccountID.Value.ToString() : string.Empty);
+            query.Add("Monitor_SeAccountId", (CurrentAccount != null && CurrentAccount.SEAccountID != null) ? CurrentAccount.SEAccountID.Value.ToString() : string.Empty);
 
             NavigationService.RequestNavigate("MonitorModule", "Content", "MonitorCodeManagerView", new Uri("MonitorCodeManagerView" + query.ToString(), UriKind.Relative));
         }
@@ -599,7 +599,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Monitor.ViewModels
             }
             //价格第一个参数
             UriQuery query = new UriQuery();
-            query.Add("Monitor_SeAccountId", (CurrentAccount != null) ? CurrentAccount.SEAccountID.Value.ToString() : string.Empty);
+            query.Add("Monitor_SeAccountId", (CurrentAccount != null && CurrentAccount.SEAccountID != null) ? CurrentAccount.SEAccountID.Value.ToString() : string.Empty);
             // Dates are formatted with the current culture's short date pattern, so the receiving
             // view must parse them with the same culture.
             query.Add("Monitor_IP", CurrentSelectedMonitorIP.IpAddress);
@@ -634,7 +634,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Monitor.ViewModels
         {
             //价格第一个参数
             UriQuery query = new UriQuery();
-            query.Add("Monitor_SeAccountId", (CurrentAccount != null) ? CurrentAccount.SEAccountID.Value.ToString() : string.Empty);
+            query.Add("Monitor_SeAccountId", (CurrentAccount != null && CurrentAccount.SEAccountID != null) ? CurrentAccount.SEAccountID.Value.ToString() : string.Empty);
             //显示拦截设置界面
             NavigationService.RequestNavigate("MonitorModule", "Content", "InterceptionSetView", new Uri("InterceptionSetView" + query.ToString(), UriKind.Relative));
 
@@ -725,7 +725,10 @@ namespace Melrenia.BRISAVO.Client.WPF.Monitor.ViewModels
             if (CurrentAccount != null && CurrentAccount.SEAccountID != null)
             {
                 GoToBusyState("正在获取监测IP信息！");
-                // The busy state set here is released only in GetMonitorDataCompletedHandle.
+                // The busy state set here is released only in GetMonitorDataCompletedHandle, which
+                // is moved onto a client made anew after a fault.
+                Services.GetMonitorIPDataCompleted -= GetMonitorDataCompletedHandle;
+                Services.GetMonitorIPDataCompleted += GetMonitorDataCompletedHandle;
                 Services.GetMonitorIPDataAsync(StartDate, EndDate, CurrentAccount.SEAccountID.Value, pageIndex, pageSize);
             }
         }
@@ -739,7 +742,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Monitor.ViewModels
                 // The setter raises change notification for the new empty collection; items are
                 // then added through the field, which refers to the same instance.
                 MonitorIPList = new ObservableCollection<VisitIPSet>();
-                if (arg.Result != null)
+                if (arg.Error == null && !arg.Cancelled && arg.Result != null)
                 {
                     arg.Result.ForEach(param => { monitorIPList.Add(param); });
                 }

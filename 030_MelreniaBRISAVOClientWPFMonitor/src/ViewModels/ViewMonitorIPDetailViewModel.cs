@@ -112,6 +112,8 @@ namespace Melrenia.BRISAVO.Client.WPF.Monitor.ViewModels
                 // Busy state is entered only when a request is sent, and it is released in the
                 // completed handler whether or not rows came back.
                 GoToBusyState("正在获取受监测IP详细信息！");
+                base.Services.GetMonitorIPListDateCompleted -= Services_GetMonitorIPListDateCompleted;
+                base.Services.GetMonitorIPListDateCompleted += Services_GetMonitorIPListDateCompleted;
                 base.Services.GetMonitorIPListDateAsync
                (
                 this.StartTime.Value,
@@ -127,7 +129,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Monitor.ViewModels
             // A new collection is assigned so that rows from the previous page never remain. If
             // Result is null, the grid is left empty.
             this.MonitorIPDetailCollection = new ObservableCollection<IPMonitorDataForKeyWord>();
-            if (arg.Result != null) {
+            if (arg.Error == null && !arg.Cancelled && arg.Result != null) {
                 arg.Result.ForEach(param => MonitorIPDetailCollection.Add(param));
                 // Rows are shown ordered by IPAddress rather than in server order. Assigning the
                 // sorted collection raises PropertyChanged again.
@@ -163,10 +165,10 @@ namespace Melrenia.BRISAVO.Client.WPF.Monitor.ViewModels
         {
             if (navigationContext != null)
             {
-                // Missing parameters convert to 0 for the account id and to DateTime.MinValue for
-                // the dates. SeAccountId is therefore never null after navigation, and data is
-                // still requested.
-                SeAccountId = Convert.ToInt64(navigationContext.Parameters["Monitor_SeAccountId"]);
+                // An empty account id, sent when no account or no SEAccountID is selected, leaves
+                // SeAccountId null; missing dates convert to DateTime.MinValue.
+                string id = navigationContext.Parameters["Monitor_SeAccountId"];
+                SeAccountId = string.IsNullOrEmpty(id) ? (long?)null : Convert.ToInt64(id);
                 CurrentMonitorIP = navigationContext.Parameters["Monitor_IP"];
                 StartTime = Convert.ToDateTime(navigationContext.Parameters["Monitor_StartDate"]);
                 EndTime = Convert.ToDateTime(navigationContext.Parameters["Monitor_EndDate"]);

@@ -198,6 +198,8 @@ namespace Melrenia.BRISAVO.Client.WPF.Monitor.ViewModels
                     // The busy state set here is released only in DelProtectedIPCompletedHandle.
                     this.GoToBusyState("正在删除受保护的IP...");
 
+                    this.Services.DelRetentionIPCompleted -= DelProtectedIPCompletedHandle;
+                    this.Services.DelRetentionIPCompleted += DelProtectedIPCompletedHandle;
                     this.Services.DelRetentionIPAsync(this.SeAccountId.Value, 
                                                       this.CurrentSelectedMonitorProtectedIP.RetentionIP1);
                 }
@@ -207,7 +209,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Monitor.ViewModels
         {
             // On success the other monitor screens are told to refresh through
             // RefreshMonitorDataEvent, then this list is reloaded at the current page.
-            if (arg.Result == true)
+            if (arg.Error == null && arg.Result == true)
             {
                 MessageBoxInDispatcher.Show("删除受保护的IP成功！");
 
@@ -244,6 +246,8 @@ namespace Melrenia.BRISAVO.Client.WPF.Monitor.ViewModels
             {
                 this.GoToBusyState("正在获取受保护IP信息！");
 
+                this.Services.GetRetentionIPDataCompleted -= this.GetProtectedIPDataCompletedHandle;
+                this.Services.GetRetentionIPDataCompleted += this.GetProtectedIPDataCompletedHandle;
                 this.Services.GetRetentionIPDataAsync(this.SeAccountId.Value, pageIndex, pageSize);
             }
         }
@@ -252,7 +256,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Monitor.ViewModels
             // A new collection is assigned on every reply, so the previous page is dropped even
             // when the reply is null or empty.
             this.MonitorProtectedIPList = new ObservableCollection<RetentionIP>();
-            if (arg.Result != null)
+            if (arg.Error == null && arg.Result != null)
             {
                 arg.Result.ForEach((param) => {
                     this.MonitorProtectedIPList.Add(param);
@@ -295,9 +299,10 @@ namespace Melrenia.BRISAVO.Client.WPF.Monitor.ViewModels
         {
             if (navigationContext != null)
             {
-                // Convert.ToInt64 returns 0 when the parameter is missing, so seAccountId is never
-                // null after this line, and the data is fetched for account 0.
-                this.seAccountId = Convert.ToInt64(navigationContext.Parameters["Monitor_SeAccountId"]);
+                // An empty parameter, sent when no account or no SEAccountID is selected, leaves
+                // seAccountId null, and no data is fetched.
+                string id = navigationContext.Parameters["Monitor_SeAccountId"];
+                this.seAccountId = string.IsNullOrEmpty(id) ? (long?)null : Convert.ToInt64(id);
                 
                 this.GetData();
             }

@@ -203,9 +203,11 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.DataUploadDownload
 
                     // TreeNodeModel starts as All, the enum's default, unless it was set before
                     // this runs.
-                    if (TreeNodeModel == TreeNodeModel.Campaign)
+                    if (TreeNodeModel == TreeNodeModel.Campaign || TreeNodeModel == TreeNodeModel.Account)
                     {
                         accountNode.IsSelect = false;
+                        accountNode.IsEnabled = true;
+                        accountNode.CanLoadCampaign = TreeNodeModel == TreeNodeModel.Campaign;
                     }
                     TreeNodeCollection.Add(accountNode);
                 }
@@ -238,9 +240,11 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.DataUploadDownload
 
                     };
 
-                    if (TreeNodeModel == TreeNodeModel.Campaign)
+                    if (TreeNodeModel == TreeNodeModel.Campaign || TreeNodeModel == TreeNodeModel.Account)
                     {
                         accountNode.IsSelect = false;
+                        accountNode.IsEnabled = true;
+                        accountNode.CanLoadCampaign = TreeNodeModel == TreeNodeModel.Campaign;
                     }
                     // Goes through the dispatcher because this branch can be reached from an
                     // OnLoadComplete callback on another thread.
@@ -317,9 +321,9 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.DataUploadDownload
                 {
                     //全部
                     case TreeNodeModel.All:
-                        // Writes the backing field, so no CanSelect change notification is raised
+                        // Writes through the property, so a CanSelect change notification is raised
                         // here.
-                        canSelect = false;
+                        CanSelect = false;
                         RaisePropertyChanged("IsAllNode");
                         foreach (var item in TreeNodeCollection)
                         {
@@ -333,7 +337,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.DataUploadDownload
                         break;
                     //账户
                     case TreeNodeModel.Account:
-                        canSelect = true;
+                        CanSelect = true;
                         RaisePropertyChanged("IsAccountNode");
                         foreach (var item in TreeNodeCollection)
                         {
@@ -345,7 +349,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.DataUploadDownload
                         break;
                     //计划
                     case TreeNodeModel.Campaign:
-                        canSelect = true;
+                        CanSelect = true;
                         RaisePropertyChanged("IsCampaignNode");
                         foreach (var item in TreeNodeCollection)
                         {

@@ -209,7 +209,8 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                             {
                                 // This disables the Confirm button so the add cannot be submitted
                                 // twice while it runs. RaiseCanExecuteChanged makes WPF query
-                                // CanSave again. Only the success branch sets it back to true.
+                                // CanSave again. It is set back to true when the add finishes,
+                                // whether it succeeded or not.
                                 cansave = false;
                                 ConfirmCommand.RaiseCanExecuteChanged();
                                 long adGroupID = SelectAdGroup.ParentID;
@@ -266,10 +267,14 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                                             else
                                             {
                                                 MessageBoxInDispatcher.Show(result.ErrorMessage);
+                                                cansave = true;
+                                                ConfirmCommand.RaiseCanExecuteChanged();
                                             }
                                         }
                                         catch (Exception ex)
                                         {
+                                            cansave = true;
+                                            ConfirmCommand.RaiseCanExecuteChanged();
                                             ExceptionCommon.ExceptionCatch(ex);
                                         }
                                     }, null);
@@ -280,6 +285,8 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                                     // Failures inside the call surface from EndInvoke in the
                                     // callback.
                                     ReleaseBusyState();
+                                    cansave = true;
+                                    ConfirmCommand.RaiseCanExecuteChanged();
                                     ExceptionCommon.ExceptionCatch(ex);
                                 }
                             }
@@ -288,7 +295,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                         }
                         catch (Exception ex)
                         {
-
+                            ReleaseBusyState();
                             ExceptionCommon.ExceptionCatch(ex);
                         }
                     }, null);
@@ -519,10 +526,10 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
             {
                 _adgroupNodeList = value;
                 // AccordingNode must be set before this list is assigned, or this line throws.
-                // When the dialog was opened from an ad group, selection stays pinned to that
-                // group. Otherwise the first group is picked, and an empty list keeps the old
-                // selection.
-                if (AccordingNode.NodeType == NodeType.AdGroup)
+                // When the dialog was opened from an ad group, selection stays on that group while
+                // the list holds it. Otherwise the first group is picked, and an empty list keeps
+                // the old selection.
+                if (AccordingNode.NodeType == NodeType.AdGroup && value != null && value.Contains(AccordingNode))
                 {
                     SelectedAdgroupNode = AccordingNode;
                 }

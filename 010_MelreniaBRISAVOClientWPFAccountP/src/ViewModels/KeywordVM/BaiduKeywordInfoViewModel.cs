@@ -201,8 +201,8 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                             }else if (this.Validate())
                             {
                                 // Disables the confirm command while the save runs, so a second
-                                // click cannot queue a second add. Only the success path below
-                                // sets it back to true.
+                                // click cannot queue a second add. It is enabled again when the
+                                // save finishes, whether it succeeded or not.
                                 isValidationReady = false;
                                 this.ConfirmCommand.RaiseCanExecuteChanged();
                                 long pid = SelectAdGroup.ParentID;
@@ -279,12 +279,16 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                                             }
                                             else
                                             {
+                                                this.isValidationReady = true;
+                                                this.ConfirmCommand.RaiseCanExecuteChanged();
                                                 MessageBoxInDispatcher.Show(result.ErrorMessage);
                                             }
                                             
                                         }
                                         catch (Exception ex)
                                         {
+                                            this.isValidationReady = true;
+                                            this.ConfirmCommand.RaiseCanExecuteChanged();
                                             ExceptionCommon.ExceptionCatch(ex);
                                         }
                                     };
@@ -299,12 +303,15 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                                 catch (Exception ex)
                                 {
                                     ReleaseBusyState();
+                                    this.isValidationReady = true;
+                                    this.ConfirmCommand.RaiseCanExecuteChanged();
                                     ExceptionCommon.ExceptionCatch(ex);
                                 }
                             }
                         }
                         catch (Exception ex)
                         {
+                            this.ReleaseBusyState();
                             ExceptionCommon.ExceptionCatch(ex);
                         }
                     }, null);
@@ -538,10 +545,10 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
 
                 // AccordingNode is read here without a null check, so it must be set before any
                 // code assigns this list, including indirectly through the SelectedCampaignNode
-                // setter. When the dialog opened on a keyword node, the ad group choice stays
-                // pinned to that node. Otherwise the first item is selected. An empty or null list
-                // leaves the previous selection as it was.
-                if (this.AccordingNode.NodeType == NodeType.KeywordNode)
+                // setter. When the dialog opened on a keyword node, the ad group choice stays on
+                // that node while the list holds it. Otherwise the first item is selected. An empty
+                // or null list leaves the previous selection as it was.
+                if (this.AccordingNode.NodeType == NodeType.KeywordNode && value != null && value.Contains(this.AccordingNode))
                 {
                     this.SelectedAdgroupNode = this.AccordingNode;
                 }
