@@ -409,8 +409,8 @@ namespace Melrenia.BRISAVO.Client.WPF
                 }
                 catch { }
             }
-            // Returning zero without setting handled lets WPF still process every message,
-            // including the minimize above.
+            // Only the marked minimize above is marked handled; WPF still processes every other
+            // message.
             return IntPtr.Zero;
         }
                /// <summary>
