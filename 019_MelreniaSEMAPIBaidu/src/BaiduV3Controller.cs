@@ -2512,7 +2512,7 @@ namespace Melrenia.SEMAPI.Baidu
             {
                 Melrenia.SEMAPI.Baidu.BaiduKRService.SeedFilter _filter = SeedFilterConvert(filter);
                 Melrenia.SEMAPI.Baidu.BaiduKRService.KRResult[] krResults;
-                //根据issue 1743，固定返回广泛匹配的粗粒度数 据,KRResultInfo设置为1
+                //固定返回广泛匹配的粗粒度数 据,KRResultInfo设置为1
                 this.KrService.getKRCustom(this.BaiduKRAuthHeader, id, type, _filter, 1, out krResults);
                 Melrenia.BRISAVO.Client.DataModels.KRResult[] rtnKRResults = convertKRArray(krResults);
                 return rtnKRResults;
@@ -2530,7 +2530,7 @@ namespace Melrenia.SEMAPI.Baidu
             {
                 Melrenia.SEMAPI.Baidu.BaiduKRService.SeedFilter _filter = SeedFilterConvert(filter);
                 Melrenia.SEMAPI.Baidu.BaiduKRService.KRResult[] krResults;
-                //根据issue 1743，固定返回广泛匹配的粗粒度数 据,KRResultInfo设置为1
+                //固定返回广泛匹配的粗粒度数 据,KRResultInfo设置为1
                 this.KrService.getKRbySeedWord(this.BaiduKRAuthHeader, seedWord, _filter, 1, out krResults);
                 Melrenia.BRISAVO.Client.DataModels.KRResult[] rtnKRResults = convertKRArray(krResults);
                 return rtnKRResults;
@@ -2548,7 +2548,7 @@ namespace Melrenia.SEMAPI.Baidu
             {
                 Melrenia.SEMAPI.Baidu.BaiduKRService.SeedFilter _filter = SeedFilterConvert(filter);
                 Melrenia.SEMAPI.Baidu.BaiduKRService.KRResult[] krResults;
-                //根据issue 1743，固定返回广泛匹配的粗粒度数 据,KRResultInfo设置为1
+                //固定返回广泛匹配的粗粒度数 据,KRResultInfo设置为1
                 this.KrService.getKRByMultiSeedWord(this.BaiduKRAuthHeader, seedWord, _filter, 1, out krResults);
                 Melrenia.BRISAVO.Client.DataModels.KRResult[] rtnKRResults = convertKRArray(krResults);
                 return rtnKRResults;
