@@ -30,12 +30,12 @@ namespace Melrenia.BRISAVO.Client.WPF
         /// Name of the system-wide mutex that keeps one copy running per edition; HYB gets its own
         /// name, so an HYB copy and an SDT or JSS copy can run side by side.
         /// </summary>
-        private static string STRINGCOUNT;
+        private static string mutexName;
 
         private Mutex mtx;
         private bool mtxCreatedNew;
         private ServiceHost host;
-        private static RemoteCertificateValidationCallback k;
+        private static RemoteCertificateValidationCallback certificateValidationCallback;
         private bool IfSdtQuickTick;
 
         /// <summary>
@@ -44,13 +44,13 @@ namespace Melrenia.BRISAVO.Client.WPF
         /// </summary>
         static App()
         {
-            STRINGCOUNT = "SEMAPIMTX";
+            mutexName = "SEMAPIMTX";
             if (SysInfo.SysInfo.SysType == SystypeEnum.SDT)
-                STRINGCOUNT = "SEMAPIMTX";
+                mutexName = "SEMAPIMTX";
             else if (SysInfo.SysInfo.SysType == SystypeEnum.HYB)
-                STRINGCOUNT = "HYBAPIMTX";
+                mutexName = "HYBAPIMTX";
             else
-                STRINGCOUNT = "SEMAPIMTX";
+                mutexName = "SEMAPIMTX";
         }
 
         public App()
@@ -169,7 +169,7 @@ namespace Melrenia.BRISAVO.Client.WPF
                 bool createdNew = false;
                 // createdNew is true only for the first copy. The handle is kept in a field so the
                 // mutex lives as long as this instance.
-                mtx = new Mutex(false, STRINGCOUNT, out createdNew);
+                mtx = new Mutex(false, mutexName, out createdNew);
                 mtxCreatedNew = createdNew;
 
                 if (createdNew)

@@ -116,9 +116,9 @@ namespace Melrenia.BRISAVO.Client.WPF
                     UserInfo.Instance.CurrentUser.Quit_Alert = true;
                 }
                 //保存用户操作
-                var r = new Common.UserInfoIOFile.UserIOFileInfo();
+                var userFile = new Common.UserInfoIOFile.UserIOFileInfo();
                 //添加用户
-                r.SetClientUserInfo(UserInfo.Instance.CurrentUser, null);
+                userFile.SetClientUserInfo(UserInfo.Instance.CurrentUser, null);
             }
 
             CloseWindow = true;

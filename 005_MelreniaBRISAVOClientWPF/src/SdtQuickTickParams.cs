@@ -15,17 +15,17 @@ namespace Melrenia.BRISAVO.Client.WPF
         {
             DataContractJsonSerializer serializer = new DataContractJsonSerializer(typeof(SdtQuickModel));
 
-            FileInfo tabConfigFile = new FileInfo(SdtQuickTickFilePath);
+            FileInfo tickFile = new FileInfo(SdtQuickTickFilePath);
             FileStream stream;
             // Truncating an existing file clears it, so a shorter JSON leaves no stale trailing
             // bytes.
-            if (tabConfigFile.Exists)
+            if (tickFile.Exists)
             {
-                stream = tabConfigFile.Open(FileMode.Truncate, FileAccess.Write);
+                stream = tickFile.Open(FileMode.Truncate, FileAccess.Write);
             }
             else
             {
-                stream = tabConfigFile.Open(FileMode.Create, FileAccess.Write);
+                stream = tickFile.Open(FileMode.Create, FileAccess.Write);
             }
             using (stream)
             {
@@ -35,14 +35,14 @@ namespace Melrenia.BRISAVO.Client.WPF
 
         public static SdtQuickModel GetTickModel()
         {
-            FileInfo tabConfigFile = new FileInfo(SdtQuickTickFilePath);
-            if (!tabConfigFile.Exists)
+            FileInfo tickFile = new FileInfo(SdtQuickTickFilePath);
+            if (!tickFile.Exists)
             {
                 // A missing file yields empty strings, which QuickTick treats as no jump.
                 return new SdtQuickModel() { TickEnum = "", TickId = "" };
             }
             DataContractJsonSerializer serializerModel = new DataContractJsonSerializer(typeof(SdtQuickModel));
-            using (FileStream streamModel = tabConfigFile.Open(FileMode.Open, FileAccess.Read))
+            using (FileStream streamModel = tickFile.Open(FileMode.Open, FileAccess.Read))
             {
                 // Malformed or truncated JSON makes ReadObject throw out of this method.
                 SdtQuickModel TickModel = (SdtQuickModel)serializerModel.ReadObject(streamModel);

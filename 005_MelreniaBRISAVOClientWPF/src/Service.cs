@@ -15,7 +15,7 @@ namespace Melrenia.BRISAVO.Client.WPF
         {
             CookieCollection cookie = Serializer.Deserialize<CookieCollection>(cookies);
             Shell shell = (Shell)App.Current.MainWindow;
-            shell.Set(cookie);
+            shell.ApplyFengChaoCookies(cookie);
             return "true";
         }
     }

@@ -83,7 +83,7 @@ namespace Melrenia.BRISAVO.Client.WPF
             KeywordLockEvt.Subscribe(KeywordLockAlert);
 
             var validateCookieEvt = eventAggregator.GetEvent<ValidateCookieEvent>();
-            validateCookieEvt.Subscribe(Set);
+            validateCookieEvt.Subscribe(ApplyFengChaoCookies);
 
             ShellWindow = this;
             this.Topmost = true;
@@ -542,12 +542,12 @@ namespace Melrenia.BRISAVO.Client.WPF
             Jiance.MenuItem.Click += new RoutedEventHandler(MenuItem_Click);
             MyNotifyIcon.ContextMenu.Items.Add(Jiance.MenuItem);
 
-            CreatMenuItem Gjingtai = new CreatMenuItem("我的工作台", @"pack://application:,,,/Melrenia.BRISAVO.Client.NewWPF;component/Img/gongzuotai.png", "HOME_PAGE", menuHeigth, menuMargen, this.ShellVM);
-            Gjingtai.Image.Width = 26;
-            Gjingtai.Image.Margin = imageMargen;
-            Gjingtai.MenuItem.VerticalAlignment = VerticalAlignment.Center;
-            Gjingtai.MenuItem.Click += new RoutedEventHandler(MenuItem_Click);
-            MyNotifyIcon.ContextMenu.Items.Add(Gjingtai.MenuItem);
+            CreatMenuItem HomePageItem = new CreatMenuItem("我的工作台", @"pack://application:,,,/Melrenia.BRISAVO.Client.NewWPF;component/Img/gongzuotai.png", "HOME_PAGE", menuHeigth, menuMargen, this.ShellVM);
+            HomePageItem.Image.Width = 26;
+            HomePageItem.Image.Margin = imageMargen;
+            HomePageItem.MenuItem.VerticalAlignment = VerticalAlignment.Center;
+            HomePageItem.MenuItem.Click += new RoutedEventHandler(MenuItem_Click);
+            MyNotifyIcon.ContextMenu.Items.Add(HomePageItem.MenuItem);
 
             CreatMenuItem BaiDuTuiGuang = new CreatMenuItem("百度推广", @"pack://application:,,,/Melrenia.BRISAVO.Client.NewWPF;component/Img/baidutuiguang.png", "BaiduFengChao", menuHeigth, menuMargen, this.ShellVM);
             BaiDuTuiGuang.Image.Width = 26;
@@ -560,13 +560,13 @@ namespace Melrenia.BRISAVO.Client.WPF
             separator.Style = (System.Windows.Style)this.Resources["SeparatorStyle"];
             MyNotifyIcon.ContextMenu.Items.Add(separator);
 
-            CreatMenuItem MoreEb = new CreatMenuItem("打开主面板", null, "", menuHeigth, menu2Margen, null);
-            MoreEb.MenuItem.Click += new RoutedEventHandler(ShellShow_Click);
-            MyNotifyIcon.ContextMenu.Items.Add(MoreEb.MenuItem);
+            CreatMenuItem MoreShowMainPanel = new CreatMenuItem("打开主面板", null, "", menuHeigth, menu2Margen, null);
+            MoreShowMainPanel.MenuItem.Click += new RoutedEventHandler(ShellShow_Click);
+            MyNotifyIcon.ContextMenu.Items.Add(MoreShowMainPanel.MenuItem);
 
-            CreatMenuItem MoreHideEb = new CreatMenuItem("隐藏主面板", null, "", menuHeigth, menu2Margen, null);
-            MoreHideEb.MenuItem.Click += new RoutedEventHandler(ShellHide_Click);
-            MyNotifyIcon.ContextMenu.Items.Add(MoreHideEb.MenuItem);
+            CreatMenuItem MoreHideMainPanel = new CreatMenuItem("隐藏主面板", null, "", menuHeigth, menu2Margen, null);
+            MoreHideMainPanel.MenuItem.Click += new RoutedEventHandler(ShellHide_Click);
+            MyNotifyIcon.ContextMenu.Items.Add(MoreHideMainPanel.MenuItem);
 
             CreatMenuItem MoreShowKeyWordLock = new CreatMenuItem("打开悬浮框", null, "", menuHeigth, menu2Margen, null);
             MoreShowKeyWordLock.MenuItem.Click += new RoutedEventHandler(LockkeywordShow_Click);
@@ -608,24 +608,24 @@ namespace Melrenia.BRISAVO.Client.WPF
             PaiMing.MenuItem.Click += new RoutedEventHandler(MenuItem_Click);
             MyNotifyIcon.ContextMenu.Items.Add(PaiMing.MenuItem);
 
-            CreatMenuItem Gjingtai = new CreatMenuItem("推广概述", @"pack://application:,,,/Melrenia.BRISAVO.Client.WPF;component/Img/tuiguangguanli.png", "HOME_PAGE", menuHeigth, menuMargen, this.ShellVM);
-            Gjingtai.Image.Width = 26;
-            Gjingtai.Image.Margin = imageMargen;
-            Gjingtai.MenuItem.VerticalAlignment = VerticalAlignment.Center;
-            Gjingtai.MenuItem.Click += new RoutedEventHandler(MenuItem_Click);
-            MyNotifyIcon.ContextMenu.Items.Add(Gjingtai.MenuItem);
+            CreatMenuItem HomePageItem = new CreatMenuItem("推广概述", @"pack://application:,,,/Melrenia.BRISAVO.Client.WPF;component/Img/tuiguangguanli.png", "HOME_PAGE", menuHeigth, menuMargen, this.ShellVM);
+            HomePageItem.Image.Width = 26;
+            HomePageItem.Image.Margin = imageMargen;
+            HomePageItem.MenuItem.VerticalAlignment = VerticalAlignment.Center;
+            HomePageItem.MenuItem.Click += new RoutedEventHandler(MenuItem_Click);
+            MyNotifyIcon.ContextMenu.Items.Add(HomePageItem.MenuItem);
 
             Separator separatorCaiji = new Separator();
             separatorCaiji.Style = (System.Windows.Style)this.Resources["SeparatorStyle"];
             MyNotifyIcon.ContextMenu.Items.Add(separatorCaiji);
 
-            CreatMenuItem MoreEb = new CreatMenuItem("打开主面板", null, "", menuHeigth, menu2Margen, null);
-            MoreEb.MenuItem.Click += new RoutedEventHandler(ShellShow_Click);
-            MyNotifyIcon.ContextMenu.Items.Add(MoreEb.MenuItem);
+            CreatMenuItem MoreShowMainPanel = new CreatMenuItem("打开主面板", null, "", menuHeigth, menu2Margen, null);
+            MoreShowMainPanel.MenuItem.Click += new RoutedEventHandler(ShellShow_Click);
+            MyNotifyIcon.ContextMenu.Items.Add(MoreShowMainPanel.MenuItem);
 
-            CreatMenuItem MoreHideEb = new CreatMenuItem("隐藏主面板", null, "", menuHeigth, menu2Margen, null);
-            MoreHideEb.MenuItem.Click += new RoutedEventHandler(ShellHide_Click);
-            MyNotifyIcon.ContextMenu.Items.Add(MoreHideEb.MenuItem);
+            CreatMenuItem MoreHideMainPanel = new CreatMenuItem("隐藏主面板", null, "", menuHeigth, menu2Margen, null);
+            MoreHideMainPanel.MenuItem.Click += new RoutedEventHandler(ShellHide_Click);
+            MyNotifyIcon.ContextMenu.Items.Add(MoreHideMainPanel.MenuItem);
 
             CreatMenuItem MoreShowKeyWordLock = new CreatMenuItem("打开悬浮框", null, "", menuHeigth, menu2Margen, null);
             MoreShowKeyWordLock.MenuItem.Click += new RoutedEventHandler(LockkeywordShow_Click);
@@ -690,9 +690,9 @@ namespace Melrenia.BRISAVO.Client.WPF
                 try
                 {
                     FileStream fs = File.Create(huodongFilePath);
-                    StreamWriter sr = new StreamWriter(fs);
-                    sr.WriteLine(nowDate);
-                    sr.Close();
+                    StreamWriter sw = new StreamWriter(fs);
+                    sw.WriteLine(nowDate);
+                    sw.Close();
                     fs.Close();
                 }
                 catch
@@ -782,7 +782,7 @@ namespace Melrenia.BRISAVO.Client.WPF
         /// private ActiveX browser by reflection to turn on Silent, which suppresses script error
         /// dialogs, and then copies the cookies for the URL about to load.
         /// </summary>
-        public void Set(CookieCollection col)
+        public void ApplyFengChaoCookies(CookieCollection col)
         {
             try
             {
@@ -842,9 +842,9 @@ namespace Melrenia.BRISAVO.Client.WPF
             heScriptObject.type = "text/javascript";
             heScriptObject.text = DisableScriptError;
             IHTMLElementCollection collections = doc.getElementsByTagName("head");
-            foreach (IHTMLElement window in collections)
+            foreach (IHTMLElement element in collections)
             {
-                HTMLHeadElement head = (HTMLHeadElement)window;
+                HTMLHeadElement head = (HTMLHeadElement)element;
                 head.appendChild((IHTMLDOMNode)heScriptObject);
             }
         }
