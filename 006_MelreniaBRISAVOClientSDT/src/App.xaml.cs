@@ -63,7 +63,7 @@ namespace Melrenia.BRISAVO.Client.SDT
             Application.Current.Resources.MergedDictionaries.Add(resourceCommon1);
         }
 
-        private static string STRINGCOUNT = "MAINSDTMTX";
+        private static string mutexName = "MAINSDTMTX";
         private System.Threading.Mutex mtx;
 
         private static bool isCallOther = false;
@@ -91,11 +91,11 @@ namespace Melrenia.BRISAVO.Client.SDT
             { }
 
             bool? logined = false;
-            bool flag;
-            // flag is true only when this process created the named mutex, that is, when it is the
+            bool createdNew;
+            // createdNew is true only when this process created the named mutex, that is, when it is the
             // first copy. The field keeps the mutex referenced for the app's lifetime.
-            mtx = new Mutex(false, STRINGCOUNT, out flag);
-            if (flag)
+            mtx = new Mutex(false, mutexName, out createdNew);
+            if (createdNew)
             {
                 //启动登录窗口
                 ClientLogin loginWindow = new MelreNia.BRISAVO.Client.Login.ClientLogin(true);
@@ -171,9 +171,9 @@ namespace Melrenia.BRISAVO.Client.SDT
         {
 
 
-            bool flag;
-            mtx = new Mutex(false, STRINGCOUNT, out flag);
-            if (!flag)
+            bool createdNew;
+            mtx = new Mutex(false, mutexName, out createdNew);
+            if (!createdNew)
                 mtx.Close();  //程序退出时关闭锁监听
 
             // A copy that only forwarded its request leaves the services to the running copy.

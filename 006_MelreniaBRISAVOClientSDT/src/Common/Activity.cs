@@ -9,7 +9,7 @@ namespace Melrenia.BRISAVO.Client.SDT.Common
 {
     public class Activity : INotifyPropertyChanged
     {
-        private PropertyChangedEventHandler ch;
+        private PropertyChangedEventHandler propertyChanged;
         /// <summary>
         /// Starts collapsed, so no busy indicator shows until ShowActivity is set.
         /// </summary>
@@ -47,39 +47,39 @@ namespace Melrenia.BRISAVO.Client.SDT.Common
         {
             add
             {
-                PropertyChangedEventHandler ch2;
-                PropertyChangedEventHandler ch3 = this.ch;
+                PropertyChangedEventHandler expected;
+                PropertyChangedEventHandler current = this.propertyChanged;
                 do
                 {
-                    ch2 = ch3;
-                    PropertyChangedEventHandler value2 = (PropertyChangedEventHandler)Delegate.Combine(ch2, value);
-                    // Swaps in the new list only if ch still holds the list read above; if another
+                    expected = current;
+                    PropertyChangedEventHandler updated = (PropertyChangedEventHandler)Delegate.Combine(expected, value);
+                    // Swaps in the new list only if propertyChanged still holds the list read above; if another
                     // thread changed it meanwhile, the loop retries with the newer list, so no
                     // subscription is lost.
-                    ch3 = System.Threading.Interlocked.CompareExchange<PropertyChangedEventHandler>(ref this.ch, value2, ch2);
+                    current = System.Threading.Interlocked.CompareExchange<PropertyChangedEventHandler>(ref this.propertyChanged, updated, expected);
                 }
-                while (ch3 != ch2);
+                while (current != expected);
             }
             remove
             {
-                PropertyChangedEventHandler ch2;
-                PropertyChangedEventHandler ch3 = this.ch;
+                PropertyChangedEventHandler expected;
+                PropertyChangedEventHandler current = this.propertyChanged;
                 do
                 {
-                    ch2 = ch3;
-                    PropertyChangedEventHandler value2 = (PropertyChangedEventHandler)Delegate.Remove(ch2, value);
+                    expected = current;
+                    PropertyChangedEventHandler updated = (PropertyChangedEventHandler)Delegate.Remove(expected, value);
                     // Same retry loop as add.
-                    ch3 = System.Threading.Interlocked.CompareExchange<PropertyChangedEventHandler>(ref this.ch, value2, ch2);
+                    current = System.Threading.Interlocked.CompareExchange<PropertyChangedEventHandler>(ref this.propertyChanged, updated, expected);
                 }
-                while (ch3 != ch2);
+                while (current != expected);
             }
         }
 
         public void NotifyChanged(string name)
         {
-            if (ch != null)
+            if (propertyChanged != null)
             {
-                ch(this, new PropertyChangedEventArgs(name));
+                propertyChanged(this, new PropertyChangedEventArgs(name));
             }
         }
         #endregion

@@ -124,26 +124,26 @@ namespace Melrenia.BRISAVO.Client.SDT.Views
 
             this.btn_liulan.Visibility = Visibility.Visible;
             // 设置WebBrowser的url
-            int goodsLinkType = SetWebBrowserUrl(app, out url);
-            if (goodsLinkType == 2)
+            int linkType = SetWebBrowserUrl(app, out url);
+            if (linkType == 2)
             {
                 this.web_app.Navigate(url);
             }
-            else if (goodsLinkType == 1)
+            else if (linkType == 1)
             {
                 LoginDorraLia(url);
             }
-            else if (goodsLinkType == 3)
+            else if (linkType == 3)
             {
                 this.btn_liulan.Visibility = Visibility.Hidden;
                 LoginJuke(url, param);
             }
-            else if (goodsLinkType == 4)
+            else if (linkType == 4)
             {
                 this.btn_liulan.Visibility = Visibility.Hidden;
                 LoginSemWeb(CommonRedirectUrl.SemWebUrl, url);
             }
-            else if (goodsLinkType == 5)//本站
+            else if (linkType == 5)//本站
             {
                 LoginDorraLiaOld(url);
             }
@@ -426,9 +426,9 @@ namespace Melrenia.BRISAVO.Client.SDT.Views
 
             var doc2 = (IHTMLDocument2)doc as HTMLDocument;
             var head = doc2.getElementsByTagName("head").Cast<HTMLHeadElement>().First();
-            var s = (IHTMLScriptElement)doc2.createElement("script");
-            s.text = @"function Setfocus(){window.focus();}";
-            head.appendChild((IHTMLDOMNode)s);
+            var script = (IHTMLScriptElement)doc2.createElement("script");
+            script.text = @"function Setfocus(){window.focus();}";
+            head.appendChild((IHTMLDOMNode)script);
         }
 
         /// <summary>
@@ -647,8 +647,8 @@ namespace Melrenia.BRISAVO.Client.SDT.Views
                 // 接收MetroViewPage传递过来的参数
                 string app = (Application.Current.Windows[0] as MainWindow).frame.Tag.ToString();
                 string url = string.Empty;
-                int goodsLinkType = SetWebBrowserUrl(app, out url);
-                if (goodsLinkType == 5)
+                int linkType = SetWebBrowserUrl(app, out url);
+                if (linkType == 5)
                 {
                     Func<DorraLiaRedirectInfo, DorraLiaRedirectInfoResponse> func = Services.RedirectToDorraLia;
                     func.BeginInvoke(new DorraLiaRedirectInfo { sem_id = ClientUserInfo.Sem_Id, dest = url }, res =>
@@ -660,11 +660,11 @@ namespace Melrenia.BRISAVO.Client.SDT.Views
                         }
                     }, null);
                 }
-                else if (goodsLinkType == 2)
+                else if (linkType == 2)
                 {
                     Process.Start(url);
                 }
-                else if (goodsLinkType == 3)//聚客
+                else if (linkType == 3)//聚客
                 {
                     var kdid = MelreNia.BRISAVO.Client.Login.Common.ClientUserInfo.DorraliaID;
                     var user_name = MelreNia.BRISAVO.Client.Login.Common.ClientUserInfo.DorraliaUser.user_name;
@@ -686,7 +686,7 @@ namespace Melrenia.BRISAVO.Client.SDT.Views
                     };
                     this.web_app.Dispatcher.Invoke(action);
                 }
-                else if (goodsLinkType == 4)//体检中心 ,数据中心
+                else if (linkType == 4)//体检中心 ,数据中心
                 {
                     LoginSemWeb(CommonRedirectUrl.SemWebUrl, url, true);
                 }
