@@ -87,7 +87,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
             if (mTimeInfoEditState == TimeInfoEditState.SingleUpdate && LockKeywordEditEntity != null)
             {
                 long id = LockKeywordEditEntity.Entity.SEKeywordID;
-                KeywordLockViewModel.SendMessage(ActionTypes.AbortLock, new[] { id }, SEMServicesOperation.ClientName + SEMServicesOperation.PipeDateTime);
+                KeywordLockViewModel.SendMessage(ActionTypes.AbortLock, new[] { id }, SEMServicesOperation.ClientName + SEMServicesOperation.PipeNameSuffix);
                 var business = new LockKeywordBusiness();
                 business.DelLockKeywordsTimeInfo(new List<long> { id });
                 business.AddLockKeywordsTimeInfo(TimeInfoList.Select(t =>

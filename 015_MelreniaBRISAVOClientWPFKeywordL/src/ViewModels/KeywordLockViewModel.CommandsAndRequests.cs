@@ -522,10 +522,10 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
                 // The id array and the pipe name string are built here, on the calling thread,
                 // before BeginInvoke returns. The background call therefore works on a snapshot:
                 // selecting or removing keywords afterwards does not change the ids already sent.
-                // The second argument joins ClientName with PipeDateTime into a single string. For
+                // The second argument joins ClientName with PipeNameSuffix into a single string. For
                 // example, a name of "A" and a time part of "B" give "AB". Any change to how
                 // either part is formed changes that string.
-                myFun.BeginInvoke(SelectKeywordLockList.Select(x => x.Id).ToList().ToArray(), SEMServicesOperation.ClientName + SEMServicesOperation.PipeDateTime, (mode) =>
+                myFun.BeginInvoke(SelectKeywordLockList.Select(x => x.Id).ToList().ToArray(), SEMServicesOperation.ClientName + SEMServicesOperation.PipeNameSuffix, (mode) =>
                 {
                     ShowViewRank(mode);
                 }, (ar) =>
@@ -538,7 +538,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
                 // Same dispatch as the selected branch, fed from the full KeywordList instead of
                 // SelectKeywordLockList. Keep both branches in step when changing the arguments.
                 var myFun = new Action<long[],string, Action<ViewRankMode>>(ViewRankController.View);
-                myFun.BeginInvoke(KeywordList.Select(x => x.Id).ToList().ToArray(), SEMServicesOperation.ClientName + SEMServicesOperation.PipeDateTime, (mode) =>
+                myFun.BeginInvoke(KeywordList.Select(x => x.Id).ToList().ToArray(), SEMServicesOperation.ClientName + SEMServicesOperation.PipeNameSuffix, (mode) =>
                 {
                     ShowViewRank(mode);
                 }, (ar) =>

@@ -250,7 +250,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
                 // The pre-lock request carries only the entity IDs; the pipe name is the client
                 // name joined with the pipe timestamp, so it must match the name the service was
                 // started with.
-                SendMessage(ActionTypes.关键词预先锁定, SelectKeywordLockList.Select(o => o.Entity.ID).ToArray(), SEMServicesOperation.ClientName + SEMServicesOperation.PipeDateTime);
+                SendMessage(ActionTypes.关键词预先锁定, SelectKeywordLockList.Select(o => o.Entity.ID).ToArray(), SEMServicesOperation.ClientName + SEMServicesOperation.PipeNameSuffix);
                 (from c in SelectKeywordLockList
                  select c).ToList().ForEach(p =>
                  {
@@ -275,7 +275,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
             {
                 // This mirrors CommandLock: the same ID array and pipe name, then the rows are
                 // reset locally without waiting for a reply from the service.
-                SendMessage(ActionTypes.取消关键词预先锁定, SelectKeywordLockList.Select(o => o.Entity.ID).ToArray(), SEMServicesOperation.ClientName + SEMServicesOperation.PipeDateTime);
+                SendMessage(ActionTypes.取消关键词预先锁定, SelectKeywordLockList.Select(o => o.Entity.ID).ToArray(), SEMServicesOperation.ClientName + SEMServicesOperation.PipeNameSuffix);
                 (from c in SelectKeywordLockList
                  select c).ToList().ForEach(p =>
                  {

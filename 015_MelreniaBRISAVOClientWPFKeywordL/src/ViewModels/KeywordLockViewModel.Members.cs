@@ -672,7 +672,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
         private void DoDelKeywordLock(List<LockKeywordEdit> list)
         {
             List<long> ids = list.Select(d => d.Entity.SEKeywordID).ToList();
-            SendMessage(ActionTypes.AbortLock, ids.ToArray(), SEMServicesOperation.ClientName + SEMServicesOperation.PipeDateTime);
+            SendMessage(ActionTypes.AbortLock, ids.ToArray(), SEMServicesOperation.ClientName + SEMServicesOperation.PipeNameSuffix);
             LockKeywordBusiness.DelLockKeywords(ids);
             foreach (LockKeywordEdit d in list.ToList())
             {

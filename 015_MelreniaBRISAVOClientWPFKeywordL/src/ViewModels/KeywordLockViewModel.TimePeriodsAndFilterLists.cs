@@ -374,7 +374,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
             // The running lock is aborted for these keywords before their stored periods are
             // replaced.
             SendMessage(ActionTypes.AbortLock, seKeywordId.ToArray(),
-                      SEMServicesOperation.ClientName + SEMServicesOperation.PipeDateTime);
+                      SEMServicesOperation.ClientName + SEMServicesOperation.PipeNameSuffix);
             //修改原有时段锁，1先脚本中删除描述锁 2.更新数据库的时段锁
             LockKeywordBusiness.DelLockKeywordsTimeInfo(seKeywordId);
             LockKeywordBusiness.AddLockKeywordsTimeInfo(lockKeywordsTimeInfoList);

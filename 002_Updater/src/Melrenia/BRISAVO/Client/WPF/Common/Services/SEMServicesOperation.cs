@@ -41,7 +41,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Common.Services
         /// "437Updator". Both pipe names and the child process argument use this same static value,
         /// so the two sides resolve to the same pipe names.
         /// </summary>
-        public static string PipeDateTime = DateTime.Now.Millisecond + "Updator";
+        public static string PipeNameSuffix = DateTime.Now.Millisecond + "Updator";
 
         /// <summary>
         /// 服务文件
@@ -74,12 +74,12 @@ namespace Melrenia.BRISAVO.Client.WPF.Common.Services
         /// <summary>
         /// 进程通信服务端
         /// </summary>
-        public NamedPipeStreamServer pipeServer = new NamedPipeStreamServer(ClientName + PipeDateTime);
+        public NamedPipeStreamServer pipeServer = new NamedPipeStreamServer(ClientName + PipeNameSuffix);
 
         /// <summary>
         /// 进程通信客户端
         /// </summary>
-        public NamedPipeStreamClient pipeClient = new NamedPipeStreamClient(ServerName + PipeDateTime);
+        public NamedPipeStreamClient pipeClient = new NamedPipeStreamClient(ServerName + PipeNameSuffix);
 
         /// <summary>
         /// Created eagerly when the type initializes, so the pipe server, pipe client and timers
@@ -215,9 +215,9 @@ namespace Melrenia.BRISAVO.Client.WPF.Common.Services
                 ObservableCollection<Account> BaiDuAccount = accountListVM.AccountList;
 
                 //获取百度账户
-                var list = BaiDuAccount.Where(e => e.SearchEngineID == 1).Count();
+                var baiduAccountCount = BaiDuAccount.Where(e => e.SearchEngineID == 1).Count();
 
-                if (list > 0)
+                if (baiduAccountCount > 0)
                 {
                     //判断是否已签署协议
                     bool hasAgreement = new Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOReferences().BRISAVOService.CheckHasAgreement(UserInfo.Instance.UserID, BaiDuAccount.Select(e => e.SEAccountID.Value).ToList());
@@ -234,7 +234,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Common.Services
                     // server pipe name, user ID. Example:
                     // "11,12@BRISAVOClient437Updator@BRISAVOServer437Updator@" followed by the user
                     // ID.
-                    var arg = string.Join(",", accountListVM.AccountList.Where(e => e.SearchEngineID == 1).Select(e => e.ParentID).ToArray()) + "@" + ClientName + PipeDateTime + "@" + ServerName + PipeDateTime + "@" + UserInfo.Instance.UserID;
+                    var arg = string.Join(",", accountListVM.AccountList.Where(e => e.SearchEngineID == 1).Select(e => e.ParentID).ToArray()) + "@" + ClientName + PipeNameSuffix + "@" + ServerName + PipeNameSuffix + "@" + UserInfo.Instance.UserID;
                     ProcessOperation.StartProcess(ProcessPath, arg, ServiceFileName);
                 }
             }
@@ -283,7 +283,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Common.Services
                     {
                         // Same argument layout as in AccountListLoaded, so both start paths pass
                         // the child identical input.
-                        var arg = string.Join(",", accountListVM.AccountList.Where(e => e.SearchEngineID == 1).Select(e => e.ParentID).ToArray()) + "@" + ClientName + PipeDateTime + "@" + ServerName + PipeDateTime + "@" + UserInfo.Instance.UserID;
+                        var arg = string.Join(",", accountListVM.AccountList.Where(e => e.SearchEngineID == 1).Select(e => e.ParentID).ToArray()) + "@" + ClientName + PipeNameSuffix + "@" + ServerName + PipeNameSuffix + "@" + UserInfo.Instance.UserID;
                         ProcessOperation.StartProcess(ProcessPath, arg, ServiceFileName);
                     }
                 }
