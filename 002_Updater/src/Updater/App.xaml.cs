@@ -32,12 +32,12 @@ namespace Updater
 
         protected override void OnStartup(StartupEventArgs e)
         {
-            bool NEW;
-            // NEW is false when another process already holds this name. The mutex is kept in a
+            bool createdNew;
+            // createdNew is false when another process already holds this name. The mutex is kept in a
             // field so it stays alive until OnExit.
-            instanceMutex = new System.Threading.Mutex(false, MutexLabel, out NEW);
+            instanceMutex = new System.Threading.Mutex(false, MutexLabel, out createdNew);
 
-            if (NEW)
+            if (createdNew)
             {
 
                 MainWindow mw = null;

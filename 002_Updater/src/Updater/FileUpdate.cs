@@ -397,13 +397,13 @@ namespace Updater
 
 
         /// <summary>
-        /// upDataBaseScript is the script file and dataBase is the install directory. It throws if
+        /// upDataBaseScript is the script file and installFolder is the install directory. It throws if
         /// either the script or the database file is absent.
         /// </summary>
-        private void DoUpdateDataBase(string upDataBaseScript, string dataBase)
+        private void DoUpdateDataBase(string upDataBaseScript, string installFolder)
         {
 
-            if (File.Exists(dataBase + EncodedStrings.Get(5872)))
+            if (File.Exists(installFolder + EncodedStrings.Get(5872)))
             {
 
                 string sqls = "";
@@ -419,7 +419,7 @@ namespace Updater
                         // below.
                         string[] ssqls = sqls.Split(';');
 
-                        string s = dataBase + EncodedStrings.Get(5910);
+                        string s = installFolder + EncodedStrings.Get(5910);
 
                         SQLiteConnection conn = new SQLiteConnection();
                         SQLiteConnectionStringBuilder builder = new SQLiteConnectionStringBuilder();
@@ -539,7 +539,7 @@ namespace Updater
 
         private void FileRecord(string fileName, string oriLocation, string backupLocation, string roll)
         {
-            FileInfo info = new FileInfo(fileName, oriLocation, backupLocation, roll);
+            UpdateFileRecord info = new UpdateFileRecord(fileName, oriLocation, backupLocation, roll);
             fileInfos.Add(info);
 
         }
@@ -548,7 +548,7 @@ namespace Updater
         /// Records are kept in the order they were applied. RollFiles walks them in that same
         /// order.
         /// </summary>
-        private List<FileInfo> fileInfos = new List<FileInfo>();
+        private List<UpdateFileRecord> fileInfos = new List<UpdateFileRecord>();
 
 
         /// <summary>
@@ -558,7 +558,7 @@ namespace Updater
         /// </summary>
         public void RollFiles()
         {
-            foreach (FileInfo info in fileInfos)
+            foreach (UpdateFileRecord info in fileInfos)
             {
 
                 if (info.RollBackOperation == EncodedStrings.Get(6106))
@@ -582,10 +582,10 @@ namespace Updater
     }
 
     /// <summary>
-    /// This type is declared in namespace Updater, so inside it FileInfo means this record and not
-    /// System.IO.FileInfo.
+    /// One applied update step (file, original and backup locations, and the operation that
+    /// undoes it), kept by FileRecord for RollFiles.
     /// </summary>
-    public class FileInfo
+    public class UpdateFileRecord
     {
 
         private string fileName;
@@ -616,7 +616,7 @@ namespace Updater
             get { return rollBackOperation; }
             set { rollBackOperation = value; }
         }
-        public FileInfo(string fileName, string oriLocation, string backupLocation, string rollBackOperation)
+        public UpdateFileRecord(string fileName, string oriLocation, string backupLocation, string rollBackOperation)
         {
             FileName = fileName;
             OriLocation = oriLocation;

@@ -84,16 +84,16 @@ namespace Updater
         {
             // Local time is used only for the elapsed span reported in FinishedArgs.
             DateTime startTime = DateTime.Now;
-            ZipInputStream s = null;
+            ZipInputStream zipStream = null;
             try
             {                                
                 // Creates the target folder first, so the later file and folder writes have a root
                 // even when the archive has no folder entries.
                 Directory.CreateDirectory(Destination);
-                s = new ZipInputStream(File.OpenRead(ToUnZipFile));
+                zipStream = new ZipInputStream(File.OpenRead(ToUnZipFile));
 
                 ZipEntry theEntry;
-                while ((theEntry = s.GetNextEntry()) != null)
+                while ((theEntry = zipStream.GetNextEntry()) != null)
                 {
                     //判断当前文件下是否有文件夹存在.
 
@@ -139,7 +139,7 @@ namespace Updater
                         {
                             // Copies the current entry in 2048-byte chunks. Read returns 0 at the
                             // end of this entry, not at the end of the archive.
-                            size = s.Read(data, 0, data.Length);
+                            size = zipStream.Read(data, 0, data.Length);
                             if (size > 0)
                             {
                                 fs.Write(data, 0, size);
@@ -165,7 +165,7 @@ namespace Updater
                         if (fs != null) fs.Close();
                     }
                 }
-                s.Close();
+                zipStream.Close();
 
                 DateTime endTime = DateTime.Now;
                 // Finished is raised only when the whole archive was walked. If opening or reading
@@ -180,7 +180,7 @@ namespace Updater
             }
             finally
             {
-                if (s != null) s.Close();
+                if (zipStream != null) zipStream.Close();
             }
         }
 

@@ -188,10 +188,10 @@ namespace Updater.ViewModel
                 #endregion
 
                 #region 检查客户端最新版本
-                if (VersionHelper.NeedUpdate(UpdateService.LastVersion, UpdateService.CurrentVersion))
+                if (VersionHelper.NeedUpdate(UpdateService.InstalledVersion, UpdateService.LatestVersion))
                 {
 
-                    if (VersionHelper.CanUpdate(UpdateService.LastVersion, UpdateService.LowestVersion))
+                    if (VersionHelper.CanUpdate(UpdateService.InstalledVersion, UpdateService.LowestVersion))
                     {
                         if (UpdateService.IsFatal)
                         {
@@ -213,7 +213,7 @@ namespace Updater.ViewModel
                     }
                     else
                     {
-                        MessageBox.Show("您当前的客户端版本为" + UpdateService.CurrentVersion + ",该版本与最新客户端版本相差过大,请联系管理员，使用最新客户端");
+                        MessageBox.Show("您当前的客户端版本为" + UpdateService.LatestVersion + ",该版本与最新客户端版本相差过大,请联系管理员，使用最新客户端");
                     }
                     #endregion
                 }
@@ -336,7 +336,7 @@ namespace Updater.ViewModel
                 try
                 {
 
-                    new Melrenia.BRISAVO.Client.AutoUpdater.Common.SemToSDT().CommonOperation(UpdateService.CurrentVersion, GetLatestVisionInfo.GetSDTUpdateUrl());
+                    new Melrenia.BRISAVO.Client.AutoUpdater.Common.SemToSDT().MigrateToSdt(UpdateService.LatestVersion, GetLatestVisionInfo.GetSDTUpdateUrl());
                     //--更新SDT自动更新时间
                     GetLatestVisionInfo.UpdateSDTUpdateTime(CommonInfo.semUserId);
                 }
@@ -407,9 +407,9 @@ namespace Updater.ViewModel
                 else
                     CommonInfo.UpdateFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "MelreniaSEM_Update");
 
-                CommonInfo.ZipFile = Path.Combine(CommonInfo.UpdateFolder, String.Format(@"MelreniaSEM_{0}.zip", UpdateService.CurrentVersion));
-                CommonInfo.UnZipFolder = Path.Combine(CommonInfo.UpdateFolder, String.Format(@"MelreniaSEM_{0}", UpdateService.CurrentVersion));
-                CommonInfo.BackUpFolder = Path.Combine(CommonInfo.UpdateFolder, String.Format(@"MelreniaSEM_{0}", UpdateService.CurrentVersion));
+                CommonInfo.ZipFile = Path.Combine(CommonInfo.UpdateFolder, String.Format(@"MelreniaSEM_{0}.zip", UpdateService.LatestVersion));
+                CommonInfo.UnZipFolder = Path.Combine(CommonInfo.UpdateFolder, String.Format(@"MelreniaSEM_{0}", UpdateService.LatestVersion));
+                CommonInfo.BackUpFolder = Path.Combine(CommonInfo.UpdateFolder, String.Format(@"MelreniaSEM_{0}", UpdateService.LatestVersion));
 
                 mFileDownloader.BeginDownload(CommonInfo.ZipFile, UpdateService.PatchPath);
             }
@@ -435,7 +435,7 @@ namespace Updater.ViewModel
 
                 File.Copy(fileName + ".config", Path.Combine(updateFolder, Path.GetFileName(fileName + ".config")), true);
 
-                String arguments = JoinArguments(new object[] { "sem_update", UpdateService.CurrentVersion, UpdateService.UpdateDate, UpdateService.PatchPath, UpdateService.VersionDescription, UpdateService.LastVersion, UpdateService.IsFatal.ToString(),isSemToSdtUpdate.ToString() });
+                String arguments = JoinArguments(new object[] { "sem_update", UpdateService.LatestVersion, UpdateService.UpdateDate, UpdateService.PatchPath, UpdateService.VersionDescription, UpdateService.InstalledVersion, UpdateService.IsFatal.ToString(),isSemToSdtUpdate.ToString() });
                 Process.Start(new ProcessStartInfo(Path.Combine(updateFolder, Path.GetFileName(fileName)), arguments) { WorkingDirectory = updateFolder });
 
                 Application.Current.Dispatcher.Invoke(new Action(() => { Application.Current.Shutdown(); }));
@@ -569,7 +569,7 @@ namespace Updater.ViewModel
                 DetailMessage = "正在写入版本号";
 
                 RegistryKey mRegistryKey = SysInfo.GetUpdateSoftWareReg();
-                mRegistryKey.SetValue("InstalledVersion", UpdateService.CurrentVersion);
+                mRegistryKey.SetValue("InstalledVersion", UpdateService.LatestVersion);
 
                 DetailMessage = "完成写入版本号";
             }

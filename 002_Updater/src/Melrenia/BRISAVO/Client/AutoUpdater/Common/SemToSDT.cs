@@ -22,7 +22,7 @@ namespace Melrenia.BRISAVO.Client.AutoUpdater.Common
         public static extern bool RedrawWindow(IntPtr hwnd, COMRECT rcUpdate, IntPtr hrgnUpdate, int flags);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void CommonOperation(string version, string SDTServer)
+        public void MigrateToSdt(string version, string SDTServer)
         {
             // InstallStr is only read from the registry when this value exists. Otherwise it keeps
             // its earlier value, which is null on a fresh instance, and Directory.Exists(null)
@@ -72,48 +72,48 @@ namespace Melrenia.BRISAVO.Client.AutoUpdater.Common
             Registry.LocalMachine.DeleteSubKey(GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(3774), false);
             RegistryKey registryKey2 = Registry.LocalMachine.CreateSubKey(GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(3894));
             registryKey2.SetValue(GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(3922), InstallStr);
-            string text = Environment.GetFolderPath(Environment.SpecialFolder.Programs) + GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(3934);
+            string programsFolder = Environment.GetFolderPath(Environment.SpecialFolder.Programs) + GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(3934);
             // Shortcut Save fails if the folder does not exist, so the folder is created before
             // any shortcut goes into it.
-            EnsureDirectory(text);
-            CreateShortcut(PathExtend.GetRealPath(text, GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(3946)), GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(3964), GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(3982), "", "");
-            CreateShortcut(PathExtend.GetRealPath(text, GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(3998)), GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4026), GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4060), "", "");
-            CreateShortcut(PathExtend.GetRealPath(text, GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4082)), GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4106), GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4136), "", "");
-            string text2 = text + GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4154);
-            EnsureDirectory(text2);
+            EnsureDirectory(programsFolder);
+            CreateShortcut(PathExtend.GetRealPath(programsFolder, GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(3946)), GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(3964), GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(3982), "", "");
+            CreateShortcut(PathExtend.GetRealPath(programsFolder, GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(3998)), GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4026), GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4060), "", "");
+            CreateShortcut(PathExtend.GetRealPath(programsFolder, GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4082)), GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4106), GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4136), "", "");
+            string programsSubFolder = programsFolder + GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4154);
+            EnsureDirectory(programsSubFolder);
             // This is the base folder for the icon files of the shortcuts below. Each icon path is
             // this base joined with a file name.
-            string text3 = InstallStr + GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4170);
-            CreateShortcut(PathExtend.GetRealPath(text2, GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4186)), GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4210), GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4268), "", PathExtend.GetRealPath(text3, GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4284)));
-            CreateShortcut(PathExtend.GetRealPath(text2, GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4312)), GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4336), GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4354), GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4370), PathExtend.GetRealPath(text3, GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4378)));
-            CreateShortcut(PathExtend.GetRealPath(text2, GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4430)), GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4448), GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4466), GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4482), PathExtend.GetRealPath(text3, GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4488)));
-            CreateShortcut(PathExtend.GetRealPath(text2, GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4520)), GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4538), GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4556), GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4572), PathExtend.GetRealPath(text3, GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4580)));
-            CreateShortcut(PathExtend.GetRealPath(text2, GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4608)), GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4624), GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4642), GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4656), PathExtend.GetRealPath(text3, GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4664)));
-            CreateShortcut(PathExtend.GetRealPath(text2, GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4684)), GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4702), GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4720), GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4736), PathExtend.GetRealPath(text3, GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4742)));
-            CreateShortcut(PathExtend.GetRealPath(text2, GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4766)), GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4786), GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4804), GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4822), PathExtend.GetRealPath(text3, GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4830)));
-            CreateShortcut(PathExtend.GetRealPath(text2, GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4868)), GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4888), GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4906), GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4924), PathExtend.GetRealPath(text3, GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4930)));
-            string text4 = Environment.GetFolderPath(Environment.SpecialFolder.Programs) + GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4968);
-            DeleteFile(text4, GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4986));
-            DeleteFile(text4, GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(5010));
-            DeleteFile(text4, GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(5044));
+            string iconFolder = InstallStr + GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4170);
+            CreateShortcut(PathExtend.GetRealPath(programsSubFolder, GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4186)), GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4210), GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4268), "", PathExtend.GetRealPath(iconFolder, GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4284)));
+            CreateShortcut(PathExtend.GetRealPath(programsSubFolder, GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4312)), GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4336), GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4354), GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4370), PathExtend.GetRealPath(iconFolder, GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4378)));
+            CreateShortcut(PathExtend.GetRealPath(programsSubFolder, GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4430)), GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4448), GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4466), GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4482), PathExtend.GetRealPath(iconFolder, GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4488)));
+            CreateShortcut(PathExtend.GetRealPath(programsSubFolder, GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4520)), GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4538), GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4556), GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4572), PathExtend.GetRealPath(iconFolder, GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4580)));
+            CreateShortcut(PathExtend.GetRealPath(programsSubFolder, GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4608)), GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4624), GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4642), GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4656), PathExtend.GetRealPath(iconFolder, GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4664)));
+            CreateShortcut(PathExtend.GetRealPath(programsSubFolder, GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4684)), GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4702), GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4720), GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4736), PathExtend.GetRealPath(iconFolder, GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4742)));
+            CreateShortcut(PathExtend.GetRealPath(programsSubFolder, GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4766)), GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4786), GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4804), GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4822), PathExtend.GetRealPath(iconFolder, GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4830)));
+            CreateShortcut(PathExtend.GetRealPath(programsSubFolder, GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4868)), GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4888), GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4906), GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4924), PathExtend.GetRealPath(iconFolder, GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4930)));
+            string oldProgramsFolder = Environment.GetFolderPath(Environment.SpecialFolder.Programs) + GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4968);
+            DeleteFile(oldProgramsFolder, GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(4986));
+            DeleteFile(oldProgramsFolder, GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(5010));
+            DeleteFile(oldProgramsFolder, GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(5044));
             // Known files are removed first. The folder itself is then deleted recursively, along
             // with anything else left in it.
-            DeleteDirectory(text4);
+            DeleteDirectory(oldProgramsFolder);
             string folderPath = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
             CreateShortcut(PathExtend.GetRealPath(folderPath, GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(5074)), GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(5092), GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(5110), "", "");
             DeleteFile(folderPath, GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(5126));
             // The key is opened writable. It is null when absent, and then the startup entry is
             // left alone.
-            RegistryKey registryKey3 = Registry.LocalMachine.OpenSubKey(GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(5150), true);
-            if (registryKey3 != null)
+            RegistryKey startupKey = Registry.LocalMachine.OpenSubKey(GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(5150), true);
+            if (startupKey != null)
             {
-                object value = registryKey3.GetValue(GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(5244));
+                object value = startupKey.GetValue(GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(5244));
                 if (value != null)
                 {
                     // The entry is only repointed when it already exists, so a user who removed it
                     // does not get it back.
-                    registryKey3.DeleteValue(GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(5260));
-                    registryKey3.SetValue(GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(5276), InstallStr + GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(5286));
+                    startupKey.DeleteValue(GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(5260));
+                    startupKey.SetValue(GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(5276), InstallStr + GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(5286));
                 }
             }
 
