@@ -44,7 +44,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Common
             try
             {
                 new UpdateService();
-                if (VersionHelper.NeedUpdate(Version, UpdateService.CurrentVersion))
+                if (VersionHelper.NeedUpdate(Version, UpdateService.LatestVersion))
                 {
                     string text = VersionHelper.GetUpdateDesc(UpdateService.IsFatal, true) + "\n\n是否现在更新？";
                     if (MessageBoxInDispatcher.Show(text, "软件更新", MessageBoxButton.OKCancel) == MessageBoxResult.OK)

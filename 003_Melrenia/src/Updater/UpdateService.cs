@@ -7,14 +7,14 @@ namespace Updater
 {
     /// <summary>
     /// The update that the version service offers, held for the whole program: the newest
-    /// version (CurrentVersion), the lowest version that may still update to it, its date,
+    /// version (LatestVersion), the lowest version that may still update to it, its date,
     /// patch address, description and whether it is fatal, and the installed version
-    /// (LastVersion).
+    /// (InstalledVersion).
     /// </summary>
     public class UpdateService
     {
-        public static string CurrentVersion { get; set; }
-        public static string LastVersion { get; set; }
+        public static string LatestVersion { get; set; }
+        public static string InstalledVersion { get; set; }
         public static string LowestVersion { get; set; }
         public static string PatchPath { get; set; }
         public static string UpdateDate { get; set; }
@@ -31,7 +31,7 @@ namespace Updater
 
         /// <summary>
         /// Asks the version service for the newest version; the SDT edition (isSdt) keeps no
-        /// installed version of its own, so LastVersion is left as it is.
+        /// installed version of its own, so InstalledVersion is left as it is.
         /// </summary>
         public UpdateService(bool isSdt)
         {
@@ -49,20 +49,20 @@ namespace Updater
 
             if (!isSdt)
             {
-                LastVersion = GetLatestVisionInfo.GetInstalledVersion();
+                InstalledVersion = GetLatestVisionInfo.GetInstalledVersion();
             }
         }
 
         /// <summary>
         /// Takes the update as a running updater handed it on to its copy on the command line.
         /// </summary>
-        public UpdateService(string currentVersion, string updateDate, string patchPath, string versionDescription, string lastVersion, string isFatal)
+        public UpdateService(string latestVersion, string updateDate, string patchPath, string versionDescription, string installedVersion, string isFatal)
         {
-            CurrentVersion = currentVersion;
+            LatestVersion = latestVersion;
             UpdateDate = updateDate;
             PatchPath = patchPath;
             VersionDescription = versionDescription;
-            LastVersion = lastVersion;
+            InstalledVersion = installedVersion;
             IsFatal = bool.Parse(isFatal);
         }
 
@@ -72,7 +72,7 @@ namespace Updater
         /// </summary>
         public static void SetVersionInfo(List<string> info)
         {
-            CurrentVersion = info[0];
+            LatestVersion = info[0];
             LowestVersion = info[1];
             UpdateDate = info[2];
             PatchPath = info[3];

@@ -44,7 +44,7 @@ namespace Updater
         {
             string Description = "";
 
-            Description += "当前版本：" + UpdateService.CurrentVersion + "\n"; ;
+            Description += "当前版本：" + UpdateService.LatestVersion + "\n"; ;
             // This notice is added when the update includes the upgrade program itself.
             if (!isUpdator)
             {
