@@ -13,7 +13,7 @@ namespace MelreNia.BRISAVO.Client.Login.Common
         {
             //sInfo待加密内容，outFile新文件路径
             FileStream fout = new FileStream(outFile, FileMode.Create);
-            string encryptedString = new Encrypt().DESEncrypt(sInfo);
+            string encryptedString = new Encrypt().RijndaelEncrypt(sInfo);
             byte[] bytes = new UTF8Encoding().GetBytes(encryptedString);
             fout.Write(bytes, 0, bytes.Length);
             fout.Flush();
@@ -23,9 +23,9 @@ namespace MelreNia.BRISAVO.Client.Login.Common
         /// <summary>
         /// 解密
         /// </summary>
-        public string DecryptFile(string inFile)
+        public string DecryptFile(string encryptedText)
         {
-            return new Encrypt().DESDecrypt(inFile);
+            return new Encrypt().RijndaelDecrypt(encryptedText);
         }
     }
 }

@@ -10,12 +10,12 @@ namespace MelreNia.BRISAVO.Client.Login.Common
     /// </summary>
     public class Encrypt
     {
-        public string DESEncrypt(string strSource)
+        public string RijndaelEncrypt(string strSource)
         {
-            return DESEncrypt(strSource, DESKey);
+            return RijndaelEncrypt(strSource, RijndaelKey);
         }
 
-        public static string DESEncrypt(string strSource, byte[] key)
+        public static string RijndaelEncrypt(string strSource, byte[] key)
         {
             SymmetricAlgorithm sa = Rijndael.Create();
             sa.Key = key;
@@ -30,12 +30,12 @@ namespace MelreNia.BRISAVO.Client.Login.Common
             return Convert.ToBase64String(ms.ToArray());
         }
 
-        public string DESDecrypt(string strSource)
+        public string RijndaelDecrypt(string strSource)
         {
-            return DESDecrypt(strSource, DESKey);
+            return RijndaelDecrypt(strSource, RijndaelKey);
         }
 
-        public static string DESDecrypt(string strSource, byte[] key)
+        public static string RijndaelDecrypt(string strSource, byte[] key)
         {
             SymmetricAlgorithm sa = Rijndael.Create();
             sa.Key = key;
@@ -49,6 +49,6 @@ namespace MelreNia.BRISAVO.Client.Login.Common
             return sr.ReadToEnd();
         }
 
-        public static byte[] DESKey = new byte[32];
+        public static byte[] RijndaelKey = new byte[32];
     }
 }

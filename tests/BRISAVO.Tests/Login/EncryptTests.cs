@@ -6,7 +6,7 @@ namespace BRISAVO.Tests.Login
     using Xunit;
 
     /// <summary>
-    /// The "DES" helpers (Rijndael, ECB, zero padding) that keep the saved credentials.
+    /// The Rijndael helpers (ECB, zero padding) that keep the saved credentials.
     /// </summary>
     [Collection("Common")]
     public class EncryptTests
@@ -16,11 +16,11 @@ namespace BRISAVO.Tests.Login
         {
             const string text = "user@example.com,pa，ss,1,,0,2;";
 
-            string cipher = new Encrypt().DESEncrypt(text);
+            string cipher = new Encrypt().RijndaelEncrypt(text);
 
             Assert.NotEqual(text, cipher);
             Assert.Equal(0, Convert.FromBase64String(cipher).Length % 16);
-            string back = new Encrypt().DESDecrypt(cipher);
+            string back = new Encrypt().RijndaelDecrypt(cipher);
             Assert.StartsWith(text, back);
             Assert.Equal(text, back.TrimEnd('\0'));
         }
