@@ -15,7 +15,7 @@ namespace BRISAVOServer
     [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Multiple)]
     public class PassportService : IPassport
     {
-        /// <summary>The name and password keys of SDTMainWindow and of MainWindow.</summary>
+        /// <summary>The name and password keys of ClientLogin and of MainWindow.</summary>
         private static readonly string[][] Keys = { new[] { "USERKEY0", "PASSKEY0" }, new[] { "USERKEY1", "PASSKEY2" } };
 
         /// <summary>The answer to a wrong name or password; the login window shows it.</summary>

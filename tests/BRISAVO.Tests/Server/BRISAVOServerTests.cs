@@ -88,7 +88,7 @@ namespace BRISAVO.Tests.Server
             return clientDomain.Create<ClientSide>();
         }
 
-        /// <summary>The client program: signs in as SDTMainWindow.Logining does, then calls through BRISAVOReferences.</summary>
+        /// <summary>The client program: signs in as ClientLogin.Logining does, then calls through BRISAVOReferences.</summary>
         public class ClientSide : MarshalByRefObject
         {
             public string[] SDTLoginValidate(string userName, string password)
@@ -136,7 +136,7 @@ namespace BRISAVO.Tests.Server
                 return new[] { firstRight, Melrenia.BRISAVO.Client.WPF.Common.SEMRightService.Instance.IsOperateEnable };
             }
 
-            /// <summary>SDTMainWindow.DESEncrypt: DES with the key as key and IV, UTF-8 text, Base64.</summary>
+            /// <summary>ClientLogin.DESEncrypt: DES with the key as key and IV, UTF-8 text, Base64.</summary>
             private static string DESEncrypt(string text, string key)
             {
                 using (var des = new DESCryptoServiceProvider { Key = Encoding.ASCII.GetBytes(key), IV = Encoding.ASCII.GetBytes(key) })

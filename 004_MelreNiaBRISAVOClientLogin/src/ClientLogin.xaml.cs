@@ -22,7 +22,7 @@ using System.IO;
 namespace MelreNia.BRISAVO.Client.Login
 {
     /// <summary>
-    /// SDTMainWindow.xaml 的交互逻辑：客户端的登录窗口
+    /// ClientLogin.xaml 的交互逻辑：客户端的登录窗口
     /// </summary>
     public partial class ClientLogin : Window, INotifyPropertyChanged
     {
