@@ -42,9 +42,9 @@ namespace MelreNia.BRISAVO.Client.Login
         {
             //访问请求url，获取token
             var strUrl = UrlUtils.makeGetTokenUrl(authcode, CLIENT_ID, CLIENT_SECRET);
-            var rp = HttpUtils.CreatePostHttpResponse(strUrl, null, null, Encoding.UTF8);
+            var response = HttpUtils.CreatePostHttpResponse(strUrl, null, null, Encoding.UTF8);
 
-            var reader = new StreamReader(rp.GetResponseStream(), Encoding.UTF8);
+            var reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8);
 
             var result = reader.ReadToEnd();
             // Expects a flat JSON object; other shapes throw during deserialization.

@@ -87,9 +87,9 @@ namespace MelreNia.BRISAVO.Client.Login
         public void authcodeCallback(String authcode)
          {
           
-            HttpWebResponse token = HttpUtils.CreatePostHttpResponse(UrlUtils.makeGetTokenUrl(authcode
+            HttpWebResponse response = HttpUtils.CreatePostHttpResponse(UrlUtils.makeGetTokenUrl(authcode
                 , CLIENT_ID, CLIENT_SECRET),null, null, Encoding.UTF8);
-            StreamReader reader=new StreamReader(token.GetResponseStream(),Encoding.UTF8);
+            StreamReader reader=new StreamReader(response.GetResponseStream(),Encoding.UTF8);
             Dictionary<string, string> dic = JsonConvert.DeserializeObject<Dictionary<string, string>>(reader.ReadToEnd());           
             SetAuthedElemets(dic);
         }

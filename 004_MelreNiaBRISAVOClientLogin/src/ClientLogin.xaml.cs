@@ -472,9 +472,9 @@ namespace MelreNia.BRISAVO.Client.Login
         }
         private void ModifyPassword(string tokenid, string userid, string username)
         {
-            bool ifyzt = false;
-            string updatepasswrodurl = CommonRedirectUrl.GetSDTUpdatePasswordUrl(username, out ifyzt);
-            if (ifyzt)
+            bool isDorralia = false;
+            string updatepasswrodurl = CommonRedirectUrl.GetSDTUpdatePasswordUrl(username, out isDorralia);
+            if (isDorralia)
             {
                 GoDorraliaModifyPassword(updatepasswrodurl, userid);
                 return;

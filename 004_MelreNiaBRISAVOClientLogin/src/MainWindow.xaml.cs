@@ -138,13 +138,13 @@ namespace MelreNia.BRISAVO.Client.Login
             {
                 Userinfos = new System.Collections.Generic.List<LoginUserInfoList>();
             }
-            LoginUserInfoList _auto = Userinfos.Where(o => o.Automatic_login).ToList().FirstOrDefault();
-            if (_auto != null)
+            LoginUserInfoList autoLoginUser = Userinfos.Where(o => o.Automatic_login).ToList().FirstOrDefault();
+            if (autoLoginUser != null)
             {
-                SelectedValue = _auto;
+                SelectedValue = autoLoginUser;
                 if (login)
                 {
-                    Logining(_auto.UserName, _auto.UserPassword);
+                    Logining(autoLoginUser.UserName, autoLoginUser.UserPassword);
                 }
             }
             else
@@ -164,8 +164,8 @@ namespace MelreNia.BRISAVO.Client.Login
                 Userinfos = new System.Collections.Generic.List<LoginUserInfoList>();
             }
 
-            LoginUserInfoList _text = Userinfos.Where(o => o.UserName==tb.Text.ToString().Trim()).ToList().FirstOrDefault();
-            if (_text == null)
+            LoginUserInfoList savedUser = Userinfos.Where(o => o.UserName==tb.Text.ToString().Trim()).ToList().FirstOrDefault();
+            if (savedUser == null)
             {
                 PB_Pwd.Password = "";
                 CB_RmbPassword.IsChecked = false;
@@ -173,9 +173,9 @@ namespace MelreNia.BRISAVO.Client.Login
             }
             else
             {
-                PB_Pwd.Password = _text.RmbPassword ? _text.UserPassword : "";
-                CB_RmbPassword.IsChecked = _text.RmbPassword;
-                CB_Rutomatic_login.IsChecked = _text.Automatic_login;
+                PB_Pwd.Password = savedUser.RmbPassword ? savedUser.UserPassword : "";
+                CB_RmbPassword.IsChecked = savedUser.RmbPassword;
+                CB_Rutomatic_login.IsChecked = savedUser.Automatic_login;
             }
         }
         private void Delete_Click(object sender, RoutedEventArgs e)
@@ -203,14 +203,14 @@ namespace MelreNia.BRISAVO.Client.Login
             {
                 Userinfos = new System.Collections.Generic.List<LoginUserInfoList>();
             }
-            LoginUserInfoList _text = Userinfos.Where(o => o.UserName == inputUserName).ToList().FirstOrDefault();
-            if (_text != null)
+            LoginUserInfoList savedUser = Userinfos.Where(o => o.UserName == inputUserName).ToList().FirstOrDefault();
+            if (savedUser != null)
             {
-                _text.RmbPassword = CB_RmbPassword.IsChecked == true;
-                if (_text.RmbPassword == false && CB_Rutomatic_login.IsChecked == true)
+                savedUser.RmbPassword = CB_RmbPassword.IsChecked == true;
+                if (savedUser.RmbPassword == false && CB_Rutomatic_login.IsChecked == true)
                 {
                     CB_Rutomatic_login.IsChecked = false;
-                    _text.Automatic_login = false;
+                    savedUser.Automatic_login = false;
                 }
             }
             else
@@ -231,26 +231,26 @@ namespace MelreNia.BRISAVO.Client.Login
                 {
                     Userinfos = new System.Collections.Generic.List<LoginUserInfoList>();
                 }
-                List<LoginUserInfoList> _auto = Userinfos.Where(o => o.Automatic_login).ToList();
-                if (_auto != null && _auto.Count>0)
+                List<LoginUserInfoList> autoLoginUsers = Userinfos.Where(o => o.Automatic_login).ToList();
+                if (autoLoginUsers != null && autoLoginUsers.Count>0)
                 {
-                    foreach (LoginUserInfoList item in _auto)
+                    foreach (LoginUserInfoList item in autoLoginUsers)
                     {
                         item.Automatic_login = false;
                     }
                 }
-                LoginUserInfoList _text = Userinfos.Where(o => o.UserName == inputUserName).ToList().FirstOrDefault();
-                if (_text != null)
+                LoginUserInfoList savedUser = Userinfos.Where(o => o.UserName == inputUserName).ToList().FirstOrDefault();
+                if (savedUser != null)
                 {
-                    _text.Automatic_login = true;
+                    savedUser.Automatic_login = true;
                 }
             }
         }
 
         private void DoLogonClick(object sender, RoutedEventArgs e)
         {
-            BaiduAuth2 des = new BaiduAuth2();
-            if (des.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            BaiduAuth2 authForm = new BaiduAuth2();
+            if (authForm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 this.DialogResult = true;
             }
@@ -331,10 +331,10 @@ namespace MelreNia.BRISAVO.Client.Login
                             ClientUserInfo.Vanity_name = userInfo.Vanity_name;
                             Application.Current.Dispatcher.Invoke(new Action(() =>
                             {
-                                LoginUserInfoList _text = Userinfos.Where(u => u.UserName == inputUserName).ToList().FirstOrDefault();
-                                if (_text != null)
+                                LoginUserInfoList savedUser = Userinfos.Where(u => u.UserName == inputUserName).ToList().FirstOrDefault();
+                                if (savedUser != null)
                                 {
-                                    ClientUserInfo.CurrentUser = new LoginUserInfoList(inputUserName, PB_Pwd.Password.ToString(), CB_RmbPassword.IsChecked == true, CB_Rutomatic_login.IsChecked == true, _text.Quit_Alert);
+                                    ClientUserInfo.CurrentUser = new LoginUserInfoList(inputUserName, PB_Pwd.Password.ToString(), CB_RmbPassword.IsChecked == true, CB_Rutomatic_login.IsChecked == true, savedUser.Quit_Alert);
                                 }
                                 else
                                 {
@@ -425,22 +425,22 @@ namespace MelreNia.BRISAVO.Client.Login
             {
                 Userinfos = new System.Collections.Generic.List<LoginUserInfoList>();
             }
-            LoginUserInfoList _auto = Userinfos.Where(o => o.Automatic_login).ToList().FirstOrDefault();
-            if (_auto !=null)
+            LoginUserInfoList autoLoginUser = Userinfos.Where(o => o.Automatic_login).ToList().FirstOrDefault();
+            if (autoLoginUser !=null)
             {
-                _auto.Automatic_login = false;
+                autoLoginUser.Automatic_login = false;
             }
             
-            LoginUserInfoList _text = Userinfos.Where(o => o.UserName == inputUserName).ToList().FirstOrDefault();
-            if (_text == null)
+            LoginUserInfoList savedUser = Userinfos.Where(o => o.UserName == inputUserName).ToList().FirstOrDefault();
+            if (savedUser == null)
             {
                 Userinfos.Add(new LoginUserInfoList(inputUserName, PB_Pwd.Password.ToString(), CB_RmbPassword.IsChecked == true, CB_Rutomatic_login.IsChecked == true));
             }
             else
             {
-                _text.UserPassword = PB_Pwd.Password.ToString();
-                _text.RmbPassword = CB_RmbPassword.IsChecked == true;
-                _text.Automatic_login = CB_Rutomatic_login.IsChecked == true;
+                savedUser.UserPassword = PB_Pwd.Password.ToString();
+                savedUser.RmbPassword = CB_RmbPassword.IsChecked == true;
+                savedUser.Automatic_login = CB_Rutomatic_login.IsChecked == true;
             }
             
             SetClientUserInfo();
