@@ -112,11 +112,11 @@ namespace Melrenia.BRISAVO.Client.ClientUpdateOperator
 
                     // Writing under HKLM needs administrator rights; without them this throws and
                     // the autostart entry is never written.
-                    RegistryKey rk = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\run");
+                    RegistryKey runKey = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\run");
                     // Read again without a null check; a missing value throws here and is
                     // swallowed by the outer catch.
                     string installPath = SysInfo.softwareReg.GetValue("InstallString").ToString();
-                    rk.SetValue("商道通消息管理器", installPath + @"\商道通消息管理器.exe");
+                    runKey.SetValue("商道通消息管理器", installPath + @"\商道通消息管理器.exe");
                     #endregion
                 }
                 catch
