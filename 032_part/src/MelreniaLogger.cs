@@ -67,15 +67,15 @@ public static class MelreniaLogger
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static void Log_Error(this object logger, String userInfo, Exception exception)
+    public static void Log_Error(this object logger, String message, Exception exception)
     {
-        MelreniaLogEx(logger, userInfo, TraceEventType.Error, exception);
+        MelreniaLogEx(logger, message, TraceEventType.Error, exception);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static void Log_Error(this object logger, String userInfo, Exception exception, bool isReportError)
+    public static void Log_Error(this object logger, String message, Exception exception, bool isReportError)
     {
-        MelreniaLogEx(logger, userInfo, TraceEventType.Error, exception);
+        MelreniaLogEx(logger, message, TraceEventType.Error, exception);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -117,17 +117,17 @@ public static class MelreniaLogger
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    static void MelreniaLog(object o, String message, TraceEventType messageLogType)
+    static void MelreniaLog(object logger, String message, TraceEventType messageLogType)
     {
         // The title is the caller's type name. A Type is used as it stands, so static code can
         // pass typeof(X) and get X rather than System.RuntimeType. A null logger throws here.
         // Priority -1 and event id 1 are the same for every entry.
         Writer.Write(message, "General", -1, 1, messageLogType,
-            o is Type ? o.ToString() : o.GetType().ToString());
+            logger is Type ? logger.ToString() : logger.GetType().ToString());
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    static void MelreniaLogEx(object o, String message, TraceEventType messageLogType, Exception ex)
+    static void MelreniaLogEx(object logger, String message, TraceEventType messageLogType, Exception ex)
     {
         var extendedProperties = new Dictionary<string, object>();
         // The exception must not be null. Its ToString already includes the inner exceptions; only
@@ -138,7 +138,7 @@ public static class MelreniaLogger
             extendedProperties.Add("INNER EXCEPTION", ex.InnerException.ToString());
         }
         Writer.Write(message, "General", -1, 1, messageLogType,
-            o is Type ? o.ToString() : o.GetType().ToString(), extendedProperties);
+            logger is Type ? logger.ToString() : logger.GetType().ToString(), extendedProperties);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
