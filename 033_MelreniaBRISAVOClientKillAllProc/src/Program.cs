@@ -60,13 +60,13 @@ namespace Melrenia.BRISAVO.Client.KillAllProcess
 
         public static void KillProcess(string processName)
         {
-            var lastPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, processName);
-            KillProcessByLocation(lastPath, processName);
+            var processPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, processName);
+            KillProcessByLocation(processPath, processName);
         }
         public static bool FindProcess(string processName)
         {
-            var lastPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, processName);
-            return FindProcessByLocation(lastPath, processName);
+            var processPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, processName);
+            return FindProcessByLocation(processPath, processName);
         }
 
         public static void KillProcessByLocation(string processPath, string processName)
