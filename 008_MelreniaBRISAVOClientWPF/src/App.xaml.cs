@@ -11,7 +11,7 @@ namespace Melrenia.BRISAVO.Client.WPF
     /// </summary>
     public partial class App : Application
     {
-        private static string AppName;  //互斥信号量名称
+        private static string mutexName;  //互斥信号量名称
 
         /// <summary>
         /// This object is cleared and sized to the login window before the login dialog is shown,
@@ -31,14 +31,14 @@ namespace Melrenia.BRISAVO.Client.WPF
         /// </summary>
         static App()
         {
-            AppName = "Zenmerex SEMT Client";
+            mutexName = "Zenmerex SEMT Client";
             if (SysInfo.SysInfo.SysType == SystypeEnum.SEM)
             {
-                AppName = "SEMT Client";
+                mutexName = "SEMT Client";
             }
             else
             {
-                AppName = "EBM Traffic Client";
+                mutexName = "EBM Traffic Client";
             }
         }
 
@@ -76,7 +76,7 @@ namespace Melrenia.BRISAVO.Client.WPF
             // by side. IsNew is false when another process of the same edition already holds the
             // name. The handle stays in a field so the name remains claimed for this process's
             // lifetime.
-            mutex = new System.Threading.Mutex(false, AppName, out IsNew);
+            mutex = new System.Threading.Mutex(false, mutexName, out IsNew);
             mutexCreatedNew = IsNew;
             if (IsNew)
             {
@@ -140,54 +140,54 @@ namespace Melrenia.BRISAVO.Client.WPF
         {
             // Clearing first keeps a second call from stacking duplicate themes.
             Application.Current.Resources.MergedDictionaries.Clear();
-            ResourceDictionary dictionary1;
-            ResourceDictionary dictionary2;
-            ResourceDictionary dictionary3;
-            ResourceDictionary dictionary4;
-            ResourceDictionary dictionary5;
-            ResourceDictionary dictionary6;
-            ResourceDictionary dictionary7;
-            ResourceDictionary dictionary8;
-            ResourceDictionary dictionary9;
-            ResourceDictionary dictionary10;
+            ResourceDictionary controlStyle;
+            ResourceDictionary dataGridStyle;
+            ResourceDictionary busyIndicator;
+            ResourceDictionary treeView;
+            ResourceDictionary tableManager;
+            ResourceDictionary common;
+            ResourceDictionary controls;
+            ResourceDictionary dataGridStartAccount;
+            ResourceDictionary commonControls;
+            ResourceDictionary commonEbM;
             if (SysInfo.SysInfo.SysType == SystypeEnum.SEM)
             {
-                dictionary1 = (ResourceDictionary)Application.LoadComponent(new Uri("/ESEM;component/ResourceSEM/ControlStyle.xaml", UriKind.Relative));
-                dictionary2 = (ResourceDictionary)Application.LoadComponent(new Uri("/ESEM;component/ResourceSEM/DataGridStyle.xaml", UriKind.Relative));
-                dictionary3 = (ResourceDictionary)Application.LoadComponent(new Uri("/ESEM;component/ResourceSEM/BusyIndicator.xaml", UriKind.Relative));
-                dictionary4 = (ResourceDictionary)Application.LoadComponent(new Uri("/ESEM;component/ResourceSEM/TreeView.xaml", UriKind.Relative));
-                dictionary5 = (ResourceDictionary)Application.LoadComponent(new Uri("/ESEM;component/ResourceSEM/TableManager.xaml", UriKind.Relative));
-                dictionary6 = (ResourceDictionary)Application.LoadComponent(new Uri("/ESEM;component/ResourceSEM/Common.xaml", UriKind.Relative));
-                dictionary9 = (ResourceDictionary)Application.LoadComponent(new Uri("/ESEM;component/ResourceSEM/Common_Controls.xaml", UriKind.Relative));
-                dictionary10= (ResourceDictionary)Application.LoadComponent(new Uri("/ESEM;component/ResourceSEM/CommonEbM.xaml", UriKind.Relative));
-                dictionary7 = (ResourceDictionary)Application.LoadComponent(new Uri("/ESEM;component/ResourceSEM/Controls.xaml", UriKind.Relative));
-                dictionary8 = (ResourceDictionary)Application.LoadComponent(new Uri("/ESEM;component/ResourceSEM/DataGridStartAccount.xaml", UriKind.Relative));
+                controlStyle = (ResourceDictionary)Application.LoadComponent(new Uri("/ESEM;component/ResourceSEM/ControlStyle.xaml", UriKind.Relative));
+                dataGridStyle = (ResourceDictionary)Application.LoadComponent(new Uri("/ESEM;component/ResourceSEM/DataGridStyle.xaml", UriKind.Relative));
+                busyIndicator = (ResourceDictionary)Application.LoadComponent(new Uri("/ESEM;component/ResourceSEM/BusyIndicator.xaml", UriKind.Relative));
+                treeView = (ResourceDictionary)Application.LoadComponent(new Uri("/ESEM;component/ResourceSEM/TreeView.xaml", UriKind.Relative));
+                tableManager = (ResourceDictionary)Application.LoadComponent(new Uri("/ESEM;component/ResourceSEM/TableManager.xaml", UriKind.Relative));
+                common = (ResourceDictionary)Application.LoadComponent(new Uri("/ESEM;component/ResourceSEM/Common.xaml", UriKind.Relative));
+                commonControls = (ResourceDictionary)Application.LoadComponent(new Uri("/ESEM;component/ResourceSEM/Common_Controls.xaml", UriKind.Relative));
+                commonEbM= (ResourceDictionary)Application.LoadComponent(new Uri("/ESEM;component/ResourceSEM/CommonEbM.xaml", UriKind.Relative));
+                controls = (ResourceDictionary)Application.LoadComponent(new Uri("/ESEM;component/ResourceSEM/Controls.xaml", UriKind.Relative));
+                dataGridStartAccount = (ResourceDictionary)Application.LoadComponent(new Uri("/ESEM;component/ResourceSEM/DataGridStartAccount.xaml", UriKind.Relative));
             }
             else
             {
-                dictionary1 = (ResourceDictionary)Application.LoadComponent(new Uri("/ESEM;component/ResourceEbM/ControlStyle.xaml", UriKind.Relative));
-                dictionary2 = (ResourceDictionary)Application.LoadComponent(new Uri("/ESEM;component/ResourceEbM/DataGridStyle.xaml", UriKind.Relative));
-                dictionary3 = (ResourceDictionary)Application.LoadComponent(new Uri("/ESEM;component/ResourceEbM/BusyIndicator.xaml", UriKind.Relative));
-                dictionary4 = (ResourceDictionary)Application.LoadComponent(new Uri("/ESEM;component/ResourceEbM/TreeView.xaml", UriKind.Relative));
-                dictionary5 = (ResourceDictionary)Application.LoadComponent(new Uri("/ESEM;component/ResourceEbM/TableManager.xaml", UriKind.Relative));
-                dictionary6 = (ResourceDictionary)Application.LoadComponent(new Uri("/ESEM;component/ResourceEbM/Common.xaml", UriKind.Relative));
-                dictionary9 = (ResourceDictionary)Application.LoadComponent(new Uri("/ESEM;component/ResourceEbM/Common_Controls.xaml", UriKind.Relative));
-                dictionary10= (ResourceDictionary)Application.LoadComponent(new Uri("/ESEM;component/ResourceEbM/CommonEbM.xaml", UriKind.Relative));
-                dictionary7 = (ResourceDictionary)Application.LoadComponent(new Uri("/ESEM;component/ResourceEbM/Controls.xaml", UriKind.Relative));
-                dictionary8 = (ResourceDictionary)Application.LoadComponent(new Uri("/ESEM;component/ResourceEbM/DataGridStartAccount.xaml", UriKind.Relative));
+                controlStyle = (ResourceDictionary)Application.LoadComponent(new Uri("/ESEM;component/ResourceEbM/ControlStyle.xaml", UriKind.Relative));
+                dataGridStyle = (ResourceDictionary)Application.LoadComponent(new Uri("/ESEM;component/ResourceEbM/DataGridStyle.xaml", UriKind.Relative));
+                busyIndicator = (ResourceDictionary)Application.LoadComponent(new Uri("/ESEM;component/ResourceEbM/BusyIndicator.xaml", UriKind.Relative));
+                treeView = (ResourceDictionary)Application.LoadComponent(new Uri("/ESEM;component/ResourceEbM/TreeView.xaml", UriKind.Relative));
+                tableManager = (ResourceDictionary)Application.LoadComponent(new Uri("/ESEM;component/ResourceEbM/TableManager.xaml", UriKind.Relative));
+                common = (ResourceDictionary)Application.LoadComponent(new Uri("/ESEM;component/ResourceEbM/Common.xaml", UriKind.Relative));
+                commonControls = (ResourceDictionary)Application.LoadComponent(new Uri("/ESEM;component/ResourceEbM/Common_Controls.xaml", UriKind.Relative));
+                commonEbM= (ResourceDictionary)Application.LoadComponent(new Uri("/ESEM;component/ResourceEbM/CommonEbM.xaml", UriKind.Relative));
+                controls = (ResourceDictionary)Application.LoadComponent(new Uri("/ESEM;component/ResourceEbM/Controls.xaml", UriKind.Relative));
+                dataGridStartAccount = (ResourceDictionary)Application.LoadComponent(new Uri("/ESEM;component/ResourceEbM/DataGridStartAccount.xaml", UriKind.Relative));
             }
             // The add order differs from the load order. Later dictionaries override earlier ones
             // on duplicate keys, so Controls, added last, wins any key it shares.
-            Application.Current.Resources.MergedDictionaries.Add(dictionary1);
-            Application.Current.Resources.MergedDictionaries.Add(dictionary2);
-            Application.Current.Resources.MergedDictionaries.Add(dictionary3);
-            Application.Current.Resources.MergedDictionaries.Add(dictionary4);
-            Application.Current.Resources.MergedDictionaries.Add(dictionary5);
-            Application.Current.Resources.MergedDictionaries.Add(dictionary6);
-            Application.Current.Resources.MergedDictionaries.Add(dictionary8);
-            Application.Current.Resources.MergedDictionaries.Add(dictionary9);
-            Application.Current.Resources.MergedDictionaries.Add(dictionary10);
-            Application.Current.Resources.MergedDictionaries.Add(dictionary7);
+            Application.Current.Resources.MergedDictionaries.Add(controlStyle);
+            Application.Current.Resources.MergedDictionaries.Add(dataGridStyle);
+            Application.Current.Resources.MergedDictionaries.Add(busyIndicator);
+            Application.Current.Resources.MergedDictionaries.Add(treeView);
+            Application.Current.Resources.MergedDictionaries.Add(tableManager);
+            Application.Current.Resources.MergedDictionaries.Add(common);
+            Application.Current.Resources.MergedDictionaries.Add(dataGridStartAccount);
+            Application.Current.Resources.MergedDictionaries.Add(commonControls);
+            Application.Current.Resources.MergedDictionaries.Add(commonEbM);
+            Application.Current.Resources.MergedDictionaries.Add(controls);
         }
         private void AzureDispatcherUnhandledException(object sender, DispatcherUnhandledExceptionEventArgs e)
         {

@@ -15,7 +15,7 @@ namespace Melrenia.BRISAVO.Client.WPF
 		/// Set once the balloon starts closing; after that, mouse enter and leave no longer touch
 		/// the close timer.
 		/// </summary>
-		bool isMouseOver;
+		bool isClosing;
 		public KeywordLockAlert()
 		{
 			this.InitializeComponent();
@@ -30,7 +30,7 @@ namespace Melrenia.BRISAVO.Client.WPF
 			e.Handled = true;
 			// From here on the fade-out owns the close, so hover events must not restart or close
 			// the balloon.
-			isMouseOver = true;
+			isClosing = true;
 		}
 
 		public void ShowCoverSmooth()
@@ -50,7 +50,7 @@ namespace Melrenia.BRISAVO.Client.WPF
 
 		private void userControl_MouseEnter(object sender, MouseEventArgs e)
 		{
-			if(isMouseOver)
+			if(isClosing)
 			{
 				return;
 			}
@@ -68,7 +68,7 @@ namespace Melrenia.BRISAVO.Client.WPF
 
 		private void userControl_MouseLeave(object sender, MouseEventArgs e)
 		{
-			if(isMouseOver)
+			if(isClosing)
 			{
 				return;
 			}

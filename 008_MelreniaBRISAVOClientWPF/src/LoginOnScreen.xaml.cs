@@ -203,7 +203,7 @@ namespace Melrenia.BRISAVO.Client.WPF
             // drop-down rebinds without the removed account. Removal compares the trimmed Tag with
             // the name.
             Userinfos = Userinfos.Where(u => u.UserName != btn.Tag.ToString().Trim()).ToList();
-            RemoveUserName();
+            SaveUserInfos();
         }
 
         /// <summary>
@@ -211,7 +211,7 @@ namespace Melrenia.BRISAVO.Client.WPF
         /// first, so they are never written out. The entry matching the typed name is passed as the
         /// current user and is null when that name is not saved.
         /// </summary>
-        private void RemoveUserName()
+        private void SaveUserInfos()
         {
             foreach (LoginUserInfos item in Userinfos)
             {
@@ -477,7 +477,7 @@ namespace Melrenia.BRISAVO.Client.WPF
             }
             // Saves the updated list through the same path used for removal, so the password
             // blanking rule applies here too.
-            RemoveUserName();
+            SaveUserInfos();
         }
 
         private void Window_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)

@@ -42,12 +42,12 @@ namespace Melrenia.BRISAVO.Client.WPF
 			string tickId = "";
 			// Throws if Args was never set. When a prefix repeats, the last argument wins; when it
 			// is missing, the value stays empty.
-			foreach(var i in Args)
+			foreach(var arg in Args)
 			{
-				if(i.StartsWith("TickEnum="))
-					tickEnum = i.Replace("TickEnum=", "");
-				if(i.StartsWith("TickId="))
-					tickId = i.Replace("TickId=", "");
+				if(arg.StartsWith("TickEnum="))
+					tickEnum = arg.Replace("TickEnum=", "");
+				if(arg.StartsWith("TickId="))
+					tickId = arg.Replace("TickId=", "");
 			}
 
 			QuickTick(tickEnum, tickId);

@@ -50,7 +50,7 @@ namespace Melrenia.BRISAVO.Client.WPF
             // The handlers stay subscribed for the life of the app. MainWindowClosed exits
             // directly, with no quit dialog.
             IEventAggregator eventAggregator = (IEventAggregator)ServiceLocator.Current.GetService(typeof(IEventAggregator));
-            eventAggregator.GetEvent<MainWindowClosed>().Subscribe(Logout);
+            eventAggregator.GetEvent<MainWindowClosed>().Subscribe(ShellClosed);
             eventAggregator.GetEvent<NotityAllCompletEvent>().Subscribe(NotityAllCompletEvent);
             // A single static reference is kept; constructing a second Shell would replace it.
             ShellWindow = this;
@@ -69,7 +69,7 @@ namespace Melrenia.BRISAVO.Client.WPF
             // bindings.
             if (SysInfo.SysInfo.SysType == SystypeEnum.Yunmei)
             {
-                ExecMenu(); 
+                BuildTrayMenu(); 
             }
 
         }
@@ -77,7 +77,7 @@ namespace Melrenia.BRISAVO.Client.WPF
         private ShellViewModel _shellVM;
         /// <summary>
         /// MEF sets this after construction. Setting it also becomes the DataContext, and
-        /// ExecMenu's bindings use it as their source, so it must be set before Loaded fires.
+        /// BuildTrayMenu's bindings use it as their source, so it must be set before Loaded fires.
         /// </summary>
         [Import]
         public ShellViewModel ShellVM
@@ -108,7 +108,7 @@ namespace Melrenia.BRISAVO.Client.WPF
         /// 关闭事件
         /// </summary>
         /// <param name="obj"></param>
-        void Logout(string obj)
+        void ShellClosed(string obj)
         {
             // The flag is set before disposal so other code can tell that the exit came from the
             // menu. Shutdown comes last, after the services and tray icon are released.
@@ -292,7 +292,7 @@ namespace Melrenia.BRISAVO.Client.WPF
         /// <summary>
         /// 执行 菜单
         /// </summary>
-        private void ExecMenu()
+        private void BuildTrayMenu()
         {
             // 1.清空集合
             MyNotifyIcon.ContextMenu.Items.Clear();
@@ -353,11 +353,11 @@ namespace Melrenia.BRISAVO.Client.WPF
             VNC_image.Source = VNC_bmp;
             VNC_image.Width = 22;
             miVNCRemoteMonitoring.Icon = VNC_image;
-            Binding WhiteListService_binding = new Binding();
-            WhiteListService_binding.Source = ShellVM;
-            WhiteListService_binding.Path = new PropertyPath("TaskBarNotifyVNCRemoteMonitoringIsEnable");
-            WhiteListService_binding.Converter = new NotConvert();
-            miVNCRemoteMonitoring.SetBinding(MenuItem.IsEnabledProperty, WhiteListService_binding);
+            Binding VNC_binding = new Binding();
+            VNC_binding.Source = ShellVM;
+            VNC_binding.Path = new PropertyPath("TaskBarNotifyVNCRemoteMonitoringIsEnable");
+            VNC_binding.Converter = new NotConvert();
+            miVNCRemoteMonitoring.SetBinding(MenuItem.IsEnabledProperty, VNC_binding);
             MyNotifyIcon.ContextMenu.Items.Add(miVNCRemoteMonitoring);
 
             // 5.创建使用监控菜单项
@@ -410,16 +410,16 @@ namespace Melrenia.BRISAVO.Client.WPF
             miSysU.Tag = "SLUpgrade";
             miSysU.Header = "软件升级";
             BitmapImage sys_bmp = new BitmapImage(new Uri("../Images/TaskbarNotifyIcon/Refresh.png", UriKind.Relative));
-            Image mysUimage = new Image();
-            mysUimage.Width = 26;
-            mysUimage.Height = 22;
-            mysUimage.Source = sys_bmp;
-            miSysU.Icon = mysUimage;
-            Binding mysUbinding = new Binding();
-            mysUbinding.Source = ShellVM;
-            mysUbinding.Path = new PropertyPath("TaskBarNotifySoftwareUpgradeIsEnable");
-            mysUbinding.Converter = new NotConvert();
-            miSysU.SetBinding(MenuItem.IsEnabledProperty, mysUbinding);
+            Image sys_image = new Image();
+            sys_image.Width = 26;
+            sys_image.Height = 22;
+            sys_image.Source = sys_bmp;
+            miSysU.Icon = sys_image;
+            Binding sys_binding = new Binding();
+            sys_binding.Source = ShellVM;
+            sys_binding.Path = new PropertyPath("TaskBarNotifySoftwareUpgradeIsEnable");
+            sys_binding.Converter = new NotConvert();
+            miSysU.SetBinding(MenuItem.IsEnabledProperty, sys_binding);
             MyNotifyIcon.ContextMenu.Items.Add(miSysU);
 
             // 8.创建演示系统

@@ -66,9 +66,9 @@ namespace Melrenia.BRISAVO.Client.WPF
         {
             // The walkthrough pages are numbered 1 to 10, so the first image loaded is "1.jpg" and
             // "Next" stops at "10.jpg".
-            NvgCount = 1;
-            NvgFinishCount = 10;
-            // A pack URI format string whose placeholder is the page number, e.g. NvgCount 3 gives
+            NvgIndex = 1;
+            NvgPageCount = 10;
+            // A pack URI format string whose placeholder is the page number, e.g. NvgIndex 3 gives
             // ".../services/3.jpg".
             NvgCovertPath = "pack://application:,,,/Melrenia.BRISAVO.Client.WPF.Technique;component/Resources/services/{0}.jpg";
             NvgFlag = "NvgFlag";
@@ -107,7 +107,7 @@ namespace Melrenia.BRISAVO.Client.WPF
                         NvgBg = new ImageBrush();
                         // The format string is an absolute pack URI, so the Uri constructor
                         // accepts it as written.
-                        NvgBg.ImageSource = new BitmapImage(new Uri(string.Format(NvgCovertPath, NvgCount)));
+                        NvgBg.ImageSource = new BitmapImage(new Uri(string.Format(NvgCovertPath, NvgIndex)));
                         //记录本次导航已经启动
                         LockKeywordBusiness.SetNvgShow(NvgFlag);
                     }
@@ -183,8 +183,8 @@ namespace Melrenia.BRISAVO.Client.WPF
             get { return new LockKeywordBusiness(); }
         }
 
-        private int NvgCount;
-        private int NvgFinishCount;
+        private int NvgIndex;
+        private int NvgPageCount;
         private string NvgCovertPath;
         private String NvgFlag;
         private DelegateCommand nvgCloseCommand;
@@ -219,16 +219,16 @@ namespace Melrenia.BRISAVO.Client.WPF
         {
             // This guard keeps the page number from passing the last page if Next is invoked again
             // after Finish is shown.
-            if (NvgCount == NvgFinishCount) { return; }
-            NvgCount++;
+            if (NvgIndex == NvgPageCount) { return; }
+            NvgIndex++;
             // On reaching the last page, Next is swapped for Finish; e.g. going from page 9 to 10
             // hides Next.
-            if (NvgCount == NvgFinishCount)
+            if (NvgIndex == NvgPageCount)
             {
                 NextVisibility = Visibility.Collapsed;
                 FinishVisibility = Visibility.Visible;
             }
-            NvgBg.ImageSource = new BitmapImage(new Uri(string.Format(NvgCovertPath, NvgCount)));
+            NvgBg.ImageSource = new BitmapImage(new Uri(string.Format(NvgCovertPath, NvgIndex)));
         }
 
         /// <summary>
