@@ -372,11 +372,11 @@ namespace Melrenia.BRISAVO.Client.WPF
         {
             try
             {
-                Exception Er = e.ExceptionObject as Exception;
+                Exception exception = e.ExceptionObject as Exception;
 
-                System.Windows.MessageBox.Show("Unhandle error:" + Er.ToString());
+                System.Windows.MessageBox.Show("Unhandle error:" + exception.ToString());
 
-                MelreniaLogger.Log_Error(this, Er);
+                MelreniaLogger.Log_Error(this, exception);
 
                 Melrenia.BRISAVO.Services.WCF.ServiceReferences.PassportService.CommonError error = new Melrenia.BRISAVO.Services.WCF.ServiceReferences.PassportService.CommonError();
 
@@ -386,7 +386,7 @@ namespace Melrenia.BRISAVO.Client.WPF
                 error.ClientVersion = VersionInfo.Version;
                 error.ErrorType = Melrenia.BRISAVO.Services.WCF.ServiceReferences.PassportService.ErrorTypeEnum.App;
 
-                new Melrenia.BRISAVO.Client.WPF.Common.UserOperation.MailErrorOperator().MaiErrorOperate(error, Er);
+                new Melrenia.BRISAVO.Client.WPF.Common.UserOperation.MailErrorOperator().MaiErrorOperate(error, exception);
             }
             catch { }
         }

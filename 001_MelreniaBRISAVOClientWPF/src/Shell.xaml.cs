@@ -421,69 +421,69 @@ namespace Melrenia.BRISAVO.Client.WPF
             // The XAML items are cleared first, so the code-built items do not appear twice.
             this.MyNotifyIcon.ContextMenu.Items.Clear();
             Thickness menuItemPadding = new Thickness(2, 7, 0, 0);
-            Thickness menuItemPadding1 = new Thickness(2, 5, 0, 0);
-            Thickness ImagWidth2Margin = new Thickness(-2, 0, 0, 0);
+            Thickness textItemPadding = new Thickness(2, 5, 0, 0);
+            Thickness iconMargin = new Thickness(-2, 0, 0, 0);
 
             // Every item uses a height of 29. Items with icons use a top padding of 7, and plain
             // text items use 5.
-            int MenuHead26Height = 29;//菜单头高度
+            int menuItemHeight = 29;//菜单头高度
            
-            CreatMenuItem item1 = new CreatMenuItem("打开", "pack://application:,,,/NavigationMenu;component/Resource/Open_24.png", "/HomePage;component/View/HomePage", MenuHead26Height, menuItemPadding, ShellVM);
-            item1.Image.Width = 26;
-            item1.Image.Margin = ImagWidth2Margin;
-            item1.MenuItem.VerticalAlignment = System.Windows.VerticalAlignment.Center;
-            item1.MenuItem.Click += new System.Windows.RoutedEventHandler(ShowMenu);
-            this.MyNotifyIcon.ContextMenu.Items.Add(item1.MenuItem);
+            CreatMenuItem openItem = new CreatMenuItem("打开", "pack://application:,,,/NavigationMenu;component/Resource/Open_24.png", "/HomePage;component/View/HomePage", menuItemHeight, menuItemPadding, ShellVM);
+            openItem.Image.Width = 26;
+            openItem.Image.Margin = iconMargin;
+            openItem.MenuItem.VerticalAlignment = System.Windows.VerticalAlignment.Center;
+            openItem.MenuItem.Click += new System.Windows.RoutedEventHandler(ShowMenu);
+            this.MyNotifyIcon.ContextMenu.Items.Add(openItem.MenuItem);
 
-            CreatMenuItem item2 = new CreatMenuItem("优化中心", "pack://application:,,,/NavigationMenu;component/Resource/Optimization.png", "/AccountOptimization;component/View/AccountOptimization", MenuHead26Height, menuItemPadding, ShellVM);
-            item2.Image.Width = 26;
-            item2.Image.Margin = ImagWidth2Margin;
-            item2.MenuItem.VerticalAlignment = System.Windows.VerticalAlignment.Center;
-            item2.MenuItem.Click += new System.Windows.RoutedEventHandler(ShowMenu);
-            this.MyNotifyIcon.ContextMenu.Items.Add(item2.MenuItem);
+            CreatMenuItem optimizationItem = new CreatMenuItem("优化中心", "pack://application:,,,/NavigationMenu;component/Resource/Optimization.png", "/AccountOptimization;component/View/AccountOptimization", menuItemHeight, menuItemPadding, ShellVM);
+            optimizationItem.Image.Width = 26;
+            optimizationItem.Image.Margin = iconMargin;
+            optimizationItem.MenuItem.VerticalAlignment = System.Windows.VerticalAlignment.Center;
+            optimizationItem.MenuItem.Click += new System.Windows.RoutedEventHandler(ShowMenu);
+            this.MyNotifyIcon.ContextMenu.Items.Add(optimizationItem.MenuItem);
 
-            CreatMenuItem item8 = new CreatMenuItem("监控中心", "pack://application:,,,/NavigationMenu;component/Resource/Monitor.png", "/Monitor;component/View/Monitor", MenuHead26Height, menuItemPadding, ShellVM);//创建托盘菜单的项目
-            item8.Image.Width = 26;
-            item8.Image.Margin = ImagWidth2Margin;
-            item8.MenuItem.VerticalAlignment = System.Windows.VerticalAlignment.Center;
-            item8.MenuItem.Click += new System.Windows.RoutedEventHandler(ShowMenu);
-            this.MyNotifyIcon.ContextMenu.Items.Add(item8.MenuItem);
+            CreatMenuItem monitorItem = new CreatMenuItem("监控中心", "pack://application:,,,/NavigationMenu;component/Resource/Monitor.png", "/Monitor;component/View/Monitor", menuItemHeight, menuItemPadding, ShellVM);//创建托盘菜单的项目
+            monitorItem.Image.Width = 26;
+            monitorItem.Image.Margin = iconMargin;
+            monitorItem.MenuItem.VerticalAlignment = System.Windows.VerticalAlignment.Center;
+            monitorItem.MenuItem.Click += new System.Windows.RoutedEventHandler(ShowMenu);
+            this.MyNotifyIcon.ContextMenu.Items.Add(monitorItem.MenuItem);
 
-            CreatMenuItem item3 = new CreatMenuItem("数据分析", "pack://application:,,,/NavigationMenu;component/Resource/DataAnalysis.png", "/DataAnalysis;component/View/DataAnalysis", MenuHead26Height, menuItemPadding, ShellVM);
-            item3.Image.Width = 26;
-            item3.Image.Margin = ImagWidth2Margin;
-            item3.MenuItem.VerticalAlignment = System.Windows.VerticalAlignment.Center;
-            item3.MenuItem.Click += new System.Windows.RoutedEventHandler(ShowMenu);
-            this.MyNotifyIcon.ContextMenu.Items.Add(item3.MenuItem);
+            CreatMenuItem dataAnalysisItem = new CreatMenuItem("数据分析", "pack://application:,,,/NavigationMenu;component/Resource/DataAnalysis.png", "/DataAnalysis;component/View/DataAnalysis", menuItemHeight, menuItemPadding, ShellVM);
+            dataAnalysisItem.Image.Width = 26;
+            dataAnalysisItem.Image.Margin = iconMargin;
+            dataAnalysisItem.MenuItem.VerticalAlignment = System.Windows.VerticalAlignment.Center;
+            dataAnalysisItem.MenuItem.Click += new System.Windows.RoutedEventHandler(ShowMenu);
+            this.MyNotifyIcon.ContextMenu.Items.Add(dataAnalysisItem.MenuItem);
 
-            CreatMenuItem item9 = new CreatMenuItem("物理机器人", "pack://application:,,,/NavigationMenu;component/Resource/Physical16.png", "/Physical;component/View/Physical", MenuHead26Height, menuItemPadding, ShellVM);//创建托盘菜单的项目
-            item9.Image.Width = 26;
-            item9.Image.Margin = ImagWidth2Margin;
-            item9.MenuItem.VerticalAlignment = System.Windows.VerticalAlignment.Center;
-            item9.MenuItem.Click += new System.Windows.RoutedEventHandler(ShowMenu);
-            this.MyNotifyIcon.ContextMenu.Items.Add(item9.MenuItem);
+            CreatMenuItem physicalItem = new CreatMenuItem("物理机器人", "pack://application:,,,/NavigationMenu;component/Resource/Physical16.png", "/Physical;component/View/Physical", menuItemHeight, menuItemPadding, ShellVM);//创建托盘菜单的项目
+            physicalItem.Image.Width = 26;
+            physicalItem.Image.Margin = iconMargin;
+            physicalItem.MenuItem.VerticalAlignment = System.Windows.VerticalAlignment.Center;
+            physicalItem.MenuItem.Click += new System.Windows.RoutedEventHandler(ShowMenu);
+            this.MyNotifyIcon.ContextMenu.Items.Add(physicalItem.MenuItem);
 
-            CreatMenuItem item4 = new CreatMenuItem("百度风潮", "pack://application:,,,/NavigationMenu;component/Resource/Baidu.png", "/BaiduFengChao;component/View/BaiduFengChao", MenuHead26Height, menuItemPadding, ShellVM);
-            item4.Image.Width = 26;
-            item4.Image.Margin = ImagWidth2Margin;
-            item4.MenuItem.VerticalAlignment = System.Windows.VerticalAlignment.Center;
-            item4.MenuItem.Click += new System.Windows.RoutedEventHandler(ShowMenu);
-            this.MyNotifyIcon.ContextMenu.Items.Add(item4.MenuItem);
+            CreatMenuItem fengChaoItem = new CreatMenuItem("百度风潮", "pack://application:,,,/NavigationMenu;component/Resource/Baidu.png", "/BaiduFengChao;component/View/BaiduFengChao", menuItemHeight, menuItemPadding, ShellVM);
+            fengChaoItem.Image.Width = 26;
+            fengChaoItem.Image.Margin = iconMargin;
+            fengChaoItem.MenuItem.VerticalAlignment = System.Windows.VerticalAlignment.Center;
+            fengChaoItem.MenuItem.Click += new System.Windows.RoutedEventHandler(ShowMenu);
+            this.MyNotifyIcon.ContextMenu.Items.Add(fengChaoItem.MenuItem);
 
             //原手机pad操作，目前需求再次增加，客户发送短信
-                CreatMenuItem item6 = new CreatMenuItem("客户统计", "pack://application:,,,/NavigationMenu;component/Resource/MobilePage.png", "/MobileStation;component/MobileStation/Views/SMSView", MenuHead26Height, menuItemPadding, ShellVM);
-                item6.Image.Width = 26;
-                item6.Image.Margin = ImagWidth2Margin;
-                item6.MenuItem.VerticalAlignment = System.Windows.VerticalAlignment.Center;
-                item6.MenuItem.Click += new System.Windows.RoutedEventHandler(ShowMenu);
-                this.MyNotifyIcon.ContextMenu.Items.Add(item6.MenuItem);
+                CreatMenuItem customerStatsItem = new CreatMenuItem("客户统计", "pack://application:,,,/NavigationMenu;component/Resource/MobilePage.png", "/MobileStation;component/MobileStation/Views/SMSView", menuItemHeight, menuItemPadding, ShellVM);
+                customerStatsItem.Image.Width = 26;
+                customerStatsItem.Image.Margin = iconMargin;
+                customerStatsItem.MenuItem.VerticalAlignment = System.Windows.VerticalAlignment.Center;
+                customerStatsItem.MenuItem.Click += new System.Windows.RoutedEventHandler(ShowMenu);
+                this.MyNotifyIcon.ContextMenu.Items.Add(customerStatsItem.MenuItem);
 
-                CreatMenuItem item10 = new CreatMenuItem("账户概览", "pack://application:,,,/NavigationMenu;component/Resource/Account_Right.png", "/AccountPage;component/View/Account", MenuHead26Height, menuItemPadding, ShellVM);
-                item10.Image.Width = 26;
-                item10.Image.Margin = ImagWidth2Margin;
-                item10.MenuItem.VerticalAlignment = System.Windows.VerticalAlignment.Center;
-                item10.MenuItem.Click += new System.Windows.RoutedEventHandler(ShowMenu);
-                this.MyNotifyIcon.ContextMenu.Items.Add(item10.MenuItem);
+                CreatMenuItem accountOverviewItem = new CreatMenuItem("账户概览", "pack://application:,,,/NavigationMenu;component/Resource/Account_Right.png", "/AccountPage;component/View/Account", menuItemHeight, menuItemPadding, ShellVM);
+                accountOverviewItem.Image.Width = 26;
+                accountOverviewItem.Image.Margin = iconMargin;
+                accountOverviewItem.MenuItem.VerticalAlignment = System.Windows.VerticalAlignment.Center;
+                accountOverviewItem.MenuItem.Click += new System.Windows.RoutedEventHandler(ShowMenu);
+                this.MyNotifyIcon.ContextMenu.Items.Add(accountOverviewItem.MenuItem);
 
            
 
@@ -493,21 +493,21 @@ namespace Melrenia.BRISAVO.Client.WPF
 
             // Passing a null view model leaves these items always enabled. Only the navigation
             // items follow EnableMenuButton.
-            CreatMenuItem item11 = new CreatMenuItem("显示", null, "", MenuHead26Height, menuItemPadding1, null);
-            item11.MenuItem.Click += new System.Windows.RoutedEventHandler(Open);
-            this.MyNotifyIcon.ContextMenu.Items.Add(item11.MenuItem);
+            CreatMenuItem showItem = new CreatMenuItem("显示", null, "", menuItemHeight, textItemPadding, null);
+            showItem.MenuItem.Click += new System.Windows.RoutedEventHandler(Open);
+            this.MyNotifyIcon.ContextMenu.Items.Add(showItem.MenuItem);
 
-            CreatMenuItem item13 = new CreatMenuItem("隐藏", null, "", MenuHead26Height, menuItemPadding1, null);
-            item13.MenuItem.Click += new System.Windows.RoutedEventHandler(Hide);
-            this.MyNotifyIcon.ContextMenu.Items.Add(item13.MenuItem);
+            CreatMenuItem hideItem = new CreatMenuItem("隐藏", null, "", menuItemHeight, textItemPadding, null);
+            hideItem.MenuItem.Click += new System.Windows.RoutedEventHandler(Hide);
+            this.MyNotifyIcon.ContextMenu.Items.Add(hideItem.MenuItem);
 
-            CreatMenuItem item14 = new CreatMenuItem("肉鸡", null, "", MenuHead26Height, menuItemPadding1, null);
-            item14.MenuItem.Click += new System.Windows.RoutedEventHandler(LogOut);
-            this.MyNotifyIcon.ContextMenu.Items.Add(item14.MenuItem);
+            CreatMenuItem logOutItem = new CreatMenuItem("肉鸡", null, "", menuItemHeight, textItemPadding, null);
+            logOutItem.MenuItem.Click += new System.Windows.RoutedEventHandler(LogOut);
+            this.MyNotifyIcon.ContextMenu.Items.Add(logOutItem.MenuItem);
 
-            CreatMenuItem item12 = new CreatMenuItem("打开清火管", null, "", MenuHead26Height, menuItemPadding1, null);
-            item12.MenuItem.Click += new System.Windows.RoutedEventHandler(RestartApp);
-            this.MyNotifyIcon.ContextMenu.Items.Add(item12.MenuItem);
+            CreatMenuItem restartItem = new CreatMenuItem("打开清火管", null, "", menuItemHeight, textItemPadding, null);
+            restartItem.MenuItem.Click += new System.Windows.RoutedEventHandler(RestartApp);
+            this.MyNotifyIcon.ContextMenu.Items.Add(restartItem.MenuItem);
 
        
 
@@ -515,9 +515,9 @@ namespace Melrenia.BRISAVO.Client.WPF
             itemSeparator2.Style = (Style)this.Resources["trayMenuSeparatorStyle"];
             this.MyNotifyIcon.ContextMenu.Items.Add(itemSeparator2);
 
-            CreatMenuItem item22 = new CreatMenuItem("退出", null, "N", MenuHead26Height, menuItemPadding1, null);
-            item22.MenuItem.Click += new System.Windows.RoutedEventHandler(ShowMenu);
-            this.MyNotifyIcon.ContextMenu.Items.Add(item22.MenuItem);
+            CreatMenuItem quitItem = new CreatMenuItem("退出", null, "N", menuItemHeight, textItemPadding, null);
+            quitItem.MenuItem.Click += new System.Windows.RoutedEventHandler(ShowMenu);
+            this.MyNotifyIcon.ContextMenu.Items.Add(quitItem.MenuItem);
         }
 
         public void LoadPhysicalPermission(bool isRight)
