@@ -539,8 +539,7 @@ namespace Updater
 
         private void FileRecord(string fileName, string oriLocation, string backupLocation, string roll)
         {
-            UpdateFileRecord info = new UpdateFileRecord(fileName, oriLocation, backupLocation, roll);
-            fileInfos.Add(info);
+            fileInfos.Add(new UpdateFileRecord(fileName, oriLocation, backupLocation, roll));
 
         }
 

@@ -568,8 +568,7 @@ namespace Updater.ViewModel
 
                 DetailMessage = "正在写入版本号";
 
-                RegistryKey mRegistryKey = SysInfo.GetUpdateSoftWareReg();
-                mRegistryKey.SetValue("InstalledVersion", UpdateService.LatestVersion);
+                SysInfo.GetUpdateSoftWareReg().SetValue("InstalledVersion", UpdateService.LatestVersion);
 
                 DetailMessage = "完成写入版本号";
             }

@@ -166,7 +166,7 @@ namespace Melrenia.BRISAVO.Client.AutoUpdater.Common
             // The shell object is created from its CLSID through COM, so a Windows Script Host
             // must be registered on the machine.
             WshShell wshShell = (WshShell)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid(GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(5332))));
-            IWshShortcut wshShortcut = (IWshShortcut)(object)wshShell.CreateShortcut(toLinkpath);
+            IWshShortcut wshShortcut = (IWshShortcut)wshShell.CreateShortcut(toLinkpath);
             // toPath is relative to InstallStr, so shortcuts follow the install folder even after
             // it is moved.
             wshShortcut.TargetPath = InstallStr + GWYPKmRZdWEhvyp3gC.lfG8ccEZ2Z0K7QXNuD.sxZyRfrhw(5408) + toPath;

@@ -215,7 +215,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Common.Services
                 ObservableCollection<Account> BaiDuAccount = accountListVM.AccountList;
 
                 //获取百度账户
-                var baiduAccountCount = BaiDuAccount.Where(e => e.SearchEngineID == 1).Count();
+                var baiduAccountCount = BaiDuAccount.Where(e => e.SearchEngineID == (long)SearchEngineType.Baidu).Count();
 
                 if (baiduAccountCount > 0)
                 {
@@ -234,7 +234,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Common.Services
                     // server pipe name, user ID. Example:
                     // "11,12@BRISAVOClient437Updator@BRISAVOServer437Updator@" followed by the user
                     // ID.
-                    var arg = string.Join(",", accountListVM.AccountList.Where(e => e.SearchEngineID == 1).Select(e => e.ParentID).ToArray()) + "@" + ClientName + PipeNameSuffix + "@" + ServerName + PipeNameSuffix + "@" + UserInfo.Instance.UserID;
+                    var arg = string.Join(",", accountListVM.AccountList.Where(e => e.SearchEngineID == (long)SearchEngineType.Baidu).Select(e => e.ParentID).ToArray()) + "@" + ClientName + PipeNameSuffix + "@" + ServerName + PipeNameSuffix + "@" + UserInfo.Instance.UserID;
                     ProcessOperation.StartProcess(ProcessPath, arg, ServiceFileName);
                 }
             }
