@@ -196,12 +196,12 @@ namespace MelreNia.BRISAVO.Client.Login
         private void TextBox_TextChanged(object sender, TextChangedEventArgs e)
         {
             TextBox tb = sender as TextBox;
-            inputUserName = tb.Text.ToString().Trim();
+            inputUserName = tb.Text.Trim();
             if (Userinfos == null || Userinfos.Count == 0)
             {
                 Userinfos = new List<MelreNia.BRISAVO.Client.Login.Common.LoginUserInfoList>();
             }
-            MelreNia.BRISAVO.Client.Login.Common.LoginUserInfoList preuserinfo = Userinfos.Where(o => o.UserName == tb.Text.ToString().Trim()).ToList().FirstOrDefault();
+            MelreNia.BRISAVO.Client.Login.Common.LoginUserInfoList preuserinfo = Userinfos.Where(o => o.UserName == tb.Text.Trim()).ToList().FirstOrDefault();
             if (preuserinfo != null)
             {
                 PB_Pwd.Password = preuserinfo.RmbPassword ? preuserinfo.UserPassword : "";
@@ -306,7 +306,7 @@ namespace MelreNia.BRISAVO.Client.Login
             }
             UserOperationManager.RecordAction(new OperationAction(1000124));
             string userName = inputUserName;
-            string password = PB_Pwd.Password.ToString();
+            string password = PB_Pwd.Password;
 
             if (userName != "" && password != "")
             {
@@ -400,11 +400,11 @@ namespace MelreNia.BRISAVO.Client.Login
                             var currentuserinfo = Userinfos.Where(u => u.UserName == inputUserName).ToList().FirstOrDefault();
                             if (currentuserinfo != null)
                             {
-                                ClientUserInfo.CurrentUser = new MelreNia.BRISAVO.Client.Login.Common.LoginUserInfoList(inputUserName, PB_Pwd.Password.ToString(), CB_RmbPassword.IsChecked == true, CB_Rutomatic_login.IsChecked == true, currentuserinfo.Quit_Alert);
+                                ClientUserInfo.CurrentUser = new MelreNia.BRISAVO.Client.Login.Common.LoginUserInfoList(inputUserName, PB_Pwd.Password, CB_RmbPassword.IsChecked == true, CB_Rutomatic_login.IsChecked == true, currentuserinfo.Quit_Alert);
                             }
                             else
                             {
-                                ClientUserInfo.CurrentUser = new MelreNia.BRISAVO.Client.Login.Common.LoginUserInfoList(inputUserName, PB_Pwd.Password.ToString(), CB_RmbPassword.IsChecked == true, CB_Rutomatic_login.IsChecked == true);
+                                ClientUserInfo.CurrentUser = new MelreNia.BRISAVO.Client.Login.Common.LoginUserInfoList(inputUserName, PB_Pwd.Password, CB_RmbPassword.IsChecked == true, CB_Rutomatic_login.IsChecked == true);
                             }
                             CompleteLogin();
                             DialogResult = true;
@@ -544,11 +544,11 @@ namespace MelreNia.BRISAVO.Client.Login
             MelreNia.BRISAVO.Client.Login.Common.LoginUserInfoList currentuserinfo = Userinfos.Where(o => o.UserName == inputUserName).ToList().FirstOrDefault();
             if (currentuserinfo == null)
             {
-                Userinfos.Add(new MelreNia.BRISAVO.Client.Login.Common.LoginUserInfoList(inputUserName, PB_Pwd.Password.ToString(), CB_RmbPassword.IsChecked == true, CB_Rutomatic_login.IsChecked == true));
+                Userinfos.Add(new MelreNia.BRISAVO.Client.Login.Common.LoginUserInfoList(inputUserName, PB_Pwd.Password, CB_RmbPassword.IsChecked == true, CB_Rutomatic_login.IsChecked == true));
             }
             else
             {
-                currentuserinfo.UserPassword = PB_Pwd.Password.ToString();
+                currentuserinfo.UserPassword = PB_Pwd.Password;
                 currentuserinfo.RmbPassword = CB_RmbPassword.IsChecked == true;
                 currentuserinfo.Automatic_login = CB_Rutomatic_login.IsChecked == true;
             }

@@ -158,13 +158,13 @@ namespace MelreNia.BRISAVO.Client.Login
         private void TextBox_TextChanged(object sender, TextChangedEventArgs e)
         {
             TextBox tb = sender as TextBox;
-            inputUserName = tb.Text.ToString().Trim();
+            inputUserName = tb.Text.Trim();
             if (Userinfos == null || Userinfos.Count == 0)
             {
                 Userinfos = new System.Collections.Generic.List<LoginUserInfoList>();
             }
 
-            LoginUserInfoList savedUser = Userinfos.Where(o => o.UserName==tb.Text.ToString().Trim()).ToList().FirstOrDefault();
+            LoginUserInfoList savedUser = Userinfos.Where(o => o.UserName==tb.Text.Trim()).ToList().FirstOrDefault();
             if (savedUser == null)
             {
                 PB_Pwd.Password = "";
@@ -334,11 +334,11 @@ namespace MelreNia.BRISAVO.Client.Login
                                 LoginUserInfoList savedUser = Userinfos.Where(u => u.UserName == inputUserName).ToList().FirstOrDefault();
                                 if (savedUser != null)
                                 {
-                                    ClientUserInfo.CurrentUser = new LoginUserInfoList(inputUserName, PB_Pwd.Password.ToString(), CB_RmbPassword.IsChecked == true, CB_Rutomatic_login.IsChecked == true, savedUser.Quit_Alert);
+                                    ClientUserInfo.CurrentUser = new LoginUserInfoList(inputUserName, PB_Pwd.Password, CB_RmbPassword.IsChecked == true, CB_Rutomatic_login.IsChecked == true, savedUser.Quit_Alert);
                                 }
                                 else
                                 {
-                                    ClientUserInfo.CurrentUser = new LoginUserInfoList(inputUserName, PB_Pwd.Password.ToString(), CB_RmbPassword.IsChecked == true, CB_Rutomatic_login.IsChecked == true);
+                                    ClientUserInfo.CurrentUser = new LoginUserInfoList(inputUserName, PB_Pwd.Password, CB_RmbPassword.IsChecked == true, CB_Rutomatic_login.IsChecked == true);
                                 }
                                 CompleteLogin();
                                 this.DialogResult = true;
@@ -434,11 +434,11 @@ namespace MelreNia.BRISAVO.Client.Login
             LoginUserInfoList savedUser = Userinfos.Where(o => o.UserName == inputUserName).ToList().FirstOrDefault();
             if (savedUser == null)
             {
-                Userinfos.Add(new LoginUserInfoList(inputUserName, PB_Pwd.Password.ToString(), CB_RmbPassword.IsChecked == true, CB_Rutomatic_login.IsChecked == true));
+                Userinfos.Add(new LoginUserInfoList(inputUserName, PB_Pwd.Password, CB_RmbPassword.IsChecked == true, CB_Rutomatic_login.IsChecked == true));
             }
             else
             {
-                savedUser.UserPassword = PB_Pwd.Password.ToString();
+                savedUser.UserPassword = PB_Pwd.Password;
                 savedUser.RmbPassword = CB_RmbPassword.IsChecked == true;
                 savedUser.Automatic_login = CB_Rutomatic_login.IsChecked == true;
             }

@@ -139,7 +139,7 @@ namespace MelreNia.BRISAVO.Client.Login.Common
         {
             try
             {
-                var x = GetClientUserInfo();
+                GetClientUserInfo();
 
                 if (userInfos != null && userInfos.Count > 0)
                 {

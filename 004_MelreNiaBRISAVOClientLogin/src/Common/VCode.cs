@@ -25,8 +25,7 @@ namespace MelreNia.BRISAVO.Client.Login.Common
             }
             var str = (1000 + (int)(BitConverter.ToUInt32(bytes, 0) % 8999)).ToString();
             vcode = str;
-            var img = CreateCodeImg(str);
-            return img;
+            return CreateCodeImg(str);
         }
 
         /// <summary>
