@@ -450,7 +450,7 @@ namespace Melrenia.BRISAVO.Client.WPF
                     {
                         MessageBox.Show("系统出现无法预知的错误！如果频繁出现此类错误，请重新登录！", "系统错误", MessageBoxButton.OK,
                                  MessageBoxImage.Question, Visibility.Visible,
-                                 "异常消息:" + e.Exception.Message + "\r\n异常堆栈：" + (e.Exception.StackTrace == null ? "" : e.Exception.StackTrace.ToString()));
+                                 "异常消息:" + e.Exception.Message + "\r\n异常堆栈：" + (e.Exception.StackTrace == null ? "" : e.Exception.StackTrace));
                     }
                     MelreniaLogger.Log_Error(this, e.Exception);
                 }

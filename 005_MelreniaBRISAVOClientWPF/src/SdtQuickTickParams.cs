@@ -45,8 +45,7 @@ namespace Melrenia.BRISAVO.Client.WPF
             using (FileStream streamModel = tickFile.Open(FileMode.Open, FileAccess.Read))
             {
                 // Malformed or truncated JSON makes ReadObject throw out of this method.
-                SdtQuickModel TickModel = (SdtQuickModel)serializerModel.ReadObject(streamModel);
-                return TickModel;
+                return (SdtQuickModel)serializerModel.ReadObject(streamModel);
             }
         }
     }
