@@ -424,7 +424,7 @@ namespace Melrenia.BRISAVO.Client.SDT.Views
             win2.execScript("document.ready=function(e) {window.focus();}", "javascript");
             win2.execScript("document.oncontextmenu=function(e) {event.returnValue=false;}", "javascript");
 
-            var doc2 = (IHTMLDocument2)doc as HTMLDocument;
+            var doc2 = doc as HTMLDocument;
             var head = doc2.getElementsByTagName("head").Cast<HTMLHeadElement>().First();
             var script = (IHTMLScriptElement)doc2.createElement("script");
             script.text = @"function Setfocus(){window.focus();}";

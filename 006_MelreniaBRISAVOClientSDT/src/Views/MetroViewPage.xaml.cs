@@ -323,8 +323,7 @@ namespace Melrenia.BRISAVO.Client.SDT.Views
             var stringReader = new StringReader(xaml);
             var xmlReader = new XmlTextReader(stringReader);
             xmlReader.DtdProcessing = DtdProcessing.Prohibit;
-            var loadedObject = XamlReader.Load(xmlReader); //Read Xaml 
-            return (UIElement)loadedObject;
+            return (UIElement)XamlReader.Load(xmlReader); //Read Xaml 
         }
     }
 }
