@@ -30,12 +30,12 @@ namespace Melrenia.BRISAVO.Client.WPF
         /// Name of the system-wide mutex that keeps one copy running per edition; HYB gets its own
         /// name, so an HYB copy and an SDT or JSS copy can run side by side.
         /// </summary>
-        private static string STRINGCOUNT;
+        private static string mutexName;
 
         private Mutex mtx;
         private bool mtxCreatedNew;
         private ServiceHost host;
-        private static RemoteCertificateValidationCallback k;
+        private static RemoteCertificateValidationCallback certificateValidationCallback;
         private bool IfSdtQuickTick;
 
         /// <summary>
@@ -44,13 +44,13 @@ namespace Melrenia.BRISAVO.Client.WPF
         /// </summary>
         static App()
         {
-            STRINGCOUNT = "SEMAPIMTX";
+            mutexName = "SEMAPIMTX";
             if (SysInfo.SysInfo.SysType == SystypeEnum.SDT)
-                STRINGCOUNT = "SEMAPIMTX";
+                mutexName = "SEMAPIMTX";
             else if (SysInfo.SysInfo.SysType == SystypeEnum.HYB)
-                STRINGCOUNT = "HYBAPIMTX";
+                mutexName = "HYBAPIMTX";
             else
-                STRINGCOUNT = "SEMAPIMTX";
+                mutexName = "SEMAPIMTX";
         }
 
         public App()
@@ -169,7 +169,7 @@ namespace Melrenia.BRISAVO.Client.WPF
                 bool createdNew = false;
                 // createdNew is true only for the first copy. The handle is kept in a field so the
                 // mutex lives as long as this instance.
-                mtx = new Mutex(false, STRINGCOUNT, out createdNew);
+                mtx = new Mutex(false, mutexName, out createdNew);
                 mtxCreatedNew = createdNew;
 
                 if (createdNew)
@@ -450,7 +450,7 @@ namespace Melrenia.BRISAVO.Client.WPF
                     {
                         MessageBox.Show("系统出现无法预知的错误！如果频繁出现此类错误，请重新登录！", "系统错误", MessageBoxButton.OK,
                                  MessageBoxImage.Question, Visibility.Visible,
-                                 "异常消息:" + e.Exception.Message + "\r\n异常堆栈：" + (e.Exception.StackTrace == null ? "" : e.Exception.StackTrace.ToString()));
+                                 "异常消息:" + e.Exception.Message + "\r\n异常堆栈：" + (e.Exception.StackTrace == null ? "" : e.Exception.StackTrace));
                     }
                     MelreniaLogger.Log_Error(this, e.Exception);
                 }
