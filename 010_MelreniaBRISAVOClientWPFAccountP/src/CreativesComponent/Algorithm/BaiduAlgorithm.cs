@@ -96,32 +96,32 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.CreativesComponent.Algorithm
         /// <summary>
         /// 嗅探页面信息
         /// </summary>
-        /// <param name="url"></param>
+        /// <param name="keyword"></param>
         /// <returns></returns>
-        public IList<CreativeInfo> SnifCreativeInfo(string url)
+        public IList<CreativeInfo> SnifCreativeInfo(string keyword)
         {
             // Starts with MaxRetryCount retries left.
-            return SnifCreativeInfo(url, MaxRetryCount);
+            return SnifCreativeInfo(keyword, MaxRetryCount);
         }
 
         /// <summary>
         /// 嗅探页面信息,网络异常时按剩余次数重试
         /// </summary>
-        /// <param name="url"></param>
+        /// <param name="keyword"></param>
         /// <param name="retries">剩余重试次数</param>
         /// <returns></returns>
-        private IList<CreativeInfo> SnifCreativeInfo(string url, int retries)
+        private IList<CreativeInfo> SnifCreativeInfo(string keyword, int retries)
         {
             try
             {
                 //根据Url与TimeOut生成WebRequest
 
-                WebRequest webReuqest = createWebRequest(getRequestUrl(url, EngineType.Baidu), RequestTimeOut);
+                WebRequest webReuqest = createWebRequest(getRequestUrl(keyword, EngineType.Baidu), RequestTimeOut);
 
                 //从webRequest请求最终的WebResponse.
                 WebResponse webResponse = webReuqest.GetResponse();
 
-                IList<CreativeInfo> result = resolveWebResponse(url, webResponse);
+                IList<CreativeInfo> result = resolveWebResponse(keyword, webResponse);
                 return result;
             }
             catch (WebException)
@@ -130,7 +130,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.CreativesComponent.Algorithm
                 {
                     // Only WebException leads to another attempt. The public overload starts with
                     // MaxRetryCount of 3, so at most four requests are made.
-                    return SnifCreativeInfo(url, retries - 1);
+                    return SnifCreativeInfo(keyword, retries - 1);
                 }
                 // Once the retries are used up, the caller gets an empty list. This looks the same
                 // as a page with no entries.
@@ -151,10 +151,10 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.CreativesComponent.Algorithm
         /// <summary>
         /// 解析百度结果集
         /// </summary>
-        /// <param name="url">url</param>
+        /// <param name="keyword">keyword</param>
         /// <param name="webResponse">WebResponse</param>
         /// <returns>List[CreativeInfo]</returns>
-        private IList<CreativeInfo> resolveWebResponse(string url, WebResponse webResponse)
+        private IList<CreativeInfo> resolveWebResponse(string keyword, WebResponse webResponse)
         {
             IList<CreativeInfo> items = new List<CreativeInfo>();
             using (Stream s = webResponse.GetResponseStream())
@@ -164,7 +164,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.CreativesComponent.Algorithm
                 string str = new StreamReader(s, Encoding).ReadToEnd();
                 // The same string that built the request URL is used here as the keyword to
                 // highlight.
-                items = FilterResultHandler(str, url);
+                items = FilterResultHandler(str, keyword);
             }
 
             return items;
@@ -191,30 +191,30 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.CreativesComponent.Algorithm
             // in the catch-all there.
             InitRegex();
             #region 标题默认正则
-            if (Regex1.IsMatch(result))
+            if (RegexTitleDefaultPattern1.IsMatch(result))
             {
                 String descripition = "";
                 string titlex = "";
                 string URL = "";
-                MatchCollection my = Regex1.Matches(result);
+                MatchCollection blockMatches = RegexTitleDefaultPattern1.Matches(result);
 
                 // titlex and descripition are not reset for each match. A block with no title
                 // keeps the previous block's title and is then dropped as a duplicate. A block
                 // with no description reuses the previous description.
-                foreach (Match m in my)
+                foreach (Match m in blockMatches)
                 {
                     #region 匹配title
 
-                    if (Regex3.IsMatch(m.Groups[0].Value))
+                    if (RegexTitleDefaultSplit1.IsMatch(m.Groups[0].Value))
                     {
-                        MatchCollection vsp = Regex3.Matches(m.Groups[0].Value);
+                        MatchCollection titleMatches = RegexTitleDefaultSplit1.Matches(m.Groups[0].Value);
                         // When several titles match inside one block, only the last one is kept.
-                        foreach (Match mb in vsp)
+                        foreach (Match titleMatch in titleMatches)
                         {
                             // RegexJunk runs first. The literal font-tag removals after it are
                             // exact, case-sensitive matches and only act on what RegexJunk left
                             // behind.
-                            titlex = RegexJunk.Replace(mb.Groups[0].Value, string.Empty).Replace("<font size=\"-1\">",
+                            titlex = RegexJunk.Replace(titleMatch.Groups[0].Value, string.Empty).Replace("<font size=\"-1\">",
                                                                                                  string.Empty).
                                 Replace("</font>", string.Empty).Trim();
                         }
@@ -222,15 +222,15 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.CreativesComponent.Algorithm
 
                     #endregion
                     #region 匹配描述
-                    if (Regex4.IsMatch(m.Groups[0].Value))
+                    if (RegexDescriptionDefaultSplit1.IsMatch(m.Groups[0].Value))
                     {
-                        MatchCollection msq = Regex4.Matches(m.Groups[0].Value);
-                        foreach (Match bb in msq)
+                        MatchCollection descriptionMatches = RegexDescriptionDefaultSplit1.Matches(m.Groups[0].Value);
+                        foreach (Match descriptionMatch in descriptionMatches)
                         {
                             // This removes the upper-case FONT opening tag, while the title path
                             // removes the lower-case one. Each Replace hits only its exact
                             // spelling.
-                            descripition = RegexJunk.Replace(bb.Groups[0].Value, string.Empty).Replace
+                            descripition = RegexJunk.Replace(descriptionMatch.Groups[0].Value, string.Empty).Replace
                                 ("<FONT size=\"-1\">", string.Empty).Replace("</font>", string.Empty).Trim();
                         }
                     }
@@ -264,23 +264,23 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.CreativesComponent.Algorithm
             // This pass uses the BaiduAlgorithmTitleDefaultPattern3 setting for blocks. It reads
             // titles and descriptions with the TitleDefaultSplit2 and DescriptionDefaultSplit2
             // settings.
-            if (Regex5.IsMatch(result))
+            if (RegexTitleDefaultPattern3.IsMatch(result))
             {
                 String descripition = "";
                 string titlex = "";
                 string URL = "";
-                MatchCollection my = Regex5.Matches(result);
+                MatchCollection blockMatches = RegexTitleDefaultPattern3.Matches(result);
 
-                foreach (Match m in my)
+                foreach (Match m in blockMatches)
                 {
                     #region 匹配title
 
-                    if (Regex6.IsMatch(m.Groups[0].Value))
+                    if (RegexTitleDefaultSplit2.IsMatch(m.Groups[0].Value))
                     {
-                        MatchCollection vsp = Regex6.Matches(m.Groups[0].Value);
-                        foreach (Match mb in vsp)
+                        MatchCollection titleMatches = RegexTitleDefaultSplit2.Matches(m.Groups[0].Value);
+                        foreach (Match titleMatch in titleMatches)
                         {
-                            titlex = RegexJunk.Replace(mb.Groups[0].Value, string.Empty).Replace("<font size=\"-1\">",
+                            titlex = RegexJunk.Replace(titleMatch.Groups[0].Value, string.Empty).Replace("<font size=\"-1\">",
                                                                                                  string.Empty).
                                 Replace("</font>", string.Empty).Trim();
                         }
@@ -289,12 +289,12 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.CreativesComponent.Algorithm
                     #endregion
 
                     #region 匹配描述
-                    if (Regex7.IsMatch(m.Groups[0].Value))
+                    if (RegexDescriptionDefaultSplit2.IsMatch(m.Groups[0].Value))
                     {
-                        MatchCollection msq = Regex7.Matches(m.Groups[0].Value);
-                        foreach (Match bb in msq)
+                        MatchCollection descriptionMatches = RegexDescriptionDefaultSplit2.Matches(m.Groups[0].Value);
+                        foreach (Match descriptionMatch in descriptionMatches)
                         {
-                            descripition = RegexJunk.Replace(bb.Groups[0].Value, string.Empty).Replace("<FONT size=\"-1\">", string.Empty)
+                            descripition = RegexJunk.Replace(descriptionMatch.Groups[0].Value, string.Empty).Replace("<FONT size=\"-1\">", string.Empty)
                                 .Replace("</font>", string.Empty).Trim();
                         }
                     }
@@ -315,36 +315,36 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.CreativesComponent.Algorithm
             }
             #endregion
             #region 实时展现
-            if (Regex10.IsMatch(result))
+            if (RegexLineRealTimePattern.IsMatch(result))
             {
                 string URL = "";
                 string titlex = "";
                 String descripition = "";
 
-                MatchCollection myxx = Regex10.Matches(result);
+                MatchCollection blockMatches = RegexLineRealTimePattern.Matches(result);
 
 
-                foreach (Match m in myxx)
+                foreach (Match m in blockMatches)
                 {
                     #region 匹配title
                     // In this pass an entry is added only when a title matches. Blocks without a
                     // title are skipped, and the description is looked for only after a title is
                     // found.
-                    if (Regex11.IsMatch(m.Groups[0].Value))
+                    if (RegexTitleDefaultPattern2.IsMatch(m.Groups[0].Value))
                     {
-                        MatchCollection mbxxmm = Regex11.Matches(m.Groups[0].Value);
-                        foreach (Match mb in mbxxmm)
+                        MatchCollection titleMatches = RegexTitleDefaultPattern2.Matches(m.Groups[0].Value);
+                        foreach (Match titleMatch in titleMatches)
                         {
-                            titlex = RegexJunk.Replace(mb.Groups[0].Value, string.Empty).Replace("<font size=\"-1\">", string.Empty)
+                            titlex = RegexJunk.Replace(titleMatch.Groups[0].Value, string.Empty).Replace("<font size=\"-1\">", string.Empty)
                                     .Replace("</font>", string.Empty).Trim();
                         }
 
-                        if (Regex12.IsMatch(m.Groups[0].Value))
+                        if (RegexDescriptionDefaultPattern1.IsMatch(m.Groups[0].Value))
                         {
-                            MatchCollection msq = Regex12.Matches(m.Groups[0].Value);
-                            foreach (Match bb in msq)
+                            MatchCollection descriptionMatches = RegexDescriptionDefaultPattern1.Matches(m.Groups[0].Value);
+                            foreach (Match descriptionMatch in descriptionMatches)
                             {
-                                descripition = RegexJunk.Replace(bb.Groups[0].Value, string.Empty).Replace("<font size=\"-1\">"
+                                descripition = RegexJunk.Replace(descriptionMatch.Groups[0].Value, string.Empty).Replace("<font size=\"-1\">"
                                     , string.Empty)
                                     .Replace("</font>", string.Empty).Trim();
                             }
@@ -386,10 +386,10 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.CreativesComponent.Algorithm
                     #region 匹配title
                     if (RegexSummaryDefaultPattern1.IsMatch(m.Groups[0].Value))
                     {
-                        MatchCollection vsp = RegexSummaryDefaultPattern1.Matches(m.Groups[0].Value);
-                        foreach (Match mb in vsp)
+                        MatchCollection titleMatches = RegexSummaryDefaultPattern1.Matches(m.Groups[0].Value);
+                        foreach (Match titleMatch in titleMatches)
                         {
-                            titlex = RegexJunk.Replace(mb.Groups[0].Value, string.Empty).Replace("<font size=\"-1\">", string.Empty)
+                            titlex = RegexJunk.Replace(titleMatch.Groups[0].Value, string.Empty).Replace("<font size=\"-1\">", string.Empty)
                                     .Replace("</font>", string.Empty).Trim();
                         }
                     }
@@ -398,10 +398,10 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.CreativesComponent.Algorithm
                     #region 匹配描述
                     if (RegexSummaryDefaultPattern2.IsMatch(m.Groups[0].Value))
                     {
-                        MatchCollection msq = RegexSummaryDefaultPattern2.Matches(m.Groups[0].Value);
-                        foreach (Match bb in msq)
+                        MatchCollection descriptionMatches = RegexSummaryDefaultPattern2.Matches(m.Groups[0].Value);
+                        foreach (Match descriptionMatch in descriptionMatches)
                         {
-                            descripition = RegexJunk.Replace(bb.Groups[0].Value, string.Empty).Replace("<font size=\"-1\">", string.Empty)
+                            descripition = RegexJunk.Replace(descriptionMatch.Groups[0].Value, string.Empty).Replace("<font size=\"-1\">", string.Empty)
                                 .Replace("</font>", string.Empty).Trim();
                         }
                     }
@@ -424,37 +424,37 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.CreativesComponent.Algorithm
             #endregion
 
             #region 链接展现
-            if (Regex14.IsMatch(result))
+            if (RegexURLDefaultSplit.IsMatch(result))
             {
                 string URL = "";
                 string titlex = "";
                 String descripition = "";
 
-                MatchCollection myUrl = Regex14.Matches(result);
+                MatchCollection myUrl = RegexURLDefaultSplit.Matches(result);
 
                 foreach (Match m in myUrl)
                 {
                     #region 匹配描述
                     if (RegexURLDefaultPattern1.IsMatch(m.Groups[0].Value))
                     {
-                        MatchCollection msq = RegexURLDefaultPattern1.Matches(m.Groups[0].Value);
-                        foreach (Match bb in msq)
+                        MatchCollection descriptionMatches = RegexURLDefaultPattern1.Matches(m.Groups[0].Value);
+                        foreach (Match descriptionMatch in descriptionMatches)
                         {
-                            descripition = RegexJunk.Replace(bb.Groups[0].Value, string.Empty).Replace("<font size=\"-1\">", string.Empty)
+                            descripition = RegexJunk.Replace(descriptionMatch.Groups[0].Value, string.Empty).Replace("<font size=\"-1\">", string.Empty)
                                 .Replace("</font>", string.Empty).Trim();
                         }
                     }
                     #endregion
 
                     #region 匹配title
-                    // The title in this pass comes from Regex15, which is built from the
+                    // The title in this pass comes from RegexTemHtmlSplit1, which is built from the
                     // BaiduAlgorithmTemHtmlSplit1 setting.
-                    if (Regex15.IsMatch(m.Groups[0].Value))
+                    if (RegexTemHtmlSplit1.IsMatch(m.Groups[0].Value))
                     {
-                        MatchCollection vsp = Regex15.Matches(m.Groups[0].Value);
-                        foreach (Match mb in vsp)
+                        MatchCollection titleMatches = RegexTemHtmlSplit1.Matches(m.Groups[0].Value);
+                        foreach (Match titleMatch in titleMatches)
                         {
-                            titlex = RegexJunk.Replace(mb.Groups[0].Value, string.Empty).Replace("<font size=\"-1\">", string.Empty)
+                            titlex = RegexJunk.Replace(titleMatch.Groups[0].Value, string.Empty).Replace("<font size=\"-1\">", string.Empty)
                                     .Replace("</font>", string.Empty).Trim();
                         }
                     }
@@ -496,7 +496,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.CreativesComponent.Algorithm
         /// <summary>
         /// 特殊页面过滤器
         /// </summary>
-        Regex Regex1;
+        Regex RegexTitleDefaultPattern1;
 
         Regex RegexDescriptionDefaultPattern2;
 
@@ -504,21 +504,21 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.CreativesComponent.Algorithm
         Regex RegexSummaryDefaultPattern2;
 
         Regex RegexURLDefaultPattern1;
-        Regex Regex5;
+        Regex RegexTitleDefaultPattern3;
         #region 特殊非v7的页面
-        Regex Regex10;
+        Regex RegexLineRealTimePattern;
         #endregion
-        Regex Regex3;
-        Regex Regex4;
+        Regex RegexTitleDefaultSplit1;
+        Regex RegexDescriptionDefaultSplit1;
 
-        Regex Regex6;
-        Regex Regex7;
+        Regex RegexTitleDefaultSplit2;
+        Regex RegexDescriptionDefaultSplit2;
 
 
-        Regex Regex11;
-        Regex Regex12;
-        Regex Regex14;
-        Regex Regex15;
+        Regex RegexTitleDefaultPattern2;
+        Regex RegexDescriptionDefaultPattern1;
+        Regex RegexURLDefaultSplit;
+        Regex RegexTemHtmlSplit1;
 
 
         /// <summary>
@@ -551,23 +551,23 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.CreativesComponent.Algorithm
 
             // Multiline only changes how ^ and $ match; '.' still stops at a newline. A pattern
             // that must span lines has to allow the line breaks itself.
-            Regex1 = new Regex(TitleDefaultPattern1, RegexOptions.Multiline | RegexOptions.Compiled);
-            Regex3 = new Regex(TitleDefaultSplit1, RegexOptions.Multiline | RegexOptions.Compiled);
-            Regex4 = new Regex(DescriptionDefaultSplit1, RegexOptions.Multiline | RegexOptions.Compiled);
-            Regex5 = new Regex(TitleDefaultPattern3, RegexOptions.Multiline | RegexOptions.Compiled);
-            Regex6 = new Regex(TitleDefaultSplit2, RegexOptions.Multiline | RegexOptions.Compiled);
-            Regex7 = new Regex(DescriptionDefaultSplit2, RegexOptions.Multiline | RegexOptions.Compiled);
-            Regex10 = new Regex(LineRealTimePattern, RegexOptions.Multiline | RegexOptions.Compiled);
-            Regex11 = new Regex(TitleDefaultPattern2, RegexOptions.Multiline | RegexOptions.Compiled);
-            Regex12 = new Regex(DescriptionDefaultPattern1, RegexOptions.Multiline | RegexOptions.Compiled);
+            RegexTitleDefaultPattern1 = new Regex(TitleDefaultPattern1, RegexOptions.Multiline | RegexOptions.Compiled);
+            RegexTitleDefaultSplit1 = new Regex(TitleDefaultSplit1, RegexOptions.Multiline | RegexOptions.Compiled);
+            RegexDescriptionDefaultSplit1 = new Regex(DescriptionDefaultSplit1, RegexOptions.Multiline | RegexOptions.Compiled);
+            RegexTitleDefaultPattern3 = new Regex(TitleDefaultPattern3, RegexOptions.Multiline | RegexOptions.Compiled);
+            RegexTitleDefaultSplit2 = new Regex(TitleDefaultSplit2, RegexOptions.Multiline | RegexOptions.Compiled);
+            RegexDescriptionDefaultSplit2 = new Regex(DescriptionDefaultSplit2, RegexOptions.Multiline | RegexOptions.Compiled);
+            RegexLineRealTimePattern = new Regex(LineRealTimePattern, RegexOptions.Multiline | RegexOptions.Compiled);
+            RegexTitleDefaultPattern2 = new Regex(TitleDefaultPattern2, RegexOptions.Multiline | RegexOptions.Compiled);
+            RegexDescriptionDefaultPattern1 = new Regex(DescriptionDefaultPattern1, RegexOptions.Multiline | RegexOptions.Compiled);
             RegexDescriptionDefaultPattern2 = new Regex(DescriptionDefaultPattern2, RegexOptions.Multiline | RegexOptions.Compiled);
             RegexSummaryDefaultPattern1 = new Regex(SummaryDefaultPattern1, RegexOptions.Multiline | RegexOptions.Compiled);
             RegexSummaryDefaultPattern2 = new Regex(SummaryDefaultPattern2, RegexOptions.Multiline | RegexOptions.Compiled);
             // Group 2 of this pattern is read as the entry's URL in the link pass.
-            Regex14 = new Regex(URLDefaultSplit, RegexOptions.Multiline | RegexOptions.Compiled);
+            RegexURLDefaultSplit = new Regex(URLDefaultSplit, RegexOptions.Multiline | RegexOptions.Compiled);
             RegexURLDefaultPattern1 = new Regex(URLDefaultPattern1, RegexOptions.Multiline | RegexOptions.Compiled);
             RegexJunk = new Regex(TemHtmlSplit2, RegexOptions.Multiline | RegexOptions.Compiled);
-            Regex15 = new Regex(TemHtmlSplit1, RegexOptions.Multiline | RegexOptions.Compiled);
+            RegexTemHtmlSplit1 = new Regex(TemHtmlSplit1, RegexOptions.Multiline | RegexOptions.Compiled);
 
         }
         #endregion
