@@ -12,18 +12,18 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Common
     internal class SogouHttpCreative:BaseCreative, ICreative
     {
         string screenPattern;  
-        string pattern;
+        string screenItemPattern;
         string stripTagsPattern;
         string AttributeString;
         string spreadLinkPattern;
         string titlePattern;
         string descritionPattern;
         Regex regScreen;
-        Regex regScr;
-        Regex regex1;
+        Regex screenItemRegex;
+        Regex spreadLinkRegex;
         private Regex stripTagsRegex3;
-        private Regex stripTagsRegex;
-        private Regex stripTagsRegex2;
+        private Regex attributeRegex;
+        private Regex titleRegex;
         private Regex stripTagsRegex5;
         /// <summary>
         /// 请求超时
@@ -40,7 +40,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Common
         public SogouHttpCreative()
         {
             screenPattern = QPpwhMaIddPigyVaDeP.jc.asx(86830);
-            pattern = QPpwhMaIddPigyVaDeP.jc.asx(86950);
+            screenItemPattern = QPpwhMaIddPigyVaDeP.jc.asx(86950);
             stripTagsPattern = QPpwhMaIddPigyVaDeP.jc.asx(87110);
             AttributeString = QPpwhMaIddPigyVaDeP.jc.asx(87144);
             spreadLinkPattern = QPpwhMaIddPigyVaDeP.jc.asx(87198);
@@ -108,11 +108,11 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Common
                 MatchCollection screenMatches = regScreen.Matches(html);
                 foreach (Match screenMatch in screenMatches)
                 {
-                    if (regScr.IsMatch(screenMatch.Groups[0].Value))
+                    if (screenItemRegex.IsMatch(screenMatch.Groups[0].Value))
                     {
                         // Attributes are stripped from the whole block before item matching, so
-                        // regScr only sees the stripped text.
-                        MatchCollection scrMatches = regScr.Matches(stripTagsRegex.Replace(screenMatch.Groups[0].Value, ""));
+                        // screenItemRegex only sees the stripped text.
+                        MatchCollection scrMatches = screenItemRegex.Matches(attributeRegex.Replace(screenMatch.Groups[0].Value, ""));
                         foreach (Match scrMatch in scrMatches)
                         {
                             title = stripTagsRegex5.Replace(stripTagsRegex3.Replace(scrMatch.Groups[QPpwhMaIddPigyVaDeP.jc.asx(86382)].Value, ""), string.Empty).Replace(QPpwhMaIddPigyVaDeP.jc.asx(86396), "").Replace(QPpwhMaIddPigyVaDeP.jc.asx(86402), "").Replace(QPpwhMaIddPigyVaDeP.jc.asx(86408), "").Replace(QPpwhMaIddPigyVaDeP.jc.asx(86414), "").Trim();
@@ -136,23 +136,23 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Common
             }
             // This pass runs even when the first one found ads. Duplicates across both passes are
             // skipped by the same title check.
-            if (regex1.IsMatch(html))
+            if (spreadLinkRegex.IsMatch(html))
             {
 
-                MatchCollection matches = regex1.Matches(html);
+                MatchCollection matches = spreadLinkRegex.Matches(html);
                 foreach (Match match in matches)
                 {
                     //结果正则匹配
-                    if ( stripTagsRegex2.IsMatch( match.Groups[0].Value))
+                    if ( titleRegex.IsMatch( match.Groups[0].Value))
                     {
-                        MatchCollection matches1 = stripTagsRegex2.Matches(stripTagsRegex.Replace(match.Groups[0].Value, ""));
-                        foreach (Match match1 in matches1)
+                        MatchCollection itemMatches = titleRegex.Matches(attributeRegex.Replace(match.Groups[0].Value, ""));
+                        foreach (Match itemMatch in itemMatches)
                         {
 
                             // Unlike the first pass, stripTagsRegex3 is not applied here, and the
                             // description only loses stripTagsRegex5 matches.
-                            title = stripTagsRegex5.Replace(match1.Groups[QPpwhMaIddPigyVaDeP.jc.asx(86514)].Value,string.Empty).Replace(QPpwhMaIddPigyVaDeP.jc.asx(86528), "").Replace(QPpwhMaIddPigyVaDeP.jc.asx(86534), "").Replace(QPpwhMaIddPigyVaDeP.jc.asx(86540), "").Trim();
-                            Description = stripTagsRegex5.Replace(match1.Groups[QPpwhMaIddPigyVaDeP.jc.asx(86546)].Value,string.Empty).Trim();
+                            title = stripTagsRegex5.Replace(itemMatch.Groups[QPpwhMaIddPigyVaDeP.jc.asx(86514)].Value,string.Empty).Replace(QPpwhMaIddPigyVaDeP.jc.asx(86528), "").Replace(QPpwhMaIddPigyVaDeP.jc.asx(86534), "").Replace(QPpwhMaIddPigyVaDeP.jc.asx(86540), "").Trim();
+                            Description = stripTagsRegex5.Replace(itemMatch.Groups[QPpwhMaIddPigyVaDeP.jc.asx(86546)].Value,string.Empty).Trim();
                             if (!result.Exists(r => r.CreativeTitle == title.Replace(keyword, QPpwhMaIddPigyVaDeP.jc.asx(96866) + keyword + QPpwhMaIddPigyVaDeP.jc.asx(96872))))
                             {
                                 result.Add(new CreativeInfo()
@@ -176,7 +176,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Common
         {
             screenPattern = RedirectUrlClass.GetUrl(QPpwhMaIddPigyVaDeP.jc.asx(86582));
      
-            pattern = RedirectUrlClass.GetUrl(QPpwhMaIddPigyVaDeP.jc.asx(86616));
+            screenItemPattern = RedirectUrlClass.GetUrl(QPpwhMaIddPigyVaDeP.jc.asx(86616));
 
             stripTagsPattern = RedirectUrlClass.GetUrl(QPpwhMaIddPigyVaDeP.jc.asx(86662));
 
@@ -191,14 +191,14 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Common
             // The regexes are rebuilt and compiled on every lookup and every retry, so each
             // attempt uses whatever patterns GetUrl returns at that moment.
             regScreen = new Regex(screenPattern, RegexOptions.Compiled | RegexOptions.Singleline);
-            regScr = new Regex(pattern, RegexOptions.Compiled | RegexOptions.Singleline);
-            regex1 = new Regex(spreadLinkPattern, RegexOptions.Compiled | RegexOptions.Singleline);
-            stripTagsRegex2 = new Regex(titlePattern, RegexOptions.Compiled | RegexOptions.Singleline);
+            screenItemRegex = new Regex(screenItemPattern, RegexOptions.Compiled | RegexOptions.Singleline);
+            spreadLinkRegex = new Regex(spreadLinkPattern, RegexOptions.Compiled | RegexOptions.Singleline);
+            titleRegex = new Regex(titlePattern, RegexOptions.Compiled | RegexOptions.Singleline);
             // This one uses Multiline rather than Singleline, so '.' stops at line breaks and ^
             // and $ match at each line.
             stripTagsRegex3 = new Regex(stripTagsPattern, RegexOptions.Multiline | RegexOptions.Compiled);
             stripTagsRegex5 = new Regex(descritionPattern, RegexOptions.Compiled | RegexOptions.Singleline);
-            stripTagsRegex = new Regex(AttributeString, RegexOptions.Compiled | RegexOptions.Singleline);
+            attributeRegex = new Regex(AttributeString, RegexOptions.Compiled | RegexOptions.Singleline);
 
         }
     }
