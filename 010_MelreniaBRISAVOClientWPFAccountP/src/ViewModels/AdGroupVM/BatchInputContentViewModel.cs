@@ -137,32 +137,32 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.AdGroupVM
         /// Returns the node whose children are listed as campaigns: the parent of an AdGroup node,
         /// the grandparent of a Keyword node, or the node itself.
         /// </summary>
-        private INode GetCampaigen()
+        private INode GetAccountNode()
         {
-            INode campaigen = AccordingNode;
+            INode accountNode = AccordingNode;
 
             if (AccordingNode.NodeType == NodeType.AdGroup)
             {
-                campaigen = AccordingNode.Parent;
+                accountNode = AccordingNode.Parent;
             }
             else if (AccordingNode.NodeType == NodeType.Keyword)
             {
-                campaigen = AccordingNode.Parent.Parent;
+                accountNode = AccordingNode.Parent.Parent;
             }
-            return campaigen;
+            return accountNode;
         }
 
         private long GetSearchEngineID()
         {
             // Stays 0 when no node is found, so neither name-length rule applies.
-            long Type = 0;
-            INode node = GetCampaigen();
+            long searchEngineID = 0;
+            INode node = GetAccountNode();
             if (node != null)
             {
                 Account account = node.Entity as Account;
-                Type = account.SearchEngineID;
+                searchEngineID = account.SearchEngineID;
             }
-            return Type;
+            return searchEngineID;
         }
 
         /// <summary>
@@ -170,10 +170,10 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.AdGroupVM
         /// </summary>
         private void SetNodeData()
         {
-            INode campaigen = GetCampaigen();
-            var campaigenList = campaigen.Children;
+            INode accountNode = GetAccountNode();
+            var campaignNodes = accountNode.Children;
             //不能操作删除的账号/活动
-            CampaignNodeList = new ObservableCollection<INode>(campaigenList.Where(o =>
+            CampaignNodeList = new ObservableCollection<INode>(campaignNodes.Where(o =>
             {
                 if (o.Entity is Campaign)
                 {
@@ -242,7 +242,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.AdGroupVM
             List<AdGroup> adGroupList = new List<AdGroup>();
             errorMessage = new List<string>();
             // Both values are read once and shared by every line.
-            long campaignParentID = this.GetCampaigen().ID;
+            long campaignParentID = this.GetAccountNode().ID;
             long searchEngineID = this.GetSearchEngineID();
             for (int i = 0; i < stringArray.Count(); i++)
             {
@@ -250,13 +250,13 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.AdGroupVM
                 if (!string.IsNullOrEmpty(str))
                 {
                     BatchInfo batch = new BatchInfo();
-                    string[] linshi = batch.SplitString(str);
+                    string[] fields = batch.SplitString(str);
                     AdGroup adGroup = new AdGroup();
                     adGroup.Campaign = new Campaign();
                     adGroup.SearchEngineID = searchEngineID;
                     if (isSelectCampaign)
                     {
-                        if (linshi.Length < 1)
+                        if (fields.Length < 1)
                         {
                             errorMessage.Add(AccountResource.AddGroupNameError + (i + 1) + AccountResource.BatchInputError);
                             continue;
@@ -275,7 +275,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.AdGroupVM
                     {
                         // Named-campaign lines need at least a campaign name and an ad group name.
                         // Shorter lines are reported and skipped.
-                        if (linshi.Length < 2)
+                        if (fields.Length < 2)
                         {
                             errorMessage.Add(AccountResource.CampaignNameError + (i + 1) + AccountResource.BatchInputError);
                             continue;
@@ -283,7 +283,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.AdGroupVM
                     }
 
 
-                    this.SetBatchInfoValue(isSelectCampaign, adGroup, linshi, searchEngineID, campaignParentID, errorMessage);
+                    this.SetBatchInfoValue(isSelectCampaign, adGroup, fields, searchEngineID, campaignParentID, errorMessage);
 
                     // Duplicates are checked after names are shortened, and the first occurrence
                     // is kept. Later repeats are dropped with no error message. Under engine 1,
@@ -314,7 +314,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.AdGroupVM
         /// 添加默认值,兼容中英文
         /// </summary>
         /// <param name="errorMessage"></param>
-        private void SetBatchInfoValue(bool isSelectCampaign, AdGroup adGroup, string[] linshi, long searchEngineID, long campaignParentID, List<string> errorMessage)
+        private void SetBatchInfoValue(bool isSelectCampaign, AdGroup adGroup, string[] fields, long searchEngineID, long campaignParentID, List<string> errorMessage)
         {
             // Defaults when a field is missing: disabled, price 0, and OperationStatus 1.
             adGroup.IsEnabled = false;
@@ -326,17 +326,17 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.AdGroupVM
             if (!isSelectCampaign)
             {
                 //限制长度
-                adGroup.Campaign.CampaignName = CampaignNameSubstring(linshi[0], searchEngineID);
+                adGroup.Campaign.CampaignName = CampaignNameSubstring(fields[0], searchEngineID);
 
                 // Gives 0 when no listed campaign has exactly this name after shortening.
                 adGroup.Campaign.ParentID = CampaignNameEquals(adGroup.Campaign.CampaignName);
                 //限制长度
-                adGroup.AdGroupName = AdGroupNameSubstring(linshi[1], searchEngineID);
-                if (linshi.Length > 2)
+                adGroup.AdGroupName = AdGroupNameSubstring(fields[1], searchEngineID);
+                if (fields.Length > 2)
                 {
                     // Only the exact, case-sensitive "Enabled" turns the group on. Any other text
                     // leaves it disabled.
-                    switch (linshi[2])
+                    switch (fields[2])
                     {
                         case "Enabled":
                             adGroup.IsEnabled = true;
@@ -345,28 +345,28 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.AdGroupVM
                             break;
                     }
                 }
-                if (linshi.Length > 3)
+                if (fields.Length > 3)
                 {
-                    double getDouble = 0;
+                    double defaultPrice = 0;
                     bool result;
                     // Parses with the current culture. Unparsable text keeps price 0, and values
                     // outside 0 to 1000 become 0, e.g. "1500" gives 0 and "2.5" gives 2.5.
-                    result = double.TryParse(linshi[3], out getDouble);
+                    result = double.TryParse(fields[3], out defaultPrice);
                     if (result)
                     {
-                        if (getDouble < 0.0 || getDouble > 1000.0)
-                            getDouble = 0;
-                        adGroup.DefaultPrice = getDouble;
+                        if (defaultPrice < 0.0 || defaultPrice > 1000.0)
+                            defaultPrice = 0;
+                        adGroup.DefaultPrice = defaultPrice;
                     }
                 }
 
             }
             else
             {
-                adGroup.AdGroupName = AdGroupNameSubstring(linshi[0], searchEngineID);
-                if (linshi.Length > 1)
+                adGroup.AdGroupName = AdGroupNameSubstring(fields[0], searchEngineID);
+                if (fields.Length > 1)
                 {
-                    switch (linshi[1])
+                    switch (fields[1])
                     {
                         case "Enabled":
                             adGroup.IsEnabled = true;
@@ -375,16 +375,16 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.AdGroupVM
                             break;
                     }
                 }
-                if (linshi.Length > 2)
+                if (fields.Length > 2)
                 {
-                    double getDouble = 0;
+                    double defaultPrice = 0;
                     bool result;
-                    result = double.TryParse(linshi[2], out getDouble);
+                    result = double.TryParse(fields[2], out defaultPrice);
                     if (result)
                     {
-                        if (getDouble < 0.0 || getDouble > 1000.0)
-                            getDouble = 0;
-                        adGroup.DefaultPrice = getDouble;
+                        if (defaultPrice < 0.0 || defaultPrice > 1000.0)
+                            defaultPrice = 0;
+                        adGroup.DefaultPrice = defaultPrice;
                     }
                 }
             }
@@ -394,20 +394,20 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.AdGroupVM
         /// 限制计划Name长度
         /// </summary>
         /// <param name="name"></param>
-        /// <param name="type"></param>
+        /// <param name="searchEngineID"></param>
         /// <returns></returns>
-        public string CampaignNameSubstring(string name, long type)
+        public string CampaignNameSubstring(string name, long searchEngineID)
         {
             // Engine 1 keeps at most 30 characters and engine 2 at most 128. Other IDs leave the
             // name as is. Length counts UTF-16 chars.
-            if (type == 1)
+            if (searchEngineID == 1)
             {
                 if (name.Length > 30)
                 {
                     name = name.Substring(0, 30);
                 }
             }
-            else if (type == 2)
+            else if (searchEngineID == 2)
             {
                 if (name.Length > 128)
                 {
@@ -422,18 +422,18 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.AdGroupVM
         /// 限制广告组Name长度
         /// </summary>
         /// <param name="name"></param>
-        /// <param name="type"></param>
+        /// <param name="searchEngineID"></param>
         /// <returns></returns>
-        public string AdGroupNameSubstring(string name, long type)
+        public string AdGroupNameSubstring(string name, long searchEngineID)
         {
-            if (type == 1)
+            if (searchEngineID == 1)
             {
                 if (name.Length > 30)
                 {
                     name = name.Substring(0, 30);
                 }
             }
-            else if (type == 2)
+            else if (searchEngineID == 2)
             {
                 if (name.Length > 128)
                 {

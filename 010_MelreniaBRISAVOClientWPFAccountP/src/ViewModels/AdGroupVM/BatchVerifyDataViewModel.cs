@@ -213,7 +213,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.AdGroupVM
             {
                 foreach (var adGroup in listGroup)
                 {
-                    GetAdGroupErrorResultResult(adGroup, true);
+                    AddToVerifyList(adGroup, true);
                 }
             }
             else
@@ -229,35 +229,35 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.AdGroupVM
                         if (existAdGroups.Any(o => o.CampaignID == adGroup.Campaign.ParentID && o.AdGroupName == adGroup.AdGroupName))
                         {
                             adGroup.ParentID = existAdGroups.Where(o => o.CampaignID == adGroup.Campaign.ParentID && o.AdGroupName == adGroup.AdGroupName).First().ParentID;
-                            GetAdGroupErrorResultResult(adGroup, false);
+                            AddToVerifyList(adGroup, false);
                         }
                         else
                         {
-                            GetAdGroupErrorResultResult(adGroup, true);
+                            AddToVerifyList(adGroup, true);
                         }
                     }
                     else
                     {
-                        GetAdGroupErrorResultResult(adGroup, true);
+                        AddToVerifyList(adGroup, true);
                     }
                 }
             }
         }
         public void InsertAdGroups()
         {
-            bool flag1 = true;
-            bool flag2 = true;
+            bool uploadAdds = true;
+            bool uploadUpdates = true;
             // An option counts as off when it is switched off, or when it is chosen but its list
             // is empty. Saving goes ahead only if at least one option is left.
             if (NotAddGroup || (AddGroup && AddAdGroupList.Count <= 0))
             {
-                flag1 = false;
+                uploadAdds = false;
             }
             if (NotUpdateGroup || (UpdateGroup && UpdateAdGroupList.Count <= 0))
             {
-                flag2 = false;
+                uploadUpdates = false;
             }
-            if (!flag1 && !flag2)
+            if (!uploadAdds && !uploadUpdates)
             {
                 MessageBoxInDispatcher.Show("没有选择上传方式！");
                 return;
@@ -313,7 +313,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.AdGroupVM
         /// dispatcher, which owns the bound ObservableCollections. Invoke waits for the add to
         /// finish, so both lists keep the input order.
         /// </summary>
-        private void GetAdGroupErrorResultResult(AdGroup adGroup, bool add)
+        private void AddToVerifyList(AdGroup adGroup, bool add)
         {
             Application.Current.Dispatcher.Invoke(new Action(delegate
             {

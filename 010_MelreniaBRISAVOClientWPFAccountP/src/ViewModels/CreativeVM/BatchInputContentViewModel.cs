@@ -524,8 +524,8 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
 
                         if (URL != "" && URL != null)
                         {
-                            bool IsEmail = URL.Contains(@",");
-                            if (IsEmail)
+                            bool hasComma = URL.Contains(@",");
+                            if (hasComma)
                             {
                                 URL = URL.Replace(@",", "");
                             }
@@ -683,8 +683,8 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                             URL = URL.Substring(0, 1024);
                         }
 
-                        bool IsEmail = URL.Contains(@",");
-                        if (IsEmail)
+                        bool hasComma = URL.Contains(@",");
+                        if (hasComma)
                         {
                             URL = URL.Replace(@",", "");
                         }
@@ -731,13 +731,13 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
 
                     // Each creative gets its own copies of the ad group and campaign instead of
                     // sharing the instance passed in.
-                    AdGroup AdGroup1 = new AdGroup();
-                    AdGroup1.AdGroupName = AdGroup.AdGroupName;
-                    AdGroup1.ParentID = AdGroup.ParentID;
-                    AdGroup1.Campaign = Campaign;
-                    AdGroup1.CampaignID = AdGroup.CampaignID;
+                    AdGroup creativeAdGroup = new AdGroup();
+                    creativeAdGroup.AdGroupName = AdGroup.AdGroupName;
+                    creativeAdGroup.ParentID = AdGroup.ParentID;
+                    creativeAdGroup.Campaign = Campaign;
+                    creativeAdGroup.CampaignID = AdGroup.CampaignID;
 
-                    creativeDate.AdGroup = AdGroup1;
+                    creativeDate.AdGroup = creativeAdGroup;
                     creativeDate.AdGroupID = AdGroup.ParentID;
                     #endregion
 
@@ -790,16 +790,16 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
         /// leaves the name unchanged. For engine 1, a 40-character name keeps its first 30. Lengths
         /// count UTF-16 code units.
         /// </summary>
-        public string CampaignNameSubstring(string name, int Type)
+        public string CampaignNameSubstring(string name, int searchEngineID)
         {
-            if (Type == 1)
+            if (searchEngineID == 1)
             {
                 if (name.Length > 30)
                 {
                     name = name.Substring(0,30);
                 }
             }
-            else if (Type == 2)
+            else if (searchEngineID == 2)
             {
                 if (name.Length > 128)
                 {
@@ -811,16 +811,16 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
         /// <summary>
         /// Uses the same limits as campaign names: 30 for engine 1 and 128 for engine 2.
         /// </summary>
-        public string AdGroupNameSubstring(string name, int Type)
+        public string AdGroupNameSubstring(string name, int searchEngineID)
         {
-            if (Type == 1)
+            if (searchEngineID == 1)
             {
                 if (name.Length > 30)
                 {
                     name = name.Substring(0, 30);
                 }
             }
-            else if (Type == 2)
+            else if (searchEngineID == 2)
             {
                 if (name.Length > 128)
                 {
@@ -832,16 +832,16 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
         /// <summary>
         /// The engine order of limits is reversed here: 50 for engine 1 and 25 for engine 2.
         /// </summary>
-        public string CreativeTitleSubstring(string name, int Type)
+        public string CreativeTitleSubstring(string name, int searchEngineID)
         {
-            if (Type == 1)
+            if (searchEngineID == 1)
             {
                 if (name.Length > 50)
                 {
                     name = name.Substring(0, 50);
                 }
             }
-            else if (Type == 2)
+            else if (searchEngineID == 2)
             {
                 if (name.Length > 25)
                 {
@@ -853,16 +853,16 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
         /// <summary>
         /// Limits are 80 for engine 1 and 35 for engine 2. Description 2 uses the same limits.
         /// </summary>
-        public string Description1Substring(string name, int Type)
+        public string Description1Substring(string name, int searchEngineID)
         {
-            if (Type == 1)
+            if (searchEngineID == 1)
             {
                 if (name.Length > 80)
                 {
                     name = name.Substring(0, 80);
                 }
             }
-            else if (Type == 2)
+            else if (searchEngineID == 2)
             {
                 if (name.Length > 35)
                 {
@@ -871,16 +871,16 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
             }
             return name;
         }
-        public string Description2Substring(string name, int Type)
+        public string Description2Substring(string name, int searchEngineID)
         {
-            if (Type == 1)
+            if (searchEngineID == 1)
             {
                 if (name.Length > 80)
                 {
                     name = name.Substring(0, 80);
                 }
             }
-            else if (Type == 2)
+            else if (searchEngineID == 2)
             {
                 if (name.Length > 35)
                 {
@@ -892,16 +892,16 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
         /// <summary>
         /// Limits are 36 for engine 1 and 35 for engine 2.
         /// </summary>
-        public string ShowURLSubstring(string name, int Type)
+        public string ShowURLSubstring(string name, int searchEngineID)
         {
-            if (Type == 1)
+            if (searchEngineID == 1)
             {
                 if (name.Length > 36)
                 {
                     name = name.Substring(0, 36);
                 }
             }
-            else if (Type == 2)
+            else if (searchEngineID == 2)
             {
                 if (name.Length > 35)
                 {

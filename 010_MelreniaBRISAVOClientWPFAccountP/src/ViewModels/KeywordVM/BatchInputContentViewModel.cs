@@ -60,12 +60,12 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
 
         #region 构造方法
         [ImportingConstructor]
-        public BatchInputContentViewModel(Object o)
+        public BatchInputContentViewModel(Object batchOperationKeywordViewModel)
         {
             // The constructor argument is expected to be the owning
             // BatchOperationKeywordViewModel. Any other type leaves the field null, and
             // GetClientData would then fail.
-            batchOperationVM = o as BatchOperationKeywordViewModel;
+            batchOperationVM = batchOperationKeywordViewModel as BatchOperationKeywordViewModel;
             IsSelectCampaign = true;
             FormatDefaultText = AccountResource.KeywordFormatDefaultText1;
             ExampleDefaultText = AccountResource.KeywordExampleDefaultText1;
@@ -713,8 +713,8 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                         {
                             URL = URL.Substring(0, 1024);
                         }
-                        bool d = URL.Contains(",");
-                        if (d)
+                        bool hasComma = URL.Contains(",");
+                        if (hasComma)
                         {
                             URL = URL.Replace(",", "");
                         }
@@ -754,10 +754,10 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                     // cut to the engine limit must still match the stored name. When nothing
                     // matches, ParentID stays 0, and downstream code has to read that as a
                     // campaign that does not exist yet.
-                    Campaign c = CampaignNameEquals(account.Campaign.ToList(), CampaignName.ToString());
-                    if (c != null)
+                    Campaign existingCampaign = CampaignNameEquals(account.Campaign.ToList(), CampaignName.ToString());
+                    if (existingCampaign != null)
                     {
-                        campaign.ParentID = c.ParentID;
+                        campaign.ParentID = existingCampaign.ParentID;
                     }
                     else
                     {
@@ -770,12 +770,12 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                     // unknown campaign, adGroup.ParentID is never assigned and keeps the entity
                     // default. The ad group name is matched exactly and case-sensitively, like the
                     // campaign name.
-                    if (c != null)
+                    if (existingCampaign != null)
                     {
-                        AdGroup A = AdGroupNameEquals(c.AdGroup.ToList(), AdGroupName);
-                        if (A != null)
+                        AdGroup existingAdGroup = AdGroupNameEquals(existingCampaign.AdGroup.ToList(), AdGroupName);
+                        if (existingAdGroup != null)
                         {
-                            adGroup.ParentID = A.ParentID;
+                            adGroup.ParentID = existingAdGroup.ParentID;
                         }
                         else
                         {
@@ -872,8 +872,8 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                             URL = URL.Substring(0, 1024);
                         }
 
-                        bool d = URL.Contains(",");
-                        if (d)
+                        bool hasComma = URL.Contains(",");
+                        if (hasComma)
                         {
                             URL = URL.Replace(",", "");
                         }
@@ -971,20 +971,20 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
         /// 计划格式验证
         /// </summary>
         /// <param name="name"></param>
-        /// <param name="Type"></param>
+        /// <param name="searchEngineID"></param>
         /// <returns></returns>
-        public String CampaignNameSubstring(String name,int Type)
+        public String CampaignNameSubstring(String name,int searchEngineID)
         {
             // A Baidu campaign name is capped at 30 characters and a Google one at 128. Any other
             // engine type gets no cap at all.
-            if(Type==(int)SearchEngineType.Baidu)
+            if(searchEngineID==(int)SearchEngineType.Baidu)
             {
                 if (name.Length > 30)
                 {
                     name = name.Substring(0, 30);
                 }
             }
-            else if (Type == (int)SearchEngineType.Google)
+            else if (searchEngineID == (int)SearchEngineType.Google)
             {
                 if (name.Length > 128)
                 {
@@ -998,20 +998,20 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
         /// 计划单元格式验证
         /// </summary>
         /// <param name="name"></param>
-        /// <param name="Type"></param>
+        /// <param name="searchEngineID"></param>
         /// <returns></returns>
-        public String AdGroupNameSubstring(String name, int Type)
+        public String AdGroupNameSubstring(String name, int searchEngineID)
         {
             // Ad group names follow the same per-engine caps: 30 characters for Baidu and 128 for
             // Google.
-            if (Type == (int)SearchEngineType.Baidu)
+            if (searchEngineID == (int)SearchEngineType.Baidu)
             {
                 if (name.Length > 30)
                 {
                     name = name.Substring(0, 30);
                 }
             }
-            else if (Type == (int)SearchEngineType.Google)
+            else if (searchEngineID == (int)SearchEngineType.Google)
             {
                 if (name.Length > 128)
                 {

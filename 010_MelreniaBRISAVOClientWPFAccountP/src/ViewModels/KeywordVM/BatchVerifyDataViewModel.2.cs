@@ -128,10 +128,10 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
             }
         }
         [ImportingConstructor]
-        public BatchVerifyDataViewModel(object o)
+        public BatchVerifyDataViewModel(object batchOperationKeywordViewModel)
         {
             // If the imported object is not a BatchOperationKeywordViewModel, the field is null.
-            batchOperationVM = o as BatchOperationKeywordViewModel;
+            batchOperationVM = batchOperationKeywordViewModel as BatchOperationKeywordViewModel;
             // The view model starts with IsOne, AddOne and UpdateOne set.
             this.IsOne = true;
             this.AddOne = true;
@@ -318,23 +318,23 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
         void Completed()
         {
 
-            var dgListview = AccordingPageService.GetCurrentNode();
-            INode SelectedAccountNode = dgListview;
+            var currentNode = AccordingPageService.GetCurrentNode();
+            INode SelectedAccountNode = currentNode;
 
-            if (dgListview != null)
+            if (currentNode != null)
             {
-                if (dgListview.NodeType == NodeType.Campaign)
+                if (currentNode.NodeType == NodeType.Campaign)
                 {
-                    SelectedAccountNode = dgListview;
+                    SelectedAccountNode = currentNode;
                 }
-                else if (dgListview.NodeType == NodeType.AdGroup)
+                else if (currentNode.NodeType == NodeType.AdGroup)
                 {
-                    SelectedAccountNode = dgListview.Parent;
+                    SelectedAccountNode = currentNode.Parent;
 
                 }
-                else if (dgListview.NodeType == NodeType.Keyword)
+                else if (currentNode.NodeType == NodeType.Keyword)
                 {
-                    SelectedAccountNode = dgListview.Parent.Parent;
+                    SelectedAccountNode = currentNode.Parent.Parent;
                 }
             }
 
