@@ -15,8 +15,8 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Common
     {
         public const string MODIFY_SUCCESS = "修改成功！";
 
-        public const string MODIFY_PART_SUCCESS_P99_PART = "{0}条修改成功，{1}条因超出长度未修改！";
+        public const string MODIFY_PART_SUCCESS = "{0}条修改成功，{1}条因超出长度未修改！";
 
-        public const string CANNOT_MODIFY_KEY_WORD_RESULT_P99_PART = "关键词无法修改：{0}条修改成功，{1}条未修改！";
+        public const string CANNOT_MODIFY_KEY_WORD_RESULT = "关键词无法修改：{0}条修改成功，{1}条未修改！";
     }
 }

@@ -460,7 +460,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                                         {
                                             // Example: 10 selected and 7 sent shows 7 succeeded
                                             // and 3 skipped as over-length.
-                                            MessageBoxInDispatcher.Show(string.Format(Message.MODIFY_PART_SUCCESS_P99_PART, successCount, SelectedKeywordList.Count - successCount));
+                                            MessageBoxInDispatcher.Show(string.Format(Message.MODIFY_PART_SUCCESS, successCount, SelectedKeywordList.Count - successCount));
                                         }
 
                                         //修改完成之后，关闭窗口
@@ -469,7 +469,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                                     else
                                     {
                                         //修改不成功
-                                        MessageBoxInDispatcher.Show(string.Format(Message.CANNOT_MODIFY_KEY_WORD_RESULT_P99_PART, 0, SelectedKeywordList.Count));
+                                        MessageBoxInDispatcher.Show(string.Format(Message.CANNOT_MODIFY_KEY_WORD_RESULT, 0, SelectedKeywordList.Count));
                                     }
                                 }
                                 catch (Exception e)
@@ -491,7 +491,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
             else
             {
                 //修改不成功
-                MessageBoxInDispatcher.Show(string.Format(Message.CANNOT_MODIFY_KEY_WORD_RESULT_P99_PART, successCount, SelectedKeywordList.Count - successCount));
+                MessageBoxInDispatcher.Show(string.Format(Message.CANNOT_MODIFY_KEY_WORD_RESULT, successCount, SelectedKeywordList.Count - successCount));
 
                 //修改不成功之后，关闭窗口
                 CloseWindow = true;
@@ -500,7 +500,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
 
         private List<Keyword> ApplyUrlModification(List<Keyword> keywordList)
         {
-            string w = "";
+            string newUrl = "";
             // Only the first checked mode applies, in this order: replace, append, remove
             // parameter, clear. The list is changed in place and returned as is.
             if (this.IsReplaceWebChecked)
@@ -510,23 +510,23 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                     if ((this.ReplaceWrodWeb != null) && (((this.ReplaceWrodWeb.Length > 8) && (this.ReplaceWrodWeb.Substring(0, 8).Equals("HTTPS://", StringComparison.OrdinalIgnoreCase)))
                         || ((this.ReplaceWrodWeb.Length > 7) && (this.ReplaceWrodWeb.Substring(0, 7).Equals("HTTP://", StringComparison.OrdinalIgnoreCase)))))
                     {
-                        w = this.ReplaceWrodWeb;
+                        newUrl = this.ReplaceWrodWeb;
                     }
                     else
                     {
-                        w = "https://" + this.ReplaceWrodWeb;
+                        newUrl = "https://" + this.ReplaceWrodWeb;
                     }
 
-                    // Every keyword gets the same w here, so either all keywords are skipped or
+                    // Every keyword gets the same newUrl here, so either all keywords are skipped or
                     // none.
-                    if (IsUrlOverLength(w))
+                    if (IsUrlOverLength(newUrl))
                     {
                         o.SearchEngineID = 10;
                         continue;
                     }
                     
 
-                    o.URL = w;
+                    o.URL = newUrl;
                     o.OperationStatus = ModifiedOperationStatusClass.GetModifiedOperationStatus(o.OperationStatus);
                 }
             }
@@ -536,20 +536,20 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                 {
                     if (!String.IsNullOrEmpty(o.URL))
                     {
-                        w = o.URL + this.InsertWrodAfterWeb;
+                        newUrl = o.URL + this.InsertWrodAfterWeb;
                     }
                     else
                     {
-                        w = "https://" + this.InsertWrodAfterWeb;
+                        newUrl = "https://" + this.InsertWrodAfterWeb;
                     }
 
-                    if (IsUrlOverLength(w))
+                    if (IsUrlOverLength(newUrl))
                     {
                         o.SearchEngineID = 10;
                         continue;
                     }
 
-                    o.URL = w;
+                    o.URL = newUrl;
                     o.OperationStatus = ModifiedOperationStatusClass.GetModifiedOperationStatus(o.OperationStatus);
                 }
             }
@@ -581,12 +581,12 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
 
 
         //判断url是否超过1024个字符，将一个字符视为1，一个汉字视为2
-        private bool IsUrlOverLength(string a)
+        private bool IsUrlOverLength(string url)
         {
             bool isOverLength = false;
-            if (a == null) return false;
+            if (url == null) return false;
             int len = 0;
-            foreach (char c in a)
+            foreach (char c in url)
             {
                 ushort i = c;
                 if (i > 255)

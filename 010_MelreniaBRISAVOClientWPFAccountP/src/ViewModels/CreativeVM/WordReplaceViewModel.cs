@@ -203,15 +203,15 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                 {
                     foreach (var item in selectedKeywordList)
                     {
-                        bool isHave1 = false;
+                        bool nameMatches = false;
                         if (item.OperationStatus == (int)OperationStatusEnum.OperationStatusNormal)//只有未修改状态的关键词才检查
                         {
-                            isHave1 = getIsEqualsAndIsUpLower(item.KeywordName,OldWrod);
+                            nameMatches = getIsEqualsAndIsUpLower(item.KeywordName,OldWrod);
                         }
                         // A null URL counts as no match here and in the whole-text branch below, as
                         // the substring branches treat a null or empty URL.
-                        bool isHave2 = getIsEqualsAndIsUpLower(item.URL, OldWrod);
-                        AddListByComboBoxItemSelected(matchKeywordList, item, isHave1, isHave2);
+                        bool urlMatches = getIsEqualsAndIsUpLower(item.URL, OldWrod);
+                        AddListByComboBoxItemSelected(matchKeywordList, item, nameMatches, urlMatches);
                     }
                 }
             }
@@ -221,13 +221,13 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                 {
                     foreach (var item in selectedKeywordList)
                     {
-                        bool isHave1 = false;
+                        bool nameMatches = false;
                         if (item.OperationStatus == (int)OperationStatusEnum.OperationStatusNormal)//只有未修改状态的关键词才检查
                         {
-                            isHave1 = getIsEqualsAndIsNotUpLower(item.KeywordName, OldWrod);
+                            nameMatches = getIsEqualsAndIsNotUpLower(item.KeywordName, OldWrod);
                         }
-                        bool isHave2 = getIsEqualsAndIsNotUpLower(item.URL, OldWrod);
-                        AddListByComboBoxItemSelected(matchKeywordList, item, isHave1, isHave2);
+                        bool urlMatches = getIsEqualsAndIsNotUpLower(item.URL, OldWrod);
+                        AddListByComboBoxItemSelected(matchKeywordList, item, nameMatches, urlMatches);
                     }
                 }
             }
@@ -237,13 +237,13 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                 {
                     foreach (var item in selectedKeywordList)
                     {
-                        bool isHave1 = false;
+                        bool nameMatches = false;
                         if (item.OperationStatus == (int)OperationStatusEnum.OperationStatusNormal)//只有未修改状态的关键词才检查
                         {
-                            isHave1 = getIsUpLowerMatch(item.KeywordName, OldWrod);
+                            nameMatches = getIsUpLowerMatch(item.KeywordName, OldWrod);
                         }
-                        bool isHave2 = getIsUpLowerMatch(item.URL, OldWrod);
-                        AddListByComboBoxItemSelected(matchKeywordList, item, isHave1, isHave2);
+                        bool urlMatches = getIsUpLowerMatch(item.URL, OldWrod);
+                        AddListByComboBoxItemSelected(matchKeywordList, item, nameMatches, urlMatches);
                     }
                 }
             }
@@ -253,13 +253,13 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                 {
                     foreach (var item in selectedKeywordList)
                     {
-                        bool isHave1 = false;
+                        bool nameMatches = false;
                         if (item.OperationStatus == (int)OperationStatusEnum.OperationStatusNormal)//只有未修改状态的关键词才检查
                         {
-                            isHave1 = getIsNotUpLower(item.KeywordName, OldWrod);
+                            nameMatches = getIsNotUpLower(item.KeywordName, OldWrod);
                         }
-                        bool isHave2 = getIsNotUpLower(item.URL, OldWrod);
-                        AddListByComboBoxItemSelected(matchKeywordList, item, isHave1, isHave2);
+                        bool urlMatches = getIsNotUpLower(item.URL, OldWrod);
+                        AddListByComboBoxItemSelected(matchKeywordList, item, nameMatches, urlMatches);
                     }
                 }
             }
@@ -270,28 +270,28 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
         /// </summary>
         /// <param name="matchKeywordList"></param>
         /// <param name="keyword"></param>
-        /// <param name="isHave1"></param>
-        /// <param name="isHave2"></param>
-        private void AddListByComboBoxItemSelected(List<Keyword> matchKeywordList, Keyword keyword, bool isHave1, bool isHave2)
+        /// <param name="nameMatches"></param>
+        /// <param name="urlMatches"></param>
+        private void AddListByComboBoxItemSelected(List<Keyword> matchKeywordList, Keyword keyword, bool nameMatches, bool urlMatches)
         {
             // Labels other than the three listed add nothing, and a null selection would throw;
             // the caller only calls this when a selection is set.
             switch (ComboBoxSelectedItem.Trim())
             {
                 case "关键词":
-                    if (isHave1)
+                    if (nameMatches)
                     {
                         matchKeywordList.Add(keyword);
                     }
                     break;
                 case "访问URL":
-                    if (isHave2)
+                    if (urlMatches)
                     {
                         matchKeywordList.Add(keyword);
                     }
                     break;
                 case "关键词和访问URL":
-                    if (isHave1 || isHave2)
+                    if (nameMatches || urlMatches)
                     {
                         matchKeywordList.Add(keyword);
                     }
@@ -319,21 +319,21 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
         private bool getIsNotUpLower(string oldString, string newString)
         {
 
-            bool isHave1 = false, isHave2 = false;
+            bool upperContains = false, lowerContains = false;
 
             if (!string.IsNullOrEmpty(oldString))
             {
                 // Upper- and lower-case forms are both checked because some characters only match
                 // in one direction when converted. newString must not be null, because
                 // ValidateOldWord requires a non-empty search text.
-                isHave1 = oldString.ToUpper().Contains(newString.ToUpper());
-                isHave2 = oldString.ToLower().Contains(newString.ToLower());
+                upperContains = oldString.ToUpper().Contains(newString.ToUpper());
+                lowerContains = oldString.ToLower().Contains(newString.ToLower());
             }
-            if (isHave1)
+            if (upperContains)
             {
                 return true;
             }
-            return isHave2;
+            return lowerContains;
         }
         public void updateMatch(ObservableCollection<KeywordEdit> SelectedKeywordList)
         {
@@ -565,16 +565,16 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                         // With both fields chosen, this always tests without case, even when
                         // IsMatchUpLower is set. A case-sensitive replace is then run on a field
                         // it may not change, and the length check still marks it as modified.
-                        bool isHave1 = getIsNotUpLower(item.KeywordName, OldWrod);
-                        bool isHave2 = getIsNotUpLower(item.URL, OldWrod);
-                        if (isHave1)
+                        bool nameMatches = getIsNotUpLower(item.KeywordName, OldWrod);
+                        bool urlMatches = getIsNotUpLower(item.URL, OldWrod);
+                        if (nameMatches)
                         {
                             if (item.OperationStatus == (int)OperationStatusEnum.OperationStatusNormal)
                             {
                                 keywordNameReplace(item);
                             }
                         }
-                        if (isHave2)
+                        if (urlMatches)
                         {
                             keywordURLReplace(item);
                         }
@@ -609,21 +609,21 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
         #region 替换URL
         private void keywordURLReplace(Keyword keyword)
         {
-            string tempstringOne;
+            string newUrl;
             if (IsMatchUpLower)
             {
-                tempstringOne = getNewURLByReplaceIsUpLower(keyword.URL, OldWrod, RepalceWord);
+                newUrl = getNewURLByReplaceIsUpLower(keyword.URL, OldWrod, RepalceWord);
             }
             else
             {
-                tempstringOne = getNewURLByReplaceAndIsNotUpLower(keyword.URL, OldWrod, RepalceWord);
+                newUrl = getNewURLByReplaceAndIsNotUpLower(keyword.URL, OldWrod, RepalceWord);
             }
-            int tempInt = getByteCount(tempstringOne);
+            int byteCount = getByteCount(newUrl);
             // A URL that is too long is not changed; the keyword is marked with the Exception ID
             // so that it is dropped before saving.
-            if (tempInt <= (int)KeywordFieldDataTypeEnum.URLMaxLength)
+            if (byteCount <= (int)KeywordFieldDataTypeEnum.URLMaxLength)
             {
-                keyword.URL = tempstringOne;
+                keyword.URL = newUrl;
                 // The status moves to its modified form, so a keyword in a later status is not
                 // picked again by the normal-status checks during this run.
                 keyword.OperationStatus = ModifiedOperationStatusClass.GetModifiedOperationStatus(keyword.OperationStatus);
@@ -638,20 +638,20 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
         #region 替换关键词
         private void keywordNameReplace(Keyword keyword)
         {
-            string tempstringOne = "";
+            string newName = "";
             if (IsMatchUpLower)
             {
-                tempstringOne = getNewStringByReplaceIsUpLower(keyword.KeywordName, OldWrod, RepalceWord);
+                newName = getNewStringByReplaceIsUpLower(keyword.KeywordName, OldWrod, RepalceWord);
             }
             else
             {
-                tempstringOne = getNewStringByReplaceAndIsNotUpLower(keyword.KeywordName, OldWrod, RepalceWord);
+                newName = getNewStringByReplaceAndIsNotUpLower(keyword.KeywordName, OldWrod, RepalceWord);
             }
-            int tempInt = getByteCount(tempstringOne);
+            int byteCount = getByteCount(newName);
             // 40 is the name limit measured by getByteCount.
-            if (tempInt <= 40)
+            if (byteCount <= 40)
             {
-                keyword.KeywordName = tempstringOne;
+                keyword.KeywordName = newName;
                 keyword.OperationStatus = ModifiedOperationStatusClass.GetModifiedOperationStatus(keyword.OperationStatus);
             }
             else
@@ -680,8 +680,8 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
         private string getNewStringByReplaceAndIsNotUpLower(string oldString, string matchString, string replaceString)
         {
             string newString = oldString;
-            bool isHave1 = getIsNotUpLower(oldString, matchString);
-            if (isHave1)
+            bool contains = getIsNotUpLower(oldString, matchString);
+            if (contains)
             {
                 // The case-insensitive path replaces each match in place, so the rest of the text
                 // keeps its case. For example, "Shoes Sale" with "sale" replaced by "deal" gives
@@ -697,8 +697,8 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
         private string getNewURLByReplaceAndIsNotUpLower(string oldString, string matchString, string replaceString)
         {
             string newString = oldString;
-            bool isHave1 = getIsNotUpLower(oldString, matchString);
-            if (isHave1)
+            bool contains = getIsNotUpLower(oldString, matchString);
+            if (contains)
             {
                 // As with names, the rest of the URL keeps its case, but an empty result is kept
                 // here, since URLs have no empty-result fallback.

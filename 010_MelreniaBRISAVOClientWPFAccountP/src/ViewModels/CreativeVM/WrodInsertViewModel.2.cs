@@ -131,16 +131,16 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
             }
         }
 
-        private bool _isReplaceAfterCopy;
+        private bool _isInsertAfterCopy;
         public bool IsInsertAfterCopy
         {
             get
             {
-                return _isReplaceAfterCopy;
+                return _isInsertAfterCopy;
             }
             set
             {
-                _isReplaceAfterCopy = value;
+                _isInsertAfterCopy = value;
                 RaisePropertyChanged("IsInsertAfterCopy");
             }
         }
@@ -274,10 +274,10 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                         item.KeywordID = 0;
                     }
                 }
-                List<bool> KeyBackInfoList = new List<bool>();
+                List<bool> existsFlags = new List<bool>();
                 try
                 {
-                    KeyBackInfoList = KeywordBll.GetKeywordValidateData(newSelectedKeywordList);
+                    existsFlags = KeywordBll.GetKeywordValidateData(newSelectedKeywordList);
                 }
                 catch (Exception ex)
                 {
@@ -290,7 +290,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                 {
                     // The result list is read by position, so GetKeywordValidateData must return
                     // one flag per keyword in the order sent. A true flag rejects that keyword.
-                    if (KeyBackInfoList[i])
+                    if (existsFlags[i])
                     {
                         // Flagging with 10 marks the item as rejected, so the next filter drops it
                         // and it counts as a failure.
@@ -473,18 +473,18 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                     {
                         foreach (var item in keywordList)
                         {
-                            string tempString = getNewStringInsertBefore(item.KeywordName, InsertWord);
-                            int tempStringByteLength = tempString.GetByteCount();
+                            string newValue = getNewStringInsertBefore(item.KeywordName, InsertWord);
+                            int newValueByteCount = newValue.GetByteCount();
                             // Keyword text is limited to 40 bytes as measured by GetByteCount.
                             // Longer results are flagged, not truncated, and the original name is
                             // kept.
-                            if (tempStringByteLength > 40)
+                            if (newValueByteCount > 40)
                             {
                                 item.SearchEngineID = 10;
                             }
                             else
                             {
-                                item.KeywordName = tempString;
+                                item.KeywordName = newValue;
                                 item.OperationStatus = ModifiedOperationStatusClass.GetModifiedOperationStatus(item.OperationStatus);
                             }
                         }
@@ -493,15 +493,15 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                     {
                         foreach (var item in keywordList)
                         {
-                            string tempString = getNewStringInsertAfter(item.KeywordName, InsertWord);
-                            int tempStringByteLength = tempString.GetByteCount();
-                            if (tempStringByteLength > 40)
+                            string newValue = getNewStringInsertAfter(item.KeywordName, InsertWord);
+                            int newValueByteCount = newValue.GetByteCount();
+                            if (newValueByteCount > 40)
                             {
                                 item.SearchEngineID = 10;
                             }
                             else
                             {
-                                item.KeywordName = tempString;
+                                item.KeywordName = newValue;
                                 item.OperationStatus = ModifiedOperationStatusClass.GetModifiedOperationStatus(item.OperationStatus);
                             }
                         }
@@ -512,17 +512,17 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                     {
                         foreach (var item in keywordList)
                         {
-                            string tempString = getURLNewStringInsertBefore(item.URL, InsertWord);
-                            int tempStringByteLength = tempString.GetByteCount();
+                            string newValue = getURLNewStringInsertBefore(item.URL, InsertWord);
+                            int newValueByteCount = newValue.GetByteCount();
                             // URLs are limited to 1024 bytes. Over-length results are flagged, and
                             // the item keeps its old URL.
-                            if (tempStringByteLength > 1024)
+                            if (newValueByteCount > 1024)
                             {
                                 item.SearchEngineID = 10;
                             }
                             else
                             {
-                                item.URL = tempString;
+                                item.URL = newValue;
                                 item.OperationStatus = ModifiedOperationStatusClass.GetModifiedOperationStatus(item.OperationStatus);
                             }
                         }
@@ -531,15 +531,15 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                     {
                         foreach (var item in keywordList)
                         {
-                            string tempString = getNewStringInsertAfter(item.URL, InsertWord);
-                            int tempStringByteLength = tempString.GetByteCount();
-                            if (tempStringByteLength > 1024)
+                            string newValue = getNewStringInsertAfter(item.URL, InsertWord);
+                            int newValueByteCount = newValue.GetByteCount();
+                            if (newValueByteCount > 1024)
                             {
                                 item.SearchEngineID = 10;
                             }
                             else
                             {
-                                item.URL = tempString;
+                                item.URL = newValue;
                                 item.OperationStatus = ModifiedOperationStatusClass.GetModifiedOperationStatus(item.OperationStatus);
                             }
                         }
