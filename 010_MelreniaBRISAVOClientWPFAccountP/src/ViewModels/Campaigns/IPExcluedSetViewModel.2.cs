@@ -115,24 +115,24 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.Campaigns
                 foreach (IPExcluded ip in ipExcludeList)
                 {
 
-                    string _ipValidate = "^((\\d{1,2}|1\\d\\d|2[0-4]\\d|25[0-5])){1}\\.((\\d{1,2}|1\\d\\d|2[0-4]\\d|25[0-5])){1}\\.((\\d{1,2}|1\\d\\d|2[0-4]\\d|25[0-5])){1}\\.((\\d{1,2}|1\\d\\d|2[0-4]\\d|25[0-5])|(\\*)){1}$";
+                    string ipPattern = "^((\\d{1,2}|1\\d\\d|2[0-4]\\d|25[0-5])){1}\\.((\\d{1,2}|1\\d\\d|2[0-4]\\d|25[0-5])){1}\\.((\\d{1,2}|1\\d\\d|2[0-4]\\d|25[0-5])){1}\\.((\\d{1,2}|1\\d\\d|2[0-4]\\d|25[0-5])|(\\*)){1}$";
                     // Whitespace-only entries skip the pattern test. The 15-character cap equals
                     // the longest form the pattern allows.
-                    if ((!Regex.IsMatch(ip.IP.Trim(), _ipValidate) && !string.IsNullOrWhiteSpace(ip.IP.Trim()))
+                    if ((!Regex.IsMatch(ip.IP.Trim(), ipPattern) && !string.IsNullOrWhiteSpace(ip.IP.Trim()))
                         ||ip.IP.Trim().Length>15)
                     {
-                        var membersWithAOne = new List<string>();
-                        membersWithAOne.Add("IPExcludeList");
-                        return new ValidationResult("IP地址不正确", membersWithAOne);
+                        var memberNames = new List<string>();
+                        memberNames.Add("IPExcludeList");
+                        return new ValidationResult("IP地址不正确", memberNames);
                     }
                 }
                 // The count is checked only after every entry is well formed, so a format error is
                 // reported first.
                 if (ipExcludeList.Count > MaxIPNumber)
                 {
-                    var membersWithAOne = new List<string>();
-                    membersWithAOne.Add("IPExcludeList");
-                    return new ValidationResult("IP排除的个数不能超过" + MaxIPNumber + "个", membersWithAOne);
+                    var memberNames = new List<string>();
+                    memberNames.Add("IPExcludeList");
+                    return new ValidationResult("IP排除的个数不能超过" + MaxIPNumber + "个", memberNames);
                 }
             }
             return ValidationResult.Success;

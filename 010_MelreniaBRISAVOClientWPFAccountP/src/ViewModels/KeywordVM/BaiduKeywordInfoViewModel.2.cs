@@ -7,7 +7,7 @@ using System.Collections.ObjectModel;
 using System.ComponentModel.Composition;
 using System.Linq;
 using Melrenia.BRISAVO.Client.WPF.Common;
-using Es = Melrenia.BRISAVO.Client.DataModels;
+using DataModels = Melrenia.BRISAVO.Client.DataModels;
 using Melrenia.BRISAVO.Client.WPF.AccountPage.Validation;
 using System.ComponentModel.DataAnnotations;
 using Melrenia.BRISAVO.Client.WPF.Business;
@@ -31,10 +31,10 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
         /// click.
         /// </summary>
         public bool keywordNameDouble = false;
-        public bool keywordCount = false;
+        public bool keywordCountExceeded = false;
         bool cansave = true;
         //创建新关键词的模型
-        private Es.Keyword _addKeyword;
+        private DataModels.Keyword _addKeyword;
         /// <summary>
         /// 关键词业务逻辑
         /// </summary>
@@ -111,7 +111,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
         public BaiduKeywordInfoViewModel()
         {
             
-            this.AddKeyword = new Es.Keyword();
+            this.AddKeyword = new DataModels.Keyword();
             this.AddKeyword.IsEnabled = true;
             // Assigning through the property also resets Price to 0.
             IsLimiteBudget = true;
@@ -141,7 +141,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
         /// <summary>
         /// 创建新关键词的模型
         /// </summary>
-        public Es.Keyword AddKeyword
+        public DataModels.Keyword AddKeyword
         {
             get
             {
@@ -192,7 +192,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                                     // the server returns null, both fields keep the values from
                                     // the previous check.
                                     keywordNameDouble = stateList[0];
-                                    keywordCount = stateList[1];
+                                    keywordCountExceeded = stateList[1];
                                 }
 
                             }
@@ -201,7 +201,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                             ReleaseBusyState();
                             // When the group already holds the maximum number of keywords, nothing
                             // is saved and the button stays enabled.
-                            if (keywordCount == true)
+                            if (keywordCountExceeded == true)
                             {
                                 MessageBoxInDispatcher.Show("每个单元最多 5,000 个关键字(含否定关键字)！");
                             }
@@ -215,13 +215,13 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                                 ConfirmCommand.RaiseCanExecuteChanged();
                                 long adGroupID = SelectAdGroup.ParentID;
 
-                                Func<OperationResult> AdGroupData = () =>
+                                Func<OperationResult> addKeyword = () =>
                                 {
                                     // The bid is rounded to two places with the default to-even
                                     // rule. For example, 0.125 becomes 0.12 and 0.375 becomes
                                     // 0.38. A MatchType of 0 is sent as 3. CreatDateTime is local
                                     // time.
-                                    return KeywordBll.AddKeywordModel(new Es.Keyword()
+                                    return KeywordBll.AddKeywordModel(new DataModels.Keyword()
                                      {
                                          KeywordName = KeywordName,
                                          AdGroupID = adGroupID,
@@ -243,7 +243,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                                 GoToBusyState("正在添加关键词...");
                                 try
                                 {
-                                    AdGroupData.BeginInvoke(ress =>
+                                    addKeyword.BeginInvoke(ress =>
                                     {
                                         try
                                         {
@@ -251,7 +251,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                                             // way it clears even when EndInvoke rethrows the add
                                             // call's exception into the catch below.
                                             ReleaseBusyState();
-                                            var result = AdGroupData.EndInvoke(ress);
+                                            var result = addKeyword.EndInvoke(ress);
                                             if (result.IfOk)
                                             {
                                                 MessageBoxInDispatcher.Show("添加成功！");

@@ -41,7 +41,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
         /// <summary>
         /// 该关键词创建数量是否允许
         /// </summary>
-        public bool keywordCount = default(bool);
+        public bool keywordCountExceeded = default(bool);
 
         private Keyword _AddKeyword;
         private KeywordBusiness KeywordBusiness;
@@ -187,14 +187,14 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                                 // used. If the service returns null, both fields keep the values
                                 // from the previous click.
                                 keywordNameDouble = data[(int)CheckKeywordIssues.AddKeyworNameIsrepeat];
-                                keywordCount = data[(int)CheckKeywordIssues.ExceedTheLimit];
+                                keywordCountExceeded = data[(int)CheckKeywordIssues.ExceedTheLimit];
                             }
                             this.ReleaseBusyState();
 
                             // Only the per-group limit stops the add here. The dialog is validated
                             // again first, because the user may have edited fields while the check
                             // ran on a worker thread.
-                            if (keywordCount)
+                            if (keywordCountExceeded)
                             {
                                 MessageBoxInDispatcher.Show("该关键词创建数量已达上限!");
                                 return;

@@ -105,16 +105,16 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                                 if (kvalidate != null)
                                 {
                                     // Index 0 goes to keywordNameDouble and index 1 to
-                                    // keywordCount. A list with fewer than two entries throws here
+                                    // keywordCountExceeded. A list with fewer than two entries throws here
                                     // and ends in the catch below.
                                     List<bool> lstKeywordValidate = kvalidate.ToList();
                                     this.keywordNameDouble = lstKeywordValidate[0];
-                                    this.keywordCount = lstKeywordValidate[1];
+                                    this.keywordCountExceeded = lstKeywordValidate[1];
                                 }
 
-                                // When the lookup returns null, keywordCount keeps its earlier
+                                // When the lookup returns null, keywordCountExceeded keeps its earlier
                                 // value, which starts as false.
-                                if (this.keywordCount == true)
+                                if (this.keywordCountExceeded == true)
                                 {
                                     MessageBoxInDispatcher.Show("每个单元最多 5,000 个关键字(含否定关键字)！");
 
@@ -129,8 +129,8 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                                     // finishes.
                                     this.cansave = false;
                                     this.ConfirmCommand.RaiseCanExecuteChanged();
-                                    var accountId = SelectAdGroup.ParentID;
-                                    Func<OperationResult> AdGroupData = () =>
+                                    var adGroupID = SelectAdGroup.ParentID;
+                                    Func<OperationResult> addKeyword = () =>
                                     {
                                         try
                                         {
@@ -185,13 +185,13 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                                     this.GoToBusyState("正在添加关键词...");
                                     try
                                     {
-                                        AdGroupData.BeginInvoke(ress =>
+                                        addKeyword.BeginInvoke(ress =>
                                         {
                                             try
                                             {
                                                 this.ReleaseBusyState();
-                                                OperationResult ostatus = AdGroupData.EndInvoke(ress);
-                                                if (ostatus.IfOk)
+                                                OperationResult result = addKeyword.EndInvoke(ress);
+                                                if (result.IfOk)
                                                 {
                                                     MessageBoxInDispatcher.Show("添加成功！");
 
@@ -209,7 +209,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                                                 {
                                                     // On failure the service's message is shown and the
                                                     // dialog stays open.
-                                                    MessageBoxInDispatcher.Show(ostatus.ErrorMessage);
+                                                    MessageBoxInDispatcher.Show(result.ErrorMessage);
                                                     this.cansave = true;
                                                     this.ConfirmCommand.RaiseCanExecuteChanged();
                                                 }
@@ -327,7 +327,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
 
         public bool keywordNameDouble = false;
 
-        public bool keywordCount = false;
+        public bool keywordCountExceeded = false;
 
         private bool _isCompetitive;
         public bool IsCompetitive

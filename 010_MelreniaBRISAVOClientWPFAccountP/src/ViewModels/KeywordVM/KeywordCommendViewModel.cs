@@ -40,7 +40,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
         /// <summary>
         /// True when the keyword is longer than 30 Chinese or 60 Latin characters.
         /// </summary>
-        public static bool KeywordNameLength(string keywordName)
+        public static bool IsKeywordNameTooLong(string keywordName)
         {
             int length = 0;
             foreach (char chr in keywordName)

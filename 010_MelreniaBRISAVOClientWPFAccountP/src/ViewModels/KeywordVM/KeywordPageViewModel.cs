@@ -299,13 +299,13 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                     // The monitor count is looked up by the current account's ParentID, not by the
                     // account's own ID.
                     var currenctMonitorCount = MonitorKeywordBll.GetMonitorsCount(currentAccount.ParentID);
-                    var opType = list.Count;
+                    var addCount = list.Count;
                     // The cap is checked against the existing monitor count plus the eligible
                     // keywords only. For example, 1990 already monitored plus 15 eligible gives
                     // 2005, which is over 2000, so nothing is added.
-                    if (currenctMonitorCount + opType > 2000)
+                    if (currenctMonitorCount + addCount > 2000)
                     {
-                        MessageBox.Show("已经监控" + currenctMonitorCount + "条关键词，本次添加监控关键词为" + opType + "条，超出最大限制1000条。");
+                        MessageBox.Show("已经监控" + currenctMonitorCount + "条关键词，本次添加监控关键词为" + addCount + "条，超出最大限制1000条。");
                         return;
                     }
                     var realList = list.Select(u => u.Entity).ToList();
@@ -496,17 +496,17 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                 // and Cancel aborts. The loop keeps counting past 10 but adds nothing more.
                 if (KeywordListViewModel.SelectedKeywordList.Count > 10)
                 {
-                    var MessageShow= MessageBoxInDispatcher.Show("关键词推荐功能仅能同时依据10个关键词进行推荐，是否使用前10个选中的关键词获取推荐？", "提示", MessageBoxButton.OKCancel);
-                    if (MessageShow == MessageBoxResult.OK)
+                    var answer= MessageBoxInDispatcher.Show("关键词推荐功能仅能同时依据10个关键词进行推荐，是否使用前10个选中的关键词获取推荐？", "提示", MessageBoxButton.OKCancel);
+                    if (answer == MessageBoxResult.OK)
                     {
-                        int getkeywordcount = 0;
-                        foreach (var getks in KeywordListViewModel.SelectedKeywordList)
+                        int visitedCount = 0;
+                        foreach (var selectedKeyword in KeywordListViewModel.SelectedKeywordList)
                         {
-                            if (getkeywordcount < 10)
+                            if (visitedCount < 10)
                             {
-                                keywordobcollection.Add(getks.Entity);
+                                keywordobcollection.Add(selectedKeyword.Entity);
                             }
-                            getkeywordcount++;
+                            visitedCount++;
                         }
                     }
                     else
@@ -517,10 +517,10 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                 else
                 {
                    
-                    foreach (var getks in KeywordListViewModel.SelectedKeywordList)
+                    foreach (var selectedKeyword in KeywordListViewModel.SelectedKeywordList)
                     {
                         
-                            keywordobcollection.Add(getks.Entity);
+                            keywordobcollection.Add(selectedKeyword.Entity);
                         
                     }
                 }

@@ -83,23 +83,23 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                 foreach (string word in NegativeWordList)
                 {
                     // Blank words are rejected with the length message. A word is also rejected
-                    // when KeywordNameLength returns true for its trimmed text. A null word throws
+                    // when IsKeywordNameTooLong returns true for its trimmed text. A null word throws
                     // on Trim.
                     if (string.IsNullOrWhiteSpace(word.Trim()) || (
-                          KeywordCommendViewModel.KeywordNameLength(word.Trim()))) //字符验证
+                          KeywordCommendViewModel.IsKeywordNameTooLong(word.Trim()))) //字符验证
                     {
-                        var membersWithAOne = new List<string>();
-                        membersWithAOne.Add("NegativeWord");
-                        return new ValidationResult("每个关键词不得超过30个汉字或60个英文字符", membersWithAOne);
+                        var memberNames = new List<string>();
+                        memberNames.Add("NegativeWord");
+                        return new ValidationResult("每个关键词不得超过30个汉字或60个英文字符", memberNames);
                     }
                 }
                 // Words are checked before the count, so eleven well-formed words fail here, while
                 // eleven words with a bad one fail on the word first.
                 if (NegativeWordList.Count > 10)
                 {
-                    var membersWithAOne = new List<string>();
-                    membersWithAOne.Add("NegativeWord");
-                    return new ValidationResult("词汇个数不能超过10个", membersWithAOne);
+                    var memberNames = new List<string>();
+                    memberNames.Add("NegativeWord");
+                    return new ValidationResult("词汇个数不能超过10个", memberNames);
                 }
             }
             return ValidationResult.Success;

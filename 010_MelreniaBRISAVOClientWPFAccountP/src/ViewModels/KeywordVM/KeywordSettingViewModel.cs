@@ -90,7 +90,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
 
         /// <summary>
         /// A null list passes. Each entry is trimmed, and a blank entry or one flagged by
-        /// KeywordNameLength fails. Entries are checked before the count, so a list of 11 with one
+        /// IsKeywordNameTooLong fails. Entries are checked before the count, so a list of 11 with one
         /// blank entry reports the entry error. Ten entries pass; eleven fail.
         /// </summary>
         public static ValidationResult ValidateNegativeWord(List<string> NegativeWordList)
@@ -99,7 +99,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
             {
                 foreach (var item in NegativeWordList)
                 {
-                    if (string.IsNullOrWhiteSpace(item.Trim()) || KeywordCommendViewModel.KeywordNameLength(item.Trim()))
+                    if (string.IsNullOrWhiteSpace(item.Trim()) || KeywordCommendViewModel.IsKeywordNameTooLong(item.Trim()))
                     {
                         List<string> items = new List<string>();
                         items.Add("NegativeWord");

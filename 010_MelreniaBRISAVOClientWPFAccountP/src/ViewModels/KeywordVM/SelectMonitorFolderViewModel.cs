@@ -25,9 +25,9 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
         private Folder selectedFolder;
         private MonitorKeywordBusiness monitorKeywordBll;
         private bool saveEnable;
-        private ICommand saveCommand;
+        private ICommand confirmCommand;
         private ICommand cancleCommand;
-        private bool? saveSensor;
+        private bool? closeWindow;
 
         #endregion
 
@@ -41,7 +41,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
         {
             // CloseWindow starts as null, neither true nor false, until Confirm or Cancle sets it
             // to true.
-            saveSensor = null;
+            closeWindow = null;
             //初始化查询监控文件夹数据
             Folders = MonitorKeywordBll.GetMonitorFolders(AccordingPageService.GetCurrentAccount().ParentID);
 
@@ -118,12 +118,12 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
         /// </summary>
         public ICommand ConfirmCommand
         {
-            // The backing field is saveCommand, but the raised name must stay "ConfirmCommand" to
+            // The backing field is confirmCommand; the raised name must stay "ConfirmCommand" to
             // match the property.
-            get { return saveCommand; }
+            get { return confirmCommand; }
             set
             {
-                saveCommand = value;
+                confirmCommand = value;
                 RaisePropertyChanged("ConfirmCommand");
             }
         }
@@ -148,11 +148,11 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
         /// </summary>
         public bool? CloseWindow
         {
-            // Backed by saveSensor, which the constructor sets to null.
-            get { return saveSensor; }
+            // Backed by closeWindow, which the constructor sets to null.
+            get { return closeWindow; }
             set
             {
-                saveSensor = value;
+                closeWindow = value;
                 RaisePropertyChanged("CloseWindow");
             }
         }

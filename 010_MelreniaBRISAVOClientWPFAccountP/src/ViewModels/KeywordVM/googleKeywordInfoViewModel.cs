@@ -76,7 +76,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
         }
 
         public bool keywordNameDouble = false;
-        public bool keywordCount = false;
+        public bool keywordCountExceeded = false;
        
         /// <summary>
         /// 确定按钮实现
@@ -114,16 +114,16 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                                     if (Validreulst != null)
                                     {
                                         // The result must hold at least two flags. Index 0 goes to
-                                        // keywordNameDouble and index 1 to keywordCount, which
+                                        // keywordNameDouble and index 1 to keywordCountExceeded, which
                                         // alone stops the save. A shorter list throws here, and a
                                         // null result keeps the flags from the previous click.
                                         var Validate = Validreulst.ToList();
                                         keywordNameDouble = Validate[0];
-                                        keywordCount = Validate[1];
+                                        keywordCountExceeded = Validate[1];
                                     }
                                     // Stops with the dialog still open and the confirm command
                                     // untouched.
-                                    if(keywordCount){
+                                    if(keywordCountExceeded){
 
                                         MessageBoxInDispatcher.Show("当前关键词已经超过该广告组最大关键词数量");
                                         return ;
