@@ -141,8 +141,8 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.Campaigns
         /// <summary>
         /// 获得当前地域ebiao
         /// </summary>
-        /// <param name="otype"></param>
-        private void GetRegionData(RegionType otype, RegionFlagType regionFlagType)
+        /// <param name="regionType"></param>
+        private void GetRegionData(RegionType regionType, RegionFlagType regionFlagType)
         {
             // This method runs after RegionSearchEngineList is filled, because the
             // InternalGeographicalType filters and the ticking step both read that list.
@@ -151,7 +151,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.Campaigns
                 List<RegionDetail> regions = regionDetails;
 
                 //百度只显示二级
-                if (otype == RegionType.DimensionGeoid)
+                if (regionType == RegionType.DimensionGeoid)
                 {
                     // For Baidu only RegoinLevel 0 is kept. For other engines only regions without
                     // a parent and with a nonzero level are kept, and RegionID 44 is excluded.
@@ -168,7 +168,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.Campaigns
 
                 }
                 //内建地域
-                else if (otype == RegionType.InternalGeographicalType)
+                else if (regionType == RegionType.InternalGeographicalType)
                 {
                     // For Baidu a region is kept if it is in the engine list with a level other
                     // than 0 or 1. RegionIDs 44 and 1 and every level-4 region are kept
@@ -209,7 +209,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.Campaigns
                         _isStart = true;
                         // Marks are set before the list is bound, so the view receives a tree that
                         // is already ticked.
-                        ObservableCollection<RegionTreeEntity> listTreeEntity = GetRootTreeList(null, RegionDetailList, otype);
+                        ObservableCollection<RegionTreeEntity> listTreeEntity = GetRootTreeList(null, RegionDetailList, regionType);
                         // CurrentRegionList must be set before the data arrives, because it is
                         // read here without a null check.
                         var selectedRegions = CurrentRegionList.Select(c => c.RegionID).ToList();
@@ -431,9 +431,9 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.Campaigns
                                     // Under root 44 every child ID is added whatever its Selected
                                     // state. The break then skips the remaining children, so no
                                     // recursion happens below this root.
-                                    foreach (var China in entity.Children)
+                                    foreach (var chinaRegion in entity.Children)
                                     {
-                                        regionIDList.Add(China.RegionID);
+                                        regionIDList.Add(chinaRegion.RegionID);
                                     }
                                     break;
                                 }

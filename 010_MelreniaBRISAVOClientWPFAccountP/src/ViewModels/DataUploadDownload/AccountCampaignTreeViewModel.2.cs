@@ -313,7 +313,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.DataUploadDownload
         /// account's name. Returns "" when nothing matches or any error occurs. Accounts with no
         /// loaded children are never matched.
         /// </summary>
-        public string GetAccountNameByAccountID(long p)
+        public string GetAccountNameByCampaignID(long p)
         {
             try
             {

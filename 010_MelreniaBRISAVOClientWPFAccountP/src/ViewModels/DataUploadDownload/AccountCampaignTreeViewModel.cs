@@ -168,12 +168,12 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.DataUploadDownload
 
         }
 
-        void UserInfoCache_OnDataLoading(object a, EventArgs b)
+        void UserInfoCache_OnDataLoading(object sender, EventArgs e)
         {
             // Unsubscribes first, so the tree is built only once and the singleton cache stops
             // referencing this instance.
             UserInfoCache.Instance.OnDataLoading -= UserInfoCache_OnDataLoading;
-            AccountTreeSource(((UserInfoCache)a).AccountList);
+            AccountTreeSource(((UserInfoCache)sender).AccountList);
         }
 
         /// <summary>
@@ -254,17 +254,17 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.DataUploadDownload
             }
             var item = accounts[index];
             // Rights are looked up by the account's ParentID.
-            var itemaccount = SEMRightServiceCache.GetAccountRight(item.ParentID);
+            var accountRight = SEMRightServiceCache.GetAccountRight(item.ParentID);
             // Declared null first so the lambda can refer to itself and unsubscribe.
             EventHandler handler = null;
 
-            if (itemaccount != null)
+            if (accountRight != null)
             {      
                 // A loaded right is decided at once and the walk continues synchronously.
                 // Otherwise the walk resumes in OnLoadComplete.
-                if (itemaccount.IsLoad)
+                if (accountRight.IsLoad)
                 {
-                    if (itemaccount.HasSemBaseRight)
+                    if (accountRight.HasSemBaseRight)
                     {
                         hasrightaccounts.Add(item);
                     }
@@ -275,25 +275,25 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.DataUploadDownload
                 {
                     handler = (o, e) =>
                     {
-                        itemaccount.OnLoadComplete -= handler;
-                        if (itemaccount.HasSemBaseRight)
+                        accountRight.OnLoadComplete -= handler;
+                        if (accountRight.HasSemBaseRight)
                         {
                             hasrightaccounts.Add(item);
                         }
                         index++;
                         AccountTreeSource(accounts, index, hasrightaccounts);
                     };
-                    itemaccount.OnLoadComplete += handler;
+                    accountRight.OnLoadComplete += handler;
                 }
             }
             else
             {
-                // This handler reads the captured itemaccount. It relies on the assignment below
+                // This handler reads the captured accountRight. It relies on the assignment below
                 // having completed before the service raises OnLoadComplete.
                 handler = (o, e) =>
                        {
-                           itemaccount.OnLoadComplete -= handler;
-                           if (itemaccount.HasSemBaseRight)
+                           accountRight.OnLoadComplete -= handler;
+                           if (accountRight.HasSemBaseRight)
                            {
                                hasrightaccounts.Add(item);
                            }
@@ -301,7 +301,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.DataUploadDownload
                            AccountTreeSource(accounts, index, hasrightaccounts);
 
                        };
-                itemaccount = new SEMAccountRightService(item, handler);
+                accountRight = new SEMAccountRightService(item, handler);
             }
 
         }
@@ -368,8 +368,8 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.DataUploadDownload
         /// <summary>
         /// 通过计划的账户ID获取账户名称
         /// </summary>
-        /// <param name="p">账户ID</param>
-        public string GetAccountNameByAccountID(long p)
+        /// <param name="campaignID">计划ID</param>
+        public string GetAccountNameByCampaignID(long campaignID)
         {
             try
             {
@@ -377,7 +377,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.DataUploadDownload
                 {
                     foreach (var item in absBaseTreeNode.Children)
                     {
-                        if (item.Entity.ParentID == p)
+                        if (item.Entity.ParentID == campaignID)
                         {
                             return (absBaseTreeNode.Entity as Account).AccountName;
                         }

@@ -32,7 +32,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.MonitorFolderVM
         private FolderEdit _selectedFolder;
         private ObservableCollection<FolderEdit> _selectedFoldersList = new ObservableCollection<FolderEdit>();
         private string _dataSaveErrorInfo;
-        private Account hisAccount;
+        private Account loadedAccount;
 
         //客户端分页相关
         private int _pageSize;
@@ -241,10 +241,10 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.MonitorFolderVM
             Folder folder = folderEdit.Entity;
             if (parameter.EditColumn is Melrenia.BRISAVO.Client.WPF.Common.IColumnExt)
             {
-                Melrenia.BRISAVO.Client.WPF.Common.IColumnExt argStr = parameter.EditColumn as Melrenia.BRISAVO.Client.WPF.Common.IColumnExt;
+                Melrenia.BRISAVO.Client.WPF.Common.IColumnExt column = parameter.EditColumn as Melrenia.BRISAVO.Client.WPF.Common.IColumnExt;
                 // Only FolderName edits are saved. EndsWith also matches column names that carry a
                 // prefix.
-                if (argStr.ColumnName.EndsWith("FolderName"))
+                if (column.ColumnName.EndsWith("FolderName"))
                 {
                     SaveFloderName(folder);
                 }
@@ -316,10 +316,10 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.MonitorFolderVM
         {
             try
             {
-                // hisAccount records the account whose folders are shown. The node-change handler
+                // loadedAccount records the account whose folders are shown. The node-change handler
                 // uses it to skip reloading the same account.
                 currentAccount = AccordingPageService.GetCurrentAccount();
-                hisAccount = currentAccount;
+                loadedAccount = currentAccount;
                 CurrentIndex = 1;
                 if (currentAccount != null)
                 {
@@ -386,7 +386,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.MonitorFolderVM
             if (node == null || node.NodeType == NodeType.Account)
             {
                 currentAccount = AccordingPageService.GetCurrentAccount();
-                if (currentAccount == null ||  currentAccount != hisAccount)
+                if (currentAccount == null ||  currentAccount != loadedAccount)
                 {
                     SetDataSource();
                 }

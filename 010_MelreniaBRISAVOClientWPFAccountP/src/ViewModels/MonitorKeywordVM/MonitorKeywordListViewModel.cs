@@ -40,7 +40,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.MonitorKeywordVM
 
         private IList<Campaign> _campaigns;
         private IList<Keyword> _keywords;
-        private Account _tempAccount;
+        private Account _loadedAccount;
         private bool _isAccount;
         private int _loadVersion;
         private ICommand _cellEndEditCommand;
@@ -66,8 +66,8 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.MonitorKeywordVM
                 // The delete button is enabled only when the user has operate rights and at least
                 // one selected row has an OperationStatus other than 3. Rows with status 3 do not
                 // count.
-                var query = SelectedMonitorKeywordList.Where(o => o.Entity.OperationStatus != 3).Count();
-                if (query > 0)
+                var liveCount = SelectedMonitorKeywordList.Where(o => o.Entity.OperationStatus != 3).Count();
+                if (liveCount > 0)
                 {
                     ButtonEnabled = true;
                     return;
@@ -125,7 +125,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.MonitorKeywordVM
                 // After a folder-scoped load, it always reloads.
                 if (_isAccount)
                 {
-                    if (_tempAccount != AccordingPageService.GetCurrentAccount())
+                    if (_loadedAccount != AccordingPageService.GetCurrentAccount())
                     {
                         LoadData();
                     }
@@ -496,7 +496,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.MonitorKeywordVM
                 SelectFolder = null;
                 if (_isAccount)
                 {
-                    if (_tempAccount != AccordingPageService.GetCurrentAccount())
+                    if (_loadedAccount != AccordingPageService.GetCurrentAccount())
                     {
                         LoadData();
                     }
@@ -518,7 +518,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.MonitorKeywordVM
         {
             // Clearing the remembered account makes the following call reload even for the same
             // account, unless the current account is also null.
-            _tempAccount = null;
+            _loadedAccount = null;
             SeletedFolderChangedEventHandle(null);
         }
 
@@ -562,7 +562,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.MonitorKeywordVM
                 _isAccount = true;
                 // The account is recorded before the load starts. Later node and folder events
                 // compare against it to skip a reload when the account has not changed.
-                _tempAccount = account;
+                _loadedAccount = account;
                 if (account != null)
                 {
                     // Monitors are fetched by the account's ParentID. Ad groups, campaigns and
@@ -745,10 +745,10 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.MonitorKeywordVM
         /// </summary>
         public ObservableCollection<ComboBoModel> ListMatchType
         {
-            get { return _matchType; }
+            get { return _listMatchType; }
             set
             {
-                _matchType = value;
+                _listMatchType = value;
                 RaisePropertyChanged("ListMatchType");
             }
         }
@@ -811,7 +811,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.MonitorKeywordVM
         private ObservableCollection<MonitorEdit> _selectedMonitorKeywordList;
         private ObservableCollection<MonitorEdit> _monitorKeywords;
         private ObservableCollection<ComboBoModel> _listEnable;
-        private ObservableCollection<ComboBoModel> _matchType;
+        private ObservableCollection<ComboBoModel> _listMatchType;
         #endregion
 
         public int PageSize

@@ -40,7 +40,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.NavigatTree
         private MonitorFolderListViewModel _monitorFolderList;
         private int _selectedTabIndex;
         private DelegateCommand<object> _onTabSelectCommand;
-        private bool _isEx;
+        private bool _accountChangeHandled;
 
         /// <summary>
         /// Kept in step with SelectedTabIndex: false for tab 0 (campaigns), true for any other
@@ -184,29 +184,29 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.NavigatTree
             {
                 _selectedTabIndex = value;
 
-                UriQuery port = new UriQuery();
+                UriQuery query = new UriQuery();
                 // Only 0 selects the campaign views; any other index, negative ones included,
                 // switches to the folder views. All three regions are navigated on every set, even
                 // when the index does not change.
                 if (value == 0)
                 {
 
-                    port.Add("ViowName", "CampaignPageView");
+                    query.Add("ViowName", "CampaignPageView");
                     // Set ahead of the navigation requests so the flag already holds the new tab
                     // when they run.
                     isFolderSelected = false;
 
                     // RegionManager is filled in by MEF after construction, so this setter throws
                     // if it is assigned before composition completes.
-                    RegionManager.RequestNavigate("NavigateTabRegion", new Uri("NavigateHeaderView" + port.ToString(), UriKind.Relative));
+                    RegionManager.RequestNavigate("NavigateTabRegion", new Uri("NavigateHeaderView" + query.ToString(), UriKind.Relative));
                     RegionManager.RequestNavigate("ContentRegion", new Uri("CampaignPageView", UriKind.Relative));
                     RegionManager.RequestNavigate("StatisticsInfoRegion", new Uri("AccountStatisticInfoView", UriKind.Relative));
                 }
                 else
                 {
                     isFolderSelected = true;
-                    port.Add("ViowName", "ViewFolder");
-                    RegionManager.RequestNavigate("NavigateTabRegion", new Uri("NavigateMonitorHeaderView" + port.ToString(), UriKind.Relative));
+                    query.Add("ViowName", "ViewFolder");
+                    RegionManager.RequestNavigate("NavigateTabRegion", new Uri("NavigateMonitorHeaderView" + query.ToString(), UriKind.Relative));
                     RegionManager.RequestNavigate("ContentRegion", new Uri("MonitorFolderPageView", UriKind.Relative));
                     RegionManager.RequestNavigate("StatisticsInfoRegion", new Uri("MonitorFolderStatisticInfoView", UriKind.Relative));
 
@@ -373,7 +373,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.NavigatTree
             }
             // After the first account change, AddAccount no longer triggers a reload on this
             // instance.
-            _isEx = true;
+            _accountChangeHandled = true;
         }
         /// <summary>
         /// 添加或者删除账户引起树数据变化的更新
@@ -429,7 +429,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.NavigatTree
         {
             // The added account is not used; it only triggers a full reselection, and only until
             // the first account change.
-            if (!_isEx)
+            if (!_accountChangeHandled)
             {
                 AccountSelectedChangedCommandHandle();
             }
