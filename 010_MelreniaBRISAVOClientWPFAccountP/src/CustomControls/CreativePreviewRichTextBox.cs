@@ -288,10 +288,10 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.CustomControls
             desc1.Contents.Add(new RunXamlWriter(GetExpressions()) {Text = Desc2});
             figure.Contents.Add(desc1);
 
-            var desc3 = new ParagraphXamlWriter();
+            var showUrlParagraph = new ParagraphXamlWriter();
             // The display address always uses the bracket rules, whatever the SearchType, unlike
             // the title and descriptions, which follow GetExpressions.
-            desc3.Contents.Add(new RunXamlWriter(new List<AbstractXamlExpression>
+            showUrlParagraph.Contents.Add(new RunXamlWriter(new List<AbstractXamlExpression>
             {
                 new CommSpecialWordExpression(),
                 new BracketsExpression()
@@ -300,7 +300,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.CustomControls
                                    Text = ShowUrl,
                                    Foreground = Colors.Green
                                });
-            figure.Contents.Add(desc3);
+            figure.Contents.Add(showUrlParagraph);
 
             paragraph.Contents.Add(figure);
             root.Paragraphs.Add(paragraph);
@@ -364,7 +364,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.CustomControls
             {
             }
 
-            var p = new ParagraphXamlWriter
+            var titleParagraph = new ParagraphXamlWriter
             {
                 Contents = new List<IXamlWriter>
                 {
@@ -377,27 +377,27 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.CustomControls
                     }
                 }
             };
-            figure.Contents.Add(p);
+            figure.Contents.Add(titleParagraph);
 
             // Desc1 is split by GetGroup(LENGTH), and each piece becomes its own paragraph. Line
             // breaks here come from the split, not from the width of the box.
             var groups = Desc1.GetGroup(LENGTH);
             foreach (var s in groups)
             {
-                var d = new ParagraphXamlWriter
+                var descParagraph = new ParagraphXamlWriter
                 {
                     Contents = new List<IXamlWriter> { new RunXamlWriter(GetExpressions()) { Text = s } }
                 };
-                figure.Contents.Add(d);
+                figure.Contents.Add(descParagraph);
             }
 
-            var u = new ParagraphXamlWriter();
-            u.Contents.Add(new RunXamlWriter(new List<AbstractXamlExpression>
+            var showUrlParagraph = new ParagraphXamlWriter();
+            showUrlParagraph.Contents.Add(new RunXamlWriter(new List<AbstractXamlExpression>
                                             {
                                                 new CommSpecialWordExpression(),
                                                 new BracketsExpression()
                                             }) { Text = ShowUrl, Foreground = Colors.Green });
-            figure.Contents.Add(u);
+            figure.Contents.Add(showUrlParagraph);
 
             paragraph.Contents.Add(figure);
             root.Paragraphs.Add(paragraph);

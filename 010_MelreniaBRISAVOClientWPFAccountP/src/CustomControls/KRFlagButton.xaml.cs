@@ -51,27 +51,27 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.CustomControls
         /// </summary>
         private static void OnAddDataContextPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            KRFlagButton view = d as KRFlagButton;
+            KRFlagButton control = d as KRFlagButton;
 
             if (e.NewValue != e.OldValue)
             {
                 //保存之前选中的对象
-                var flagString = new List<KRFlag>();
+                var checkedFlags = new List<KRFlag>();
                 // Checked flags are read back from each button's ToolTip text, which holds the
                 // flag's enum name, before the buttons are cleared.
-                foreach (var item in view.test.Children)
+                foreach (var item in control.test.Children)
                 {
                     if (item is RadioButton)
                     {
                         if ((item as RadioButton).IsChecked.Value)
                         {
                             var resultString = (item as RadioButton).ToolTip.ToString();
-                            flagString.Add((KRFlag)Enum.Parse(typeof(KRFlag), resultString));
+                            checkedFlags.Add((KRFlag)Enum.Parse(typeof(KRFlag), resultString));
                         }
                     }
                 }
-                view.test.Children.Clear();
-                view.test.ColumnDefinitions.Clear();
+                control.test.Children.Clear();
+                control.test.ColumnDefinitions.Clear();
                 // A null new value is treated as an empty list, which leaves the grid with no
                 // buttons.
                 var list = e.NewValue as List<KRFlag> ?? new List<KRFlag>();
@@ -80,22 +80,22 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.CustomControls
                 {
                     var column = new ColumnDefinition();
                     column.Width = new GridLength();
-                    view.test.ColumnDefinitions.Add(column);
+                    control.test.ColumnDefinitions.Add(column);
                 }
                 int index = 0;
                 foreach (var item in list)
                 {
-                    RadioButton view1 = new RadioButton();
-                    view1.Margin = new Thickness(5);
-                    view1.ToolTip = item;
-                    view1.Content = item;
+                    RadioButton flagButton = new RadioButton();
+                    flagButton.Margin = new Thickness(5);
+                    flagButton.ToolTip = item;
+                    flagButton.Content = item;
 
-                    view1.SetValue(Grid.ColumnProperty, index);
-                    view.test.Children.Add(view1);
+                    flagButton.SetValue(Grid.ColumnProperty, index);
+                    control.test.Children.Add(flagButton);
 
                     if (EditButtonStyle == null)
                     {
-                        object value = view1.TryFindResource("HyperlinkButton");
+                        object value = flagButton.TryFindResource("HyperlinkButton");
                         if (value is Style)
                         {
                             EditButtonStyle = value as Style;
@@ -104,7 +104,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.CustomControls
 
                     if (EditButtonStyle != null)
                     {
-                        view1.Style = EditButtonStyle;
+                        flagButton.Style = EditButtonStyle;
                     }
 
                     Binding buttonCommandBinding = new Binding();
@@ -115,19 +115,19 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.CustomControls
                         RealClickCommandName = "FlagCommand";
                     }
                     buttonCommandBinding.Path = new System.Windows.PropertyPath(RealClickCommandName);
-                    view1.SetBinding(Click.CommandProperty, buttonCommandBinding);
-                    view1.SetValue(Click.CommandParameterProperty, item);
+                    flagButton.SetBinding(Click.CommandProperty, buttonCommandBinding);
+                    flagButton.SetValue(Click.CommandParameterProperty, item);
 
                     //缓存中，默认或选中的
-                    if (flagString.Count() == 0 && item == KRFlag.默认)
+                    if (checkedFlags.Count() == 0 && item == KRFlag.默认)
                     {
-                        view1.IsChecked = true;
+                        flagButton.IsChecked = true;
                     }
                     // A flag that was checked before stays checked if it is still in the new list.
                     // Flags that are no longer in the list are dropped.
-                    if (flagString.Contains(item))
+                    if (checkedFlags.Contains(item))
                     {
-                        view1.IsChecked = true;
+                        flagButton.IsChecked = true;
                     }
                     index++;
                 }

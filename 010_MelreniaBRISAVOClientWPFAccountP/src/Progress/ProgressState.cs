@@ -21,9 +21,9 @@ namespace Progress
             return position;
         }
 
-        public void SetPosition(int a)
+        public void SetPosition(int newPosition)
         {
-            position = a;
+            position = newPosition;
         }
 
         public string GetLabel()
@@ -31,9 +31,9 @@ namespace Progress
             return label;
         }
 
-        public void SetLabel(string a)
+        public void SetLabel(string newLabel)
         {
-            label = a;
+            label = newLabel;
         }
 
         public ProgressState()

@@ -123,18 +123,18 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Utility
 
             // 返回已加载的组件对象引用。若没有找到已加载的组件，则返回null。
             string name = "";
-            string seed = "";
-            Assembly asTemp = null ;
+            string shortName = "";
+            Assembly resolvedAssembly = null ;
 
             try
             {
                 name = args.Name.Trim();
-                seed = GetShortName(name);
+                shortName = GetShortName(name);
                 // Lookup is by short name, so a request for any version or culture of "Foo" gets
                 // the cached "Foo".
-                if(loadedAssemblies[seed] != null) 
+                if(loadedAssemblies[shortName] != null) 
                 {
-                    asTemp = (Assembly)loadedAssemblies[seed];
+                    resolvedAssembly = (Assembly)loadedAssemblies[shortName];
                 }
             }
             catch 
@@ -142,7 +142,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Utility
             }
 
             // Null tells the runtime this handler could not resolve the name.
-            return asTemp;
+            return resolvedAssembly;
         }
 
         /// <summary>

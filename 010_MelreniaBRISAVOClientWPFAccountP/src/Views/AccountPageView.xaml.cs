@@ -18,7 +18,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Views
         /// <summary>
         /// Same as the first column's width in the XAML, so a toggle restores the original layout.
         /// </summary>
-        private const int SIGN_HEIGHT = 265;
+        private const int LeftWidth = 265;
         private AccountPageViewModel _viewModel;
         /// <summary>
         /// 账户首页视图模型
@@ -66,7 +66,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Views
             // dragging, collapses it.
             if (this.LayoutRoot.ColumnDefinitions[0].Width.Equals(new GridLength(0)))
             {
-                this.LayoutRoot.ColumnDefinitions[0].Width = new GridLength(SIGN_HEIGHT);
+                this.LayoutRoot.ColumnDefinitions[0].Width = new GridLength(LeftWidth);
             }
             else
             {

@@ -14,11 +14,11 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Views.NavigatTree {
 
 		void AccordingPageView_Loaded(object sender, RoutedEventArgs e) {
 			if (DataContext != null && DataContext is ViewModels.NavigatTree.AccordingPageViewModel) {
-				var dat = DataContext as ViewModels.NavigatTree.AccordingPageViewModel;
+				var viewModel = DataContext as ViewModels.NavigatTree.AccordingPageViewModel;
 				// Loaded can fire again when the control re-enters the tree; IsLoad is set only
 				// while still false.
-				if (!dat.IsLoad) {
-					dat.IsLoad = true;
+				if (!viewModel.IsLoad) {
+					viewModel.IsLoad = true;
 				}
 			}
 		}

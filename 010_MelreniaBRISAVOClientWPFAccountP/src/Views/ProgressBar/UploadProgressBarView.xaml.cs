@@ -24,8 +24,8 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Views.ProgressBar
             {
                 if (gridDis.ItemsSource is System.Collections.ObjectModel.ObservableCollection<SychroResultInfo>)
                 {
-                    System.Collections.ObjectModel.ObservableCollection<SychroResultInfo> grid2Items = ((System.Collections.ObjectModel.ObservableCollection<SychroResultInfo>)gridDis.ItemsSource);
-                    grid2Items.CollectionChanged += GridItems_CollectionChanged;//滚动条自动滚到底部
+                    System.Collections.ObjectModel.ObservableCollection<SychroResultInfo> resultItems = ((System.Collections.ObjectModel.ObservableCollection<SychroResultInfo>)gridDis.ItemsSource);
+                    resultItems.CollectionChanged += GridItems_CollectionChanged;//滚动条自动滚到底部
                 }
 
                 // Detaches the handler while the window is hidden and attaches it again when it is
@@ -36,16 +36,16 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Views.ProgressBar
                     {
                         if (gridDis.ItemsSource is System.Collections.ObjectModel.ObservableCollection<SychroResultInfo>)
                         {
-                            System.Collections.ObjectModel.ObservableCollection<SychroResultInfo> grid2Items = ((System.Collections.ObjectModel.ObservableCollection<SychroResultInfo>)gridDis.ItemsSource);
-                            grid2Items.CollectionChanged -= GridItems_CollectionChanged;//滚动条自动滚到底部
+                            System.Collections.ObjectModel.ObservableCollection<SychroResultInfo> resultItems = ((System.Collections.ObjectModel.ObservableCollection<SychroResultInfo>)gridDis.ItemsSource);
+                            resultItems.CollectionChanged -= GridItems_CollectionChanged;//滚动条自动滚到底部
                         }
                     }
                     else if (this.Visibility == Visibility.Visible)
                     {
                         if (gridDis.ItemsSource is System.Collections.ObjectModel.ObservableCollection<SychroResultInfo>)
                         {
-                            System.Collections.ObjectModel.ObservableCollection<SychroResultInfo> grid2Items = ((System.Collections.ObjectModel.ObservableCollection<SychroResultInfo>)gridDis.ItemsSource);
-                            grid2Items.CollectionChanged += GridItems_CollectionChanged;//滚动条自动滚到底部
+                            System.Collections.ObjectModel.ObservableCollection<SychroResultInfo> resultItems = ((System.Collections.ObjectModel.ObservableCollection<SychroResultInfo>)gridDis.ItemsSource);
+                            resultItems.CollectionChanged += GridItems_CollectionChanged;//滚动条自动滚到底部
                         }
                     }
                 
