@@ -12,7 +12,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Common
             }
             else
             {
-                retInt = (int)OriOperationStatus;
+                retInt = OriOperationStatus;
             }
 
             return retInt;

@@ -39,7 +39,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Converters
                 // count as 0.
                 if (value is int)
                 {
-                    regionCount = int.Parse(value.ToString());
+                    regionCount = (int)value;
                 }
                 else if (value is IList<DataModels.Regional>)
                 {

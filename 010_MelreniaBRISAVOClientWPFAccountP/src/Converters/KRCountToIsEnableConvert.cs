@@ -19,9 +19,8 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Converters
                 if (nullAbleInt != null)
                 {
 
-                    Int32? totalRecord = nullAbleInt;
                     // 如果Count大于0，并且Count不为空
-                    if (totalRecord > 0 && totalRecord != null)
+                    if (nullAbleInt > 0 && nullAbleInt != null)
                     {
                         // Only a count above zero enables the control; zero and negative counts
                         // give false.

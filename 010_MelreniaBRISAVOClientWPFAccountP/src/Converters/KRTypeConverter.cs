@@ -19,7 +19,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Converters
             // Only a boxed int passes; a long, the string "1" or null all give false.
             if (value != null&&value is int)
             {
-                int v = int.Parse(value.ToString());
+                int v = (int)value;
                 if (v == 1)
                 {
                     return true;

@@ -36,7 +36,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Converters
                 // other type leaves the count at 0.
                 if (value is int)
                 {
-                    regionCount = int.Parse(value.ToString());
+                    regionCount = (int)value;
                 }
                 else if (value is IList<DataModels.Regional>)
                 {

@@ -121,8 +121,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.CreativesComponent.Algorithm
                 //从webRequest请求最终的WebResponse.
                 WebResponse webResponse = webReuqest.GetResponse();
 
-                IList<CreativeInfo> result = resolveWebResponse(keyword, webResponse);
-                return result;
+                return resolveWebResponse(keyword, webResponse);
             }
             catch (WebException)
             {

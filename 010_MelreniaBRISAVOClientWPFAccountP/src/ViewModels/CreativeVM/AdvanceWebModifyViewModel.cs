@@ -588,8 +588,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
             int len = 0;
             foreach (char c in url)
             {
-                ushort i = c;
-                if (i > 255)
+                if (c > 255)
                 {
                     len += 2;
                 }

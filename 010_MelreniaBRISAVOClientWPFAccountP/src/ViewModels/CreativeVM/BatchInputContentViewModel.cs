@@ -477,11 +477,11 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                 {
                     #region 再验证
                     //计划名称
-                    string campaignName = CampaignNameSubstring(valueList[0].ToString(), (int)account.SearchEngineID);
+                    string campaignName = CampaignNameSubstring(valueList[0], (int)account.SearchEngineID);
                     //单元名称
-                    string adGroupName = AdGroupNameSubstring(valueList[1].ToString(), (int)account.SearchEngineID);
+                    string adGroupName = AdGroupNameSubstring(valueList[1], (int)account.SearchEngineID);
                     //广告标题
-                    string CreativeTitle = CreativeTitleSubstring(valueList[2].ToString(), (int)account.SearchEngineID);
+                    string CreativeTitle = CreativeTitleSubstring(valueList[2], (int)account.SearchEngineID);
                     //描述1
                     string Description1 = "描述1";
                     // Each optional field sits in its own try block, so a line with fewer fields
@@ -491,7 +491,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                     {
                         if (!string.IsNullOrEmpty(valueList[3]))
                         {
-                            Description1 = Description1Substring(valueList[3].ToString(), (int)account.SearchEngineID);
+                            Description1 = Description1Substring(valueList[3], (int)account.SearchEngineID);
                         }
                     }
                     catch { }
@@ -501,7 +501,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                     {
                         if (!string.IsNullOrEmpty(valueList[4]))
                         {
-                            Description2 = Description2Substring(valueList[4].ToString(), (int)account.SearchEngineID);
+                            Description2 = Description2Substring(valueList[4], (int)account.SearchEngineID);
                         }
                     }
                     catch { }
@@ -511,7 +511,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                     {
                         if (!string.IsNullOrEmpty(valueList[5]))
                         {
-                            URL = valueList[5].ToString();
+                            URL = valueList[5];
                         }
 
                         // Truncation happens before comma removal, so the stored URL can end up
@@ -538,7 +538,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                     {
                         if (!string.IsNullOrEmpty(valueList[6]))
                         {
-                            ShowURL = ShowURLSubstring(valueList[6].ToString(), (int)account.SearchEngineID);
+                            ShowURL = ShowURLSubstring(valueList[6], (int)account.SearchEngineID);
                         }
                     }
                     catch
@@ -550,7 +550,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                     {
                         // Only the exact text "启用" enables the creative. Any other text, or a
                         // missing field, leaves it disabled.
-                        if (!string.IsNullOrEmpty(valueList[7]) && valueList[7].ToString() == "启用")
+                        if (!string.IsNullOrEmpty(valueList[7]) && valueList[7] == "启用")
                         {
                             IsEnabled = true;
                         }
@@ -648,14 +648,14 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                 {
                     #region 再验证
                     //广告标题
-                    string CreativeTitle = CreativeTitleSubstring(valueList[0].ToString(), (int)AdGroup.SearchEngineID);
+                    string CreativeTitle = CreativeTitleSubstring(valueList[0], (int)AdGroup.SearchEngineID);
                     //描述1
                     string Description1 = "描述1";
                     try
                     {
                         if (!string.IsNullOrEmpty(valueList[1]))
                         {
-                            Description1 = Description1Substring(valueList[1].ToString(), (int)AdGroup.SearchEngineID);
+                            Description1 = Description1Substring(valueList[1], (int)AdGroup.SearchEngineID);
                         }
                     }
                     catch { }
@@ -665,7 +665,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                     {
                         if (!string.IsNullOrEmpty(valueList[2]))
                         {
-                            Description2 = Description2Substring(valueList[2].ToString(), (int)AdGroup.SearchEngineID);
+                            Description2 = Description2Substring(valueList[2], (int)AdGroup.SearchEngineID);
                         }
                     }
                     catch { }
@@ -675,7 +675,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                     {
                         if (!string.IsNullOrEmpty(valueList[3]))
                         {
-                            URL = valueList[3].ToString();
+                            URL = valueList[3];
                         }
 
                         if (URL.Length > 1024)
@@ -696,7 +696,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                     {
                         if (!string.IsNullOrEmpty(valueList[4]))
                         {
-                            ShowURL = ShowURLSubstring(valueList[4].ToString(), (int)AdGroup.SearchEngineID);
+                            ShowURL = ShowURLSubstring(valueList[4], (int)AdGroup.SearchEngineID);
                         }
                     }
                     catch
@@ -706,7 +706,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                     bool IsEnabled = false;
                     try
                     {
-                        if (!string.IsNullOrEmpty(valueList[5]) && valueList[5].ToString() == "启用")
+                        if (!string.IsNullOrEmpty(valueList[5]) && valueList[5] == "启用")
                         {
                             IsEnabled = true;
                         }

@@ -673,9 +673,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
         }
         private string getNewURLByReplaceIsUpLower(string oldString, string matchString, string replaceString)
         {
-            string newString = oldString;
-            newString = oldString.Replace(matchString, replaceString);
-            return newString;
+            return oldString.Replace(matchString, replaceString);
         }
         private string getNewStringByReplaceAndIsNotUpLower(string oldString, string matchString, string replaceString)
         {

@@ -345,12 +345,12 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                             // This runs on a thread-pool thread once the save finishes. The busy
                             // state is released first so it clears even if EndInvoke rethrows an
                             // exception from the save.
-                            AsyncCallback backCopyCall = (AsyncCallback)((IAsyncResult res) =>
+                            AsyncCallback backCopyCall = (IAsyncResult res) =>
                                 {
                                     try
                                     {
                                         ReleaseBusyState();
-                                        OperationResult result = (OperationResult)funcAddKeywordsModel.EndInvoke(res);
+                                        OperationResult result = funcAddKeywordsModel.EndInvoke(res);
 
                                         if (result.IfOk)
                                         {
@@ -377,7 +377,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                                     {
                                         ExceptionCommon.ExceptionCatch(ex);
                                     }
-                                });
+                                };
                             // Delegate BeginInvoke starts the save on a worker thread and returns
                             // at once. The busy state stays on until the callback runs.
                             funcAddKeywordsModel.BeginInvoke(newSelectedKeywordList, backCopyCall, null);
@@ -393,12 +393,12 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                         System.Func<List<Keyword>, OperationResult> funcUpdateKeyWord = new Func<List<Keyword>, OperationResult>(KeywordBll.UpdateKeyWord);
                         try
                         {
-                            AsyncCallback backInsertCall = (AsyncCallback)((IAsyncResult res) =>
+                            AsyncCallback backInsertCall = (IAsyncResult res) =>
                                 {
                                     try
                                     {
                                         ReleaseBusyState();
-                                        OperationResult result = (OperationResult)funcUpdateKeyWord.EndInvoke(res);
+                                        OperationResult result = funcUpdateKeyWord.EndInvoke(res);
 
                                         if (result.IfOk)
                                         {
@@ -437,7 +437,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                                     {
                                         ExceptionCommon.ExceptionCatch(ex);
                                     }
-                                });
+                                };
                             funcUpdateKeyWord.BeginInvoke(newSelectedKeywordList, backInsertCall, null);
                         }
                         catch (Exception ex)
@@ -551,9 +551,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
 
         private string getNewStringInsertBefore(string oldString, string insertString)
         {
-            string result = oldString;
-            result = oldString.Insert(0, insertString);
-            return result;
+            return oldString.Insert(0, insertString);
         }
         private string getURLNewStringInsertBefore(string oldString, string insertString)
         {
@@ -576,9 +574,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
             // A null value is treated as empty, so the result is just the insert string.
             if (oldString == null)
                 oldString = string.Empty;
-            string result = oldString;
-            result = oldString.Insert(oldString.Length, insertString);
-            return result;
+            return oldString.Insert(oldString.Length, insertString);
         }
 
 

@@ -661,13 +661,13 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                 {                 
 
                     //验证计划格式
-                    String CampaignName = CampaignNameSubstring(reStrAboutKeyword[0].ToString(), (int)account.SearchEngineID);
+                    String CampaignName = CampaignNameSubstring(reStrAboutKeyword[0], (int)account.SearchEngineID);
 
                     //验证计划单元格式
-                    String AdGroupName = AdGroupNameSubstring(reStrAboutKeyword[1].ToString(), (int)account.SearchEngineID);
+                    String AdGroupName = AdGroupNameSubstring(reStrAboutKeyword[1], (int)account.SearchEngineID);
 
                     //验证优化词关键词
-                    String KeywordName = reStrAboutKeyword[2].ToString();
+                    String KeywordName = reStrAboutKeyword[2];
                     // Keyword names are capped at 40 characters regardless of engine. Campaign and
                     // ad group names are capped per engine by the Substring helpers below.
                     if (KeywordName.Length > 40)
@@ -679,15 +679,15 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                     int MatchType = 3;
                     try
                     {
-                        if (reStrAboutKeyword[3].ToString() == "精确")
+                        if (reStrAboutKeyword[3] == "精确")
                         {
                             MatchType = 1;
                         }
-                        if (reStrAboutKeyword[3].ToString() == "短语")
+                        if (reStrAboutKeyword[3] == "短语")
                         {
                             MatchType = 2;
                         }
-                        if (reStrAboutKeyword[3].ToString() == "广泛")
+                        if (reStrAboutKeyword[3] == "广泛")
                         {
                             MatchType = 3;
                         }
@@ -725,7 +725,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                     bool IsEnabled = false;
                     try
                     {
-                        if (reStrAboutKeyword[6].ToString() == "启用")
+                        if (reStrAboutKeyword[6] == "启用")
                         {
 
                             IsEnabled = true;
@@ -754,7 +754,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                     // cut to the engine limit must still match the stored name. When nothing
                     // matches, ParentID stays 0, and downstream code has to read that as a
                     // campaign that does not exist yet.
-                    Campaign existingCampaign = CampaignNameEquals(account.Campaign.ToList(), CampaignName.ToString());
+                    Campaign existingCampaign = CampaignNameEquals(account.Campaign.ToList(), CampaignName);
                     if (existingCampaign != null)
                     {
                         campaign.ParentID = existingCampaign.ParentID;
@@ -828,7 +828,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                 if (reStrAboutKeyword[0] != null)
                 {                 
                     //验证优化词关键词
-                    String KeywordName = reStrAboutKeyword[0].ToString();
+                    String KeywordName = reStrAboutKeyword[0];
                     if (KeywordName.Length > 40)
                     {
                         KeywordName = KeywordName.Substring(0, 40);
@@ -837,15 +837,15 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                     int MatchType = 3;
                     try
                     {
-                        if (reStrAboutKeyword[1].ToString() == "精确")
+                        if (reStrAboutKeyword[1] == "精确")
                         {
                             MatchType = 1;
                         }
-                        if (reStrAboutKeyword[1].ToString() == "短语")
+                        if (reStrAboutKeyword[1] == "短语")
                         {
                             MatchType = 2;
                         }
-                        if (reStrAboutKeyword[1].ToString() == "广泛")
+                        if (reStrAboutKeyword[1] == "广泛")
                         {
                             MatchType = 3;
                         }
@@ -884,7 +884,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                     bool IsEnabled = false;
                     try
                     {
-                        if (reStrAboutKeyword[4].ToString() == "启用")
+                        if (reStrAboutKeyword[4] == "启用")
                         {
 
                             IsEnabled = true;

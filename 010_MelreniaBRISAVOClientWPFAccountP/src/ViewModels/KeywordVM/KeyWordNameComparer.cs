@@ -22,9 +22,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
         {
             if (Object.ReferenceEquals(obj, null)) return 0;
 
-            int hashKeywordName = obj.Entity.word.GetHashCode();
-
-            return hashKeywordName;
+            return obj.Entity.word.GetHashCode();
         }
     }
 }
