@@ -1,3 +1,5 @@
+using Melrenia.BRISAVO.Client.DataModels;
+
 namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Common
 {
     public static class ModifiedOperationStatusClass
@@ -6,9 +8,9 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Common
         {
             // Status 0 maps to 2; any other value is returned unchanged, e.g. 5 gives 5.
             int retInt = 0;
-            if (OriOperationStatus == 0)
+            if (OriOperationStatus == (int)OperationStatus.NoChange)
             {
-                retInt = 2;
+                retInt = (int)OperationStatus.Modified;
             }
             else
             {

@@ -50,7 +50,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Converters
                     temp = (Campaign)value;
                     // SearchEngineID 1 gets region labels and 2 gets set/not-set labels. Any other
                     // ID returns the Campaign object itself.
-                    if (temp.SearchEngineID == 1)
+                    if (temp.SearchEngineID == (long)SearchEngineType.Baidu)
                     {
                         if (regionCount == 0)
                         {
@@ -68,7 +68,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Converters
                         }
                         return string.Format("指定地域({0})", regionCount);
                     }
-                    else if (temp.SearchEngineID == 2)
+                    else if (temp.SearchEngineID == (long)SearchEngineType.Google)
                     {
                         if (regionCount == 0)
                         {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using Melrenia.BRISAVO.Client.WPF.Common.Interface;
+using Melrenia.BRISAVO.Client.WPF.AccountPage.Common;
 using Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM;
 
 namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Validation
@@ -220,7 +221,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Validation
 
                 }
             }
-            if (Length > 1024)
+            if (Length > (int)KeywordFieldDataTypeEnum.URLMaxLength)
             {
                 result = new ValidationResult(WPFResource.Resources.Account_MaxURLLengthError, new List<string>() { "URL" });
                 return result;

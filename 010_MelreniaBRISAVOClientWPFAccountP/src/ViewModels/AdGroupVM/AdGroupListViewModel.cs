@@ -57,7 +57,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.AdGroupVM
             var campaigns = node == null ? Enumerable.Empty<INode>()
                 : node.NodeType == NodeType.Campaign ? new[] { node } : node.Children.AsEnumerable();
             AdGroupList = new ObservableCollection<AdGroup>(campaigns
-                .SelectMany(c => c.Children).Select(a => a.Entity).OfType<AdGroup>().Where(a => a.OperationStatus != 3));
+                .SelectMany(c => c.Children).Select(a => a.Entity).OfType<AdGroup>().Where(a => a.OperationStatus != (int)OperationStatus.Deleted));
         }
     }
 }

@@ -180,7 +180,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.AdGroupVM
                     Campaign campaign = o.Entity as Campaign;
                     // Campaigns with OperationStatus 3 are left out, so they can't be selected or
                     // matched by name in CampaignNameEquals.
-                    if (campaign.OperationStatus != 3)
+                    if (campaign.OperationStatus != (int)OperationStatus.Deleted)
                         return true;
                     else
                         return false;
@@ -319,7 +319,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.AdGroupVM
             // Defaults when a field is missing: disabled, price 0, and OperationStatus 1.
             adGroup.IsEnabled = false;
             adGroup.DefaultPrice = 0;
-            adGroup.OperationStatus = 1;
+            adGroup.OperationStatus = (int)OperationStatus.New;
             adGroup.Campaign.AccountID = campaignParentID;
 
             //搜索计划
@@ -400,14 +400,14 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.AdGroupVM
         {
             // Engine 1 keeps at most 30 characters and engine 2 at most 128. Other IDs leave the
             // name as is. Length counts UTF-16 chars.
-            if (searchEngineID == 1)
+            if (searchEngineID == (long)SearchEngineType.Baidu)
             {
                 if (name.Length > 30)
                 {
                     name = name.Substring(0, 30);
                 }
             }
-            else if (searchEngineID == 2)
+            else if (searchEngineID == (long)SearchEngineType.Google)
             {
                 if (name.Length > 128)
                 {
@@ -426,14 +426,14 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.AdGroupVM
         /// <returns></returns>
         public string AdGroupNameSubstring(string name, long searchEngineID)
         {
-            if (searchEngineID == 1)
+            if (searchEngineID == (long)SearchEngineType.Baidu)
             {
                 if (name.Length > 30)
                 {
                     name = name.Substring(0, 30);
                 }
             }
-            else if (searchEngineID == 2)
+            else if (searchEngineID == (long)SearchEngineType.Google)
             {
                 if (name.Length > 128)
                 {

@@ -52,7 +52,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.Campaigns
             }
             CampaignList = new ObservableCollection<Campaign>(account == null
                 ? Enumerable.Empty<Campaign>()
-                : account.Children.Select(c => c.Entity).OfType<Campaign>().Where(c => c.OperationStatus != 3));
+                : account.Children.Select(c => c.Entity).OfType<Campaign>().Where(c => c.OperationStatus != (int)OperationStatus.Deleted));
         }
     }
 }

@@ -597,7 +597,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                     len += 1;
                 }
             }
-            if (len > 1024)
+            if (len > (int)KeywordFieldDataTypeEnum.URLMaxLength)
             {
                 isOverLength = true;
             }

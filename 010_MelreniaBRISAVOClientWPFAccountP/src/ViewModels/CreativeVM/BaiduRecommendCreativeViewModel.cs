@@ -174,7 +174,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                 URL = URL,
                 ShowURL = ShowURL,
                 IsEnabled = true,
-                SearchEngineID = 1
+                SearchEngineID = (long)SearchEngineType.Baidu
             };
             OperationResult result = new CreativeBusiness().AddCreativeModel(creative);
             if (result.IfOk)

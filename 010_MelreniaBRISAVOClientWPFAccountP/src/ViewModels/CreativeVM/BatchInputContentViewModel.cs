@@ -63,7 +63,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                     {
                         // Nodes with EntityState 3 are left out of every list offered for
                         // selection.
-                        CampaignNodeList = new ObservableCollection<INode>(AccordingNode.Children.Where(o => o.EntityState != 3));
+                        CampaignNodeList = new ObservableCollection<INode>(AccordingNode.Children.Where(o => o.EntityState != NodeEntityState.Delete));
 
                         if (CampaignNodeList != null)
                         {
@@ -74,7 +74,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                             selectedAccountNode.LoadDatas<CampaignNode>(CampaignNodeList, false, false, nodes =>
                             {
                                 if (SelectedCampaignNode != null)
-                                    AdgroupNodeList = SelectedCampaignNode.Children.Where(o=>o.EntityState!=3).ToList();
+                                    AdgroupNodeList = SelectedCampaignNode.Children.Where(o=>o.EntityState!=NodeEntityState.Delete).ToList();
                                 if (AdgroupNodeList != null)
                                 {
                                     SelectedAdgroupNode = AdgroupNodeList.FirstOrDefault();
@@ -90,7 +90,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                     SearchEngineID = ((Campaign)AccordingNode.Entity).SearchEngineID;
                     if (AccordingNode.Parent.Children != null)
                     {
-                        CampaignNodeList = new ObservableCollection<INode>(AccordingNode.Parent.Children.Where(o => o.EntityState != 3));
+                        CampaignNodeList = new ObservableCollection<INode>(AccordingNode.Parent.Children.Where(o => o.EntityState != NodeEntityState.Delete));
 
                         if (CampaignNodeList != null)
                         {
@@ -100,7 +100,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                             selectedAccountNode.LoadDatas<CampaignNode>(CampaignNodeList, false, false, nodes =>
                             {
                                 if (SelectedCampaignNode != null)
-                                    AdgroupNodeList = SelectedCampaignNode.Children.Where(o => o.EntityState != 3).ToList();
+                                    AdgroupNodeList = SelectedCampaignNode.Children.Where(o => o.EntityState != NodeEntityState.Delete).ToList();
                                 if (AdgroupNodeList != null)
                                 {
                                     SelectedAdgroupNode = AdgroupNodeList.FirstOrDefault();
@@ -116,7 +116,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                     SearchEngineID = ((AdGroup)AccordingNode.Entity).SearchEngineID;
                     if (AccordingNode.Parent.Parent.Children != null)
                     {
-                        CampaignNodeList = new ObservableCollection<INode>(AccordingNode.Parent.Parent.Children.Where(o => o.EntityState != 3));
+                        CampaignNodeList = new ObservableCollection<INode>(AccordingNode.Parent.Parent.Children.Where(o => o.EntityState != NodeEntityState.Delete));
 
                         // Assigning SelectedCampaignNode runs its setter, which may already pick
                         // the first ad group. The two lines below then replace that choice with
@@ -124,7 +124,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                         SelectedCampaignNode = CampaignNodeList.Where(o => o.Entity.ParentID == AccordingNode.Parent.Entity.ParentID).FirstOrDefault();
                         if (SelectedCampaignNode != null && SelectedCampaignNode.Children != null)
                         {
-                            AdgroupNodeList = SelectedCampaignNode.Children.Where(o => o.EntityState != 3).ToList();
+                            AdgroupNodeList = SelectedCampaignNode.Children.Where(o => o.EntityState != NodeEntityState.Delete).ToList();
                             // The ad group is matched on Entity.ParentID, the same ID convention
                             // used for campaigns.
                             SelectedAdgroupNode = AdgroupNodeList.Where(o => o.Entity.ParentID == AccordingNode.Entity.ParentID).FirstOrDefault();
@@ -252,7 +252,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                     // state or another load.
                     if (_selectedCampaignNode.IsLoaded)
                     {
-                        AdgroupNodeList = _selectedCampaignNode.Children.Where(o => o.EntityState != 3).ToList();
+                        AdgroupNodeList = _selectedCampaignNode.Children.Where(o => o.EntityState != NodeEntityState.Delete).ToList();
                         SelectedAdgroupNode = AdgroupNodeList.FirstOrDefault();
 
                         Validate();
@@ -266,7 +266,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                         // bound lists or releases the busy state.
                         Application.Current.Dispatcher.Invoke(new Action(() =>
                         {
-                            AdgroupNodeList = node.Children.Where(o => o.EntityState != 3).ToList();
+                            AdgroupNodeList = node.Children.Where(o => o.EntityState != NodeEntityState.Delete).ToList();
                             SelectedAdgroupNode = AdgroupNodeList.FirstOrDefault();
                             this.ReleaseBusyState();
                             Validate();
@@ -564,7 +564,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                     creativeDate.URL = URL;
                     creativeDate.ShowURL = ShowURL;
                     creativeDate.IsEnabled = IsEnabled;
-                    creativeDate.OperationStatus = 1;
+                    creativeDate.OperationStatus = (int)OperationStatus.New;
                     creativeDate.CreatDateTime = DateTime.Now;
                     // SearchEngineID is cast to int for the length helpers. Only the values 1 and
                     // 2 trigger truncation.
@@ -720,7 +720,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                     creativeDate.URL = URL;
                     creativeDate.ShowURL = ShowURL;
                     creativeDate.IsEnabled = IsEnabled;
-                    creativeDate.OperationStatus = 1;
+                    creativeDate.OperationStatus = (int)OperationStatus.New;
                     creativeDate.CreatDateTime = DateTime.Now;
                     creativeDate.SearchEngineID = AdGroup.SearchEngineID;
 
@@ -792,14 +792,14 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
         /// </summary>
         public string CampaignNameSubstring(string name, int searchEngineID)
         {
-            if (searchEngineID == 1)
+            if (searchEngineID == (int)SearchEngineType.Baidu)
             {
                 if (name.Length > 30)
                 {
                     name = name.Substring(0,30);
                 }
             }
-            else if (searchEngineID == 2)
+            else if (searchEngineID == (int)SearchEngineType.Google)
             {
                 if (name.Length > 128)
                 {
@@ -813,14 +813,14 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
         /// </summary>
         public string AdGroupNameSubstring(string name, int searchEngineID)
         {
-            if (searchEngineID == 1)
+            if (searchEngineID == (int)SearchEngineType.Baidu)
             {
                 if (name.Length > 30)
                 {
                     name = name.Substring(0, 30);
                 }
             }
-            else if (searchEngineID == 2)
+            else if (searchEngineID == (int)SearchEngineType.Google)
             {
                 if (name.Length > 128)
                 {
@@ -834,14 +834,14 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
         /// </summary>
         public string CreativeTitleSubstring(string name, int searchEngineID)
         {
-            if (searchEngineID == 1)
+            if (searchEngineID == (int)SearchEngineType.Baidu)
             {
                 if (name.Length > 50)
                 {
                     name = name.Substring(0, 50);
                 }
             }
-            else if (searchEngineID == 2)
+            else if (searchEngineID == (int)SearchEngineType.Google)
             {
                 if (name.Length > 25)
                 {
@@ -855,14 +855,14 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
         /// </summary>
         public string Description1Substring(string name, int searchEngineID)
         {
-            if (searchEngineID == 1)
+            if (searchEngineID == (int)SearchEngineType.Baidu)
             {
                 if (name.Length > 80)
                 {
                     name = name.Substring(0, 80);
                 }
             }
-            else if (searchEngineID == 2)
+            else if (searchEngineID == (int)SearchEngineType.Google)
             {
                 if (name.Length > 35)
                 {
@@ -873,14 +873,14 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
         }
         public string Description2Substring(string name, int searchEngineID)
         {
-            if (searchEngineID == 1)
+            if (searchEngineID == (int)SearchEngineType.Baidu)
             {
                 if (name.Length > 80)
                 {
                     name = name.Substring(0, 80);
                 }
             }
-            else if (searchEngineID == 2)
+            else if (searchEngineID == (int)SearchEngineType.Google)
             {
                 if (name.Length > 35)
                 {
@@ -894,14 +894,14 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
         /// </summary>
         public string ShowURLSubstring(string name, int searchEngineID)
         {
-            if (searchEngineID == 1)
+            if (searchEngineID == (int)SearchEngineType.Baidu)
             {
                 if (name.Length > 36)
                 {
                     name = name.Substring(0, 36);
                 }
             }
-            else if (searchEngineID == 2)
+            else if (searchEngineID == (int)SearchEngineType.Google)
             {
                 if (name.Length > 35)
                 {

@@ -109,9 +109,9 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
         /// </summary>
         void ModleStateDirty(Creative creative)
         {
-            if (creative.OperationStatus != 1)
+            if (creative.OperationStatus != (int)OperationStatus.New)
             {
-                creative.OperationStatus = 2;
+                creative.OperationStatus = (int)OperationStatus.Modified;
             }
         }
 
@@ -223,7 +223,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
             }
             // Deleted creatives (OperationStatus 3) wait for the next upload and are not listed.
             return adGroupIDs.Count == 0 ? new List<Creative>()
-                : new CreativeBusiness().BatchInputCreative(adGroupIDs).Where(c => c.OperationStatus != 3).ToList();
+                : new CreativeBusiness().BatchInputCreative(adGroupIDs).Where(c => c.OperationStatus != (int)OperationStatus.Deleted).ToList();
         }
     }
 }

@@ -50,7 +50,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                 ShowURL = c.ShowURL,
                 IsEnabled = c.IsEnabled,
                 SearchEngineID = c.SearchEngineID,
-                OperationStatus = 1
+                OperationStatus = (int)OperationStatus.New
             }).ToList();
         }
 

@@ -216,7 +216,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                 AddCreative.AdGroupID = adgroupID;
                 // New creatives always get status 1 here, while Modify derives the status from the
                 // current one.
-                AddCreative.OperationStatus = 1;
+                AddCreative.OperationStatus = (int)OperationStatus.New;
                 AddCreative.CreatDateTime = DateTime.Now;
                 var currentAccount = AccordingPageService.GetCurrentAccount();
                 if (currentAccount != null)

@@ -250,7 +250,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                     // When renaming keywords in place, only items with OperationStatus 1 go on.
                     // The others are dropped and counted as failures in the final message.
                     newSelectedKeywordList =
-                        new List<Keyword>(newSelectedKeywordList.Where(o => o.OperationStatus == 1).ToList());
+                        new List<Keyword>(newSelectedKeywordList.Where(o => o.OperationStatus == (int)OperationStatus.New).ToList());
                     //如果过滤后还存在对象向下执行
                     if (newSelectedKeywordList != null && newSelectedKeywordList.Count > 0)
                     {
@@ -310,7 +310,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                     {
                         // Only the first item's engine ID and AdGroupID are checked against the
                         // cap. The whole batch is counted toward that one group.
-                        if (newSelectedKeywordList.First().SearchEngineID == 2)
+                        if (newSelectedKeywordList.First().SearchEngineID == (long)KeywordSearchEngineIDEnum.Google)
                         {
                             int existKeywordCount = 0;
                             try
@@ -326,7 +326,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                             // The returned count already includes the keywords being added; the
                             // message subtracts them back out. For example, a result of 5003 while
                             // adding 10 shows 4993 existing and 10 new.
-                            if (existKeywordCount > 5000)
+                            if (existKeywordCount > (int)KeywordCountForGoogleEnum.Ad)
                             {
                                 ReleaseBusyState();
                                 MessageBoxInDispatcher.Show(string.Format("该推广单元下已有{0}条数据，现要添加{1}条有效数据使该推广单元下关键词超出了5000条！操作被取消！", existKeywordCount - successCount, successCount));
@@ -516,7 +516,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                             int newValueByteCount = newValue.GetByteCount();
                             // URLs are limited to 1024 bytes. Over-length results are flagged, and
                             // the item keeps its old URL.
-                            if (newValueByteCount > 1024)
+                            if (newValueByteCount > (int)KeywordFieldDataTypeEnum.URLMaxLength)
                             {
                                 item.SearchEngineID = 10;
                             }
@@ -533,7 +533,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                         {
                             string newValue = getNewStringInsertAfter(item.URL, InsertWord);
                             int newValueByteCount = newValue.GetByteCount();
-                            if (newValueByteCount > 1024)
+                            if (newValueByteCount > (int)KeywordFieldDataTypeEnum.URLMaxLength)
                             {
                                 item.SearchEngineID = 10;
                             }

@@ -227,7 +227,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
             }
             List<Keyword> keywords = adGroupIDs.Count == 0 ? new List<Keyword>() : new KeywordBusiness().BatchInputKeyword(adGroupIDs);
             // Deleted keywords (OperationStatus 3) wait for the next upload and are not listed.
-            keywords = keywords.Where(k => k.OperationStatus != 3).ToList();
+            keywords = keywords.Where(k => k.OperationStatus != (int)OperationStatus.Deleted).ToList();
             if (keywordID != 0)
             {
                 keywords = keywords.Where(k => k.KeywordID == keywordID).ToList();

@@ -58,7 +58,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
 
             // This is only the initial state. Each tree selection recomputes the visibility from
             // the selected node.
-            if (AccordingPageService.GetCurrentAccount()!=null &&AccordingPageService.GetCurrentAccount().SearchEngineID == 1)
+            if (AccordingPageService.GetCurrentAccount()!=null &&AccordingPageService.GetCurrentAccount().SearchEngineID == (long)SearchEngineType.Baidu)
             {
                 KeyWordCommendBtnVisibility = Visibility.Visible;
             }
@@ -87,7 +87,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                 KeywordListViewModel.AccordingNode = value;
                 // Node types other than account, campaign or ad group map to 0, which hides the
                 // recommendation button.
-                if (GetSearchEngineID(value) == 1)
+                if (GetSearchEngineID(value) == (long)SearchEngineType.Baidu)
                 {
                     KeyWordCommendBtnVisibility = Visibility.Visible;
                 }
@@ -219,7 +219,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
           
             // Only search engine 1 and 2 open a dialog. Any other value makes the add command do
             // nothing.
-            if(account.SearchEngineID==1)
+            if(account.SearchEngineID==(long)SearchEngineType.Baidu)
             {
                 // A new instance replaces the imported one each time, so no state carries over
                 // from a previous add.
@@ -238,7 +238,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                     }
                 });
             }
-            else if(account.SearchEngineID==2)
+            else if(account.SearchEngineID==(long)SearchEngineType.Google)
             {
                 GoogleKeywordInfoViewModel = new GoogleKeywordInfoViewModel();
                 GoogleKeywordInfoViewModel.AccordingNode = AccordingNode;
@@ -289,7 +289,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                 {
                     // Keywords whose OperationStatus is 1, 3 or 4 are dropped. Only the rest are
                     // sent to AddMonitor and counted against the cap.
-                    var list = KeywordListViewModel.SelectedKeywordList.Where(o => o.Entity.OperationStatus != 1 && o.Entity.OperationStatus != 3 && o.Entity.OperationStatus != 4).ToList();
+                    var list = KeywordListViewModel.SelectedKeywordList.Where(o => o.Entity.OperationStatus != (int)OperationStatus.New && o.Entity.OperationStatus != (int)OperationStatus.Deleted && o.Entity.OperationStatus != (int)OperationStatus.Disabled).ToList();
                     if (list.Count <= 0)
                     {
                         MessageBoxInDispatcher.Show("没有符合条件的关键词可以添加监控！");

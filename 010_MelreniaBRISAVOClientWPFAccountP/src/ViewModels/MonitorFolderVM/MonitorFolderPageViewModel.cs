@@ -53,7 +53,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.MonitorFolderVM {
             if (account != null) {
                 // Only accounts with search engine ID 1 may add monitoring folders; every other
                 // engine is refused here with a message and no dialog opens.
-                if (account.SearchEngineID != 1) {
+                if (account.SearchEngineID != (long)SearchEngineType.Baidu) {
                     MessageBoxInDispatcher.Show("谷歌账户暂时不支持监控文件夹！");
                     return;
                 }

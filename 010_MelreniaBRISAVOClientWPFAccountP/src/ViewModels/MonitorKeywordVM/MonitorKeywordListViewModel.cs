@@ -66,7 +66,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.MonitorKeywordVM
                 // The delete button is enabled only when the user has operate rights and at least
                 // one selected row has an OperationStatus other than 3. Rows with status 3 do not
                 // count.
-                var liveCount = SelectedMonitorKeywordList.Where(o => o.Entity.OperationStatus != 3).Count();
+                var liveCount = SelectedMonitorKeywordList.Where(o => o.Entity.OperationStatus != (int)OperationStatus.Deleted).Count();
                 if (liveCount > 0)
                 {
                     ButtonEnabled = true;
