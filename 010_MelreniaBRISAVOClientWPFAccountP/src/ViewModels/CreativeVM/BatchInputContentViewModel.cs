@@ -63,7 +63,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                     {
                         // Nodes with EntityState 3 are left out of every list offered for
                         // selection.
-                        CampaignNodeList = new ObservableCollection<INode>(AccordingNode.Children.Where(o => o.EntityState != 3));
+                        CampaignNodeList = new ObservableCollection<INode>(AccordingNode.Children.Where(o => o.EntityState != NodeEntityState.Delete));
 
                         if (CampaignNodeList != null)
                         {
@@ -74,7 +74,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                             selectedAccountNode.LoadDatas<CampaignNode>(CampaignNodeList, false, false, nodes =>
                             {
                                 if (SelectedCampaignNode != null)
-                                    AdgroupNodeList = SelectedCampaignNode.Children.Where(o=>o.EntityState!=3).ToList();
+                                    AdgroupNodeList = SelectedCampaignNode.Children.Where(o=>o.EntityState!=NodeEntityState.Delete).ToList();
                                 if (AdgroupNodeList != null)
                                 {
                                     SelectedAdgroupNode = AdgroupNodeList.FirstOrDefault();
@@ -90,7 +90,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                     SearchEngineID = ((Campaign)AccordingNode.Entity).SearchEngineID;
                     if (AccordingNode.Parent.Children != null)
                     {
-                        CampaignNodeList = new ObservableCollection<INode>(AccordingNode.Parent.Children.Where(o => o.EntityState != 3));
+                        CampaignNodeList = new ObservableCollection<INode>(AccordingNode.Parent.Children.Where(o => o.EntityState != NodeEntityState.Delete));
 
                         if (CampaignNodeList != null)
                         {
@@ -100,7 +100,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                             selectedAccountNode.LoadDatas<CampaignNode>(CampaignNodeList, false, false, nodes =>
                             {
                                 if (SelectedCampaignNode != null)
-                                    AdgroupNodeList = SelectedCampaignNode.Children.Where(o => o.EntityState != 3).ToList();
+                                    AdgroupNodeList = SelectedCampaignNode.Children.Where(o => o.EntityState != NodeEntityState.Delete).ToList();
                                 if (AdgroupNodeList != null)
                                 {
                                     SelectedAdgroupNode = AdgroupNodeList.FirstOrDefault();
@@ -116,7 +116,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                     SearchEngineID = ((AdGroup)AccordingNode.Entity).SearchEngineID;
                     if (AccordingNode.Parent.Parent.Children != null)
                     {
-                        CampaignNodeList = new ObservableCollection<INode>(AccordingNode.Parent.Parent.Children.Where(o => o.EntityState != 3));
+                        CampaignNodeList = new ObservableCollection<INode>(AccordingNode.Parent.Parent.Children.Where(o => o.EntityState != NodeEntityState.Delete));
 
                         // Assigning SelectedCampaignNode runs its setter, which may already pick
                         // the first ad group. The two lines below then replace that choice with
@@ -124,7 +124,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                         SelectedCampaignNode = CampaignNodeList.Where(o => o.Entity.ParentID == AccordingNode.Parent.Entity.ParentID).FirstOrDefault();
                         if (SelectedCampaignNode != null && SelectedCampaignNode.Children != null)
                         {
-                            AdgroupNodeList = SelectedCampaignNode.Children.Where(o => o.EntityState != 3).ToList();
+                            AdgroupNodeList = SelectedCampaignNode.Children.Where(o => o.EntityState != NodeEntityState.Delete).ToList();
                             // The ad group is matched on Entity.ParentID, the same ID convention
                             // used for campaigns.
                             SelectedAdgroupNode = AdgroupNodeList.Where(o => o.Entity.ParentID == AccordingNode.Entity.ParentID).FirstOrDefault();
@@ -252,7 +252,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                     // state or another load.
                     if (_selectedCampaignNode.IsLoaded)
                     {
-                        AdgroupNodeList = _selectedCampaignNode.Children.Where(o => o.EntityState != 3).ToList();
+                        AdgroupNodeList = _selectedCampaignNode.Children.Where(o => o.EntityState != NodeEntityState.Delete).ToList();
                         SelectedAdgroupNode = AdgroupNodeList.FirstOrDefault();
 
                         Validate();
@@ -266,7 +266,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                         // bound lists or releases the busy state.
                         Application.Current.Dispatcher.Invoke(new Action(() =>
                         {
-                            AdgroupNodeList = node.Children.Where(o => o.EntityState != 3).ToList();
+                            AdgroupNodeList = node.Children.Where(o => o.EntityState != NodeEntityState.Delete).ToList();
                             SelectedAdgroupNode = AdgroupNodeList.FirstOrDefault();
                             this.ReleaseBusyState();
                             Validate();
@@ -477,11 +477,11 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                 {
                     #region 再验证
                     //计划名称
-                    string campaignName = CampaignNameSubstring(valueList[0].ToString(), (int)account.SearchEngineID);
+                    string campaignName = CampaignNameSubstring(valueList[0], (int)account.SearchEngineID);
                     //单元名称
-                    string adGroupName = AdGroupNameSubstring(valueList[1].ToString(), (int)account.SearchEngineID);
+                    string adGroupName = AdGroupNameSubstring(valueList[1], (int)account.SearchEngineID);
                     //广告标题
-                    string CreativeTitle = CreativeTitleSubstring(valueList[2].ToString(), (int)account.SearchEngineID);
+                    string CreativeTitle = CreativeTitleSubstring(valueList[2], (int)account.SearchEngineID);
                     //描述1
                     string Description1 = "描述1";
                     // Each optional field sits in its own try block, so a line with fewer fields
@@ -491,7 +491,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                     {
                         if (!string.IsNullOrEmpty(valueList[3]))
                         {
-                            Description1 = Description1Substring(valueList[3].ToString(), (int)account.SearchEngineID);
+                            Description1 = Description1Substring(valueList[3], (int)account.SearchEngineID);
                         }
                     }
                     catch { }
@@ -501,7 +501,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                     {
                         if (!string.IsNullOrEmpty(valueList[4]))
                         {
-                            Description2 = Description2Substring(valueList[4].ToString(), (int)account.SearchEngineID);
+                            Description2 = Description2Substring(valueList[4], (int)account.SearchEngineID);
                         }
                     }
                     catch { }
@@ -511,7 +511,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                     {
                         if (!string.IsNullOrEmpty(valueList[5]))
                         {
-                            URL = valueList[5].ToString();
+                            URL = valueList[5];
                         }
 
                         // Truncation happens before comma removal, so the stored URL can end up
@@ -524,8 +524,8 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
 
                         if (URL != "" && URL != null)
                         {
-                            bool IsEmail = URL.Contains(@",");
-                            if (IsEmail)
+                            bool hasComma = URL.Contains(@",");
+                            if (hasComma)
                             {
                                 URL = URL.Replace(@",", "");
                             }
@@ -538,7 +538,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                     {
                         if (!string.IsNullOrEmpty(valueList[6]))
                         {
-                            ShowURL = ShowURLSubstring(valueList[6].ToString(), (int)account.SearchEngineID);
+                            ShowURL = ShowURLSubstring(valueList[6], (int)account.SearchEngineID);
                         }
                     }
                     catch
@@ -550,7 +550,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                     {
                         // Only the exact text "启用" enables the creative. Any other text, or a
                         // missing field, leaves it disabled.
-                        if (!string.IsNullOrEmpty(valueList[7]) && valueList[7].ToString() == "启用")
+                        if (!string.IsNullOrEmpty(valueList[7]) && valueList[7] == "启用")
                         {
                             IsEnabled = true;
                         }
@@ -564,7 +564,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                     creativeDate.URL = URL;
                     creativeDate.ShowURL = ShowURL;
                     creativeDate.IsEnabled = IsEnabled;
-                    creativeDate.OperationStatus = 1;
+                    creativeDate.OperationStatus = (int)OperationStatus.New;
                     creativeDate.CreatDateTime = DateTime.Now;
                     // SearchEngineID is cast to int for the length helpers. Only the values 1 and
                     // 2 trigger truncation.
@@ -648,14 +648,14 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                 {
                     #region 再验证
                     //广告标题
-                    string CreativeTitle = CreativeTitleSubstring(valueList[0].ToString(), (int)AdGroup.SearchEngineID);
+                    string CreativeTitle = CreativeTitleSubstring(valueList[0], (int)AdGroup.SearchEngineID);
                     //描述1
                     string Description1 = "描述1";
                     try
                     {
                         if (!string.IsNullOrEmpty(valueList[1]))
                         {
-                            Description1 = Description1Substring(valueList[1].ToString(), (int)AdGroup.SearchEngineID);
+                            Description1 = Description1Substring(valueList[1], (int)AdGroup.SearchEngineID);
                         }
                     }
                     catch { }
@@ -665,7 +665,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                     {
                         if (!string.IsNullOrEmpty(valueList[2]))
                         {
-                            Description2 = Description2Substring(valueList[2].ToString(), (int)AdGroup.SearchEngineID);
+                            Description2 = Description2Substring(valueList[2], (int)AdGroup.SearchEngineID);
                         }
                     }
                     catch { }
@@ -675,7 +675,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                     {
                         if (!string.IsNullOrEmpty(valueList[3]))
                         {
-                            URL = valueList[3].ToString();
+                            URL = valueList[3];
                         }
 
                         if (URL.Length > 1024)
@@ -683,8 +683,8 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                             URL = URL.Substring(0, 1024);
                         }
 
-                        bool IsEmail = URL.Contains(@",");
-                        if (IsEmail)
+                        bool hasComma = URL.Contains(@",");
+                        if (hasComma)
                         {
                             URL = URL.Replace(@",", "");
                         }
@@ -696,7 +696,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                     {
                         if (!string.IsNullOrEmpty(valueList[4]))
                         {
-                            ShowURL = ShowURLSubstring(valueList[4].ToString(), (int)AdGroup.SearchEngineID);
+                            ShowURL = ShowURLSubstring(valueList[4], (int)AdGroup.SearchEngineID);
                         }
                     }
                     catch
@@ -706,7 +706,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                     bool IsEnabled = false;
                     try
                     {
-                        if (!string.IsNullOrEmpty(valueList[5]) && valueList[5].ToString() == "启用")
+                        if (!string.IsNullOrEmpty(valueList[5]) && valueList[5] == "启用")
                         {
                             IsEnabled = true;
                         }
@@ -720,7 +720,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                     creativeDate.URL = URL;
                     creativeDate.ShowURL = ShowURL;
                     creativeDate.IsEnabled = IsEnabled;
-                    creativeDate.OperationStatus = 1;
+                    creativeDate.OperationStatus = (int)OperationStatus.New;
                     creativeDate.CreatDateTime = DateTime.Now;
                     creativeDate.SearchEngineID = AdGroup.SearchEngineID;
 
@@ -731,13 +731,13 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
 
                     // Each creative gets its own copies of the ad group and campaign instead of
                     // sharing the instance passed in.
-                    AdGroup AdGroup1 = new AdGroup();
-                    AdGroup1.AdGroupName = AdGroup.AdGroupName;
-                    AdGroup1.ParentID = AdGroup.ParentID;
-                    AdGroup1.Campaign = Campaign;
-                    AdGroup1.CampaignID = AdGroup.CampaignID;
+                    AdGroup creativeAdGroup = new AdGroup();
+                    creativeAdGroup.AdGroupName = AdGroup.AdGroupName;
+                    creativeAdGroup.ParentID = AdGroup.ParentID;
+                    creativeAdGroup.Campaign = Campaign;
+                    creativeAdGroup.CampaignID = AdGroup.CampaignID;
 
-                    creativeDate.AdGroup = AdGroup1;
+                    creativeDate.AdGroup = creativeAdGroup;
                     creativeDate.AdGroupID = AdGroup.ParentID;
                     #endregion
 
@@ -790,16 +790,16 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
         /// leaves the name unchanged. For engine 1, a 40-character name keeps its first 30. Lengths
         /// count UTF-16 code units.
         /// </summary>
-        public string CampaignNameSubstring(string name, int Type)
+        public string CampaignNameSubstring(string name, int searchEngineID)
         {
-            if (Type == 1)
+            if (searchEngineID == (int)SearchEngineType.Baidu)
             {
                 if (name.Length > 30)
                 {
                     name = name.Substring(0,30);
                 }
             }
-            else if (Type == 2)
+            else if (searchEngineID == (int)SearchEngineType.Google)
             {
                 if (name.Length > 128)
                 {
@@ -811,16 +811,16 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
         /// <summary>
         /// Uses the same limits as campaign names: 30 for engine 1 and 128 for engine 2.
         /// </summary>
-        public string AdGroupNameSubstring(string name, int Type)
+        public string AdGroupNameSubstring(string name, int searchEngineID)
         {
-            if (Type == 1)
+            if (searchEngineID == (int)SearchEngineType.Baidu)
             {
                 if (name.Length > 30)
                 {
                     name = name.Substring(0, 30);
                 }
             }
-            else if (Type == 2)
+            else if (searchEngineID == (int)SearchEngineType.Google)
             {
                 if (name.Length > 128)
                 {
@@ -832,16 +832,16 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
         /// <summary>
         /// The engine order of limits is reversed here: 50 for engine 1 and 25 for engine 2.
         /// </summary>
-        public string CreativeTitleSubstring(string name, int Type)
+        public string CreativeTitleSubstring(string name, int searchEngineID)
         {
-            if (Type == 1)
+            if (searchEngineID == (int)SearchEngineType.Baidu)
             {
                 if (name.Length > 50)
                 {
                     name = name.Substring(0, 50);
                 }
             }
-            else if (Type == 2)
+            else if (searchEngineID == (int)SearchEngineType.Google)
             {
                 if (name.Length > 25)
                 {
@@ -853,16 +853,16 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
         /// <summary>
         /// Limits are 80 for engine 1 and 35 for engine 2. Description 2 uses the same limits.
         /// </summary>
-        public string Description1Substring(string name, int Type)
+        public string Description1Substring(string name, int searchEngineID)
         {
-            if (Type == 1)
+            if (searchEngineID == (int)SearchEngineType.Baidu)
             {
                 if (name.Length > 80)
                 {
                     name = name.Substring(0, 80);
                 }
             }
-            else if (Type == 2)
+            else if (searchEngineID == (int)SearchEngineType.Google)
             {
                 if (name.Length > 35)
                 {
@@ -871,16 +871,16 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
             }
             return name;
         }
-        public string Description2Substring(string name, int Type)
+        public string Description2Substring(string name, int searchEngineID)
         {
-            if (Type == 1)
+            if (searchEngineID == (int)SearchEngineType.Baidu)
             {
                 if (name.Length > 80)
                 {
                     name = name.Substring(0, 80);
                 }
             }
-            else if (Type == 2)
+            else if (searchEngineID == (int)SearchEngineType.Google)
             {
                 if (name.Length > 35)
                 {
@@ -892,16 +892,16 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
         /// <summary>
         /// Limits are 36 for engine 1 and 35 for engine 2.
         /// </summary>
-        public string ShowURLSubstring(string name, int Type)
+        public string ShowURLSubstring(string name, int searchEngineID)
         {
-            if (Type == 1)
+            if (searchEngineID == (int)SearchEngineType.Baidu)
             {
                 if (name.Length > 36)
                 {
                     name = name.Substring(0, 36);
                 }
             }
-            else if (Type == 2)
+            else if (searchEngineID == (int)SearchEngineType.Google)
             {
                 if (name.Length > 35)
                 {

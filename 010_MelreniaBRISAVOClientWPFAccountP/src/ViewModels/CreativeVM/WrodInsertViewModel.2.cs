@@ -131,16 +131,16 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
             }
         }
 
-        private bool _isReplaceAfterCopy;
+        private bool _isInsertAfterCopy;
         public bool IsInsertAfterCopy
         {
             get
             {
-                return _isReplaceAfterCopy;
+                return _isInsertAfterCopy;
             }
             set
             {
-                _isReplaceAfterCopy = value;
+                _isInsertAfterCopy = value;
                 RaisePropertyChanged("IsInsertAfterCopy");
             }
         }
@@ -250,7 +250,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                     // When renaming keywords in place, only items with OperationStatus 1 go on.
                     // The others are dropped and counted as failures in the final message.
                     newSelectedKeywordList =
-                        new List<Keyword>(newSelectedKeywordList.Where(o => o.OperationStatus == 1).ToList());
+                        new List<Keyword>(newSelectedKeywordList.Where(o => o.OperationStatus == (int)OperationStatus.New).ToList());
                     //如果过滤后还存在对象向下执行
                     if (newSelectedKeywordList != null && newSelectedKeywordList.Count > 0)
                     {
@@ -274,10 +274,10 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                         item.KeywordID = 0;
                     }
                 }
-                List<bool> KeyBackInfoList = new List<bool>();
+                List<bool> existsFlags = new List<bool>();
                 try
                 {
-                    KeyBackInfoList = KeywordBll.GetKeywordValidateData(newSelectedKeywordList);
+                    existsFlags = KeywordBll.GetKeywordValidateData(newSelectedKeywordList);
                 }
                 catch (Exception ex)
                 {
@@ -290,7 +290,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                 {
                     // The result list is read by position, so GetKeywordValidateData must return
                     // one flag per keyword in the order sent. A true flag rejects that keyword.
-                    if (KeyBackInfoList[i])
+                    if (existsFlags[i])
                     {
                         // Flagging with 10 marks the item as rejected, so the next filter drops it
                         // and it counts as a failure.
@@ -310,7 +310,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                     {
                         // Only the first item's engine ID and AdGroupID are checked against the
                         // cap. The whole batch is counted toward that one group.
-                        if (newSelectedKeywordList.First().SearchEngineID == 2)
+                        if (newSelectedKeywordList.First().SearchEngineID == (long)KeywordSearchEngineIDEnum.Google)
                         {
                             int existKeywordCount = 0;
                             try
@@ -326,7 +326,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                             // The returned count already includes the keywords being added; the
                             // message subtracts them back out. For example, a result of 5003 while
                             // adding 10 shows 4993 existing and 10 new.
-                            if (existKeywordCount > 5000)
+                            if (existKeywordCount > (int)KeywordCountForGoogleEnum.Ad)
                             {
                                 ReleaseBusyState();
                                 MessageBoxInDispatcher.Show(string.Format("该推广单元下已有{0}条数据，现要添加{1}条有效数据使该推广单元下关键词超出了5000条！操作被取消！", existKeywordCount - successCount, successCount));
@@ -345,12 +345,12 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                             // This runs on a thread-pool thread once the save finishes. The busy
                             // state is released first so it clears even if EndInvoke rethrows an
                             // exception from the save.
-                            AsyncCallback backCopyCall = (AsyncCallback)((IAsyncResult res) =>
+                            AsyncCallback backCopyCall = (IAsyncResult res) =>
                                 {
                                     try
                                     {
                                         ReleaseBusyState();
-                                        OperationResult result = (OperationResult)funcAddKeywordsModel.EndInvoke(res);
+                                        OperationResult result = funcAddKeywordsModel.EndInvoke(res);
 
                                         if (result.IfOk)
                                         {
@@ -377,7 +377,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                                     {
                                         ExceptionCommon.ExceptionCatch(ex);
                                     }
-                                });
+                                };
                             // Delegate BeginInvoke starts the save on a worker thread and returns
                             // at once. The busy state stays on until the callback runs.
                             funcAddKeywordsModel.BeginInvoke(newSelectedKeywordList, backCopyCall, null);
@@ -393,12 +393,12 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                         System.Func<List<Keyword>, OperationResult> funcUpdateKeyWord = new Func<List<Keyword>, OperationResult>(KeywordBll.UpdateKeyWord);
                         try
                         {
-                            AsyncCallback backInsertCall = (AsyncCallback)((IAsyncResult res) =>
+                            AsyncCallback backInsertCall = (IAsyncResult res) =>
                                 {
                                     try
                                     {
                                         ReleaseBusyState();
-                                        OperationResult result = (OperationResult)funcUpdateKeyWord.EndInvoke(res);
+                                        OperationResult result = funcUpdateKeyWord.EndInvoke(res);
 
                                         if (result.IfOk)
                                         {
@@ -437,7 +437,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                                     {
                                         ExceptionCommon.ExceptionCatch(ex);
                                     }
-                                });
+                                };
                             funcUpdateKeyWord.BeginInvoke(newSelectedKeywordList, backInsertCall, null);
                         }
                         catch (Exception ex)
@@ -473,18 +473,18 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                     {
                         foreach (var item in keywordList)
                         {
-                            string tempString = getNewStringInsertBefore(item.KeywordName, InsertWord);
-                            int tempStringByteLength = tempString.GetByteCount();
+                            string newValue = getNewStringInsertBefore(item.KeywordName, InsertWord);
+                            int newValueByteCount = newValue.GetByteCount();
                             // Keyword text is limited to 40 bytes as measured by GetByteCount.
                             // Longer results are flagged, not truncated, and the original name is
                             // kept.
-                            if (tempStringByteLength > 40)
+                            if (newValueByteCount > 40)
                             {
                                 item.SearchEngineID = 10;
                             }
                             else
                             {
-                                item.KeywordName = tempString;
+                                item.KeywordName = newValue;
                                 item.OperationStatus = ModifiedOperationStatusClass.GetModifiedOperationStatus(item.OperationStatus);
                             }
                         }
@@ -493,15 +493,15 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                     {
                         foreach (var item in keywordList)
                         {
-                            string tempString = getNewStringInsertAfter(item.KeywordName, InsertWord);
-                            int tempStringByteLength = tempString.GetByteCount();
-                            if (tempStringByteLength > 40)
+                            string newValue = getNewStringInsertAfter(item.KeywordName, InsertWord);
+                            int newValueByteCount = newValue.GetByteCount();
+                            if (newValueByteCount > 40)
                             {
                                 item.SearchEngineID = 10;
                             }
                             else
                             {
-                                item.KeywordName = tempString;
+                                item.KeywordName = newValue;
                                 item.OperationStatus = ModifiedOperationStatusClass.GetModifiedOperationStatus(item.OperationStatus);
                             }
                         }
@@ -512,17 +512,17 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                     {
                         foreach (var item in keywordList)
                         {
-                            string tempString = getURLNewStringInsertBefore(item.URL, InsertWord);
-                            int tempStringByteLength = tempString.GetByteCount();
+                            string newValue = getURLNewStringInsertBefore(item.URL, InsertWord);
+                            int newValueByteCount = newValue.GetByteCount();
                             // URLs are limited to 1024 bytes. Over-length results are flagged, and
                             // the item keeps its old URL.
-                            if (tempStringByteLength > 1024)
+                            if (newValueByteCount > (int)KeywordFieldDataTypeEnum.URLMaxLength)
                             {
                                 item.SearchEngineID = 10;
                             }
                             else
                             {
-                                item.URL = tempString;
+                                item.URL = newValue;
                                 item.OperationStatus = ModifiedOperationStatusClass.GetModifiedOperationStatus(item.OperationStatus);
                             }
                         }
@@ -531,15 +531,15 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                     {
                         foreach (var item in keywordList)
                         {
-                            string tempString = getNewStringInsertAfter(item.URL, InsertWord);
-                            int tempStringByteLength = tempString.GetByteCount();
-                            if (tempStringByteLength > 1024)
+                            string newValue = getNewStringInsertAfter(item.URL, InsertWord);
+                            int newValueByteCount = newValue.GetByteCount();
+                            if (newValueByteCount > (int)KeywordFieldDataTypeEnum.URLMaxLength)
                             {
                                 item.SearchEngineID = 10;
                             }
                             else
                             {
-                                item.URL = tempString;
+                                item.URL = newValue;
                                 item.OperationStatus = ModifiedOperationStatusClass.GetModifiedOperationStatus(item.OperationStatus);
                             }
                         }
@@ -551,9 +551,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
 
         private string getNewStringInsertBefore(string oldString, string insertString)
         {
-            string result = oldString;
-            result = oldString.Insert(0, insertString);
-            return result;
+            return oldString.Insert(0, insertString);
         }
         private string getURLNewStringInsertBefore(string oldString, string insertString)
         {
@@ -576,9 +574,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
             // A null value is treated as empty, so the result is just the insert string.
             if (oldString == null)
                 oldString = string.Empty;
-            string result = oldString;
-            result = oldString.Insert(oldString.Length, insertString);
-            return result;
+            return oldString.Insert(oldString.Length, insertString);
         }
 
 

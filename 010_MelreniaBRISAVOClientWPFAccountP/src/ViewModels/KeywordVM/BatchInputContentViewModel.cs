@@ -60,12 +60,12 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
 
         #region 构造方法
         [ImportingConstructor]
-        public BatchInputContentViewModel(Object o)
+        public BatchInputContentViewModel(Object batchOperationKeywordViewModel)
         {
             // The constructor argument is expected to be the owning
             // BatchOperationKeywordViewModel. Any other type leaves the field null, and
             // GetClientData would then fail.
-            batchOperationVM = o as BatchOperationKeywordViewModel;
+            batchOperationVM = batchOperationKeywordViewModel as BatchOperationKeywordViewModel;
             IsSelectCampaign = true;
             FormatDefaultText = AccountResource.KeywordFormatDefaultText1;
             ExampleDefaultText = AccountResource.KeywordExampleDefaultText1;
@@ -661,13 +661,13 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                 {                 
 
                     //验证计划格式
-                    String CampaignName = CampaignNameSubstring(reStrAboutKeyword[0].ToString(), (int)account.SearchEngineID);
+                    String CampaignName = CampaignNameSubstring(reStrAboutKeyword[0], (int)account.SearchEngineID);
 
                     //验证计划单元格式
-                    String AdGroupName = AdGroupNameSubstring(reStrAboutKeyword[1].ToString(), (int)account.SearchEngineID);
+                    String AdGroupName = AdGroupNameSubstring(reStrAboutKeyword[1], (int)account.SearchEngineID);
 
                     //验证优化词关键词
-                    String KeywordName = reStrAboutKeyword[2].ToString();
+                    String KeywordName = reStrAboutKeyword[2];
                     // Keyword names are capped at 40 characters regardless of engine. Campaign and
                     // ad group names are capped per engine by the Substring helpers below.
                     if (KeywordName.Length > 40)
@@ -679,15 +679,15 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                     int MatchType = 3;
                     try
                     {
-                        if (reStrAboutKeyword[3].ToString() == "精确")
+                        if (reStrAboutKeyword[3] == "精确")
                         {
                             MatchType = 1;
                         }
-                        if (reStrAboutKeyword[3].ToString() == "短语")
+                        if (reStrAboutKeyword[3] == "短语")
                         {
                             MatchType = 2;
                         }
-                        if (reStrAboutKeyword[3].ToString() == "广泛")
+                        if (reStrAboutKeyword[3] == "广泛")
                         {
                             MatchType = 3;
                         }
@@ -713,8 +713,8 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                         {
                             URL = URL.Substring(0, 1024);
                         }
-                        bool d = URL.Contains(",");
-                        if (d)
+                        bool hasComma = URL.Contains(",");
+                        if (hasComma)
                         {
                             URL = URL.Replace(",", "");
                         }
@@ -725,7 +725,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                     bool IsEnabled = false;
                     try
                     {
-                        if (reStrAboutKeyword[6].ToString() == "启用")
+                        if (reStrAboutKeyword[6] == "启用")
                         {
 
                             IsEnabled = true;
@@ -754,10 +754,10 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                     // cut to the engine limit must still match the stored name. When nothing
                     // matches, ParentID stays 0, and downstream code has to read that as a
                     // campaign that does not exist yet.
-                    Campaign c = CampaignNameEquals(account.Campaign.ToList(), CampaignName.ToString());
-                    if (c != null)
+                    Campaign existingCampaign = CampaignNameEquals(account.Campaign.ToList(), CampaignName);
+                    if (existingCampaign != null)
                     {
-                        campaign.ParentID = c.ParentID;
+                        campaign.ParentID = existingCampaign.ParentID;
                     }
                     else
                     {
@@ -770,12 +770,12 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                     // unknown campaign, adGroup.ParentID is never assigned and keeps the entity
                     // default. The ad group name is matched exactly and case-sensitively, like the
                     // campaign name.
-                    if (c != null)
+                    if (existingCampaign != null)
                     {
-                        AdGroup A = AdGroupNameEquals(c.AdGroup.ToList(), AdGroupName);
-                        if (A != null)
+                        AdGroup existingAdGroup = AdGroupNameEquals(existingCampaign.AdGroup.ToList(), AdGroupName);
+                        if (existingAdGroup != null)
                         {
-                            adGroup.ParentID = A.ParentID;
+                            adGroup.ParentID = existingAdGroup.ParentID;
                         }
                         else
                         {
@@ -828,7 +828,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                 if (reStrAboutKeyword[0] != null)
                 {                 
                     //验证优化词关键词
-                    String KeywordName = reStrAboutKeyword[0].ToString();
+                    String KeywordName = reStrAboutKeyword[0];
                     if (KeywordName.Length > 40)
                     {
                         KeywordName = KeywordName.Substring(0, 40);
@@ -837,15 +837,15 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                     int MatchType = 3;
                     try
                     {
-                        if (reStrAboutKeyword[1].ToString() == "精确")
+                        if (reStrAboutKeyword[1] == "精确")
                         {
                             MatchType = 1;
                         }
-                        if (reStrAboutKeyword[1].ToString() == "短语")
+                        if (reStrAboutKeyword[1] == "短语")
                         {
                             MatchType = 2;
                         }
-                        if (reStrAboutKeyword[1].ToString() == "广泛")
+                        if (reStrAboutKeyword[1] == "广泛")
                         {
                             MatchType = 3;
                         }
@@ -872,8 +872,8 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                             URL = URL.Substring(0, 1024);
                         }
 
-                        bool d = URL.Contains(",");
-                        if (d)
+                        bool hasComma = URL.Contains(",");
+                        if (hasComma)
                         {
                             URL = URL.Replace(",", "");
                         }
@@ -884,7 +884,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
                     bool IsEnabled = false;
                     try
                     {
-                        if (reStrAboutKeyword[4].ToString() == "启用")
+                        if (reStrAboutKeyword[4] == "启用")
                         {
 
                             IsEnabled = true;
@@ -971,20 +971,20 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
         /// 计划格式验证
         /// </summary>
         /// <param name="name"></param>
-        /// <param name="Type"></param>
+        /// <param name="searchEngineID"></param>
         /// <returns></returns>
-        public String CampaignNameSubstring(String name,int Type)
+        public String CampaignNameSubstring(String name,int searchEngineID)
         {
             // A Baidu campaign name is capped at 30 characters and a Google one at 128. Any other
             // engine type gets no cap at all.
-            if(Type==(int)SearchEngineType.Baidu)
+            if(searchEngineID==(int)SearchEngineType.Baidu)
             {
                 if (name.Length > 30)
                 {
                     name = name.Substring(0, 30);
                 }
             }
-            else if (Type == (int)SearchEngineType.Google)
+            else if (searchEngineID == (int)SearchEngineType.Google)
             {
                 if (name.Length > 128)
                 {
@@ -998,20 +998,20 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.KeywordVM
         /// 计划单元格式验证
         /// </summary>
         /// <param name="name"></param>
-        /// <param name="Type"></param>
+        /// <param name="searchEngineID"></param>
         /// <returns></returns>
-        public String AdGroupNameSubstring(String name, int Type)
+        public String AdGroupNameSubstring(String name, int searchEngineID)
         {
             // Ad group names follow the same per-engine caps: 30 characters for Baidu and 128 for
             // Google.
-            if (Type == (int)SearchEngineType.Baidu)
+            if (searchEngineID == (int)SearchEngineType.Baidu)
             {
                 if (name.Length > 30)
                 {
                     name = name.Substring(0, 30);
                 }
             }
-            else if (Type == (int)SearchEngineType.Google)
+            else if (searchEngineID == (int)SearchEngineType.Google)
             {
                 if (name.Length > 128)
                 {

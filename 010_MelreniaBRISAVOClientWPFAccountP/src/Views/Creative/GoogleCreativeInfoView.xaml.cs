@@ -2,69 +2,68 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
-
-using Microsoft.Practices.Prism.MefExtensions.Modularity;
-
-using Melrenia.BRISAVO.Client.DataModels.Account;
-using Melrenia.BRISAVO.Client.WPF.AccountPage.CustomControls;
-using Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.Creatives;
 using Melrenia.BRISAVO.Client.WPF.Common.Controls;
+using System.ComponentModel.Composition;
+using Melrenia.BRISAVO.Client.WPF.AccountPage.CustomControls;
 
 namespace Melrenia.BRISAVO.Client.WPF.AccountPage.Views.Creative
 {
-    [System.ComponentModel.Composition.Export]
-    [System.ComponentModel.Composition.PartCreationPolicy(System.ComponentModel.Composition.CreationPolicy.NonShared)]
+    [Export]
+    [PartCreationPolicy(CreationPolicy.NonShared)]
     public partial class GoogleCreativeInfoView : ChildWindow
     {
-
+        /// <summary>
+        /// The NonShared export gives each dialog its own instance and its own preview state.
+        /// </summary>
         public GoogleCreativeInfoView()
         {
+            // Required to initialize variables
             InitializeComponent();
         }
-
         /// <summary>
-        /// Hovering a layout button switches the preview immediately; there is no handler to
-        /// restore the previous layout on mouse leave, so the last hovered layout stays.
+        /// 标准文本预览事件
         /// </summary>
-        private void DefaultPreview_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e)
+        private void button_StandardText_MouseEnter(object sender, MouseEventArgs e)
         {
+            // Hovering a preview button switches the preview layout. It stays until another
+            // preview button is hovered.
             rtb_Creative.PreviewType = CreativePreviewType.Default;
         }
-
-        private void LinkPreview_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e)
+        /// <summary>
+        /// 链接赋值预览
+        /// </summary>
+        private void Button_LinkSet_MouseEnter(object sender, MouseEventArgs e)
         {
             rtb_Creative.PreviewType = CreativePreviewType.Link;
         }
-
-        private void RightPreview_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e)
+        /// <summary>
+        /// 右侧广告预览
+        /// </summary>
+        private void Button_Rightad_MouseEnter(object sender, MouseEventArgs e)
         {
             rtb_Creative.PreviewType = CreativePreviewType.Right;
         }
 
-        /// <summary>
-        /// Wraps the current selection in braces to mark it as a placeholder. With no selection
-        /// this inserts an empty "{}" at the caret.
-        /// </summary>
-        private void btn_CreativeTitle_Click(object sender, RoutedEventArgs e)
+
+        #region 复制标题
+        private void button_CopyTitle_Click(object sender, RoutedEventArgs e)
         {
-            tb_CreativeTitle.SelectedText = "{" + tb_CreativeTitle.SelectedText + "}";
+            // Wraps the selection as a keyword placeholder. For example, selecting "shoes" gives
+            // "{KeyWord:shoes}". With nothing selected, "{KeyWord:}" is inserted at the caret.
+            this.tb_CreativeTitle.SelectedText = "{KeyWord:" + this.tb_CreativeTitle.SelectedText + "}";
+        }
+        #endregion
+
+        private void button_CopyDescription1_Click(object sender, RoutedEventArgs e)
+        {
+            // Same placeholder wrapping for the first description line.
+            tb_Description1.SelectedText = "{KeyWord:" + tb_Description1.SelectedText + "}";
         }
 
-        /// <summary>
-        /// Same brace wrapping as the title, applied to the first description line.
-        /// </summary>
-        private void btn_Description1_Click(object sender, RoutedEventArgs e)
+        private void button_CopyDescription2_Click(object sender, RoutedEventArgs e)
         {
-            tb_Description1.SelectedText = "{" + tb_Description1.SelectedText + "}";
+            // Same placeholder wrapping for the second description line.
+            tb_Description2.SelectedText = "{KeyWord:" + tb_Description2.SelectedText + "}";
         }
-
-        /// <summary>
-        /// Same brace wrapping, applied to the second description line.
-        /// </summary>
-        private void btn_Description2_Click(object sender, RoutedEventArgs e)
-        {
-            tb_Description2.SelectedText = "{" + tb_Description2.SelectedText + "}";
-        }
-
     }
 }
