@@ -15,9 +15,9 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
         {
             // AppSettings returns null for a missing key. The file name is then null until it is
             // used.
-            KaaNQPCckb = ConfigurationSettings.AppSettings["CampaignFileName"];
-            nr = ConfigurationSettings.AppSettings["AdGroupFileName"];
-            jsfNUgW3f7 = ConfigurationSettings.AppSettings["KeywordFileName"];
+            campaignFileName = ConfigurationSettings.AppSettings["CampaignFileName"];
+            adGroupFileName = ConfigurationSettings.AppSettings["AdGroupFileName"];
+            keywordFileName = ConfigurationSettings.AppSettings["KeywordFileName"];
         }
 
         private static bool AdGroupStatusIs3(AdGroup adGroup)

@@ -172,12 +172,12 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                 sql.Append(b.ng.BASZJASwt(15004));
                 sql.Append(b.ng.BASZJASwt(15182) + 1 + b.ng.BASZJASwt(15252) + tempName);
                 sql.Append(b.ng.BASZJASwt(15258) + adGroup.ParentID + b.ng.BASZJASwt(15334));
-                sql.Append(b.ng.BASZJASwt(15342) + nr + b.ng.BASZJASwt(15392));
-                sql.Append(b.ng.BASZJASwt(15492) + nr + b.ng.BASZJASwt(15512) + 1
+                sql.Append(b.ng.BASZJASwt(15342) + adGroupFileName + b.ng.BASZJASwt(15392));
+                sql.Append(b.ng.BASZJASwt(15492) + adGroupFileName + b.ng.BASZJASwt(15512) + 1
                     + b.ng.BASZJASwt(15540) + tempName);
                 sql.Append(b.ng.BASZJASwt(15546) + adGroup.ParentID + b.ng.BASZJASwt(15616));
-                sql.Append(b.ng.BASZJASwt(15624) + jsfNUgW3f7 + b.ng.BASZJASwt(15676));
-                sql.Append(b.ng.BASZJASwt(15776) + jsfNUgW3f7 + b.ng.BASZJASwt(15796) + 1
+                sql.Append(b.ng.BASZJASwt(15624) + keywordFileName + b.ng.BASZJASwt(15676));
+                sql.Append(b.ng.BASZJASwt(15776) + keywordFileName + b.ng.BASZJASwt(15796) + 1
                     + b.ng.BASZJASwt(15824) + tempName);
                 sql.Append(b.ng.BASZJASwt(15830) + adGroup.ParentID + b.ng.BASZJASwt(15902));
                 // On a move, an original ad group with an SEAdGroupID is set to status 3 in the
@@ -233,8 +233,8 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                     GetUniqueName(creative.CreativeTitle, existingTitles);
                 }
                 sql.Append(b.ng.BASZJASwt(16086));
-                sql.Append(b.ng.BASZJASwt(16126) + jsfNUgW3f7 + b.ng.BASZJASwt(16178));
-                sql.Append(b.ng.BASZJASwt(16278) + jsfNUgW3f7 + b.ng.BASZJASwt(16298) + 1
+                sql.Append(b.ng.BASZJASwt(16126) + keywordFileName + b.ng.BASZJASwt(16178));
+                sql.Append(b.ng.BASZJASwt(16278) + keywordFileName + b.ng.BASZJASwt(16298) + 1
                     + b.ng.BASZJASwt(16326) + copyToAdGroup.ParentID);
                 sql.Append(b.ng.BASZJASwt(16332) + creative.CreativeID + b.ng.BASZJASwt(16406));
                 sql.Append(b.ng.BASZJASwt(16414));
@@ -285,8 +285,8 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                     GetUniqueName(keyword.KeywordName, existingNames);
                 }
                 sql.Append(b.ng.BASZJASwt(16690));
-                sql.Append(b.ng.BASZJASwt(16730) + nr + b.ng.BASZJASwt(16780));
-                sql.Append(b.ng.BASZJASwt(16880) + nr + b.ng.BASZJASwt(16900) + 1
+                sql.Append(b.ng.BASZJASwt(16730) + adGroupFileName + b.ng.BASZJASwt(16780));
+                sql.Append(b.ng.BASZJASwt(16880) + adGroupFileName + b.ng.BASZJASwt(16900) + 1
                     + b.ng.BASZJASwt(16928) + copyToAdGroup.ParentID);
                 sql.Append(b.ng.BASZJASwt(16934) + keyword.KeywordID + b.ng.BASZJASwt(17004));
                 if (isMove)

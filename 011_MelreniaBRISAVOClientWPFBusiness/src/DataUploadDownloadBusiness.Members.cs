@@ -16,9 +16,9 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
         /// Names of the campaign, ad group and keyword download files (appSettings
         /// CampaignFileName, AdGroupFileName, KeywordFileName), set by the constructor.
         /// </summary>
-        private string KaaNQPCckb;
-        private string nr;
-        private string jsfNUgW3f7;
+        private string campaignFileName;
+        private string adGroupFileName;
+        private string keywordFileName;
 
         /// <summary>
         /// The account a download works on (with the context that tracks it), by the id its
