@@ -27,13 +27,13 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                 objAccount = GetAccounts().FirstOrDefault(a => a.ParentID == accountID);
                 if (objAccount != null)
                 {
-                    var account = getAdapterBySearchEngineId(objAccount.SearchEngineID, objAccount);
+                    var adapter = getAdapterBySearchEngineId(objAccount.SearchEngineID, objAccount);
 
                     // Only Baidu adapters are refreshed; for any other engine the stored account
                     // is reloaded and returned unchanged.
-                    if (account != null && account.SearchEngineType == DataModels.SearchEngineType.Baidu)
+                    if (adapter != null && adapter.SearchEngineType == DataModels.SearchEngineType.Baidu)
                     {
-                        Account objAccountBychoice = account.GetAccountInfo();
+                        Account objAccountBychoice = adapter.GetAccountInfo();
                         long accountParentID = objAccount.ParentID;
 
                         if (objAccountBychoice != null)
@@ -144,12 +144,12 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
             }
 
             // The adapter is built from a bare Account carrying only the name.
-            var account = getAdapterBySearchEngineId((long)DataModels.SearchEngineType.Baidu, objAccount);
+            var adapter = getAdapterBySearchEngineId((long)DataModels.SearchEngineType.Baidu, objAccount);
 
-            if (account != null && account.SearchEngineType == DataModels.SearchEngineType.Baidu)
+            if (adapter != null && adapter.SearchEngineType == DataModels.SearchEngineType.Baidu)
             {
                 //首先创建账户，并保存账户
-                Account objAccountBychoice = account.GetAccountInfo();
+                Account objAccountBychoice = adapter.GetAccountInfo();
                 objAccountBychoice.AccountName = AccountName;
                 // wcf_UserID and wcf_ClientID must be present in appSettings and parse as GUIDs,
                 // otherwise this throws before anything is saved.
@@ -186,20 +186,20 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
         {
             // An empty list, not null, is returned when the account is missing, not Baidu, or the
             // engine reports no excluded IPs.
-            List<IPExcluded> co = new List<IPExcluded>();
+            List<IPExcluded> ipExcludeds = new List<IPExcluded>();
             try
             {
                 Account objAccount = GetAccounts().Where(a => a.ParentID == accountID).FirstOrDefault();
                 if (objAccount != null)
                 {
-                    var account = getAdapterBySearchEngineId(objAccount.SearchEngineID, objAccount);
+                    var adapter = getAdapterBySearchEngineId(objAccount.SearchEngineID, objAccount);
 
-                    if (account != null && account.SearchEngineType == DataModels.SearchEngineType.Baidu)
+                    if (adapter != null && adapter.SearchEngineType == DataModels.SearchEngineType.Baidu)
                     {
-                        Account objAccountBychoice = account.GetAccountInfo();
+                        Account objAccountBychoice = adapter.GetAccountInfo();
                         if (objAccountBychoice != null && objAccountBychoice.IPExcluded != null)
                         {
-                            co = objAccountBychoice.IPExcluded.ToList();
+                            ipExcludeds = objAccountBychoice.IPExcluded.ToList();
                         }
                     }
                 }
@@ -210,7 +210,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                 MelreniaLogger.Log_Error(this, new Exception(" 下载账户限制的IP数据出错 ", ex));
                 throw new Exception("下载账户限制的IP数据出错", ex);
             }
-            return co;
+            return ipExcludeds;
         }
 
         /// <summary>

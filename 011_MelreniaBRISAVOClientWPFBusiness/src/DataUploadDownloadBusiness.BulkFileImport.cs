@@ -272,16 +272,16 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
             if (FileContent.Count() > 0)
             {
                 var campaignResult = from p in FileContent
-                                     let city = p.Split('	')
-                                     where city[0] != null && city[0] != ""
+                                     let cells = p.Split('	')
+                                     where cells[0] != null && cells[0] != ""
                                      select new Campaign
                                      {
-                                         CampaignName = city[0],
-                                         CampaignState = int.Parse(city[2]),
-                                         CampaignType = city[3],
-                                         CreatDateTime = DateTime.Parse(city[4]),
-                                         Operator = city[5],
-                                         SEStatus = int.Parse(city[1]),
+                                         CampaignName = cells[0],
+                                         CampaignState = int.Parse(cells[2]),
+                                         CampaignType = cells[3],
+                                         CreatDateTime = DateTime.Parse(cells[4]),
+                                         Operator = cells[5],
+                                         SEStatus = int.Parse(cells[1]),
                                          SearchEngineID = (int)Constant.SEName.百度,
                                          AccountID = AccountId
                                      };
@@ -309,20 +309,20 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
             if (lineResult.Count() > 0)
             {
                 var selectAdgroup = from p in lineResult
-                                    let lryy = p.Split('	')
-                                    where lryy[0] != null && lryy[0] != ""
+                                    let cells = p.Split('	')
+                                    where cells[0] != null && cells[0] != ""
                                     select new AdGroup
                                     {
                                         AdGroupID = 0,
-                                        AdGroupName = lryy[0],
-                                        CampaignID = long.Parse(lryy[1]),
-                                        AdGroupState = lryy[2],
-                                        DefaultPrice = double.Parse(lryy[3]),
-                                        IsEnabled = lryy[4],
-                                        OperationStatus = lryy[9],
-                                        CreatDateTime = DateTime.Parse(lryy[10]),
+                                        AdGroupName = cells[0],
+                                        CampaignID = long.Parse(cells[1]),
+                                        AdGroupState = cells[2],
+                                        DefaultPrice = double.Parse(cells[3]),
+                                        IsEnabled = cells[4],
+                                        OperationStatus = cells[9],
+                                        CreatDateTime = DateTime.Parse(cells[10]),
                                         SearchEngineID = (int)Constant.SEName.百度,
-                                        SEAdGroupID = long.Parse(lryy[12])
+                                        SEAdGroupID = long.Parse(cells[12])
                                     };
 
                 foreach (AdGroup adGroup in selectAdgroup)
@@ -347,20 +347,20 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                 // fields throws IndexOutOfRangeException, and a bad number or date throws from
                 // Parse, which ends the whole query.
                 var selectAdgroup = from p in FileContent
-                                    let lryy = p.Split('	')
-                                    where lryy[0] != null && lryy[0] != ""
+                                    let cells = p.Split('	')
+                                    where cells[0] != null && cells[0] != ""
                                     select new AdGroup
                                     {
                                         AdGroupID = 0,
-                                        AdGroupName = lryy[0],
-                                        CampaignID = long.Parse(lryy[1]),
-                                        AdGroupState = lryy[2],
-                                        DefaultPrice = double.Parse(lryy[3]),
-                                        IsEnabled = lryy[4],
-                                        OperationStatus = lryy[9],
-                                        CreatDateTime = DateTime.Parse(lryy[10]),
+                                        AdGroupName = cells[0],
+                                        CampaignID = long.Parse(cells[1]),
+                                        AdGroupState = cells[2],
+                                        DefaultPrice = double.Parse(cells[3]),
+                                        IsEnabled = cells[4],
+                                        OperationStatus = cells[9],
+                                        CreatDateTime = DateTime.Parse(cells[10]),
                                         SearchEngineID = (int)Constant.SEName.百度,
-                                        SEAdGroupID = long.Parse(lryy[12])
+                                        SEAdGroupID = long.Parse(cells[12])
                                     };
                 // ToList forces the query once here, so the ParentID and CampaignID changes made
                 // below are made on the same objects that are later inserted.
@@ -402,7 +402,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
 
                 // The ParentID values are read back through _objectContext after the raw SQLite
                 // insert has committed, so they are only visible once trans.Commit above has run.
-                List<long> ldt = (from res in _objectContext.EntityParents
+                List<long> newParentIDs = (from res in _objectContext.EntityParents
                                   where res.TestName == Guid
                                   select res.ParentID).ToList();
                 // ParentIDs are handed out in list order: each ad group takes the first remaining
@@ -410,13 +410,13 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                 // came back, the later ad groups keep their ParentID unchanged.
                 foreach (AdGroup adGroup in adgroupCompanset)
                 {
-                    long temp = ldt.FirstOrDefault();
+                    long temp = newParentIDs.FirstOrDefault();
                     // FirstOrDefault returns 0 on an empty list, so 0 doubles as "no ID left"; a
                     // real ParentID of 0 would also be skipped.
                     if (temp != 0)
                     {
                         adGroup.ParentID = temp;
-                        ldt.Remove(temp);
+                        newParentIDs.Remove(temp);
                     }
                     // The dictionary maps the campaign ID read from the file to the local campaign
                     // ID; a campaign not in it keeps the file's value.
@@ -480,20 +480,20 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
             if (FileContent.Count() > 0)
             {
                 var selectAdgroup = from p in FileContent
-                                    let lryy = p.Split('	')
-                                    where lryy[0] != null && lryy[0] != ""
+                                    let cells = p.Split('	')
+                                    where cells[0] != null && cells[0] != ""
                                     select new AdGroup
                                     {
                                         AdGroupID = 0,
-                                        AdGroupName = lryy[0],
-                                        CampaignID = long.Parse(lryy[1]),
-                                        AdGroupState = lryy[2],
-                                        DefaultPrice = double.Parse(lryy[3]),
-                                        IsEnabled = lryy[4],
-                                        OperationStatus = lryy[9],
-                                        CreatDateTime = DateTime.Parse(lryy[10]),
+                                        AdGroupName = cells[0],
+                                        CampaignID = long.Parse(cells[1]),
+                                        AdGroupState = cells[2],
+                                        DefaultPrice = double.Parse(cells[3]),
+                                        IsEnabled = cells[4],
+                                        OperationStatus = cells[9],
+                                        CreatDateTime = DateTime.Parse(cells[10]),
                                         SearchEngineID = (int)Constant.SEName.百度,
-                                        SEAdGroupID = long.Parse(lryy[12])
+                                        SEAdGroupID = long.Parse(cells[12])
                                     };
 
                 foreach (AdGroup adGroup in selectAdgroup)
@@ -574,24 +574,24 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                 // Keyword lines are filtered on column 1, the keyword name, because column 0 holds
                 // the search-engine keyword ID; columns up to 12 must be present.
                 var selectKeyword = from p in lineResult
-                                    let lryy = p.Split('	')
-                                    where lryy[1] != null && lryy[1] != ""
+                                    let cells = p.Split('	')
+                                    where cells[1] != null && cells[1] != ""
                                     select new Keyword
                                     {
                                         KeywordID = 0,
-                                        KeywordName = lryy[1],
-                                        PCDestinationUrl = lryy[2],
-                                        KeywordState = lryy[3],
-                                        MobileDesinationUrl = lryy[4],
-                                        PhrasePrice = double.Parse(lryy[5]),
-                                        ExactPrice = double.Parse(lryy[6]),
-                                        OperationStatus = lryy[8],
-                                        CreatDateTime = DateTime.Parse(lryy[12]),
-                                        IsEnabled = lryy[11],
-                                        SEKeywordID = long.Parse(lryy[0]),
+                                        KeywordName = cells[1],
+                                        PCDestinationUrl = cells[2],
+                                        KeywordState = cells[3],
+                                        MobileDesinationUrl = cells[4],
+                                        PhrasePrice = double.Parse(cells[5]),
+                                        ExactPrice = double.Parse(cells[6]),
+                                        OperationStatus = cells[8],
+                                        CreatDateTime = DateTime.Parse(cells[12]),
+                                        IsEnabled = cells[11],
+                                        SEKeywordID = long.Parse(cells[0]),
                                         SearchEngineID = (int)Constant.SEName.百度,
-                                        CustomField1 = lryy[9],
-                                        CustomField2 = lryy[10]
+                                        CustomField1 = cells[9],
+                                        CustomField2 = cells[10]
                                     };
 
                 foreach (Keyword key in selectKeyword)

@@ -134,16 +134,16 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                 foreach (SEMRemoteErrorInfo info in remoteErrorList)
                 {
                     List<SychroResultInfo> local1 = this.returnValue;
-                    SychroResultInfo info2 = new SychroResultInfo {
+                    SychroResultInfo result = new SychroResultInfo {
                         AccountName = this.accountContext.account.AccountName
                     };
                     // Entity type 1 is used for account-level results.
-                    info2.EntityType = 1;
+                    result.EntityType = 1;
                     // Results are tied to the account's local ID, not to any remote ID.
-                    info2.ParentID = ((EntityParent) this.accountContext.account).ParentID;
-                    info2.Message = info.Message;
-                    info2.SeErrorCode = info.Code;
-                    local1.Add(info2);
+                    result.ParentID = ((EntityParent) this.accountContext.account).ParentID;
+                    result.Message = info.Message;
+                    result.SeErrorCode = info.Code;
+                    local1.Add(result);
                 }
             }
         }
@@ -303,16 +303,16 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                     foreach (SEMRemoteErrorInfo info in remoteErrorList)
                     {
                         List<SychroResultInfo> local1 = this.returnValue;
-                        SychroResultInfo info2 = new SychroResultInfo {
+                        SychroResultInfo result = new SychroResultInfo {
                             AccountName = this.localAccount.AccountName,
                             CampaignName = this.campaign.CampaignName
                         };
                         // Entity type 2 is used for campaign-level results.
-                        info2.EntityType = 2;
-                        info2.ParentID = ((EntityParent) this.campaign).ParentID;
-                        info2.Message = info.Message;
-                        info2.SeErrorCode = info.Code;
-                        local1.Add(info2);
+                        result.EntityType = 2;
+                        result.ParentID = ((EntityParent) this.campaign).ParentID;
+                        result.Message = info.Message;
+                        result.SeErrorCode = info.Code;
+                        local1.Add(result);
                     }
                 }
                 else
@@ -323,15 +323,15 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                     // recorded, so a throw here adds no "deleted" entry to returnValue.
                     new CampaignBusiness().BatchDeleteCampaignAndChild(item);
                     List<SychroResultInfo> local2 = this.returnValue;
-                    SychroResultInfo info3 = new SychroResultInfo {
+                    SychroResultInfo result = new SychroResultInfo {
                         AccountName = this.localAccount.AccountName,
                         CampaignName = this.campaign.CampaignName
                     };
-                    info3.EntityType = 2;
-                    info3.ParentID = ((EntityParent) this.campaign).ParentID;
+                    result.EntityType = 2;
+                    result.ParentID = ((EntityParent) this.campaign).ParentID;
                     // Success message written to the user-facing result; it is kept as shown.
-                    info3.Message = "已删除本地计划";
-                    local2.Add(info3);
+                    result.Message = "已删除本地计划";
+                    local2.Add(result);
                     MelreniaLogger.Log_Info(this.business, "删除远程计划 ID: " + ((EntityParent) this.campaign).ParentID);
                 }
             }

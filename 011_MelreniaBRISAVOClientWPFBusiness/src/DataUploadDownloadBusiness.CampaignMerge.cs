@@ -82,16 +82,16 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
             }
             // Materialised with ToList before deleting, because DeleteObject removes items from
             // the collection being enumerated.
-            var ll = synCampaign.CampaignPeriods.Except(campaign.CampaignPeriods, new CampaignPeriodCompare()).ToList();
-            ll.ForEach(x =>
+            var periodsToDelete = synCampaign.CampaignPeriods.Except(campaign.CampaignPeriods, new CampaignPeriodCompare()).ToList();
+            periodsToDelete.ForEach(x =>
                 {
                     container.DeleteObject(x);
                 });
 
             // Runs after the deletions, so removed periods are already gone from the local
             // collection and only periods the comparer finds absent are recreated.
-            var l = campaign.CampaignPeriods.Except(synCampaign.CampaignPeriods, new CampaignPeriodCompare()).ToList();
-            l.ForEach(x =>
+            var periodsToAdd = campaign.CampaignPeriods.Except(synCampaign.CampaignPeriods, new CampaignPeriodCompare()).ToList();
+            periodsToAdd.ForEach(x =>
                 {
                     var item = new CampaignPeriod();
                     item.CampaignPeriodName = x.CampaignPeriodName;
@@ -119,12 +119,12 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
             // Only server-sourced exclusions take part in the sync, so entries added locally are
             // never deleted here and do not block a server entry with the same address from being
             // added.
-            var ls = synCampaign.IPExcluded.Where(x => x.IPAddressSource == IPExcludedProvenance.IPExcludedProvenanceServer).ToList();
-            ls.Except(campaign.IPExcluded, new IPExcludedComparer()).ToList().ForEach(x =>
+            var serverIPExcludeds = synCampaign.IPExcluded.Where(x => x.IPAddressSource == IPExcludedProvenance.IPExcludedProvenanceServer).ToList();
+            serverIPExcludeds.Except(campaign.IPExcluded, new IPExcludedComparer()).ToList().ForEach(x =>
             {
                 container.DeleteObject(x);
             });
-            campaign.IPExcluded.Except(ls, new IPExcludedComparer()).ToList().ForEach(x =>
+            campaign.IPExcluded.Except(serverIPExcludeds, new IPExcludedComparer()).ToList().ForEach(x =>
             {
                 var item = new IPExcluded();
                 item.IPAddress = x.IPAddress;
@@ -143,13 +143,13 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
             }
             // Same rule as IP exclusions: locally sourced negative keywords are left alone and
             // only server-sourced ones are compared.
-            var tlst = synCampaign.DenyKeyword.Where(x => x.DenyKeywordSource == DenyKeywordProvenance.DenyKeywordProvenanceServer).ToList(); //本地的
-            tlst.Except(campaign.DenyKeyword, new DenyKeywordCompare()).ToList().ForEach(x =>
+            var serverDenyKeywords = synCampaign.DenyKeyword.Where(x => x.DenyKeywordSource == DenyKeywordProvenance.DenyKeywordProvenanceServer).ToList(); //本地的
+            serverDenyKeywords.Except(campaign.DenyKeyword, new DenyKeywordCompare()).ToList().ForEach(x =>
             {
                 container.DeleteObject(x);
             });
 
-            campaign.DenyKeyword.Except(tlst,new DenyKeywordCompare()).ToList().ForEach(x =>
+            campaign.DenyKeyword.Except(serverDenyKeywords,new DenyKeywordCompare()).ToList().ForEach(x =>
             {
                 var item = new DenyKeyword();
                 item.Word = x.Word;
