@@ -39,10 +39,10 @@ namespace Melrenia.BRISAVO.Client.WPF.Business.EqualityComparer
                 return 0;
             }
 
-            int hashProductName = obj.AccountName.GetHashCode();
-            int hasSearchEngineID = obj.SearchEngineID.GetHashCode();
-            int hasSEAccountID = obj.SEAccountID.GetHashCode();
-            return hashProductName ^ hasSearchEngineID ^ hasSEAccountID;
+            int hashAccountName = obj.AccountName.GetHashCode();
+            int hashSearchEngineID = obj.SearchEngineID.GetHashCode();
+            int hashSEAccountID = obj.SEAccountID.GetHashCode();
+            return hashAccountName ^ hashSearchEngineID ^ hashSEAccountID;
         }
         #endregion
     }

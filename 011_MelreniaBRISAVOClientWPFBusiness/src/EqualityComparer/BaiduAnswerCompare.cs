@@ -37,10 +37,10 @@ namespace Melrenia.BRISAVO.Client.WPF.Business.EqualityComparer
             {
                 return 0;
             }
-            int accountName = obj.SEAccountID.GetHashCode();
-            int hasQuestionId = obj.QuestionId.GetHashCode();
-            int hasAnswerInfo = obj.AnswerInfo.GetHashCode();
-            return accountName ^ hasQuestionId ^ hasAnswerInfo;
+            int hashSEAccountID = obj.SEAccountID.GetHashCode();
+            int hashQuestionId = obj.QuestionId.GetHashCode();
+            int hashAnswerInfo = obj.AnswerInfo.GetHashCode();
+            return hashSEAccountID ^ hashQuestionId ^ hashAnswerInfo;
         }
         #endregion
     }

@@ -27,10 +27,10 @@ namespace Melrenia.BRISAVO.Client.WPF.Business.EqualityComparer
         {
             if (Object.ReferenceEquals(obj, null))
                 return 0;
-            var hashProductName = obj.IP == null ? 0 : obj.IP.Trim().GetHashCode();
-            var hashProductCode = obj.ParentID.GetHashCode();
+            var hashIP = obj.IP == null ? 0 : obj.IP.Trim().GetHashCode();
+            var hashParentID = obj.ParentID.GetHashCode();
 
-            return hashProductName ^ hashProductCode;
+            return hashIP ^ hashParentID;
         }
     }
 
