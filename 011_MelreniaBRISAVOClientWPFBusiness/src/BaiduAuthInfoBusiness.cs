@@ -100,12 +100,12 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
             // deletion follow only if this save succeeds.
             _objectContext.SaveChanges();
             #region 设置logistatus
-            var item1 = GetAccounts().FirstOrDefault(a => a.AccountName == accountName);
-            if (item1 != null)
+            var account = GetAccounts().FirstOrDefault(a => a.AccountName == accountName);
+            if (account != null)
             {
                 AccountBusiness baseBusiness = new AccountBusiness();
                 List<long> lstParentId = new List<long>();
-                lstParentId.Add(item1.ParentID);
+                lstParentId.Add(account.ParentID);
                 // The flagging is applied to the parent of the matching account, passing false for
                 // the parent and its children.
                 baseBusiness.BatchUpdateAccountAndChild(lstParentId, false);
@@ -147,10 +147,10 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
             ObjectSet<BaiduAuthInfo> sets = _objectContext.BaiduAuthInfo;
             // The query is lazy: Count and the loop each run it against the store, and an empty
             // name list matches nothing, so no save happens.
-            var item = sets.Where(a => accountName.Contains(a.AccountName) );
-            if (item != null && item.Count() > 0)
+            var authInfos = sets.Where(a => accountName.Contains(a.AccountName) );
+            if (authInfos != null && authInfos.Count() > 0)
             {
-                foreach (BaiduAuthInfo obj in item)
+                foreach (BaiduAuthInfo obj in authInfos)
                 {
                     obj.CompleteAccountInfo = 1;
                 }

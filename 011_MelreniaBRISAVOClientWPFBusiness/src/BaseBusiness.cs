@@ -426,16 +426,16 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
             return 0;
         }
 
-        public bool DeleteAccountCheckResults(AccountCheckResult insertModel)
+        public bool DeleteAccountCheckResults(AccountCheckResult accountCheckResult)
         {
             // Returns false instead of throwing when the delete or the save fails; the error is
             // only logged.
             bool returnValue = true;
             try
             {
-                // insertModel must already be tracked by this context, because it is not attached
+                // accountCheckResult must already be tracked by this context, because it is not attached
                 // here before DeleteObject.
-                _objectContext.AccountCheckResults.DeleteObject(insertModel);
+                _objectContext.AccountCheckResults.DeleteObject(accountCheckResult);
                 _objectContext.SaveChanges();
             }
             catch (Exception ex) { returnValue = false; MelreniaLogger.Log_Error(this, new Exception("删除AccountCheckResults出错",ex));}

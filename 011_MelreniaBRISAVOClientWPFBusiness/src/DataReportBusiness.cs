@@ -233,8 +233,8 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
         /// <param name="AccountName"></param>
         private void SaveDataReportToLocalDB(string strUrl,long SeAccountId ,string AccountName)
         {
-            string strUrlString = GetHttpResponse(strUrl);
-            InsertCacheSemReport(strUrlString, SeAccountId, AccountName);
+            string reportText = GetHttpResponse(strUrl);
+            InsertCacheSemReport(reportText, SeAccountId, AccountName);
         }
         /// <summary>
         /// http请求
@@ -253,11 +253,11 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
             return html;
         }
 
-        private void InsertCacheSemReport(string strUrl, long SeAccountId, string AccountName)
+        private void InsertCacheSemReport(string reportText, long SeAccountId, string AccountName)
         {
             // Carriage returns and tabs are removed and each newline becomes CRLF before splitting
             // on LF, so every piece except the last ends with a carriage return.
-            string[] arrLines = strUrl.Replace("\r", "").Replace("\n", "\r\n").Replace("\t", "").Split('\n');
+            string[] arrLines = reportText.Replace("\r", "").Replace("\n", "\r\n").Replace("\t", "").Split('\n');
             // Only rows with exactly 14 comma-separated fields are kept. The header row, whose
             // first field is the date caption, and rows dated today are dropped, so a partly
             // finished day is never cached. Field 8 is not read.

@@ -254,11 +254,11 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
         public List<KeywordRankInterval> DownLoadKeywordReport(List<long> keywordIDs, DateTime startDate, DateTime endDate, int unitOfTime)
         {
             List<KeywordRankInterval> result = new List<KeywordRankInterval>();
-            var keywords = GetKeywords().Where(k => keywordIDs.Contains(k.KeywordID) && k.SEKeywordID.HasValue)
+            var seKeywordIDs = GetKeywords().Where(k => keywordIDs.Contains(k.KeywordID) && k.SEKeywordID.HasValue)
                 .Select(k => k.SEKeywordID.Value).ToList();
             // Report rows are dated at midnight, so the period starts at the first day's start.
             DateTime firstDay = startDate.Date;
-            foreach (long seKeywordID in keywords)
+            foreach (long seKeywordID in seKeywordIDs)
             {
                 long id = seKeywordID;
                 List<double> rankings = _objectContext.SEMReportDataInfo

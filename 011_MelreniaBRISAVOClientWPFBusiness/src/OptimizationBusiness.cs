@@ -68,11 +68,11 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
         { 
             try
             {
-                var task = GetWarnQueryByKPI(kpiQuery, accountId, searchKeyWord);
-                if (task != null)
+                var warnQuery = GetWarnQueryByKPI(kpiQuery, accountId, searchKeyWord);
+                if (warnQuery != null)
                 {
                     //任务明细
-                    return task.Count();
+                    return warnQuery.Count();
                 }
                 else
                 {
@@ -100,13 +100,13 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
           
             try
             {
-                var task = GetWarnQueryByKPI(kpiQuery, accountID, searchKeyWord);
-                if (task != null)
+                var warnQuery = GetWarnQueryByKPI(kpiQuery, accountID, searchKeyWord);
+                if (warnQuery != null)
                 {
                     // Skips selectPageSize * pageCount rows, then takes pageCount rows. pageCount
                     // is the row count per page and selectPageSize is the zero-based page index.
                     // Example: selectPageSize 2, pageCount 20 returns rows 40 to 59.
-                    return task.Skip(selectPageSize * pageCount).Take(pageCount).AsQueryable();
+                    return warnQuery.Skip(selectPageSize * pageCount).Take(pageCount).AsQueryable();
                 }
                 else
                 {
@@ -222,7 +222,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
         private IQueryable<KPIWarningDataClient> GetWarnDataByAccount(long? accountId, string searchKeyWord)
         {
             var today = DateTime.Now.Date;
-            var kpiQuery = GetKPIWarningDataClient();
+            var warnQuery = GetKPIWarningDataClient();
             bool isSearchStr = false;
 
             if (!string.IsNullOrWhiteSpace(searchKeyWord))
@@ -231,14 +231,14 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
             }
 
             // 账户筛选
-            kpiQuery = kpiQuery.Where(o => o.SEAccountID == accountId && o.IsOptimization == true);
+            warnQuery = warnQuery.Where(o => o.SEAccountID == accountId && o.IsOptimization == true);
 
            
             if (isSearchStr)
             {
                 // Both sides are upper-cased so the keyword match ignores case. Blank or
                 // whitespace-only keywords skip this filter entirely.
-                kpiQuery = kpiQuery.Where(i => i.SEKeyWordName.ToUpper().Contains(searchKeyWord.ToUpper()));
+                warnQuery = warnQuery.Where(i => i.SEKeyWordName.ToUpper().Contains(searchKeyWord.ToUpper()));
             }
           
             try
@@ -255,15 +255,15 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
 
                     // Each pass runs a Count query against the database, so up to seven round
                     // trips can run before the caller's own query executes.
-                    var queryCount = kpiQuery.Where(o => o.ScheduleDate >= time).Count();
+                    var queryCount = warnQuery.Where(o => o.ScheduleDate >= time).Count();
 
                     if (queryCount != 0)
                     {
                         // The filter is rebuilt here with the same cutoff instead of reusing the
                         // counted query. The loop variable is captured by the lambda, and the
                         // break keeps later passes from changing it.
-                        var lastQuery = kpiQuery.Where(o => o.ScheduleDate >= time);
-                        kpiQuery = lastQuery;
+                        var lastQuery = warnQuery.Where(o => o.ScheduleDate >= time);
+                        warnQuery = lastQuery;
                         break;
                     }
                 }
@@ -274,7 +274,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                 throw new Exception("GetWarnQueryByKPI .IsOptimization", ex);
             }
 
-            return kpiQuery;
+            return warnQuery;
         }
 
         public IQueryable<KPIWarningDataClient> GetKPIWarningDataClient()

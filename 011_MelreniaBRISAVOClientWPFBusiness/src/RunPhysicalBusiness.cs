@@ -526,13 +526,13 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
             {
                 // Only the newest record by Opdate with KeyID 9 for this account is touched. Older
                 // records, and records with other KeyID values, are left as they are.
-                var query= _objectContext.AccountCheckResults.Where(c => c.AccountID == updataModel.AccountID && c.KeyID == 9).OrderByDescending(c => c.Opdate).Take(1).FirstOrDefault();
-                if (query != null)
+                var latestResult= _objectContext.AccountCheckResults.Where(c => c.AccountID == updataModel.AccountID && c.KeyID == 9).OrderByDescending(c => c.Opdate).Take(1).FirstOrDefault();
+                if (latestResult != null)
                 {
                     // Only InitDateTime and ResultValue are copied. Every other field of
                     // updataModel is ignored.
-                    query.InitDateTime = updataModel.InitDateTime;
-                    query.ResultValue = updataModel.ResultValue;
+                    latestResult.InitDateTime = updataModel.InitDateTime;
+                    latestResult.ResultValue = updataModel.ResultValue;
                     _objectContext.SaveChanges();
                     return new OperationResult();
                 }
