@@ -10,13 +10,13 @@ namespace Melrenia.BRISAVO.Server.Common
         /// <summary>
         /// Gets the system connectionString.
         /// </summary>
-        /// <param name="values">The values.</param>
+        /// <param name="name">The connectionStrings name.</param>
         /// <returns>connectionString</returns>
-        public static string GetConnectionString(string values)
+        public static string GetConnectionString(string name)
         {
             // The name must match a connectionStrings entry; a missing name yields null and the
             // next line then throws NullReferenceException.
-            ConnectionStringSettings sqlConnectString = ConfigurationManager.ConnectionStrings[values];
+            ConnectionStringSettings sqlConnectString = ConfigurationManager.ConnectionStrings[name];
             
             return sqlConnectString.ConnectionString;
         }
@@ -24,13 +24,13 @@ namespace Melrenia.BRISAVO.Server.Common
         /// <summary>
         /// Gets the system appConfiguration.
         /// </summary>
-        /// <param name="value">The value.</param>
+        /// <param name="key">The appSettings key.</param>
         /// <returns>configration</returns>
-        public static string GetAppString(string value)
+        public static string GetAppString(string key)
         {
             // A missing appSettings key makes Get return null, so ToString throws
             // NullReferenceException rather than returning an empty value.
-            string result = ConfigurationManager.AppSettings.Get(value).ToString();
+            string result = ConfigurationManager.AppSettings.Get(key).ToString();
             return result;
         }
     }

@@ -24,13 +24,13 @@ namespace Melrenia.BRISAVO.Server.Common
         /// <summary>
         /// Converts the end of the string to date time.
         /// </summary>
-        /// <param name="over">The over.</param>
+        /// <param name="date">The date.</param>
         /// <returns>s</returns>
-        public static long StringToDateTimeEnd(string over)
+        public static long StringToDateTimeEnd(string date)
         {
             // Parsing follows the current culture; adding one day minus one second gives 23:59:59
             // of the given date, e.g. "2020-01-01" becomes 2020-01-01 23:59:59.
-            DateTime timeStamp = System.Convert.ToDateTime(over).AddDays(1).AddSeconds(-1);
+            DateTime timeStamp = System.Convert.ToDateTime(date).AddDays(1).AddSeconds(-1);
 
             DateTime startTime = new DateTime(1970, 1, 1, 8, 0, 0);
             TimeSpan toNow = timeStamp - startTime;
