@@ -244,9 +244,9 @@ namespace Melrenia.BRISAVO.Client.WPF.DataAnalysis.ViewModels
                         NowQualityPercentForAccount.SEAccountID = (long)SelectedAccount.SEAccountID;
                         NowQualityPercentForAccount.KeywordCount = (int)nowRate.TotalCount;
 
-                        DateTime chouni = DateTime.Now;
+                        DateTime current = DateTime.Now;
                         // Truncated to midnight so the week boundaries below carry no time of day.
-                        DateTime now = new DateTime(chouni.Year, DateTime.Now.Month, DateTime.Now.Day);//当前时间
+                        DateTime now = new DateTime(current.Year, DateTime.Now.Month, DateTime.Now.Day);//当前时间
 
                         // DayOfWeek "d" gives 0 for Sunday through 6 for Saturday, so the week
                         // starts on Monday. Example: on Wednesday (3), add 1-3 = -2 days to get
@@ -315,19 +315,19 @@ namespace Melrenia.BRISAVO.Client.WPF.DataAnalysis.ViewModels
         private string GetUrlPercent(KeywordQualityRate percent)
         {
 
-            string t = "";
+            string chartData = "";
 
             if (percent != null)
             {
-                t += "1" + "@" + percent.TotalCount + "|";
-                t += "3" + "@" + percent.OnePercent + "|";
-                t += "4" + "@" + percent.TwoPercent + "|";
-                t += "5" + "@" + percent.ThreePercent + "|";
-                t += "||||";
-                t += "";
+                chartData += "1" + "@" + percent.TotalCount + "|";
+                chartData += "3" + "@" + percent.OnePercent + "|";
+                chartData += "4" + "@" + percent.TwoPercent + "|";
+                chartData += "5" + "@" + percent.ThreePercent + "|";
+                chartData += "||||";
+                chartData += "";
             }
 
-            return t;
+            return chartData;
 
         }
         /// <summary>
@@ -337,27 +337,27 @@ namespace Melrenia.BRISAVO.Client.WPF.DataAnalysis.ViewModels
         private string GetUrlPercent(QualityPercentForAccount percent)
         {
 
-            string t = "";
+            string chartData = "";
 
             if (percent != null)
             {
-                t += "1" + "@" + percent.KeywordCount + "|";
-                t += "3" + "@" + percent.OneStarPercent + "|";
-                t += "4" + "@" + percent.TowStarPercent + "|";
-                t += "5" + "@" + percent.ThreeStarPercent + "|";
-                t += "||||";
-                t += "";
+                chartData += "1" + "@" + percent.KeywordCount + "|";
+                chartData += "3" + "@" + percent.OneStarPercent + "|";
+                chartData += "4" + "@" + percent.TowStarPercent + "|";
+                chartData += "5" + "@" + percent.ThreeStarPercent + "|";
+                chartData += "||||";
+                chartData += "";
             }
 
-            return t;
+            return chartData;
 
         }
 
         /// <summary>
-        /// Despite the name, this returns the week number within the month of dt, with the first
-        /// week counted from the 1st.
+        /// Returns the week number within the month of dt, with the first week counted from the
+        /// 1st.
         /// </summary>
-        int getWeekOfYear(DateTime dt, bool weekstart_with_monday)
+        int GetWeekOfMonth(DateTime dt, bool weekstart_with_monday)
         {
             if (dt.Day == 1) return 1;
 

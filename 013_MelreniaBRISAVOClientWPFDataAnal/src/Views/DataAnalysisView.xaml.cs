@@ -188,12 +188,12 @@ namespace Melrenia.BRISAVO.Client.WPF.DataAnalysis.Views
                     //获取保存路径
                     String path = saveDialog.FileName;
                     //获取查询数据
-                    string recordCount = "";
+                    string errorMessage = "";
                     List<SEMReportDataInfo> list = new DataReportBusiness()
                         .GetSEMReportDataInfo(ViewModel.AccountListViewModel.SelectAccount.SEAccountID.Value,
-                          ViewModel.StartDate, ViewModel.EndDate, out recordCount);
-                    // The export proceeds only when the query leaves recordCount empty.
-                    if (string.IsNullOrEmpty(recordCount))
+                          ViewModel.StartDate, ViewModel.EndDate, out errorMessage);
+                    // The export proceeds only when the query leaves errorMessage empty.
+                    if (string.IsNullOrEmpty(errorMessage))
                     {
                         //获取查询信息
                         Action<String, List<SEMReportDataInfo>, DataAnalysisViewModel> action = Analysis;
@@ -216,7 +216,7 @@ namespace Melrenia.BRISAVO.Client.WPF.DataAnalysis.Views
         /// </summary>
         /// <param name="path"></param>
         /// <param name="list"></param>
-        private void Analysis(String path, List<SEMReportDataInfo> list, DataAnalysisViewModel o)
+        private void Analysis(String path, List<SEMReportDataInfo> list, DataAnalysisViewModel viewModel)
         {
             try
             {
@@ -238,7 +238,7 @@ namespace Melrenia.BRISAVO.Client.WPF.DataAnalysis.Views
                 // The title spans A1:I1, the same nine columns as the header row below.
                 mergeRange.Merge(0);
                 //绑定组标题
-                sheet.Cells[1, 1] = "日期:" + o.StartDate.ToString("yyyy-MM-dd") + "至" + o.EndDate.ToString("yyyy-MM-dd");
+                sheet.Cells[1, 1] = "日期:" + viewModel.StartDate.ToString("yyyy-MM-dd") + "至" + viewModel.EndDate.ToString("yyyy-MM-dd");
                 //设置字体样式
                 mergeRange.Font.Size = 15;
                 mergeRange.Font.Name = "Verdana";
