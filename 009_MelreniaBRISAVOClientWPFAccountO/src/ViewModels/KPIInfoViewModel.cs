@@ -542,15 +542,15 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountOptimization.ViewModels
 
             // The service call runs on a thread-pool thread through delegate BeginInvoke; results
             // must be marshalled back to the UI thread before touching bound collections.
-            Func<List<KPIGroup>> funckpiGrou = () => Services.GetKPIGroups();
+            Func<List<KPIGroup>> funcGetKPIGroups = () => Services.GetKPIGroups();
            
             GoToBusyState("加载数据...");
 
-            funckpiGrou.BeginInvoke(res =>
+            funcGetKPIGroups.BeginInvoke(res =>
             {
                 try
                 {
-                    List<KPIGroup> kpiGroupQuery = funckpiGrou.EndInvoke(res);
+                    List<KPIGroup> kpiGroupQuery = funcGetKPIGroups.EndInvoke(res);
               
                     // ObservableCollection raises change events bound to the UI, so it is cleared
                     // and filled on the dispatcher thread; Invoke blocks until done so busy state
@@ -585,17 +585,17 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountOptimization.ViewModels
 
         private void GetKPIBasesByGroupID()
         {
-            Func<long, List<KPIBases>> funckpiGrou = (x => Services.GetKPIBasesBykpiGroupID(x));
+            Func<long, List<KPIBases>> funcGetKPIBases = (x => Services.GetKPIBasesBykpiGroupID(x));
 
             GoToBusyState("加载数据...");
 
             // The group ID is captured at call time; a newer selection starts another call, and
             // whichever returns last fills the list.
-            funckpiGrou.BeginInvoke(this.KpiGroup.KPIGroupID, res =>
+            funcGetKPIBases.BeginInvoke(this.KpiGroup.KPIGroupID, res =>
             {
                 try
                 {
-                    List<KPIBases> kpiBaseQuery = funckpiGrou.EndInvoke(res);
+                    List<KPIBases> kpiBaseQuery = funcGetKPIBases.EndInvoke(res);
 
                     Application.Current.Dispatcher.Invoke(new Action(() =>
                     {
@@ -688,31 +688,31 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountOptimization.ViewModels
         {
             // Checks for an existing KPI with the same KPI ID for this user before adding, so the
             // same indicator is not stored twice for one account.
-            Func<Int64, Guid, List<KPI>> funckpiGrou = (kpiID, ouID) => Services.GetKPIsByKPIIDAndOUID(kpiID, ouID);
+            Func<Int64, Guid, List<KPI>> funcGetExistingKPIs = (kpiID, ouID) => Services.GetKPIsByKPIIDAndOUID(kpiID, ouID);
             
 
             GoToBusyState("添加指标...");
 
-            funckpiGrou.BeginInvoke(kpi.KPIID, kpi.OUID, res =>
+            funcGetExistingKPIs.BeginInvoke(kpi.KPIID, kpi.OUID, res =>
             {
                 try
                 {
-                    List<KPI> kpiQuery = funckpiGrou.EndInvoke(res);
-                    bool flag=false;
+                    List<KPI> kpiQuery = funcGetExistingKPIs.EndInvoke(res);
+                    bool exists=false;
 
                     // Any returned entry counts as an existing KPI; an empty list allows the add.
                     foreach (var item in kpiQuery)
                     {
-                        flag = true;
+                        exists = true;
                         break;
                     }
 
-                    if (!flag)
+                    if (!exists)
                     {
                         // A second KPI is built here but the creation time passed below comes from
                         // the first one, so the stored time is the moment the user clicked.
                         KPI kpidata = CreateKPI();
-                        Int64 mReturn = Services.AddKPI(kpidata.KPIID,
+                        Int64 newKPIID = Services.AddKPI(kpidata.KPIID,
                            kpidata.OUID, kpidata.MinValue,
                             kpidata.MaxValue,
                             kpidata.IsEnabled,
@@ -722,7 +722,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountOptimization.ViewModels
 
                         // The service returns a positive ID on success; zero or less is treated as
                         // a failure and the dialog stays open.
-                        if (mReturn > 0)
+                        if (newKPIID > 0)
                         {
 
                             //Publish Event to notify that a KPI was created

@@ -453,15 +453,15 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountOptimization.ViewModels
             // With no signed-in user, nothing is requested and the busy state is never entered.
             if (UserInfo.Instance.UserID != Guid.Empty)
             {
-                Func<Guid, List<KPI>> funckpiGroups = Services.GetKPIsByOUID;//根据UserID查找所有有权限访问的KPI
+                Func<Guid, List<KPI>> funcGetKPIs = Services.GetKPIsByOUID;//根据UserID查找所有有权限访问的KPI
                 // Busy state is entered here and released on every path of the callback, including
                 // both catch blocks.
                 GoToBusyState("查询所有指标...");
-                funckpiGroups.BeginInvoke(UserInfo.Instance.UserID, (res) =>
+                funcGetKPIs.BeginInvoke(UserInfo.Instance.UserID, (res) =>
                 {
                     try
                     {
-                        var kpiQuery = funckpiGroups.EndInvoke(res);
+                        var kpiQuery = funcGetKPIs.EndInvoke(res);
                         // A new collection is assigned before filling, so the grid receives a
                         // fresh list rather than one appended to the previous load.
                         KpiList = new ObservableCollection<KPIInfo>();

@@ -283,9 +283,9 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountOptimization.ViewModels
                         var rootCampainNode = new AccountNode(EventAggregator).CreateNode(campain, NodeType.Campaign, rootNode);
                         System.Windows.Application.Current.Dispatcher.Invoke(new Action(() =>
                             {
-                                var accordingNode = new BaiduRecommendCreativeViewModel(Keyword.KeywordName);
-                                accordingNode.AccordingNode = rootCampainNode;
-                                BaiduRecommendCreativeRequest.Raise(accordingNode, AddedOk);
+                                var recommendCreativeViewModel = new BaiduRecommendCreativeViewModel(Keyword.KeywordName);
+                                recommendCreativeViewModel.AccordingNode = rootCampainNode;
+                                BaiduRecommendCreativeRequest.Raise(recommendCreativeViewModel, AddedOk);
                             }));
                     });
                 }
@@ -725,9 +725,9 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountOptimization.ViewModels
         /// 取设置值
         /// </summary>
         /// <param name="value">设置值</param>
-        /// <param name="flag">true 设置建议出价值； false 设置设置比例值</param>
+        /// <param name="valueIsPercent">true 设置建议出价值； false 设置设置比例值</param>
         /// <returns></returns>
-        private double HigherByValue(double value, bool flag)
+        private double HigherByValue(double value, bool valueIsPercent)
         {
             double result = 0;
             if (this.Keyword != null)
@@ -735,26 +735,26 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountOptimization.ViewModels
                 // HopeKPI is split on single spaces, and only a text with exactly three parts
                 // whose last part parses as a number is used as the target rank. Any other shape
                 // returns the current price unchanged.
-                string[] vss = WarnData.HopeKPI.ToString().Split(' ');
-                double d;
-                if (vss.Count() == 3 && double.TryParse(vss[2], out d)
+                string[] hopeParts = WarnData.HopeKPI.ToString().Split(' ');
+                double targetRank;
+                if (hopeParts.Count() == 3 && double.TryParse(hopeParts[2], out targetRank)
                     && this.WarnData.TEntity.AveRanking != null)
                 {
                     // The multiplier is the distance between the target rank and the average rank.
                     // For example, target 2 and AveRanking 4.5 give 2.5. A 10 percent step on
                     // price 2.00 then gives 2 + 2 × 0.1 × 2.5 = 2.50.
-                    var dd = Math.Abs(d - this.WarnData.TEntity.AveRanking.Value);
-                    if (flag)
+                    var rankDistance = Math.Abs(targetRank - this.WarnData.TEntity.AveRanking.Value);
+                    if (valueIsPercent)
                     {
-                        // With flag set, value is a percent and the result is a bid rounded to
-                        // cents.
-                        result = this.Keyword.Price + this.Keyword.Price * (value / 100) * (dd);
+                        // With valueIsPercent set, value is a percent and the result is a bid rounded
+                        // to cents.
+                        result = this.Keyword.Price + this.Keyword.Price * (value / 100) * (rankDistance);
                         return result = Math.Round(result * 100) / 100;
                     }
-                    // Without flag, value is a bid and the result is the whole percent that would
-                    // produce it. This inverts the flag formula: (2.50-2)/2.5/2 = 0.1, which gives
-                    // 10. A distance of 0 or a price of 0 makes this division non-finite.
-                    result = (value - this.Keyword.Price) / dd / this.Keyword.Price;
+                    // Without valueIsPercent, value is a bid and the result is the whole percent
+                    // that would produce it. This inverts the percent formula: (2.50-2)/2.5/2 = 0.1,
+                    // which gives 10. A distance of 0 or a price of 0 makes this division non-finite.
+                    result = (value - this.Keyword.Price) / rankDistance / this.Keyword.Price;
                     return result = Math.Round(result * 100);
                 }
                 result = this.Keyword.Price;
@@ -766,9 +766,9 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountOptimization.ViewModels
         /// 取设置值
         /// </summary>
         /// <param name="value">设置值</param>
-        /// <param name="flag">true是设置AveRanking4价格；false 设置AveRanking4价格 为百分比</param>
+        /// <param name="valueIsPercent">true是设置AveRanking4价格；false 设置AveRanking4价格 为百分比</param>
         /// <returns></returns>
-        private double HigherByCTR(double value, bool flag)
+        private double HigherByCTR(double value, bool valueIsPercent)
         {
             double result = 0;
             if (this.Keyword != null)
@@ -778,15 +778,15 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountOptimization.ViewModels
                     // The multiplier is how far the average rank is above 3. For example,
                     // AveRanking 5 gives 2 and 10 percent on 1.00 gives 1.20. An average rank
                     // below 3 makes the multiplier negative, so the suggested bid goes down.
-                    var dd = this.WarnData.TEntity.AveRanking.Value - 3;
-                    if (flag)
+                    var rankDistance = this.WarnData.TEntity.AveRanking.Value - 3;
+                    if (valueIsPercent)
                     {
-                        result = this.Keyword.Price + this.Keyword.Price * (value / 100) * (dd);
+                        result = this.Keyword.Price + this.Keyword.Price * (value / 100) * (rankDistance);
                         return result = Math.Round(result * 100) / 100;
                     }
-                    // This is the inverse of the flag formula and returns a whole percent.
+                    // This is the inverse of the percent formula and returns a whole percent.
                     // AveRanking exactly 3 or a price of 0 divides by zero.
-                    result = (value - this.Keyword.Price) / dd / this.Keyword.Price;
+                    result = (value - this.Keyword.Price) / rankDistance / this.Keyword.Price;
                     return result = Math.Round(result * 100);
                 }
                 result = this.Keyword.Price;
