@@ -7,15 +7,15 @@ namespace Melrenia.BRISAVO.Client.WPF.Common {
 	public class DorraLiaInterface {
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string RedirectDorralia(string userName, string url, int type = 2) {
-			string text = CommonRedirectUrl.DorraliaRedirectUrl;
-			if (string.IsNullOrEmpty(text)) {
-				text = "http://192.168.11.9:1218/sys/dorralia.aspx?_isoa=0";
+			string redirectUrl = CommonRedirectUrl.DorraliaRedirectUrl;
+			if (string.IsNullOrEmpty(redirectUrl)) {
+				redirectUrl = "http://192.168.11.9:1218/sys/dorralia.aspx?_isoa=0";
 			}
-			text += "&userCode=" + userName;
-			text += "&identify=" + EncodingSign(userName);
-			text += "&redirectUrl=" + Uri.EscapeDataString(url ?? string.Empty);
-			text = text + "&divType=" + type;
-			return text;
+			redirectUrl += "&userCode=" + userName;
+			redirectUrl += "&identify=" + EncodingSign(userName);
+			redirectUrl += "&redirectUrl=" + Uri.EscapeDataString(url ?? string.Empty);
+			redirectUrl = redirectUrl + "&divType=" + type;
+			return redirectUrl;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -26,12 +26,12 @@ namespace Melrenia.BRISAVO.Client.WPF.Common {
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static string ComputeMd5(string str) {
-			MD5 mD = MD5.Create();
+			MD5 md5 = MD5.Create();
 			byte[] bytes = Encoding.UTF8.GetBytes(str);
-			byte[] array = mD.ComputeHash(bytes);
-			mD.Clear();
+			byte[] hash = md5.ComputeHash(bytes);
+			md5.Clear();
 			StringBuilder stringBuilder = new StringBuilder();
-			byte[] array2 = array;
+			byte[] array2 = hash;
 			foreach (byte b in array2) {
 				stringBuilder.Append(b.ToString("x2"));
 			}

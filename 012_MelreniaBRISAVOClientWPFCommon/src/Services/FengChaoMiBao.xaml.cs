@@ -21,7 +21,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Common.Services
         /// Preselects the first question when the list is non-empty. A null list throws at Count
         /// after ItemsSource has already been cleared.
         /// </summary>
-        public List<BaiduQuestion> list
+        public List<BaiduQuestion> Questions
         {
             set 
             {
