@@ -177,7 +177,7 @@ namespace Melrenia.BRISAVO.Client.WPF
                         // forward instead.
                         if (e.Args.Count() > 0 && !e.Args.Contains("QQ"))
                         {
-                            QQFormPosition.SendMessage("finish");
+                            QQFormPosition.ActivateWindow("finish");
                         }
                         else
                         {
@@ -211,7 +211,7 @@ namespace Melrenia.BRISAVO.Client.WPF
                     }
                     else
                     {
-                        QQFormPosition.SendMessage("loginWindowActive");                                                       
+                        QQFormPosition.ActivateWindow("loginWindowActive");                                                       
                     }   
                 }             
             }

@@ -195,7 +195,7 @@ namespace Melrenia.BRISAVO.Client.WPF
                     {
                         if (e.Args.Count() > 0 && !e.Args.Contains("SDTToJSQuickTick"))
                         {
-                            QQFormPosition.SendMessage("商道通 · 新竞价大师");
+                            QQFormPosition.ActivateWindow("商道通 · 新竞价大师");
                         }
                         else
                         {
@@ -220,11 +220,11 @@ namespace Melrenia.BRISAVO.Client.WPF
                     }
                     else if (SysInfo.SysInfo.SysType == SystypeEnum.HYB)
                     {
-                        QQFormPosition.SendMessage("商道通 · 新竞价大师 - 行业版");
+                        QQFormPosition.ActivateWindow("商道通 · 新竞价大师 - 行业版");
                     }
                     else
                     {
-                        QQFormPosition.SendMessage("SEM搜索营销精算师");
+                        QQFormPosition.ActivateWindow("SEM搜索营销精算师");
                     }
                 }
             }

@@ -89,11 +89,11 @@ namespace Melrenia.BRISAVO.Client.WPF
                 #region  SEND MESSAGE TO OTHER APPLiCATION
                 if (SysInfo.SysInfo.SysType == SystypeEnum.SEM)
                 {
-                    Melrenia.BRISAVO.Client.WPF.Common.Controls.QQFormPosition.SendMessage("ESEM服务客户端正在运行");
+                    Melrenia.BRISAVO.Client.WPF.Common.Controls.QQFormPosition.ActivateWindow("ESEM服务客户端正在运行");
                 }
                 else
                 {
-                    Melrenia.BRISAVO.Client.WPF.Common.Controls.QQFormPosition.SendMessage("EBM服务客户端正在运行");
+                    Melrenia.BRISAVO.Client.WPF.Common.Controls.QQFormPosition.ActivateWindow("EBM服务客户端正在运行");
                 }
                 #endregion
             }

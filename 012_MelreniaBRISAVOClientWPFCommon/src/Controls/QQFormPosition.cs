@@ -26,7 +26,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Common.Controls
         /// <summary>
         /// Restores the window titled title and brings it to the front.
         /// </summary>
-        public static void SendMessage(string title)
+        public static void ActivateWindow(string title)
         {
             IntPtr window = FindWindow(null, title);
             if (window != IntPtr.Zero)
