@@ -115,7 +115,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
             {
                 long id = account.ParentID;
                 List<string> wanted = account.IPExcluded.Select(i => i.IP).ToList();
-                List<IPExcluded> stored = GetIPExcludeds().Where(i => i.ParentID == id && i.OperationStatus != 3 && i.OperationStatus != 4).ToList();
+                List<IPExcluded> stored = GetIPExcludeds().Where(i => i.ParentID == id && i.OperationStatus != MelreniaOperationStatus.Delete && i.OperationStatus != MelreniaOperationStatus.Syn).ToList();
                 foreach (IPExcluded ip in stored.Where(i => !wanted.Contains(i.IP)))
                 {
                     if (ip.OperationStatus == MelreniaOperationStatus.Add)

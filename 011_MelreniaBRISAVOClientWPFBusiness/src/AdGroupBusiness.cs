@@ -17,7 +17,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
 
         public List<AdGroup> GetAdGroupByCampaignId(long campaignID)
         {
-            return GetAdGroups().Where(g => g.CampaignID == campaignID && g.OperationStatus != 3 && g.OperationStatus != 4).ToList();
+            return GetAdGroups().Where(g => g.CampaignID == campaignID && g.OperationStatus != MelreniaOperationStatus.Delete && g.OperationStatus != MelreniaOperationStatus.Syn).ToList();
         }
 
         /// <summary>
@@ -25,7 +25,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
         /// </summary>
         public List<AdGroup> BatchInputAdGroup(List<long> campaignIDs)
         {
-            return GetAdGroups().Where(g => campaignIDs.Contains(g.CampaignID) && g.OperationStatus != 4).ToList();
+            return GetAdGroups().Where(g => campaignIDs.Contains(g.CampaignID) && g.OperationStatus != MelreniaOperationStatus.Syn).ToList();
         }
 
         /// <summary>

@@ -87,7 +87,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
             {
                 // Accounts with OperationStatus 3 or 4 are left out, so callers see only the
                 // remaining accounts.
-                return _objectContext.EntityParents.OfType<Account>().AsQueryable().Where(account => account.OperationStatus != 4 && account.OperationStatus != 3);
+                return _objectContext.EntityParents.OfType<Account>().AsQueryable().Where(account => account.OperationStatus != MelreniaOperationStatus.Syn && account.OperationStatus != MelreniaOperationStatus.Delete);
             }
             catch (Exception ex) 
             {
@@ -288,17 +288,17 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                             var denyKeyWords = this.GetDenyKeywords().Where(p => p.ParentID == adGroup.ParentID).ToList();
                             foreach (var denyKeyword in denyKeyWords)
                             {
-                                denyKeyword.OperationStatus = 3;
+                                denyKeyword.OperationStatus = MelreniaOperationStatus.Delete;
                             }
                             foreach (var creative in creatives)
                             {
-                                creative.OperationStatus = 3;
+                                creative.OperationStatus = MelreniaOperationStatus.Delete;
                             }
                             foreach (var keyword in keywords)
                             {
-                                keyword.OperationStatus = 3;
+                                keyword.OperationStatus = MelreniaOperationStatus.Delete;
                             }
-                            adGroup.OperationStatus = 3;
+                            adGroup.OperationStatus = MelreniaOperationStatus.Delete;
                         }
 
                     }
@@ -350,7 +350,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                 else
                 {
                     keyword.UpdateTime = DateTime.Now;
-                    keyword.OperationStatus = 4;
+                    keyword.OperationStatus = MelreniaOperationStatus.Syn;
                 }
                 _objectContext.SaveChanges();
             }
@@ -451,9 +451,9 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
         public int GetModifiedOperationStatus(int OriOperationStatus)
         {
             int status = 0;
-            if (OriOperationStatus == 0)
+            if (OriOperationStatus == MelreniaOperationStatus.Normal)
             {
-                status = 2;
+                status = MelreniaOperationStatus.Update;
             }
             else
             {

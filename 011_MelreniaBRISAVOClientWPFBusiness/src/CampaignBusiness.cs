@@ -12,12 +12,12 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
     {
         public List<Campaign> GetCampaignsByAccountId(long accountID)
         {
-            return GetCampaigns().Where(c => c.AccountID == accountID && c.OperationStatus != 3 && c.OperationStatus != 4).ToList();
+            return GetCampaigns().Where(c => c.AccountID == accountID && c.OperationStatus != MelreniaOperationStatus.Delete && c.OperationStatus != MelreniaOperationStatus.Syn).ToList();
         }
 
         public List<Campaign> GetCampaignsByAccountIDList(List<long> accountIDs)
         {
-            return GetCampaigns().Where(c => accountIDs.Contains(c.AccountID) && c.OperationStatus != 3 && c.OperationStatus != 4).ToList();
+            return GetCampaigns().Where(c => accountIDs.Contains(c.AccountID) && c.OperationStatus != MelreniaOperationStatus.Delete && c.OperationStatus != MelreniaOperationStatus.Syn).ToList();
         }
 
         /// <summary>

@@ -35,7 +35,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
         /// </summary>
         public List<Creative> BatchInputCreative(List<long> adGroupIDs)
         {
-            return GetCreatives().Where(c => adGroupIDs.Contains(c.AdGroupID) && c.OperationStatus != 4).ToList();
+            return GetCreatives().Where(c => adGroupIDs.Contains(c.AdGroupID) && c.OperationStatus != MelreniaOperationStatus.Syn).ToList();
         }
 
         /// <summary>

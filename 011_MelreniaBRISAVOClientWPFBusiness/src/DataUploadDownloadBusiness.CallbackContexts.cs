@@ -14,14 +14,14 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
         {
             // Statuses 3 and 4 both count as inactive; every other value, including 0, counts as
             // active.
-            return ((a.OperationStatus != 3) && (a.OperationStatus != 4));
+            return ((a.OperationStatus != MelreniaOperationStatus.Delete) && (a.OperationStatus != MelreniaOperationStatus.Syn));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static bool IsActiveDenyKeyword(DenyKeyword a)
         {
             // Uses the same active rule as IsActiveIPExcluded: only statuses 3 and 4 are excluded.
-            return ((a.OperationStatus != 3) && (a.OperationStatus != 4));
+            return ((a.OperationStatus != MelreniaOperationStatus.Delete) && (a.OperationStatus != MelreniaOperationStatus.Syn));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -67,7 +67,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
         private static bool IsNotRemovedAdGroup(AdGroup a)
         {
             // Only status 4 is filtered out here; status 3 still passes.
-            return (a.OperationStatus != 4);
+            return (a.OperationStatus != MelreniaOperationStatus.Syn);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -212,7 +212,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                 // status 4 so that removed rows are not compared with the remote side. The query
                 // runs against the database on every call.
                 this.localCreativeList.AddRange((from creative in this.campaignContext.business._objectContext.Creatives
-                    where (creative.AdGroupID == p.ParentID) && (creative.OperationStatus != 4)
+                    where (creative.AdGroupID == p.ParentID) && (creative.OperationStatus != MelreniaOperationStatus.Syn)
                     select creative).ToList<Creative>());
             }
 
@@ -245,7 +245,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                 // Local keywords are loaded the same way as creatives: by the ad group's local
                 // key, skipping status 4.
                 this.localKeywordList.AddRange((from keyWord in this.campaignContext.business._objectContext.Keywords
-                    where (keyWord.AdGroupID == p.ParentID) && (keyWord.OperationStatus != 4)
+                    where (keyWord.AdGroupID == p.ParentID) && (keyWord.OperationStatus != MelreniaOperationStatus.Syn)
                     select keyWord).ToList<Keyword>());
             }
 

@@ -22,17 +22,17 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
 
         private static bool AdGroupStatusIs3(AdGroup adGroup)
         {
-            return adGroup.OperationStatus == 3;
+            return adGroup.OperationStatus == MelreniaOperationStatus.Delete;
         }
 
         private static bool AdGroupStatusIs2(AdGroup adGroup)
         {
-            return adGroup.OperationStatus == 2;
+            return adGroup.OperationStatus == MelreniaOperationStatus.Update;
         }
 
         private static bool AdGroupStatusIs1(AdGroup adGroup)
         {
-            return adGroup.OperationStatus == 1;
+            return adGroup.OperationStatus == MelreniaOperationStatus.Add;
         }
 
         private static long GetAdGroupSEID1(AdGroup adGroup)
@@ -50,17 +50,17 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
 
         private static bool CreativeStatusIs3(Creative creative)
         {
-            return creative.OperationStatus == 3;
+            return creative.OperationStatus == MelreniaOperationStatus.Delete;
         }
 
         private static bool CreativeStatusIs2(Creative creative)
         {
-            return creative.OperationStatus == 2;
+            return creative.OperationStatus == MelreniaOperationStatus.Update;
         }
 
         private static bool CreativeStatusIs1(Creative creative)
         {
-            return creative.OperationStatus == 1;
+            return creative.OperationStatus == MelreniaOperationStatus.Add;
         }
 
         private static long GetAdGroupSEID3(AdGroup adGroup)
@@ -75,17 +75,17 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
 
         private static bool KeywordStatusIs3(Keyword keyword)
         {
-            return keyword.OperationStatus == 3;
+            return keyword.OperationStatus == MelreniaOperationStatus.Delete;
         }
 
         private static bool KeywordStatusIs2(Keyword keyword)
         {
-            return keyword.OperationStatus == 2;
+            return keyword.OperationStatus == MelreniaOperationStatus.Update;
         }
 
         private static bool KeywordStatusIs1(Keyword keyword)
         {
-            return keyword.OperationStatus == 1;
+            return keyword.OperationStatus == MelreniaOperationStatus.Add;
         }
 
         private static bool AdGroupHasSEID1(AdGroup adGroup)
@@ -150,7 +150,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
 
         private static bool FolderStatusIs3(Folder folder)
         {
-            return folder.OperationStatus == 3;
+            return folder.OperationStatus == MelreniaOperationStatus.Delete;
         }
 
         private static string GetFolderID(Folder folder)
@@ -160,17 +160,17 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
 
         private static bool FolderStatusIs1(Folder folder)
         {
-            return folder.OperationStatus == 1;
+            return folder.OperationStatus == MelreniaOperationStatus.Add;
         }
 
         private static bool FolderStatusIs2(Folder folder)
         {
-            return folder.OperationStatus == 2;
+            return folder.OperationStatus == MelreniaOperationStatus.Update;
         }
 
         private static bool MonitorStatusIs3(Monitor monitor)
         {
-            return monitor.OperationStatus == 3;
+            return monitor.OperationStatus == MelreniaOperationStatus.Delete;
         }
 
         private static string GetMonitorID(Monitor monitor)
@@ -180,7 +180,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
 
         private static bool MonitorStatusIs1(Monitor monitor)
         {
-            return monitor.OperationStatus == 1;
+            return monitor.OperationStatus == MelreniaOperationStatus.Add;
         }
 
         private static IdMapping<long, long> ToCampaignMapping(Campaign campaign)
@@ -242,7 +242,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                 IsEnabled = (line.data[6] != "暂停推广"),
                 CreatDateTime = DateTime.Now,
                 AdGroupState = int.Parse(line.data[7]),
-                OperationStatus = 0,
+                OperationStatus = MelreniaOperationStatus.Normal,
                 SearchEngineID = 1L,
                 CampaignID = long.Parse(line.data[0])
             };
@@ -273,7 +273,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                 IsEnabled = (line.data[6] != "暂停推广"),
                 CreatDateTime = DateTime.Now,
                 AdGroupState = int.Parse(line.data[7]),
-                OperationStatus = 0,
+                OperationStatus = MelreniaOperationStatus.Normal,
                 SearchEngineID = 1L,
                 CampaignID = long.Parse(line.data[0])
             };
@@ -336,7 +336,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                 IsEnabled = (line.data[7] != "推广中"),
                 CreatDateTime = DateTime.Now,
                 MatchType = int.Parse(line.data[6]),
-                OperationStatus = 0,
+                OperationStatus = MelreniaOperationStatus.Normal,
                 SearchEngineID = 1L,
                 URL = DynamicKRWordReplace(line.data[5]),
                 KeywordState = int.Parse(line.data[8]),
@@ -407,7 +407,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                 IsEnabled = (line.data[8] != "推广中"),
                 CreatDateTime = DateTime.Now,
                 Description2 = CleanText(DynamicKRWordReplace(line.data[5])),
-                OperationStatus = 0,
+                OperationStatus = MelreniaOperationStatus.Normal,
                 SearchEngineID = 1L,
                 URL = CleanText(DynamicKRWordReplace(line.data[6])),
                 ShowURL = CleanText(DynamicKRWordReplace(line.data[7])),
@@ -465,7 +465,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
         private static bool AdGroupStatusIsNot4(AdGroup c)
         {
             // Status 4 rows are left out of every set that is sent to the search engine.
-            return c.OperationStatus != 4;
+            return c.OperationStatus != MelreniaOperationStatus.Syn;
         }
 
         private static bool AdGroupStatusIs0(AdGroup c)
@@ -496,7 +496,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
         {
             // The search-engine id is checked first so that rows without one are dropped, whatever
             // their status.
-            return c.SEAdGroupID.HasValue && c.OperationStatus != 4;
+            return c.SEAdGroupID.HasValue && c.OperationStatus != MelreniaOperationStatus.Syn;
         }
 
         private static long GetAdGroupSEID6(AdGroup c)
@@ -516,7 +516,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
 
         private static bool AdGroupHasSEIDAndStatusIsNot4B(AdGroup c)
         {
-            return c.SEAdGroupID.HasValue && c.OperationStatus != 4;
+            return c.SEAdGroupID.HasValue && c.OperationStatus != MelreniaOperationStatus.Syn;
         }
 
         private static long GetAdGroupSEID8(AdGroup c)
@@ -526,7 +526,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
 
         private static bool AdGroupStatusIsNot4AndHasSEID(AdGroup c)
         {
-            return c.OperationStatus != 4 && c.SEAdGroupID.HasValue;
+            return c.OperationStatus != MelreniaOperationStatus.Syn && c.SEAdGroupID.HasValue;
         }
 
         /// <summary>

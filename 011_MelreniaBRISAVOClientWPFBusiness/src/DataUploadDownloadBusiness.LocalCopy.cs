@@ -63,7 +63,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                 newCampaign.NetLeaguePrice = campaign.NetLeaguePrice;
                 // New rows are given OperationStatus 1. Moved originals that already have a
                 // search-engine ID are given 3.
-                newCampaign.OperationStatus = 1;
+                newCampaign.OperationStatus = MelreniaOperationStatus.Add;
 
                 foreach (CampaignPeriod period in campaign.CampaignPeriods)
                 {
@@ -80,7 +80,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                     IPExcluded newIPExcluded = new IPExcluded();
                     newIPExcluded.IP = ipExcluded.IP;
                     newIPExcluded.IPEccludedFlag = ipExcluded.IPEccludedFlag;
-                    newIPExcluded.OperationStatus = 1;
+                    newIPExcluded.OperationStatus = MelreniaOperationStatus.Add;
                     newIPExcluded.CreatDateTime = DateTime.Now;
                     newCampaign.IPExcluded.Add(newIPExcluded);
                 }
@@ -89,7 +89,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                     DenyKeyword newDenyKeyword = new DenyKeyword();
                     newDenyKeyword.KeywordName = denyKeyword.KeywordName;
                     newDenyKeyword.DenyKeywordFlag = denyKeyword.DenyKeywordFlag;
-                    newDenyKeyword.OperationStatus = 1;
+                    newDenyKeyword.OperationStatus = MelreniaOperationStatus.Add;
                     newDenyKeyword.CreatDateTime = DateTime.Now;
                     newCampaign.DenyKeyword.Add(newDenyKeyword);
                 }
@@ -113,7 +113,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                 // further down.
                 if (isMove && campaign.SECampaignID.HasValue)
                 {
-                    campaign.OperationStatus = 3;
+                    campaign.OperationStatus = MelreniaOperationStatus.Delete;
                 }
                 // The campaign and its child rows are saved before the ad groups are copied. The
                 // ad group inserts are raw SQL that use newCampaign.ParentID, so the campaign row
@@ -184,7 +184,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                 // same script.
                 if (isMove && adGroup.SEAdGroupID.HasValue)
                 {
-                    sql.Append(b.ng.BASZJASwt(15910) + 3 + b.ng.BASZJASwt(15986)
+                    sql.Append(b.ng.BASZJASwt(15910) + MelreniaOperationStatus.Delete + b.ng.BASZJASwt(15986)
                         + adGroup.ParentID + b.ng.BASZJASwt(16024));
                 }
                 sql.Append(b.ng.BASZJASwt(16032));
@@ -250,7 +250,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                 {
                     if (creative.SECreativeID.HasValue)
                     {
-                        sql.Append(b.ng.BASZJASwt(16456) + 3 + b.ng.BASZJASwt(16534)
+                        sql.Append(b.ng.BASZJASwt(16456) + MelreniaOperationStatus.Delete + b.ng.BASZJASwt(16534)
                             + creative.CreativeID + b.ng.BASZJASwt(16576));
                     }
                     else
@@ -295,7 +295,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                     // SEKeywordID gets a separate statement keyed by KeywordID.
                     if (keyword.SEKeywordID.HasValue)
                     {
-                        sql.Append(b.ng.BASZJASwt(17012) + 3 + b.ng.BASZJASwt(17088)
+                        sql.Append(b.ng.BASZJASwt(17012) + MelreniaOperationStatus.Delete + b.ng.BASZJASwt(17088)
                             + keyword.KeywordID + b.ng.BASZJASwt(17128));
                     }
                     else

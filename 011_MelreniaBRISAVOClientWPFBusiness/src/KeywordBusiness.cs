@@ -33,8 +33,8 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
 
         private int CountAdGroupWords(long adGroupID)
         {
-            return GetKeywords().Count(k => k.AdGroupID == adGroupID && k.OperationStatus != 3 && k.OperationStatus != 4)
-                + GetDenyKeywords().Count(d => d.ParentID == adGroupID && d.OperationStatus != 3 && d.OperationStatus != 4);
+            return GetKeywords().Count(k => k.AdGroupID == adGroupID && k.OperationStatus != MelreniaOperationStatus.Delete && k.OperationStatus != MelreniaOperationStatus.Syn)
+                + GetDenyKeywords().Count(d => d.ParentID == adGroupID && d.OperationStatus != MelreniaOperationStatus.Delete && d.OperationStatus != MelreniaOperationStatus.Syn);
         }
 
         /// <summary>
@@ -45,7 +45,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
             try
             {
                 bool nameExists = GetKeywords().Any(k => k.AdGroupID == adGroupID && k.KeywordID != keywordID
-                    && k.KeywordName == keywordName && k.OperationStatus != 3 && k.OperationStatus != 4);
+                    && k.KeywordName == keywordName && k.OperationStatus != MelreniaOperationStatus.Delete && k.OperationStatus != MelreniaOperationStatus.Syn);
                 bool full = CountAdGroupWords(adGroupID) >= MaxKeywordsPerAdGroup;
                 return new List<bool> { nameExists, full };
             }
@@ -69,7 +69,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                 long keywordID = keyword.KeywordID;
                 string name = keyword.KeywordName;
                 result.Add(GetKeywords().Any(k => k.AdGroupID == adGroupID && k.KeywordID != keywordID
-                    && k.KeywordName == name && k.OperationStatus != 3 && k.OperationStatus != 4));
+                    && k.KeywordName == name && k.OperationStatus != MelreniaOperationStatus.Delete && k.OperationStatus != MelreniaOperationStatus.Syn));
             }
             return result;
         }
@@ -211,7 +211,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
         /// </summary>
         public List<Keyword> BatchInputKeyword(List<long> adGroupIDs)
         {
-            return GetKeywords().Where(k => adGroupIDs.Contains(k.AdGroupID) && k.OperationStatus != 4).ToList();
+            return GetKeywords().Where(k => adGroupIDs.Contains(k.AdGroupID) && k.OperationStatus != MelreniaOperationStatus.Syn).ToList();
         }
 
         /// <summary>
@@ -235,7 +235,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
             List<int> qualities = (from k in GetKeywords()
                                    join g in GetAdGroups() on k.AdGroupID equals g.ParentID
                                    join c in GetCampaigns() on g.CampaignID equals c.ParentID
-                                   where c.AccountID == accountID && k.OperationStatus != 4
+                                   where c.AccountID == accountID && k.OperationStatus != MelreniaOperationStatus.Syn
                                    select k.Quality).ToList();
             KeywordQualityRate rate = new KeywordQualityRate { TotalCount = qualities.Count };
             if (qualities.Count > 0)

@@ -14,12 +14,12 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
     {
         private IQueryable<Folder> LiveFolders()
         {
-            return _objectContext.Folders.Where(f => f.OperationStatus != 3 && f.OperationStatus != 4);
+            return _objectContext.Folders.Where(f => f.OperationStatus != MelreniaOperationStatus.Delete && f.OperationStatus != MelreniaOperationStatus.Syn);
         }
 
         private IQueryable<Monitor> LiveMonitors()
         {
-            return _objectContext.Monitors.Where(m => m.OperationStatus != 3 && m.OperationStatus != 4);
+            return _objectContext.Monitors.Where(m => m.OperationStatus != MelreniaOperationStatus.Delete && m.OperationStatus != MelreniaOperationStatus.Syn);
         }
 
         /// <summary>
@@ -34,7 +34,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                 string folderID = folder.FolderID;
                 List<long?> seKeywordIDs = LiveMonitors().Where(m => m.FolderID == folderID).Select(m => m.SeKeywordID).ToList();
                 folder.FolderKeywordsCount = seKeywordIDs.Count;
-                folder.ExistsFolderKeywordsCount = GetKeywords().Count(k => seKeywordIDs.Contains(k.SEKeywordID) && k.OperationStatus != 4);
+                folder.ExistsFolderKeywordsCount = GetKeywords().Count(k => seKeywordIDs.Contains(k.SEKeywordID) && k.OperationStatus != MelreniaOperationStatus.Syn);
             }
             return new ObservableCollection<Folder>(folders);
         }
