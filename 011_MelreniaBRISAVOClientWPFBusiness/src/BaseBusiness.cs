@@ -48,12 +48,12 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
             {
                 switch (searchEngineId)
                 {
-                    case 1L:
+                    case (long)SearchEngineType.Baidu:
                         BaiduAdapter baiduAdapter = new BaiduAdapter();
                         baiduAdapter.AccountInfo = accountInfo;
                         return baiduAdapter as ISEMController;
 
-                    case 2L:
+                    case (long)SearchEngineType.Google:
                         GoogleAdapter googleAdapter = new GoogleAdapter();
                         googleAdapter.AccountInfo = accountInfo;
                         return googleAdapter as ISEMController;

@@ -238,7 +238,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                 {
                     sychroResults.Add(new SychroResultInfo
                     {
-                        EntityType = 1,
+                        EntityType = (int)SynEntityType.Account,
                         ParentID = accountId,
                         AccountName = account == null ? "" : account.AccountName,
                         Message = "此账户可能已被删除。"
@@ -272,7 +272,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                 result.AddCampaignCount = campaigns.Count();
                 sychroResults.Add(new SychroResultInfo
                 {
-                    EntityType = 2,
+                    EntityType = (int)SynEntityType.Campaign,
                     AccountName = account.AccountName,
                     Message = "添加推广计划成功。"
                 });
@@ -285,7 +285,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                 // of EntityType 0 carrying the message.
                 sychroResults.Add(new SychroResultInfo
                 {
-                    EntityType = 0,
+                    EntityType = (int)SynEntityType.None,
                     ParentID = accountId,
                     Message = "操作过程有发生错误：" + (ex.Message == null ? "" : ex.Message)
                 });

@@ -138,7 +138,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                         AccountName = this.accountContext.account.AccountName
                     };
                     // Entity type 1 is used for account-level results.
-                    result.EntityType = 1;
+                    result.EntityType = (int)SynEntityType.Account;
                     // Results are tied to the account's local ID, not to any remote ID.
                     result.ParentID = ((EntityParent) this.accountContext.account).ParentID;
                     result.Message = info.Message;
@@ -308,7 +308,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                             CampaignName = this.campaign.CampaignName
                         };
                         // Entity type 2 is used for campaign-level results.
-                        result.EntityType = 2;
+                        result.EntityType = (int)SynEntityType.Campaign;
                         result.ParentID = ((EntityParent) this.campaign).ParentID;
                         result.Message = info.Message;
                         result.SeErrorCode = info.Code;
@@ -327,7 +327,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                         AccountName = this.localAccount.AccountName,
                         CampaignName = this.campaign.CampaignName
                     };
-                    result.EntityType = 2;
+                    result.EntityType = (int)SynEntityType.Campaign;
                     result.ParentID = ((EntityParent) this.campaign).ParentID;
                     // Success message written to the user-facing result; it is kept as shown.
                     result.Message = "已删除本地计划";

@@ -243,7 +243,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                 CreatDateTime = DateTime.Now,
                 AdGroupState = int.Parse(line.data[7]),
                 OperationStatus = MelreniaOperationStatus.Normal,
-                SearchEngineID = 1L,
+                SearchEngineID = (long)SearchEngineType.Baidu,
                 CampaignID = long.Parse(line.data[0])
             };
         }
@@ -274,7 +274,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                 CreatDateTime = DateTime.Now,
                 AdGroupState = int.Parse(line.data[7]),
                 OperationStatus = MelreniaOperationStatus.Normal,
-                SearchEngineID = 1L,
+                SearchEngineID = (long)SearchEngineType.Baidu,
                 CampaignID = long.Parse(line.data[0])
             };
         }
@@ -337,7 +337,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                 CreatDateTime = DateTime.Now,
                 MatchType = int.Parse(line.data[6]),
                 OperationStatus = MelreniaOperationStatus.Normal,
-                SearchEngineID = 1L,
+                SearchEngineID = (long)SearchEngineType.Baidu,
                 URL = DynamicKRWordReplace(line.data[5]),
                 KeywordState = int.Parse(line.data[8]),
                 Quality = int.Parse(line.data[9]),
@@ -408,7 +408,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                 CreatDateTime = DateTime.Now,
                 Description2 = CleanText(DynamicKRWordReplace(line.data[5])),
                 OperationStatus = MelreniaOperationStatus.Normal,
-                SearchEngineID = 1L,
+                SearchEngineID = (long)SearchEngineType.Baidu,
                 URL = CleanText(DynamicKRWordReplace(line.data[6])),
                 ShowURL = CleanText(DynamicKRWordReplace(line.data[7])),
                 CreativeState = new int?(int.Parse(line.data[9])),

@@ -114,7 +114,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
         /// </summary>
         public List<RegionDetail> GetBaiduRegionalDetails()
         {
-            List<long> regionIDs = _objectContext.RegionSearchEngines.Where(r => r.SearchEngineID == 1L).Select(r => r.RegionID).ToList();
+            List<long> regionIDs = _objectContext.RegionSearchEngines.Where(r => r.SearchEngineID == (long)SearchEngineType.Baidu).Select(r => r.RegionID).ToList();
             return _objectContext.RegionDetails.Where(r => regionIDs.Contains(r.RegionID)).ToList();
         }
 
