@@ -418,8 +418,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
         {
             // Throws if the object has no entry in the state manager, so it can only be used on
             // objects this context tracks.
-            ObjectStateEntry returnObject = GetObjectStateManager().GetObjectStateEntry(entitySet as object);
-            return returnObject;
+            return GetObjectStateManager().GetObjectStateEntry(entitySet);
         }
         public int Getsp_deleteAccountInfo(long? accountID)
         {

@@ -249,8 +249,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
             // Encoding.Default is the system's ANSI code page, so the downloaded file is decoded
             // with the machine's local code page.
             StreamReader sr = new StreamReader(responseStream, Encoding.Default);
-            string html = sr.ReadToEnd();
-            return html;
+            return sr.ReadToEnd();
         }
 
         private void InsertCacheSemReport(string reportText, long SeAccountId, string AccountName)
@@ -351,8 +350,8 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                         Cost = item.Cost,
                         AveRanking = item.AveRanking,
                         Impression = item.Impression,
-                        CPC = item.Click == 0 && item.Click != null ? 0 : Math.Round((double)item.Cost.Value / (double)item.Click.Value, 2),
-                        CPM = item.Impression == 0 && item.Impression != null ? 0 : Math.Round((double)item.Cost.Value / (double)item.Impression.Value, 2),
+                        CPC = item.Click == 0 && item.Click != null ? 0 : Math.Round(item.Cost.Value / (double)item.Click.Value, 2),
+                        CPM = item.Impression == 0 && item.Impression != null ? 0 : Math.Round(item.Cost.Value / (double)item.Impression.Value, 2),
                         CTR = item.Impression == 0 && item.Impression != null ? 0 : Math.Round((double)item.Click.Value / (double)item.Impression.Value, 2),
                     };
                     double score = 0;

@@ -133,17 +133,16 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
             {
                 foreach (SEMRemoteErrorInfo info in remoteErrorList)
                 {
-                    List<SychroResultInfo> local1 = this.returnValue;
                     SychroResultInfo result = new SychroResultInfo {
                         AccountName = this.accountContext.account.AccountName
                     };
                     // Entity type 1 is used for account-level results.
                     result.EntityType = (int)SynEntityType.Account;
                     // Results are tied to the account's local ID, not to any remote ID.
-                    result.ParentID = ((EntityParent) this.accountContext.account).ParentID;
+                    result.ParentID = this.accountContext.account.ParentID;
                     result.Message = info.Message;
                     result.SeErrorCode = info.Code;
-                    local1.Add(result);
+                    this.returnValue.Add(result);
                 }
             }
         }
@@ -302,37 +301,35 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                 {
                     foreach (SEMRemoteErrorInfo info in remoteErrorList)
                     {
-                        List<SychroResultInfo> local1 = this.returnValue;
                         SychroResultInfo result = new SychroResultInfo {
                             AccountName = this.localAccount.AccountName,
                             CampaignName = this.campaign.CampaignName
                         };
                         // Entity type 2 is used for campaign-level results.
                         result.EntityType = (int)SynEntityType.Campaign;
-                        result.ParentID = ((EntityParent) this.campaign).ParentID;
+                        result.ParentID = this.campaign.ParentID;
                         result.Message = info.Message;
                         result.SeErrorCode = info.Code;
-                        local1.Add(result);
+                        this.returnValue.Add(result);
                     }
                 }
                 else
                 {
                     List<long> item = new List<long>();
-                    item.Add(((EntityParent) this.campaign).ParentID);
+                    item.Add(this.campaign.ParentID);
                     // The local campaign and its children are deleted before the result is
                     // recorded, so a throw here adds no "deleted" entry to returnValue.
                     new CampaignBusiness().BatchDeleteCampaignAndChild(item);
-                    List<SychroResultInfo> local2 = this.returnValue;
                     SychroResultInfo result = new SychroResultInfo {
                         AccountName = this.localAccount.AccountName,
                         CampaignName = this.campaign.CampaignName
                     };
                     result.EntityType = (int)SynEntityType.Campaign;
-                    result.ParentID = ((EntityParent) this.campaign).ParentID;
+                    result.ParentID = this.campaign.ParentID;
                     // Success message written to the user-facing result; it is kept as shown.
                     result.Message = "已删除本地计划";
-                    local2.Add(result);
-                    MelreniaLogger.Log_Info(this.business, "删除远程计划 ID: " + ((EntityParent) this.campaign).ParentID);
+                    this.returnValue.Add(result);
+                    MelreniaLogger.Log_Info(this.business, "删除远程计划 ID: " + this.campaign.ParentID);
                 }
             }
         }

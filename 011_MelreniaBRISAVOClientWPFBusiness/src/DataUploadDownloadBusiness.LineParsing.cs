@@ -327,7 +327,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
             // A cell holding the keep-price marker text becomes a price of 0. Any other text must
             // parse as a double under the current culture, otherwise double.Parse throws and the
             // whole import stops.
-            double price = (double)((line.data[4] == "保持原价") ? 0 : double.Parse(line.data[4]));
+            double price = (line.data[4] == "保持原价") ? 0 : double.Parse(line.data[4]);
             return new Keyword
             {
                 KeywordName = DynamicKRWordReplace(line.data[3]),

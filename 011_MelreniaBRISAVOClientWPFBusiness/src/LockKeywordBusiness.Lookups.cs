@@ -63,9 +63,8 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
         [MethodImpl(MethodImplOptions.NoInlining)]
         public LockKeywordsTimeInfo GetLockKeyWordsTimeInfoByLKInfoID(string lockKeywordsTimeInfoId)
         {
-            var result = _objectContext.LockKeywordsTimeInfoes
-                .Where(p => p.LockKeywordsTimeInfoId == lockKeywordsTimeInfoId);
-            List<LockKeywordsTimeInfo> resultList = result.ToList();
+            List<LockKeywordsTimeInfo> resultList = _objectContext.LockKeywordsTimeInfoes
+                .Where(p => p.LockKeywordsTimeInfoId == lockKeywordsTimeInfoId).ToList();
 
             if (resultList != null && resultList.Count > 0)
             {
@@ -84,10 +83,8 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
         [MethodImpl(MethodImplOptions.NoInlining)]
         public LockKeyWordsInfo GetLockKeyWordsInfoBySEKeywordID(long sekeywordID)
         {        
-            var result = _objectContext.LockKeyWordsInfoes
-                .Where(p => p.KeyWrodID == sekeywordID);
-
-            List<LockKeyWordsInfo> resultList = result.ToList();
+            List<LockKeyWordsInfo> resultList = _objectContext.LockKeyWordsInfoes
+                .Where(p => p.KeyWrodID == sekeywordID).ToList();
             
             if (resultList != null && resultList.Count > 0)
             {

@@ -113,8 +113,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                     // An unknown indicator returns an empty queryable, so callers can still
                     // enumerate the result without a null check.
                     List<KPIWarningDataClient> retQuery = new List<KPIWarningDataClient>();
-                    var retQuery2 = retQuery.AsQueryable();
-                    return retQuery2;
+                    return retQuery.AsQueryable();
                 }
 
             }
@@ -262,8 +261,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                         // The filter is rebuilt here with the same cutoff instead of reusing the
                         // counted query. The loop variable is captured by the lambda, and the
                         // break keeps later passes from changing it.
-                        var lastQuery = warnQuery.Where(o => o.ScheduleDate >= time);
-                        warnQuery = lastQuery;
+                        warnQuery = warnQuery.Where(o => o.ScheduleDate >= time);
                         break;
                     }
                 }

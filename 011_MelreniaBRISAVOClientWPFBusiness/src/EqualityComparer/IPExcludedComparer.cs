@@ -57,9 +57,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business.EqualityComparer
             if (Object.ReferenceEquals(obj, null))
                 return 0;
             // ParentID is left out of the hash to stay consistent with Equals.
-            var hashProductName = obj.IP == null ? 0 : obj.IP.Trim().GetHashCode();
-
-            return hashProductName;
+            return obj.IP == null ? 0 : obj.IP.Trim().GetHashCode();
         }
     }
 }
