@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using Melrenia.BRISAVO.Client.DataModels;
+using Melrenia.BRISAVO.Client.WPF.Business;
 
 namespace Melrenia.BRISAVO.Client.WPF.Common.Core
 {
@@ -42,7 +43,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Common.Core
             // The context stays with the accounts, so their related entities load on demand.
             MelreNia_ClientEntities context = MelreNia_ClientEntities.GetEntityUseLocalDataSource();
             return context.EntityParents.OfType<Account>()
-                .Where(account => account.OperationStatus != 4 && account.OperationStatus != 3)
+                .Where(account => account.OperationStatus != MelreniaOperationStatus.Syn && account.OperationStatus != MelreniaOperationStatus.Delete)
                 .ToList();
         }
 
