@@ -621,7 +621,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountOptimization.ViewModels
             // The bid is rounded to two decimals before sending, for example 1.234 becomes 1.23.
             // The rounded value is both saved and kept on the Keyword.
             Keyword.Price = Math.Round(Keyword.Price * 100) / 100;
-            Keyword.OperationStatus = 2;
+            Keyword.OperationStatus = MelreniaOperationStatus.Update;
             Keyword.UpdateTime = DateTime.Now;
             GoToBusyState("正在保存关键词价格...");
             Func<long, double, Melrenia.BRISAVO.Client.DataModels.OperationResult> funcUpdateKeywordFromKPI = new KeywordBusiness().UpdateKeywordFromKPI;
