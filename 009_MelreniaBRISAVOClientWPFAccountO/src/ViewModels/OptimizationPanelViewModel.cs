@@ -593,8 +593,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountOptimization.ViewModels
         /// </summary>
         void KeywordHot()
         {
-            string url = PopularKeywordURL;
-            OpenUrlService.OpenUrl(url);
+            OpenUrlService.OpenUrl(PopularKeywordURL);
         }
 
         /// <summary>
@@ -735,7 +734,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountOptimization.ViewModels
                 // HopeKPI is split on single spaces, and only a text with exactly three parts
                 // whose last part parses as a number is used as the target rank. Any other shape
                 // returns the current price unchanged.
-                string[] hopeParts = WarnData.HopeKPI.ToString().Split(' ');
+                string[] hopeParts = WarnData.HopeKPI.Split(' ');
                 double targetRank;
                 if (hopeParts.Count() == 3 && double.TryParse(hopeParts[2], out targetRank)
                     && this.WarnData.TEntity.AveRanking != null)
@@ -749,13 +748,13 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountOptimization.ViewModels
                         // With valueIsPercent set, value is a percent and the result is a bid rounded
                         // to cents.
                         result = this.Keyword.Price + this.Keyword.Price * (value / 100) * (rankDistance);
-                        return result = Math.Round(result * 100) / 100;
+                        return Math.Round(result * 100) / 100;
                     }
                     // Without valueIsPercent, value is a bid and the result is the whole percent
                     // that would produce it. This inverts the percent formula: (2.50-2)/2.5/2 = 0.1,
                     // which gives 10. A distance of 0 or a price of 0 makes this division non-finite.
                     result = (value - this.Keyword.Price) / rankDistance / this.Keyword.Price;
-                    return result = Math.Round(result * 100);
+                    return Math.Round(result * 100);
                 }
                 result = this.Keyword.Price;
             }
@@ -782,12 +781,12 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountOptimization.ViewModels
                     if (valueIsPercent)
                     {
                         result = this.Keyword.Price + this.Keyword.Price * (value / 100) * (rankDistance);
-                        return result = Math.Round(result * 100) / 100;
+                        return Math.Round(result * 100) / 100;
                     }
                     // This is the inverse of the percent formula and returns a whole percent.
                     // AveRanking exactly 3 or a price of 0 divides by zero.
                     result = (value - this.Keyword.Price) / rankDistance / this.Keyword.Price;
-                    return result = Math.Round(result * 100);
+                    return Math.Round(result * 100);
                 }
                 result = this.Keyword.Price;
             }

@@ -105,9 +105,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountOptimization.ViewModels
             {
                 BusyManager.GoToBusyState("正在获取KPI总条数...");
                 Func<long?, long, Guid, string, int> funcGetTotalDataCount = this.Services.GetWarnCountByKpiClient;
-                // The user id is rebuilt as a Guid from its string form, while the page query
-                // passes UserID directly.
-                funcGetTotalDataCount.BeginInvoke(this.account.SEAccountID, this.kPIWarnType.KPIID, new Guid(this.UserInfo.UserID.ToString()),searchKeywordName,
+                funcGetTotalDataCount.BeginInvoke(this.account.SEAccountID, this.kPIWarnType.KPIID, this.UserInfo.UserID,searchKeywordName,
                 (res) =>
                 {
                     try
