@@ -31,8 +31,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Common {
 			byte[] hash = md5.ComputeHash(bytes);
 			md5.Clear();
 			StringBuilder stringBuilder = new StringBuilder();
-			byte[] array2 = hash;
-			foreach (byte b in array2) {
+			foreach (byte b in hash) {
 				stringBuilder.Append(b.ToString("x2"));
 			}
 			return stringBuilder.ToString();
