@@ -248,10 +248,10 @@ namespace Melrenia.BRISAVO.Client.WPF.DataAnalysis.ViewModels
                         // Truncated to midnight so the week boundaries below carry no time of day.
                         DateTime now = new DateTime(current.Year, DateTime.Now.Month, DateTime.Now.Day);//当前时间
 
-                        // DayOfWeek "d" gives 0 for Sunday through 6 for Saturday, so the week
+                        // DayOfWeek is 0 for Sunday through 6 for Saturday, so the week
                         // starts on Monday. Example: on Wednesday (3), add 1-3 = -2 days to get
                         // Monday. On Sunday (0), go back 6 days, giving the preceding Monday.
-                        DateTime firstDay = now.AddDays(-((Convert.ToInt32(now.DayOfWeek.ToString("d")) + 6) % 7));
+                        DateTime firstDay = now.AddDays(-(((int)now.DayOfWeek + 6) % 7));
                         DateTime lastday = firstDay.AddDays(6);
 
                         NowQualityPercentForAccount.WeekStartDate = firstDay;

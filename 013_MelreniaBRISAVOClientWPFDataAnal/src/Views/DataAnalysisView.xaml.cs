@@ -280,7 +280,7 @@ namespace Melrenia.BRISAVO.Client.WPF.DataAnalysis.Views
                     buildArr[i, 8] = item.AveRanking.Value.ToString();
                 }
                 //1.6.通过坐标方式插入数据
-                Microsoft.Office.Interop.Excel.Range buildRange = (Microsoft.Office.Interop.Excel.Range)sheet.Range[sheet.Cells[3, 1], sheet.Cells[list.Count + 2, 9]];
+                Microsoft.Office.Interop.Excel.Range buildRange = sheet.Range[sheet.Cells[3, 1], sheet.Cells[list.Count + 2, 9]];
                 buildRange.Value2 = buildArr;
                 //1.7.保存当前工作簿
                 workBook.SaveAs(path, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlNoChange,
@@ -317,7 +317,7 @@ namespace Melrenia.BRISAVO.Client.WPF.DataAnalysis.Views
                     Legend legend1 = new Legend();
                     // The first legend is kept but hidden. The visible entries come from legend2.
                     legend1.Enabled = false;
-                    legend1.FontColor = new SolidColorBrush(Color.FromRgb((Byte)0, (Byte)0, (Byte)0));
+                    legend1.FontColor = new SolidColorBrush(Color.FromRgb(0, 0, 0));
                     legend1.FontSize = 12;
                     chart.Legends.Add(legend1);
                     //清空折线图内容
@@ -416,7 +416,7 @@ namespace Melrenia.BRISAVO.Client.WPF.DataAnalysis.Views
                             {
                                 // Average cost per click is rounded to two places. For example, a
                                 // cost of 10 over 3 clicks gives 3.33.
-                                dataPoint.YValue = Math.Round((Double)semReportItem.Cost.Value / (Double)semReportItem.Click.Value, 2);
+                                dataPoint.YValue = Math.Round(semReportItem.Cost.Value / (Double)semReportItem.Click.Value, 2);
                             }
                         }
                         dataSeries1.DataPoints.Add(dataPoint);
@@ -425,7 +425,7 @@ namespace Melrenia.BRISAVO.Client.WPF.DataAnalysis.Views
                         if (ii == 0)
                         {
                             //消耗
-                            dataPoint1.YValue = (Double)semReportItem.Cost.Value;
+                            dataPoint1.YValue = semReportItem.Cost.Value;
                         }
                         else
                         {
