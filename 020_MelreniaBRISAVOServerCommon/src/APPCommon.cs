@@ -14,11 +14,9 @@ namespace Melrenia.BRISAVO.Server.Common
         /// <returns>connectionString</returns>
         public static string GetConnectionString(string name)
         {
-            // The name must match a connectionStrings entry; a missing name yields null and the
-            // next line then throws NullReferenceException.
-            ConnectionStringSettings sqlConnectString = ConfigurationManager.ConnectionStrings[name];
-            
-            return sqlConnectString.ConnectionString;
+            // The name must match a connectionStrings entry; a missing name yields null and
+            // reading its ConnectionString then throws NullReferenceException.
+            return ConfigurationManager.ConnectionStrings[name].ConnectionString;
         }
 
         /// <summary>
@@ -30,8 +28,7 @@ namespace Melrenia.BRISAVO.Server.Common
         {
             // A missing appSettings key makes Get return null, so ToString throws
             // NullReferenceException rather than returning an empty value.
-            string result = ConfigurationManager.AppSettings.Get(key).ToString();
-            return result;
+            return ConfigurationManager.AppSettings.Get(key).ToString();
         }
     }
 }

@@ -33,8 +33,7 @@ namespace Melrenia.BRISAVO.Server.Common
             DateTime timeStamp = System.Convert.ToDateTime(date).AddDays(1).AddSeconds(-1);
 
             DateTime startTime = new DateTime(1970, 1, 1, 8, 0, 0);
-            TimeSpan toNow = timeStamp - startTime;
-            return (long)toNow.TotalSeconds;
+            return (long)(timeStamp - startTime).TotalSeconds;
         }
         #endregion
     }
