@@ -250,7 +250,8 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                             DeleteKeyword(notExistListk[i]);
                         }
                         // Saves the local creative and keyword deletions before keywords are
-                        // uploaded; line 236 saves again once all uploads are done.
+                        // uploaded; the _objectContext.SaveChanges() after this branch saves again
+                        // once all uploads are done.
                         SaveChanges();
                         //关键词新增或更新
                         #endregion
