@@ -48,12 +48,12 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
             {
                 switch (searchEngineId)
                 {
-                    case 1L:
+                    case (long)SearchEngineType.Baidu:
                         BaiduAdapter baiduAdapter = new BaiduAdapter();
                         baiduAdapter.AccountInfo = accountInfo;
                         return baiduAdapter as ISEMController;
 
-                    case 2L:
+                    case (long)SearchEngineType.Google:
                         GoogleAdapter googleAdapter = new GoogleAdapter();
                         googleAdapter.AccountInfo = accountInfo;
                         return googleAdapter as ISEMController;
@@ -87,7 +87,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
             {
                 // Accounts with OperationStatus 3 or 4 are left out, so callers see only the
                 // remaining accounts.
-                return _objectContext.EntityParents.OfType<Account>().AsQueryable().Where(account => account.OperationStatus != 4 && account.OperationStatus != 3);
+                return _objectContext.EntityParents.OfType<Account>().AsQueryable().Where(account => account.OperationStatus != MelreniaOperationStatus.Syn && account.OperationStatus != MelreniaOperationStatus.Delete);
             }
             catch (Exception ex) 
             {
@@ -288,17 +288,17 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                             var denyKeyWords = this.GetDenyKeywords().Where(p => p.ParentID == adGroup.ParentID).ToList();
                             foreach (var denyKeyword in denyKeyWords)
                             {
-                                denyKeyword.OperationStatus = 3;
+                                denyKeyword.OperationStatus = MelreniaOperationStatus.Delete;
                             }
                             foreach (var creative in creatives)
                             {
-                                creative.OperationStatus = 3;
+                                creative.OperationStatus = MelreniaOperationStatus.Delete;
                             }
                             foreach (var keyword in keywords)
                             {
-                                keyword.OperationStatus = 3;
+                                keyword.OperationStatus = MelreniaOperationStatus.Delete;
                             }
-                            adGroup.OperationStatus = 3;
+                            adGroup.OperationStatus = MelreniaOperationStatus.Delete;
                         }
 
                     }
@@ -350,7 +350,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                 else
                 {
                     keyword.UpdateTime = DateTime.Now;
-                    keyword.OperationStatus = 4;
+                    keyword.OperationStatus = MelreniaOperationStatus.Syn;
                 }
                 _objectContext.SaveChanges();
             }
@@ -418,24 +418,23 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
         {
             // Throws if the object has no entry in the state manager, so it can only be used on
             // objects this context tracks.
-            ObjectStateEntry returnObject = GetObjectStateManager().GetObjectStateEntry(entitySet as object);
-            return returnObject;
+            return GetObjectStateManager().GetObjectStateEntry(entitySet);
         }
         public int Getsp_deleteAccountInfo(long? accountID)
         {
             return 0;
         }
 
-        public bool DeleteAccountCheckResults(AccountCheckResult insertModel)
+        public bool DeleteAccountCheckResults(AccountCheckResult accountCheckResult)
         {
             // Returns false instead of throwing when the delete or the save fails; the error is
             // only logged.
             bool returnValue = true;
             try
             {
-                // insertModel must already be tracked by this context, because it is not attached
+                // accountCheckResult must already be tracked by this context, because it is not attached
                 // here before DeleteObject.
-                _objectContext.AccountCheckResults.DeleteObject(insertModel);
+                _objectContext.AccountCheckResults.DeleteObject(accountCheckResult);
                 _objectContext.SaveChanges();
             }
             catch (Exception ex) { returnValue = false; MelreniaLogger.Log_Error(this, new Exception("删除AccountCheckResults出错",ex));}
@@ -451,9 +450,9 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
         public int GetModifiedOperationStatus(int OriOperationStatus)
         {
             int status = 0;
-            if (OriOperationStatus == 0)
+            if (OriOperationStatus == MelreniaOperationStatus.Normal)
             {
-                status = 2;
+                status = MelreniaOperationStatus.Update;
             }
             else
             {

@@ -233,8 +233,8 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
         /// <param name="AccountName"></param>
         private void SaveDataReportToLocalDB(string strUrl,long SeAccountId ,string AccountName)
         {
-            string strUrlString = GetHttpResponse(strUrl);
-            InsertCacheSemReport(strUrlString, SeAccountId, AccountName);
+            string reportText = GetHttpResponse(strUrl);
+            InsertCacheSemReport(reportText, SeAccountId, AccountName);
         }
         /// <summary>
         /// http请求
@@ -249,15 +249,14 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
             // Encoding.Default is the system's ANSI code page, so the downloaded file is decoded
             // with the machine's local code page.
             StreamReader sr = new StreamReader(responseStream, Encoding.Default);
-            string html = sr.ReadToEnd();
-            return html;
+            return sr.ReadToEnd();
         }
 
-        private void InsertCacheSemReport(string strUrl, long SeAccountId, string AccountName)
+        private void InsertCacheSemReport(string reportText, long SeAccountId, string AccountName)
         {
             // Carriage returns and tabs are removed and each newline becomes CRLF before splitting
             // on LF, so every piece except the last ends with a carriage return.
-            string[] arrLines = strUrl.Replace("\r", "").Replace("\n", "\r\n").Replace("\t", "").Split('\n');
+            string[] arrLines = reportText.Replace("\r", "").Replace("\n", "\r\n").Replace("\t", "").Split('\n');
             // Only rows with exactly 14 comma-separated fields are kept. The header row, whose
             // first field is the date caption, and rows dated today are dropped, so a partly
             // finished day is never cached. Field 8 is not read.
@@ -351,8 +350,8 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                         Cost = item.Cost,
                         AveRanking = item.AveRanking,
                         Impression = item.Impression,
-                        CPC = item.Click == 0 && item.Click != null ? 0 : Math.Round((double)item.Cost.Value / (double)item.Click.Value, 2),
-                        CPM = item.Impression == 0 && item.Impression != null ? 0 : Math.Round((double)item.Cost.Value / (double)item.Impression.Value, 2),
+                        CPC = item.Click == 0 && item.Click != null ? 0 : Math.Round(item.Cost.Value / (double)item.Click.Value, 2),
+                        CPM = item.Impression == 0 && item.Impression != null ? 0 : Math.Round(item.Cost.Value / (double)item.Impression.Value, 2),
                         CTR = item.Impression == 0 && item.Impression != null ? 0 : Math.Round((double)item.Click.Value / (double)item.Impression.Value, 2),
                     };
                     double score = 0;

@@ -14,14 +14,14 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
         {
             // Statuses 3 and 4 both count as inactive; every other value, including 0, counts as
             // active.
-            return ((a.OperationStatus != 3) && (a.OperationStatus != 4));
+            return ((a.OperationStatus != MelreniaOperationStatus.Delete) && (a.OperationStatus != MelreniaOperationStatus.Syn));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static bool IsActiveDenyKeyword(DenyKeyword a)
         {
             // Uses the same active rule as IsActiveIPExcluded: only statuses 3 and 4 are excluded.
-            return ((a.OperationStatus != 3) && (a.OperationStatus != 4));
+            return ((a.OperationStatus != MelreniaOperationStatus.Delete) && (a.OperationStatus != MelreniaOperationStatus.Syn));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -67,7 +67,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
         private static bool IsNotRemovedAdGroup(AdGroup a)
         {
             // Only status 4 is filtered out here; status 3 still passes.
-            return (a.OperationStatus != 4);
+            return (a.OperationStatus != MelreniaOperationStatus.Syn);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -133,17 +133,16 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
             {
                 foreach (SEMRemoteErrorInfo info in remoteErrorList)
                 {
-                    List<SychroResultInfo> local1 = this.returnValue;
-                    SychroResultInfo info2 = new SychroResultInfo {
+                    SychroResultInfo result = new SychroResultInfo {
                         AccountName = this.accountContext.account.AccountName
                     };
                     // Entity type 1 is used for account-level results.
-                    info2.EntityType = 1;
+                    result.EntityType = (int)SynEntityType.Account;
                     // Results are tied to the account's local ID, not to any remote ID.
-                    info2.ParentID = ((EntityParent) this.accountContext.account).ParentID;
-                    info2.Message = info.Message;
-                    info2.SeErrorCode = info.Code;
-                    local1.Add(info2);
+                    result.ParentID = this.accountContext.account.ParentID;
+                    result.Message = info.Message;
+                    result.SeErrorCode = info.Code;
+                    this.returnValue.Add(result);
                 }
             }
         }
@@ -212,7 +211,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                 // status 4 so that removed rows are not compared with the remote side. The query
                 // runs against the database on every call.
                 this.localCreativeList.AddRange((from creative in this.campaignContext.business._objectContext.Creatives
-                    where (creative.AdGroupID == p.ParentID) && (creative.OperationStatus != 4)
+                    where (creative.AdGroupID == p.ParentID) && (creative.OperationStatus != MelreniaOperationStatus.Syn)
                     select creative).ToList<Creative>());
             }
 
@@ -245,7 +244,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                 // Local keywords are loaded the same way as creatives: by the ad group's local
                 // key, skipping status 4.
                 this.localKeywordList.AddRange((from keyWord in this.campaignContext.business._objectContext.Keywords
-                    where (keyWord.AdGroupID == p.ParentID) && (keyWord.OperationStatus != 4)
+                    where (keyWord.AdGroupID == p.ParentID) && (keyWord.OperationStatus != MelreniaOperationStatus.Syn)
                     select keyWord).ToList<Keyword>());
             }
 
@@ -302,37 +301,35 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                 {
                     foreach (SEMRemoteErrorInfo info in remoteErrorList)
                     {
-                        List<SychroResultInfo> local1 = this.returnValue;
-                        SychroResultInfo info2 = new SychroResultInfo {
+                        SychroResultInfo result = new SychroResultInfo {
                             AccountName = this.localAccount.AccountName,
                             CampaignName = this.campaign.CampaignName
                         };
                         // Entity type 2 is used for campaign-level results.
-                        info2.EntityType = 2;
-                        info2.ParentID = ((EntityParent) this.campaign).ParentID;
-                        info2.Message = info.Message;
-                        info2.SeErrorCode = info.Code;
-                        local1.Add(info2);
+                        result.EntityType = (int)SynEntityType.Campaign;
+                        result.ParentID = this.campaign.ParentID;
+                        result.Message = info.Message;
+                        result.SeErrorCode = info.Code;
+                        this.returnValue.Add(result);
                     }
                 }
                 else
                 {
                     List<long> item = new List<long>();
-                    item.Add(((EntityParent) this.campaign).ParentID);
+                    item.Add(this.campaign.ParentID);
                     // The local campaign and its children are deleted before the result is
                     // recorded, so a throw here adds no "deleted" entry to returnValue.
                     new CampaignBusiness().BatchDeleteCampaignAndChild(item);
-                    List<SychroResultInfo> local2 = this.returnValue;
-                    SychroResultInfo info3 = new SychroResultInfo {
+                    SychroResultInfo result = new SychroResultInfo {
                         AccountName = this.localAccount.AccountName,
                         CampaignName = this.campaign.CampaignName
                     };
-                    info3.EntityType = 2;
-                    info3.ParentID = ((EntityParent) this.campaign).ParentID;
+                    result.EntityType = (int)SynEntityType.Campaign;
+                    result.ParentID = this.campaign.ParentID;
                     // Success message written to the user-facing result; it is kept as shown.
-                    info3.Message = "已删除本地计划";
-                    local2.Add(info3);
-                    MelreniaLogger.Log_Info(this.business, "删除远程计划 ID: " + ((EntityParent) this.campaign).ParentID);
+                    result.Message = "已删除本地计划";
+                    this.returnValue.Add(result);
+                    MelreniaLogger.Log_Info(this.business, "删除远程计划 ID: " + this.campaign.ParentID);
                 }
             }
         }

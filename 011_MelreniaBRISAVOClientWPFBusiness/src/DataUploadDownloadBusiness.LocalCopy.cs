@@ -63,7 +63,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                 newCampaign.NetLeaguePrice = campaign.NetLeaguePrice;
                 // New rows are given OperationStatus 1. Moved originals that already have a
                 // search-engine ID are given 3.
-                newCampaign.OperationStatus = 1;
+                newCampaign.OperationStatus = MelreniaOperationStatus.Add;
 
                 foreach (CampaignPeriod period in campaign.CampaignPeriods)
                 {
@@ -80,7 +80,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                     IPExcluded newIPExcluded = new IPExcluded();
                     newIPExcluded.IP = ipExcluded.IP;
                     newIPExcluded.IPEccludedFlag = ipExcluded.IPEccludedFlag;
-                    newIPExcluded.OperationStatus = 1;
+                    newIPExcluded.OperationStatus = MelreniaOperationStatus.Add;
                     newIPExcluded.CreatDateTime = DateTime.Now;
                     newCampaign.IPExcluded.Add(newIPExcluded);
                 }
@@ -89,7 +89,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                     DenyKeyword newDenyKeyword = new DenyKeyword();
                     newDenyKeyword.KeywordName = denyKeyword.KeywordName;
                     newDenyKeyword.DenyKeywordFlag = denyKeyword.DenyKeywordFlag;
-                    newDenyKeyword.OperationStatus = 1;
+                    newDenyKeyword.OperationStatus = MelreniaOperationStatus.Add;
                     newDenyKeyword.CreatDateTime = DateTime.Now;
                     newCampaign.DenyKeyword.Add(newDenyKeyword);
                 }
@@ -113,7 +113,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                 // further down.
                 if (isMove && campaign.SECampaignID.HasValue)
                 {
-                    campaign.OperationStatus = 3;
+                    campaign.OperationStatus = MelreniaOperationStatus.Delete;
                 }
                 // The campaign and its child rows are saved before the ad groups are copied. The
                 // ad group inserts are raw SQL that use newCampaign.ParentID, so the campaign row
@@ -172,19 +172,19 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                 sql.Append(b.ng.BASZJASwt(15004));
                 sql.Append(b.ng.BASZJASwt(15182) + 1 + b.ng.BASZJASwt(15252) + tempName);
                 sql.Append(b.ng.BASZJASwt(15258) + adGroup.ParentID + b.ng.BASZJASwt(15334));
-                sql.Append(b.ng.BASZJASwt(15342) + nr + b.ng.BASZJASwt(15392));
-                sql.Append(b.ng.BASZJASwt(15492) + nr + b.ng.BASZJASwt(15512) + 1
+                sql.Append(b.ng.BASZJASwt(15342) + adGroupFileName + b.ng.BASZJASwt(15392));
+                sql.Append(b.ng.BASZJASwt(15492) + adGroupFileName + b.ng.BASZJASwt(15512) + 1
                     + b.ng.BASZJASwt(15540) + tempName);
                 sql.Append(b.ng.BASZJASwt(15546) + adGroup.ParentID + b.ng.BASZJASwt(15616));
-                sql.Append(b.ng.BASZJASwt(15624) + jsfNUgW3f7 + b.ng.BASZJASwt(15676));
-                sql.Append(b.ng.BASZJASwt(15776) + jsfNUgW3f7 + b.ng.BASZJASwt(15796) + 1
+                sql.Append(b.ng.BASZJASwt(15624) + keywordFileName + b.ng.BASZJASwt(15676));
+                sql.Append(b.ng.BASZJASwt(15776) + keywordFileName + b.ng.BASZJASwt(15796) + 1
                     + b.ng.BASZJASwt(15824) + tempName);
                 sql.Append(b.ng.BASZJASwt(15830) + adGroup.ParentID + b.ng.BASZJASwt(15902));
                 // On a move, an original ad group with an SEAdGroupID is set to status 3 in the
                 // same script.
                 if (isMove && adGroup.SEAdGroupID.HasValue)
                 {
-                    sql.Append(b.ng.BASZJASwt(15910) + 3 + b.ng.BASZJASwt(15986)
+                    sql.Append(b.ng.BASZJASwt(15910) + MelreniaOperationStatus.Delete + b.ng.BASZJASwt(15986)
                         + adGroup.ParentID + b.ng.BASZJASwt(16024));
                 }
                 sql.Append(b.ng.BASZJASwt(16032));
@@ -233,8 +233,8 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                     GetUniqueName(creative.CreativeTitle, existingTitles);
                 }
                 sql.Append(b.ng.BASZJASwt(16086));
-                sql.Append(b.ng.BASZJASwt(16126) + jsfNUgW3f7 + b.ng.BASZJASwt(16178));
-                sql.Append(b.ng.BASZJASwt(16278) + jsfNUgW3f7 + b.ng.BASZJASwt(16298) + 1
+                sql.Append(b.ng.BASZJASwt(16126) + keywordFileName + b.ng.BASZJASwt(16178));
+                sql.Append(b.ng.BASZJASwt(16278) + keywordFileName + b.ng.BASZJASwt(16298) + 1
                     + b.ng.BASZJASwt(16326) + copyToAdGroup.ParentID);
                 sql.Append(b.ng.BASZJASwt(16332) + creative.CreativeID + b.ng.BASZJASwt(16406));
                 sql.Append(b.ng.BASZJASwt(16414));
@@ -250,7 +250,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                 {
                     if (creative.SECreativeID.HasValue)
                     {
-                        sql.Append(b.ng.BASZJASwt(16456) + 3 + b.ng.BASZJASwt(16534)
+                        sql.Append(b.ng.BASZJASwt(16456) + MelreniaOperationStatus.Delete + b.ng.BASZJASwt(16534)
                             + creative.CreativeID + b.ng.BASZJASwt(16576));
                     }
                     else
@@ -285,8 +285,8 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                     GetUniqueName(keyword.KeywordName, existingNames);
                 }
                 sql.Append(b.ng.BASZJASwt(16690));
-                sql.Append(b.ng.BASZJASwt(16730) + nr + b.ng.BASZJASwt(16780));
-                sql.Append(b.ng.BASZJASwt(16880) + nr + b.ng.BASZJASwt(16900) + 1
+                sql.Append(b.ng.BASZJASwt(16730) + adGroupFileName + b.ng.BASZJASwt(16780));
+                sql.Append(b.ng.BASZJASwt(16880) + adGroupFileName + b.ng.BASZJASwt(16900) + 1
                     + b.ng.BASZJASwt(16928) + copyToAdGroup.ParentID);
                 sql.Append(b.ng.BASZJASwt(16934) + keyword.KeywordID + b.ng.BASZJASwt(17004));
                 if (isMove)
@@ -295,7 +295,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                     // SEKeywordID gets a separate statement keyed by KeywordID.
                     if (keyword.SEKeywordID.HasValue)
                     {
-                        sql.Append(b.ng.BASZJASwt(17012) + 3 + b.ng.BASZJASwt(17088)
+                        sql.Append(b.ng.BASZJASwt(17012) + MelreniaOperationStatus.Delete + b.ng.BASZJASwt(17088)
                             + keyword.KeywordID + b.ng.BASZJASwt(17128));
                     }
                     else

@@ -68,11 +68,11 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
         { 
             try
             {
-                var task = GetWarnQueryByKPI(kpiQuery, accountId, searchKeyWord);
-                if (task != null)
+                var warnQuery = GetWarnQueryByKPI(kpiQuery, accountId, searchKeyWord);
+                if (warnQuery != null)
                 {
                     //任务明细
-                    return task.Count();
+                    return warnQuery.Count();
                 }
                 else
                 {
@@ -100,21 +100,20 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
           
             try
             {
-                var task = GetWarnQueryByKPI(kpiQuery, accountID, searchKeyWord);
-                if (task != null)
+                var warnQuery = GetWarnQueryByKPI(kpiQuery, accountID, searchKeyWord);
+                if (warnQuery != null)
                 {
                     // Skips selectPageSize * pageCount rows, then takes pageCount rows. pageCount
                     // is the row count per page and selectPageSize is the zero-based page index.
                     // Example: selectPageSize 2, pageCount 20 returns rows 40 to 59.
-                    return task.Skip(selectPageSize * pageCount).Take(pageCount).AsQueryable();
+                    return warnQuery.Skip(selectPageSize * pageCount).Take(pageCount).AsQueryable();
                 }
                 else
                 {
                     // An unknown indicator returns an empty queryable, so callers can still
                     // enumerate the result without a null check.
                     List<KPIWarningDataClient> retQuery = new List<KPIWarningDataClient>();
-                    var retQuery2 = retQuery.AsQueryable();
-                    return retQuery2;
+                    return retQuery.AsQueryable();
                 }
 
             }
@@ -222,7 +221,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
         private IQueryable<KPIWarningDataClient> GetWarnDataByAccount(long? accountId, string searchKeyWord)
         {
             var today = DateTime.Now.Date;
-            var kpiQuery = GetKPIWarningDataClient();
+            var warnQuery = GetKPIWarningDataClient();
             bool isSearchStr = false;
 
             if (!string.IsNullOrWhiteSpace(searchKeyWord))
@@ -231,14 +230,14 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
             }
 
             // 账户筛选
-            kpiQuery = kpiQuery.Where(o => o.SEAccountID == accountId && o.IsOptimization == true);
+            warnQuery = warnQuery.Where(o => o.SEAccountID == accountId && o.IsOptimization == true);
 
            
             if (isSearchStr)
             {
                 // Both sides are upper-cased so the keyword match ignores case. Blank or
                 // whitespace-only keywords skip this filter entirely.
-                kpiQuery = kpiQuery.Where(i => i.SEKeyWordName.ToUpper().Contains(searchKeyWord.ToUpper()));
+                warnQuery = warnQuery.Where(i => i.SEKeyWordName.ToUpper().Contains(searchKeyWord.ToUpper()));
             }
           
             try
@@ -255,15 +254,14 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
 
                     // Each pass runs a Count query against the database, so up to seven round
                     // trips can run before the caller's own query executes.
-                    var queryCount = kpiQuery.Where(o => o.ScheduleDate >= time).Count();
+                    var queryCount = warnQuery.Where(o => o.ScheduleDate >= time).Count();
 
                     if (queryCount != 0)
                     {
                         // The filter is rebuilt here with the same cutoff instead of reusing the
                         // counted query. The loop variable is captured by the lambda, and the
                         // break keeps later passes from changing it.
-                        var lastQuery = kpiQuery.Where(o => o.ScheduleDate >= time);
-                        kpiQuery = lastQuery;
+                        warnQuery = warnQuery.Where(o => o.ScheduleDate >= time);
                         break;
                     }
                 }
@@ -274,7 +272,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Business
                 throw new Exception("GetWarnQueryByKPI .IsOptimization", ex);
             }
 
-            return kpiQuery;
+            return warnQuery;
         }
 
         public IQueryable<KPIWarningDataClient> GetKPIWarningDataClient()
