@@ -21,10 +21,10 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
     {
         public int LeftLowRanking
         {
-            get { return xMAjD1tNho; }
+            get { return leftLowRanking; }
             set
             {
-                xMAjD1tNho = value;
+                leftLowRanking = value;
                 RaisePropertyChanged("LeftLowRanking");
             }
         }
@@ -32,7 +32,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
         {
             get
             {
-                return UYkjN8g7LY;
+                return isLeftAbort;
             }
             set
             {
@@ -41,28 +41,28 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
                 // unchanged and raises no change notification.
                 if (!IsRightAbort)
                 {
-                    UYkjN8g7LY = value;
+                    isLeftAbort = value;
                     // Under the ranking policy, aborting a side also disables its ranking inputs.
                     // Under any other policy the enabled flag keeps its current value, and the
                     // branch below follows that flag instead.
                     if (IsRankingPolicy)
                     {
-                        this.IsLeftEnabled = !UYkjN8g7LY;
+                        this.IsLeftEnabled = !isLeftAbort;
                     }
                     if (this.IsLeftEnabled)
                     {
                         // When re-enabled, the side gets back the limits saved when it was last
                         // disabled. Example: saving 3 and 5, then re-enabling, sets high to 3 and
                         // low to 5 again.
-                        this.LeftHighRanking = lw;
-                        this.LeftLowRanking = NMrjFaLaZP;
+                        this.LeftHighRanking = savedLeftHighRanking;
+                        this.LeftLowRanking = savedLeftLowRanking;
                     }
                     else
                     {
                         // The current limits are saved before they can be zeroed, so the restore
                         // branch above can put them back later.
-                        this.lw = this.LeftHighRanking;
-                        this.NMrjFaLaZP = this.LeftLowRanking;
+                        this.savedLeftHighRanking = this.LeftHighRanking;
+                        this.savedLeftLowRanking = this.LeftLowRanking;
                         // The limits are cleared only under the ranking policy. Otherwise they are
                         // saved but left visible.
                         if (IsRankingPolicy)
@@ -81,7 +81,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
         {
             get
             {
-                return xdMjCxqtAG;
+                return isRightAbort;
             }
             set
             {
@@ -89,22 +89,22 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
                 // which keeps the two abort flags mutually exclusive.
                 if (!IsLeftAbort)
                 {
-                    xdMjCxqtAG = value;
+                    isRightAbort = value;
                     if (IsRankingPolicy)
                     {
-                        this.IsRightEnabled = !xdMjCxqtAG;
+                        this.IsRightEnabled = !isRightAbort;
                     }
                     if (IsRightEnabled)
                     {
-                        this.RightHighRanking = rRSjWMsu01;
-                        this.RightLowRanking = VM8js2ZkeD;
+                        this.RightHighRanking = savedRightHighRanking;
+                        this.RightLowRanking = savedRightLowRanking;
                     }
                     else
                     {
                         // The right-side limits are saved here before the zeroing below, so
                         // re-enabling can restore them.
-                        this.rRSjWMsu01 = this.RightHighRanking;
-                        this.VM8js2ZkeD = this.RightLowRanking;
+                        this.savedRightHighRanking = this.RightHighRanking;
+                        this.savedRightLowRanking = this.RightLowRanking;
                         if (IsRankingPolicy)
                         {
                             this.RightHighRanking = 0;
@@ -118,19 +118,19 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
         }
         public bool IsLeftEnabled
         {
-            get { return lx; }
+            get { return isLeftEnabled; }
             set
             {
-                lx = value;
+                isLeftEnabled = value;
                 RaisePropertyChanged("IsLeftEnabled");
             }
         }
         public bool IsRightEnabled
         {
-            get { return k1Zj4t3Jjc; }
+            get { return isRightEnabled; }
             set
             {
-                k1Zj4t3Jjc = value;
+                isRightEnabled = value;
                 RaisePropertyChanged("IsRightEnabled");
             }
         }
@@ -140,40 +140,40 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
         /// </summary>
         public ObservableCollection<LockKeywordsPolicy> LockkeywordsPolicyList
         {
-            get { return ly; }
+            get { return lockkeywordsPolicyList; }
             set
             {
-                ly = value;
+                lockkeywordsPolicyList = value;
                 RaisePropertyChanged("LockkeywordsPolicyList");
             }
         }
 
         public LockKeywordsPolicy LockkeywordsPolicy
         {
-            get { return tojjf9IHRR; }
+            get { return lockkeywordsPolicy; }
             set
             {
-                tojjf9IHRR = value;
+                lockkeywordsPolicy = value;
                 RaisePropertyChanged("LockkeywordsPolicy");
             }
         }
 
         public bool IsServerState
         {
-            get { return GkmjhY16um; }
+            get { return isServerState; }
             set
             {
-                GkmjhY16um = value;
+                isServerState = value;
                 RaisePropertyChanged("IsServerState");
             }
         }
 
         public bool IsLock
         {
-            get { return lz; }
+            get { return isLock; }
             set
             {
-                lz = value;
+                isLock = value;
                 RaisePropertyChanged("IsLock");
             }
         }
@@ -183,10 +183,10 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
         /// </summary>
         public bool IsSearch
         {
-            get { return pDajb87Wud; }
+            get { return isSearch; }
             set
             {
-                pDajb87Wud = value;
+                isSearch = value;
                 RaisePropertyChanged("IsSearch");
             }
         }
@@ -196,10 +196,10 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
         /// </summary>
         public GridLength Height
         {
-            get { return m9vjt4jNRC; }
+            get { return height; }
             set
             {
-                m9vjt4jNRC = value;
+                height = value;
                 RaisePropertyChanged("Height");
             }
         }
@@ -209,17 +209,17 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
         /// </summary>
         public double DefineColumnHeight
         {
-            get { return ORBjPv1d8L; }
+            get { return defineColumnHeight; }
             set
             {
-                ORBjPv1d8L = value;
+                defineColumnHeight = value;
                 RaisePropertyChanged("DefineColumnHeight");
             }
         }
 
         public string SelectWhere
         {
-            get { return rv0jqn2LiM; }
+            get { return selectWhere; }
             set
             {
                 // A non-empty condition is stored with a trailing " and " so another clause can be
@@ -227,11 +227,11 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
                 // the getter's result back would append a second " and ".
                 if (string.IsNullOrEmpty(value))
                 {
-                    rv0jqn2LiM = value;
+                    selectWhere = value;
                 }
                 else
                 {
-                    rv0jqn2LiM = value + " and ";
+                    selectWhere = value + " and ";
                 }
                 RaisePropertyChanged("SelectWhere");
             }
@@ -242,15 +242,15 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
         /// </summary>
         public Melrenia.BRISAVO.Client.WPF.Common.DataGridExt DataGrid
         {
-            get { return cGV5wLxq9O; }
-            set { this.cGV5wLxq9O = value; }
+            get { return dataGrid; }
+            set { this.dataGrid = value; }
         }
         public NodeType NodeType
         {
-            get { return hWsjmZ98mS; }
+            get { return nodeType; }
             set
             {
-                hWsjmZ98mS = value;
+                nodeType = value;
                 RaisePropertyChanged("NodeType");
             }
         }
@@ -260,10 +260,10 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
         /// </summary>
         public ObservableCollection<NodeBase> TreeNodeCollection
         {
-            get { return DYbjU8G72w; }
+            get { return treeNodeCollection; }
             set
             {
-                DYbjU8G72w = value;
+                treeNodeCollection = value;
                 RaisePropertyChanged("TreeNodeCollection");
             }
         }
@@ -277,32 +277,32 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
             {
                 // The flag guards against re-entry. Setting SelectAccount raises a notification,
                 // and a binding may read this property again while the list is being rebuilt.
-                if (!fCWjJwZyOZ)
+                if (!isRebuildingAccountList)
                 {
-                    fCWjJwZyOZ = true;
+                    isRebuildingAccountList = true;
                     // The list is rebuilt from the shared account list on every read. Only
                     // accounts with SearchEngineID 1 are kept.
-                    GJ9jcUNl54.Clear();
+                    accountList.Clear();
                     foreach (var item in accountListViewModel.AccountList)
                     {
                         if (item.SearchEngineID == 1)
                         {
-                            GJ9jcUNl54.Add(item);
+                            accountList.Add(item);
                         }
                     }
                     // A synthetic "all" entry is always placed first. It has ParentID -1, so
                     // consumers can tell it apart from real accounts.
-                    GJ9jcUNl54.Insert(0, new Account()
+                    accountList.Insert(0, new Account()
                     {
                         AccountName = "全部",
                         ParentID = -1
                     });
                     // Every read resets the selection to the synthetic "all" entry, discarding any
                     // earlier choice.
-                    SelectAccount = GJ9jcUNl54.FirstOrDefault();
-                    fCWjJwZyOZ = false;
+                    SelectAccount = accountList.FirstOrDefault();
+                    isRebuildingAccountList = false;
                 }
-                return GJ9jcUNl54;
+                return accountList;
             }
         }
 
@@ -311,10 +311,10 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
         /// </summary>
         public Account SelectAccount
         {
-            get { return FEOjHMOtHR; }
+            get { return selectAccount; }
             set
             {
-                FEOjHMOtHR = value;
+                selectAccount = value;
                 RaisePropertyChanged("SelectAccount");
             }
         }
@@ -324,10 +324,10 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
         /// </summary>
         public NodeBase CurrentNode
         {
-            get { return I5wjEnRefn; }
+            get { return currentNode; }
             set
             {
-                I5wjEnRefn = value;
+                currentNode = value;
                 RaisePropertyChanged("CurrentNode");
             }
         }
@@ -336,10 +336,10 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
         /// </summary>
         public ObservableCollection<RegionSearchEngine> RegionSearchEnginesList
         {
-            get { return EPcjY2B5fD; }
+            get { return regionSearchEnginesList; }
             set
             {
-                EPcjY2B5fD = value;
+                regionSearchEnginesList = value;
                 RaisePropertyChanged("RegionSearchEnginesList");
             }
         }
@@ -349,10 +349,10 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
         /// </summary>
         public RegionSearchEngine SelectRegionSearchEngine
         {
-            get { return eSCjoaqB2Z; }
+            get { return selectRegionSearchEngine; }
             set
             {
-                eSCjoaqB2Z = value;
+                selectRegionSearchEngine = value;
                 RaisePropertyChanged("SelectRegionSearchEngine");
             }
         }
@@ -361,10 +361,10 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
         /// </summary>
         public ObservableCollection<Campaign> CampaignList
         {
-            get { return cyAjG6dQn7; }
+            get { return campaignList; }
             set
             {
-                cyAjG6dQn7 = value;
+                campaignList = value;
                 RaisePropertyChanged("CampaignList");
             }
         }
@@ -374,10 +374,10 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
         /// </summary>
         public Campaign SelectCampaign
         {
-            get { return vtAjdy9NPZ; }
+            get { return selectCampaign; }
             set
             {
-                vtAjdy9NPZ = value;
+                selectCampaign = value;
                 RaisePropertyChanged("SelectCampaign");
             }
         }
@@ -386,10 +386,10 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
         /// </summary>
         public ObservableCollection<AdGroup> AdGroupList
         {
-            get { return gXGjwZCY6O; }
+            get { return adGroupList; }
             set
             {
-                gXGjwZCY6O = value;
+                adGroupList = value;
                 RaisePropertyChanged("AdGroupList");
             }
         }
@@ -399,10 +399,10 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
         /// </summary>
         public AdGroup SelectAdGroup
         {
-            get { return MO7j1l2sfP; }
+            get { return selectAdGroup; }
             set
             {
-                MO7j1l2sfP = value;
+                selectAdGroup = value;
                 RaisePropertyChanged("SelectAdGroup");
             }
         }
@@ -412,10 +412,10 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
         /// </summary>
         public ObservableCollection<string> TagList
         {
-            get { return ma; }
+            get { return tagList; }
             set
             {
-                ma = value;
+                tagList = value;
                 RaisePropertyChanged("TagList");
             }
         }
@@ -425,10 +425,10 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
         /// </summary>
         public string SelectTag
         {
-            get { return htZjZ6aoYQ; }
+            get { return selectTag; }
             set
             {
-                htZjZ6aoYQ = value;
+                selectTag = value;
                 RaisePropertyChanged("SelectTag");
             }
         }
@@ -437,20 +437,20 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
         /// </summary>
         public string Tag
         {
-            get { return qWEj9XFeFr; }
+            get { return tag; }
             set
             {
-                qWEj9XFeFr = value;
+                tag = value;
                 RaisePropertyChanged("Tag");
             }
         }
 
         public string TagKeyWord
         {
-            get { return mb; }
+            get { return tagKeyWord; }
             set
             {
-                mb = value;
+                tagKeyWord = value;
                 RaisePropertyChanged("TagKeyWord");
             }
         }
@@ -460,10 +460,10 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
         /// </summary>
         public RegionOrTag RegionOrTagObj
         {
-            get { return awOjaNkpxG; }
+            get { return regionOrTagObj; }
             set
             {
-                awOjaNkpxG = value;
+                regionOrTagObj = value;
                 RaisePropertyChanged("RegionOrTagObj");
             }
         }
@@ -473,10 +473,10 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
         /// </summary>
         public int MsgHeight
         {
-            get { return dx2j0xwtrh; }
+            get { return msgHeight; }
             set
             {
-                dx2j0xwtrh = value;
+                msgHeight = value;
                 RaisePropertyChanged("MsgHeight");
             }
         }
@@ -486,13 +486,13 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
         /// </summary>
         public Visibility MsgBorder
         {
-            get { return RejjiAs5GK; }
+            get { return msgBorder; }
             set
             {
                 // The grid row height changes only when the visibility actually changes, so
                 // repeatedly setting the same value does not grow or shrink it. Example: a height
                 // of 200 becomes 240 when the bar is shown and returns to 200 when it is hidden.
-                if (RejjiAs5GK != value)
+                if (msgBorder != value)
                 {
                     if (value == Visibility.Visible)
                     {
@@ -503,7 +503,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
                         DefineColumnHeight -= 40;
                     }
                 }
-                RejjiAs5GK = value;
+                msgBorder = value;
                 // MsgHeight is kept at 40 while the bar is visible and 0 otherwise, matching the
                 // 40 added to or removed from DefineColumnHeight above.
                 if (value == Visibility.Visible)

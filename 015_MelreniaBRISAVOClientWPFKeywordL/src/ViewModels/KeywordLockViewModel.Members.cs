@@ -41,53 +41,53 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
 
         #region Fields behind the properties of the other pieces
 
-        private int xMAjD1tNho;
-        private bool UYkjN8g7LY;
-        private int lw;
-        private int NMrjFaLaZP;
-        private bool xdMjCxqtAG;
-        private int rRSjWMsu01;
-        private int VM8js2ZkeD;
-        private bool lx = true;
-        private bool k1Zj4t3Jjc = true;
-        private ObservableCollection<LockKeywordsPolicy> ly = new ObservableCollection<LockKeywordsPolicy>();
-        private LockKeywordsPolicy tojjf9IHRR;
-        private bool GkmjhY16um;
-        private bool lz;
-        private bool pDajb87Wud;
-        private GridLength m9vjt4jNRC = new GridLength(0);
-        private double ORBjPv1d8L;
-        private string rv0jqn2LiM;
-        private DataGridExt cGV5wLxq9O;
-        private NodeType hWsjmZ98mS;
-        private ObservableCollection<NodeBase> DYbjU8G72w;
-        private bool fCWjJwZyOZ;
-        private readonly ObservableCollection<Account> GJ9jcUNl54 = new ObservableCollection<Account>();
-        private Account FEOjHMOtHR;
-        private NodeBase I5wjEnRefn;
-        private ObservableCollection<RegionSearchEngine> EPcjY2B5fD;
-        private RegionSearchEngine eSCjoaqB2Z;
-        private ObservableCollection<Campaign> cyAjG6dQn7 = new ObservableCollection<Campaign>();
-        private Campaign vtAjdy9NPZ;
-        private ObservableCollection<AdGroup> gXGjwZCY6O = new ObservableCollection<AdGroup>();
-        private AdGroup MO7j1l2sfP;
-        private ObservableCollection<string> ma = new ObservableCollection<string>();
-        private string htZjZ6aoYQ;
-        private string qWEj9XFeFr;
-        private string mb;
-        private RegionOrTag awOjaNkpxG;
-        private int dx2j0xwtrh;
-        private Visibility RejjiAs5GK = Visibility.Collapsed;
+        private int leftLowRanking;
+        private bool isLeftAbort;
+        private int savedLeftHighRanking;
+        private int savedLeftLowRanking;
+        private bool isRightAbort;
+        private int savedRightHighRanking;
+        private int savedRightLowRanking;
+        private bool isLeftEnabled = true;
+        private bool isRightEnabled = true;
+        private ObservableCollection<LockKeywordsPolicy> lockkeywordsPolicyList = new ObservableCollection<LockKeywordsPolicy>();
+        private LockKeywordsPolicy lockkeywordsPolicy;
+        private bool isServerState;
+        private bool isLock;
+        private bool isSearch;
+        private GridLength height = new GridLength(0);
+        private double defineColumnHeight;
+        private string selectWhere;
+        private DataGridExt dataGrid;
+        private NodeType nodeType;
+        private ObservableCollection<NodeBase> treeNodeCollection;
+        private bool isRebuildingAccountList;
+        private readonly ObservableCollection<Account> accountList = new ObservableCollection<Account>();
+        private Account selectAccount;
+        private NodeBase currentNode;
+        private ObservableCollection<RegionSearchEngine> regionSearchEnginesList;
+        private RegionSearchEngine selectRegionSearchEngine;
+        private ObservableCollection<Campaign> campaignList = new ObservableCollection<Campaign>();
+        private Campaign selectCampaign;
+        private ObservableCollection<AdGroup> adGroupList = new ObservableCollection<AdGroup>();
+        private AdGroup selectAdGroup;
+        private ObservableCollection<string> tagList = new ObservableCollection<string>();
+        private string selectTag;
+        private string tag;
+        private string tagKeyWord;
+        private RegionOrTag regionOrTagObj;
+        private int msgHeight;
+        private Visibility msgBorder = Visibility.Collapsed;
 
         /// <summary>
         /// Set while a keyword search is being applied.
         /// </summary>
-        private bool nsejLJ4ykD;
+        private bool isKeywordSearching;
 
         /// <summary>
         /// The highest lock-log id read so far (ProcessLog polls from it).
         /// </summary>
-        private long lt;
+        private long preMaxLockKeywordId;
 
         private List<LockKeywordEdit> lockKeywordsInfoList;
 

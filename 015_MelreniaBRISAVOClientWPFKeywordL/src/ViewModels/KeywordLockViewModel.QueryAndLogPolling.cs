@@ -192,9 +192,9 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
                     List<LockKeyWordsLog> list = func.EndInvoke(asyncResult);
                     if (list != null && list.Count > 0)
                     {
-                        // lt keeps the highest LockKeyWordID seen and is passed to the next poll
-                        // as its starting point. An empty result leaves it unchanged.
-                        lt = list.Max(o => o.LockKeyWordID);
+                        // preMaxLockKeywordId keeps the highest LockKeyWordID seen and is passed to
+                        // the next poll as its starting point. An empty result leaves it unchanged.
+                        preMaxLockKeywordId = list.Max(o => o.LockKeyWordID);
                     }
                     // A null list throws here. The exception is swallowed by the catch below, so
                     // that poll is silently skipped.
@@ -252,7 +252,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
 
             // The ID snapshot is taken on the calling thread before the asynchronous call starts.
             List<long> lockIDs = KeywordLockList.Select(d => d.LockID).ToList();
-            func.BeginInvoke(lockIDs, this.lt, callback, null);
+            func.BeginInvoke(lockIDs, this.preMaxLockKeywordId, callback, null);
         }
     }
 }

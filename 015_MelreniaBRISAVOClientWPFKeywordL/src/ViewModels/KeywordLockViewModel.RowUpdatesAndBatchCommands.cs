@@ -281,7 +281,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
         {
             if (obj.EntityType == EntityTypeEnum.Keyword)
             {
-                nsejLJ4ykD = false;
+                isKeywordSearching = false;
                 this.SearchBarViewModel.KeyWord = obj.SearchText;
                 this.RaisePropertyChanged("SearchBarViewModel");
                 this.SearchBarViewModel.IsEnable = true;
