@@ -346,7 +346,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
         /// 保存表格选择数据
         /// </summary>
         /// <param name="d"></param>
-        private void  SaveTableControlCell(LockKeywordEdit d)
+        private void  SaveRegion(LockKeywordEdit d)
         {
             // The region is set on the local entity before the save, so it stays changed even if
             // the server rejects it.

@@ -518,14 +518,14 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
                 // The explicit Action<long[], string, Action<ViewRankMode>> wrapper exists only so
                 // that BeginInvoke is available on a method group. Its signature must match
                 // ViewRankController.View exactly, or the construction will not compile.
-                var myFun = new Action<long[],string, Action<ViewRankMode>>(ViewRankController.View);
+                var viewRanks = new Action<long[],string, Action<ViewRankMode>>(ViewRankController.View);
                 // The id array and the pipe name string are built here, on the calling thread,
                 // before BeginInvoke returns. The background call therefore works on a snapshot:
                 // selecting or removing keywords afterwards does not change the ids already sent.
                 // The second argument joins ClientName with PipeDateTime into a single string. For
                 // example, a name of "A" and a time part of "B" give "AB". Any change to how
                 // either part is formed changes that string.
-                myFun.BeginInvoke(SelectKeywordLockList.Select(x => x.Id).ToList().ToArray(), SEMServicesOperation.ClientName + SEMServicesOperation.PipeDateTime, (mode) =>
+                viewRanks.BeginInvoke(SelectKeywordLockList.Select(x => x.Id).ToList().ToArray(), SEMServicesOperation.ClientName + SEMServicesOperation.PipeDateTime, (mode) =>
                 {
                     ShowViewRank(mode);
                 }, (ar) =>
@@ -537,8 +537,8 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
             {
                 // Same dispatch as the selected branch, fed from the full KeywordList instead of
                 // SelectKeywordLockList. Keep both branches in step when changing the arguments.
-                var myFun = new Action<long[],string, Action<ViewRankMode>>(ViewRankController.View);
-                myFun.BeginInvoke(KeywordList.Select(x => x.Id).ToList().ToArray(), SEMServicesOperation.ClientName + SEMServicesOperation.PipeDateTime, (mode) =>
+                var viewRanks = new Action<long[],string, Action<ViewRankMode>>(ViewRankController.View);
+                viewRanks.BeginInvoke(KeywordList.Select(x => x.Id).ToList().ToArray(), SEMServicesOperation.ClientName + SEMServicesOperation.PipeDateTime, (mode) =>
                 {
                     ShowViewRank(mode);
                 }, (ar) =>

@@ -129,7 +129,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
 
         #region 同步数据
 
-        private void ButtonUnlockCommand1()
+        private void UploadUserSettings()
         {
             userSettingSync.UploadUserSettingFile(LockKeywordsInfoList);
         }
@@ -137,7 +137,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
         /// <summary>
         /// 多终端数据按钮操作命令
         /// </summary>
-        private void ButtonSwitchCommand()
+        private void SwitchSyncMode()
         {
             // Leaving server mode needs confirmation; on cancel nothing else runs, so no download
             // takes place.
@@ -173,7 +173,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
 
         #region 调价策略
 
-        private void BackgroundPolicy()
+        private void ApplyPolicyToRulePanel()
         {
             // A BiddingPolicy value of -2 is treated the same as having no policy, and the editor
             // falls back to the defaults below.
@@ -444,7 +444,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
                     break;
                 default:
                     // A keyword's own state: its row shows it; an alert also goes to the tray.
-                    System.Windows.Application.Current.Dispatcher.BeginInvoke(new Action(() => _InitHandleWorkThreadReceiveMsg(nm)));
+                    System.Windows.Application.Current.Dispatcher.BeginInvoke(new Action(() => ApplyNotifyToRow(nm)));
                     if (nm.Log.State == Melrenia.BRISAVO.AsyncPipes.Message.NotifyState.Warning)
                     {
                         this.EventAggregator.GetEvent<KeywordLockAlertEvent>().Publish(new NotifyKeywordlockAlert { Info = nm.Log.Info });

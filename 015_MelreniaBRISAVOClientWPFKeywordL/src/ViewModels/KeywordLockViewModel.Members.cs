@@ -155,7 +155,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
             CellEditEndingCommand = new DelegateCommand<DataGridExtCellEditEndingParameter>(CellEditEnding);
             GetCurrentRankingCommand = new DelegateCommand(ViewLockword);
             SettingTimeIntervalCommand = new DelegateCommand(SettingTimeIntervalCommandHandle);
-            ClearTagCommand = new DelegateCommand(SearchAssignment);
+            ClearTagCommand = new DelegateCommand(ConfirmClearTags);
             CampaignSelectedChangedCommand = new DelegateCommand(BindChildren);
             AccountSelectedChangedCommand = new DelegateCommand(AccountSelectedChangedCommandHandle);
             SingleKeywordStartCommand = new DelegateCommand(CommandLock);
@@ -180,10 +180,10 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
             ResetCommand = new DelegateCommand(() =>
             {
                 LockkeywordsPolicy = LockkeywordsPolicyList.FirstOrDefault();
-                BackgroundPolicy();
+                ApplyPolicyToRulePanel();
             });
             RankingPolicyCommand = new DelegateCommand(RankingSet);
-            ApplyLockkeywordsPolicyCommand = new DelegateCommand(BackgroundPolicy);
+            ApplyLockkeywordsPolicyCommand = new DelegateCommand(ApplyPolicyToRulePanel);
             ExportSettingCommand = new DelegateCommand(ExportSetting);
             ImportSettingCommand = new DelegateCommand(ImportSetting);
             RegionSearchCommand = new DelegateCommand(() =>
@@ -192,7 +192,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
                 RaisePropertyChanged("KeywordList");
             });
             CustomColumnCommand = new DelegateCommand(() => ColumnCustomRequest.Raise(new LockKeywordsCustomColumnsVM { Columns = DataGrid.Columns.Select(c => new ColumnChoice(c)).ToList() }));
-            ServerCommand = new DelegateCommand(ButtonSwitchCommand);
+            ServerCommand = new DelegateCommand(SwitchSyncMode);
             SearchCancelCommand = new DelegateCommand(LoadInitData);
             SettingTagCommand = new DelegateCommand(() => SendSettingTagRequest.Raise(new SettingTagViewModel(), r =>
             {
@@ -210,7 +210,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
             TagManger = new List<string>();
             PriorityPolicy = LockCustomEntity.PriorityPolicys.FirstOrDefault();
             DevicePolicy = LockCustomEntity.DevicePolicys.FirstOrDefault();
-            BackgroundPolicy();
+            ApplyPolicyToRulePanel();
             KeywordSearchCommand = new DelegateCommand(() => PolicySearchCommand(new SearchObject { EntityType = EntityTypeEnum.Keyword, SearchText = SearchBarViewModel.KeyWord }));
 
             EventAggregator.GetEvent<SearchBarEvent>().Subscribe(PolicySearchCommand);
@@ -589,7 +589,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
                 case "DevicePolicy": SaveDevicePolicy(d); break;
                 case "MaxPrice": SaveMaxPrice(d); break;
                 case "MinPrice": SaveMinPrice(d); break;
-                case "RegionDetail": SaveTableControlCell(d); break;
+                case "RegionDetail": SaveRegion(d); break;
             }
         }
 
@@ -736,7 +736,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
         /// </summary>
         private void PolicySearchCommand(SearchObject obj)
         {
-            CanSearchKeyWord(obj);
+            ApplyKeywordSearch(obj);
             RaisePropertyChanged("KeywordList");
         }
 

@@ -27,7 +27,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
         /// <summary>
         /// Event for working thread on receive a message
         /// </summary>
-        private int _InitHandleWorkThreadReceiveMsg(NotifyMsg d)
+        private int ApplyNotifyToRow(NotifyMsg d)
         {
             // Worker notifications update the matching row in place, found by log ID; messages for
             // IDs not in KeywordLockList are ignored. The method always returns 0.
@@ -232,7 +232,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
         /// Handles price-only messages. The row's own price is left alone and only the log price,
         /// time and tooltip change. PriceFlag is recomputed only when the row price is positive.
         /// </summary>
-        private int _InitHandleWorkThreadReceivePriceMsg(NotifyMsg d)
+        private int ApplyPriceNotifyToRow(NotifyMsg d)
         {
             try
             {
@@ -277,7 +277,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
         /// Only keyword searches are handled. The filter row is 25 high and is shown only while
         /// some filter differs from its default.
         /// </summary>
-        private void CanSearchKeyWord(SearchObject obj)
+        private void ApplyKeywordSearch(SearchObject obj)
         {
             if (obj.EntityType == EntityTypeEnum.Keyword)
             {

@@ -228,7 +228,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
             foreach (var lockKeyword in lockkeywordlist)
             {
                 // Each keyword gets its lock settings from its stored history.
-                WriteLockLogIntoFile(lockKeyword, LockKeyWordHistory.GetLockKeyWordHistory(lockKeyword.Entity));
+                ApplyLockSettings(lockKeyword, LockKeyWordHistory.GetLockKeyWordHistory(lockKeyword.Entity));
             }
         }
         #endregion
@@ -264,7 +264,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
                     {
                         // The matched period is not applied; the keyword is reset from its stored
                         // history instead.
-                        WriteLockLogIntoFile(currentKeyword, LockKeyWordHistory.GetLockKeyWordHistory(currentKeyword.Entity));
+                        ApplyLockSettings(currentKeyword, LockKeyWordHistory.GetLockKeyWordHistory(currentKeyword.Entity));
                     }
                 }
 
@@ -284,11 +284,11 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
                     r => r.BeginTime < curTime && r.EndTime > curTime);
             foreach (var item in lockKeywordsTimeInfo)
             {
-                // currentKeyword may be null when the keyword is not listed; WriteLockLogIntoFile
+                // currentKeyword may be null when the keyword is not listed; ApplyLockSettings
                 // then does nothing to it.
                 var currentKeyword = KeywordList.Where(r => r.Entity.SEKeywordID == item.SeKeywordId).
                     FirstOrDefault();
-                WriteLockLogIntoFile(currentKeyword, item);
+                ApplyLockSettings(currentKeyword, item);
             }
             // The query runs again here, so the ids match the periods written above only while the
             // list is unchanged.
@@ -304,7 +304,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
         /// </summary>
         /// <param name="d"></param>
         /// <param name="e"></param>
-        private void WriteLockLogIntoFile(LockKeywordEdit d, LockKeywordsTimeInfo e)
+        private void ApplyLockSettings(LockKeywordEdit d, LockKeywordsTimeInfo e)
         {
             // An inactive period (islock false) is replaced by the keyword's stored history, which
             // needs d to be non-null here.
@@ -424,7 +424,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
             // Notifies the view to re-read KeywordList under the new tag filter.
             RaisePropertyChanged("KeywordList");
         }
-        private void SearchAssignment()
+        private void ConfirmClearTags()
         {
             if (SelectKeywordLockList.Count > 0)
             {
