@@ -390,7 +390,7 @@ namespace Melrenia.BRISAVO.Client.WPF
             }
 
             //锁定历史记录刷转化状态
-            RecordClearConvert.Instance.Start();
+            LockLogCleaner.Instance.Start();
 
 
         }

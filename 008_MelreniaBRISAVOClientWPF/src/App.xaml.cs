@@ -118,7 +118,7 @@ namespace Melrenia.BRISAVO.Client.WPF
             }
 
             // This is started before the shell runs, so it is active for the whole main session.
-            Melrenia.BRISAVO.Client.WPF.KeywordLock.Common.RecordClearConvert.Instance.Start();
+            Melrenia.BRISAVO.Client.WPF.KeywordLock.Common.LockLogCleaner.Instance.Start();
             BRISAVOBootstrapper bootstrapper = new BRISAVOBootstrapper();
             bootstrapper.Run();
         }

@@ -7,17 +7,17 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.Common
     /// Clears old rank-lock records at start: the lock logs older than KeepDays days are removed
     /// from the local database, in the background.
     /// </summary>
-    public class RecordClearConvert
+    public class LockLogCleaner
     {
         public const int KeepDays = 30;
 
-        private static readonly RecordClearConvert instance = new RecordClearConvert();
+        private static readonly LockLogCleaner instance = new LockLogCleaner();
 
-        private RecordClearConvert()
+        private LockLogCleaner()
         {
         }
 
-        public static RecordClearConvert Instance
+        public static LockLogCleaner Instance
         {
             get { return instance; }
         }

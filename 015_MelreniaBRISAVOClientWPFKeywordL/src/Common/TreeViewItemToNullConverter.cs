@@ -10,7 +10,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.Common {
     /// Binding converter that turns any TreeViewItem value into null, so the bound property shows
     /// nothing; every other value passes through unchanged.
     /// </summary>
-    public class ConvertTest : IValueConverter {
+    public class TreeViewItemToNullConverter : IValueConverter {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture) {
             if (value is TreeViewItem) {

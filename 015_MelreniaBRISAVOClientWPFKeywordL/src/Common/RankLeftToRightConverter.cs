@@ -5,7 +5,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.Common
     using System.Windows;
     using System.Windows.Data;
 
-    public class RankLeftToRight1Converter : IMultiValueConverter
+    public class RankLeftToRightConverter : IMultiValueConverter
     {
         public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
         {
