@@ -10,19 +10,19 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock
     /// </summary>
     class KeywordComparer : IEqualityComparer<Keyword>
     {
-        public bool Equals(Keyword d, Keyword e)
+        public bool Equals(Keyword x, Keyword y)
         {
-            if (d.KeywordID == e.KeywordID && d.SEKeywordID == e.SEKeywordID)
+            if (x.KeywordID == y.KeywordID && x.SEKeywordID == y.SEKeywordID)
                 return true;
             else
                 return false;
         }
 
-        public int GetHashCode(Keyword d)
+        public int GetHashCode(Keyword keyword)
         {
             // XOR keeps the hash consistent with Equals; pairs with swapped ID values collide but
             // still compare unequal.
-            return d.SEKeywordID.GetHashCode() ^ d.KeywordID.GetHashCode();
+            return keyword.SEKeywordID.GetHashCode() ^ keyword.KeywordID.GetHashCode();
         }
     }
 }

@@ -9,7 +9,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.Common
     {
         public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
         {
-            string time = "";
+            string text = "";
             // Same flag rule as RankMaxPriceConverter: a resolved false hides the rank.
             if (!values[0].Equals(DependencyProperty.UnsetValue)
                 && !bool.Parse(values[0].ToString()))
@@ -27,21 +27,21 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.Common
                     // equal text.
                     if (int.Parse(values[1].ToString()) == 0 && int.Parse(values[2].ToString()) == 0)
                     {
-                        time = "-";
+                        text = "-";
                     }
                     else
                     {
-                        time = (values[1].ToString());
+                        text = (values[1].ToString());
                     }
                 }
                 else
                 {
 
-                    time = values[1] + "/" + values[2];
+                    text = values[1] + "/" + values[2];
                 }
 
             }
-            return time;
+            return text;
         }
 
         public object[] ConvertBack(object value, Type[] targetTypes, object parameter, CultureInfo culture)

@@ -9,7 +9,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.Common
     {
         public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
         {
-            string time = "";
+            string text = "";
             // The first value is a flag; when resolved and false the cell is blank. An unresolved
             // flag lets the price show.
             if (!values[0].Equals(DependencyProperty.UnsetValue)
@@ -20,13 +20,13 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.Common
             // The dash from IsNullFormatConvert for missing data is shown as the word for none.
             if (values[1].ToString() == "-")
             {
-                time = "无";
+                text = "无";
             }
             else
             {
-                time = (values[1].ToString());
+                text = (values[1].ToString());
             }
-            return time;
+            return text;
         }
 
         public object[] ConvertBack(object value, Type[] targetTypes, object parameter, CultureInfo culture)

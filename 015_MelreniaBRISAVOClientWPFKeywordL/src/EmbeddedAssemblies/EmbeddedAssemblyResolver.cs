@@ -27,7 +27,7 @@ namespace EmbeddedAssemblies
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private Assembly OnAssemblyResolve(object d, ResolveEventArgs e)
+        private Assembly OnAssemblyResolve(object sender, ResolveEventArgs e)
         {
             // Created lazily on the first resolve request.
             if (this.loadedAssemblies == null)
@@ -55,11 +55,11 @@ namespace EmbeddedAssemblies
                         {
                             BinaryReader reader = new BinaryReader(manifestResourceStream);
                             reader.BaseStream.Position = 0L;
-                            byte[] buffer2 = new byte[manifestResourceStream.Length];
+                            byte[] assemblyBytes = new byte[manifestResourceStream.Length];
                             // A single Read call is taken to fill the whole buffer.
-                            reader.Read(buffer2, 0, buffer2.Length);
+                            reader.Read(assemblyBytes, 0, assemblyBytes.Length);
                             reader.Close();
-                            Assembly assembly = Assembly.Load(buffer2);
+                            Assembly assembly = Assembly.Load(assemblyBytes);
                             // Keyed by the loaded assembly's own short name, so a request name
                             // that differs in case or spelling will not find it below.
                             this.loadedAssemblies.Add(this.GetShortName(assembly.FullName.Trim()), assembly);
@@ -76,20 +76,20 @@ namespace EmbeddedAssemblies
             // Any failure above is swallowed; the result comes only from the cache.
             string fName = "";
             string key = "";
-            Assembly assembly2 = null;
+            Assembly resolvedAssembly = null;
             try
             {
                 fName = e.Name.Trim();
                 key = this.GetShortName(fName);
                 if (this.loadedAssemblies[key] != null)
                 {
-                    assembly2 = (Assembly) this.loadedAssemblies[key];
+                    resolvedAssembly = (Assembly) this.loadedAssemblies[key];
                 }
             }
             catch
             {
             }
-            return assembly2;
+            return resolvedAssembly;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -104,9 +104,9 @@ namespace EmbeddedAssemblies
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private string GetShortName(string d)
+        private string GetShortName(string assemblyName)
         {
-            string str = d.Trim();
+            string str = assemblyName.Trim();
             int index = str.IndexOf(',');
             if (index >= 0)
             {
