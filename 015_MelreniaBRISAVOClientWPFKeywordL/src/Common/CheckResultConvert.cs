@@ -11,9 +11,8 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.Common
         {
             if (value != null)
             {
-                // Value zero is tested by number, so it maps to the broadcast label whether or not
-                // it equals a named member.
-                if ((int)(CheckResult)value==0)
+                // Value zero, CheckResult.none, maps to the broadcast label.
+                if ((CheckResult)value == CheckResult.none)
                 {
                     value = "系统播报";
                 }

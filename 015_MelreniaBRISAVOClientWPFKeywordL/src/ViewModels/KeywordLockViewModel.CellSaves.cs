@@ -255,7 +255,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
         {
             // Device value 1 is refused when either low rank is above 3, e.g. LeftLowRanking 4 and
             // RightLowRanking 2. In that case the policy falls back to MoveAndPC before saving.
-            if (d.Entity.DevicePolicy.Value == 1)
+            if (d.Entity.DevicePolicy.Value == (int)keywordsLockDevicePolicyType.Move)
             {
                 if (d.Entity.LeftLowRanking > 3 || d.Entity.RightLowRanking > 3)
                 {

@@ -228,7 +228,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
         {
             // Ranking policy values 0 and -1 enable the left and right ranking inputs; every other
             // value disables them.
-            if (RankingPolicy.Value == 0 || RankingPolicy.Value == -1)
+            if (RankingPolicy.Value == (int)keywordsLockPolicyType.StableBand || RankingPolicy.Value == -1)
             {
                 IsRankingPolicy = true;
                 IsLeftEnabled = IsRightEnabled = true;

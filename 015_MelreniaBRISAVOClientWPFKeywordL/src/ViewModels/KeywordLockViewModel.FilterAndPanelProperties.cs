@@ -285,7 +285,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
                     accountList.Clear();
                     foreach (var item in accountListViewModel.AccountList)
                     {
-                        if (item.SearchEngineID == 1)
+                        if (item.SearchEngineID == (long)SearchEngineType.Baidu)
                         {
                             accountList.Add(item);
                         }

@@ -604,7 +604,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
             foreach (LockKeywordEdit d in list)
             {
                 V_LockKeywordsInfo entity = d.Entity;
-                if (RankingPolicy.Value == 0 || RankingPolicy.Value == -1)
+                if (RankingPolicy.Value == (int)keywordsLockPolicyType.StableBand || RankingPolicy.Value == -1)
                 {
                     if (IsLeftAbort || LeftHighRanking != 0 || LeftLowRanking != 0)
                     {

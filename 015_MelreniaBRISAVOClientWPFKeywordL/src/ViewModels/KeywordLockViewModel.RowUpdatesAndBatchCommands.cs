@@ -68,7 +68,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
                         {
                             if (d.Log.CurrentRanking > d.Log.LeftRankNum)
                             {
-                                if (keyWordLock.Entity.Device == 0)
+                                if (keyWordLock.Entity.Device == (int)keywordsLockDevicePolicyType.PC)
                                 {
                                     // A ranking past LeftRankNum is stored as a negative offset
                                     // from that boundary, with -100 for device 0 and -1000 for
@@ -85,7 +85,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
                             {
                                 // An in-range ranking is stored unchanged for device 0 and shifted
                                 // by +1000 for device 1, so ranking 3 becomes 1003.
-                                if (keyWordLock.Entity.Device == 1)
+                                if (keyWordLock.Entity.Device == (int)keywordsLockDevicePolicyType.Move)
                                 {
                                     keyWordLock.EntityLog.CurrentRanking = d.Log.CurrentRanking + 1000;
                                 }
@@ -192,7 +192,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
                         // CrawlFinish.
                         if (d.Log.State != NotifyState.CrawlFinish)
                         {
-                            if (keyWordLock.Entity.Device == 0)
+                            if (keyWordLock.Entity.Device == (int)keywordsLockDevicePolicyType.PC)
                             {
                                 keyWordLock.Rank = " 首页第" + d.Log.LeftRankNum + "位-第" + d.Log.RightRankNum + "位";
                             }
@@ -350,7 +350,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
         {
             // Policy 0 or -1 uses ranking-based rules; any other value uses URL-based rules, which
             // require Url.
-            if (RankingPolicy.Value == 0 || RankingPolicy.Value == -1)
+            if (RankingPolicy.Value == (int)keywordsLockPolicyType.StableBand || RankingPolicy.Value == -1)
             {
                 // Rejects a rule set in which every field is still at its default.
                 if (this.LeftHighRanking == 0 && this.LeftLowRanking == 0 && !IsLeftAbort && this.RightHighRanking == 0 &&
@@ -364,7 +364,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
                 }
 
                 // Device -1 or 0 allows left positions 0 to 8, while device 1 allows 0 to 3.
-                if (this.DevicePolicy.Value == -1 || this.DevicePolicy.Value == 0)
+                if (this.DevicePolicy.Value == -1 || this.DevicePolicy.Value == (int)keywordsLockDevicePolicyType.PC)
                 {
                     if (this.LeftHighRanking < 0 || this.LeftHighRanking > 8)
                     {
@@ -373,7 +373,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
                     }
                 }
 
-                if (this.DevicePolicy.Value == -1 || this.DevicePolicy.Value == 0)
+                if (this.DevicePolicy.Value == -1 || this.DevicePolicy.Value == (int)keywordsLockDevicePolicyType.PC)
                 {
                     if (this.LeftLowRanking < 0 || this.LeftLowRanking > 8)
                     {
@@ -381,7 +381,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
                         return;
                     }
                 }
-                if (this.DevicePolicy.Value == 1)
+                if (this.DevicePolicy.Value == (int)keywordsLockDevicePolicyType.Move)
                 {
                     if (this.LeftHighRanking < 0 || this.LeftHighRanking > 3)
                     {
@@ -390,7 +390,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
                     }
                 }
 
-                if (this.DevicePolicy.Value == 1)
+                if (this.DevicePolicy.Value == (int)keywordsLockDevicePolicyType.Move)
                 {
                     if (this.LeftLowRanking < 0 || this.LeftLowRanking > 3)
                     {
@@ -409,7 +409,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
                         return;
                     }
                 }
-                if (this.DevicePolicy.Value == -1 || this.DevicePolicy.Value == 0)
+                if (this.DevicePolicy.Value == -1 || this.DevicePolicy.Value == (int)keywordsLockDevicePolicyType.PC)
                 {
                     if (this.RightHighRanking < 0 || this.RightHighRanking > 8)
                     {
@@ -418,7 +418,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
                     }
                 }
 
-                if (this.DevicePolicy.Value == -1 || this.DevicePolicy.Value == 0)
+                if (this.DevicePolicy.Value == -1 || this.DevicePolicy.Value == (int)keywordsLockDevicePolicyType.PC)
                 {
                     if (this.RightLowRanking < 0 || this.RightLowRanking > 8)
                     {
@@ -428,7 +428,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
                 }
 
                 // Right positions allow 0 to 8 whichever device is chosen.
-                if (this.DevicePolicy.Value == 1)
+                if (this.DevicePolicy.Value == (int)keywordsLockDevicePolicyType.Move)
                 {
                     if (this.RightHighRanking < 0 || this.RightHighRanking > 8)
                     {
@@ -437,7 +437,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
                     }
                 }
 
-                if (this.DevicePolicy.Value == 1)
+                if (this.DevicePolicy.Value == (int)keywordsLockDevicePolicyType.Move)
                 {
                     if (this.RightLowRanking < 0 || this.RightLowRanking > 8)
                     {
