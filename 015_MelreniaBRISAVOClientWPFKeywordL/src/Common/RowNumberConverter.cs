@@ -16,9 +16,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.Common
                 DataGrid dataGrid = values[1] as DataGrid;
                 // IndexOf gives zero-based position, so the first row shows 1; an absent item
                 // gives 0.
-                int num = dataGrid.Items.IndexOf(item) + 1;
-
-                return num.ToString();
+                return (dataGrid.Items.IndexOf(item) + 1).ToString();
             }
             catch (Exception)
             {

@@ -16,8 +16,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.Common
             // output.
             if (((log.CurrentPrice != log.NewPrice) && (log.NewPrice <= log.MaxPrice)) && (log.NewPrice != 0.0))
             {
-                int? state = log.State;
-                if (state != 3)
+                if (log.State != 3)
                 {
                     // The time comes from DataTimeConverter and is joined to the info with a
                     // full-width comma.

@@ -58,9 +58,8 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
             }
             SelectTag = this.TagList.FirstOrDefault();
             //清除搜索按钮绑定的调价策略
-            var searchObject = new SearchObject() { EntityType = EntityTypeEnum.Keyword, SearchText = "" };
             // Searching with empty text clears the bidding policy bound to the search button.
-            PolicySearchCommand(searchObject);
+            PolicySearchCommand(new SearchObject() { EntityType = EntityTypeEnum.Keyword, SearchText = "" });
             IsSearch = false;
         }
 
