@@ -40,7 +40,7 @@ namespace Melrenia.BRISAVO.Client.WPF.HomePage.ViewModels
         #region Fields
 
         AccountListViewModel accountListViewModel;
-        bool _isNet = false;
+        bool _serverAccountsImported = false;
         bool _IsActive;
 
         /// <summary>
@@ -157,10 +157,10 @@ namespace Melrenia.BRISAVO.Client.WPF.HomePage.ViewModels
             // stored account is refreshed in turn.
             if (this.accountListViewModel.AccountList.Count == 0)
             {
-                // _isNet is set once server accounts have been imported. If the reload after that
-                // import is still empty, the page is shown instead of fetching again, which stops
-                // an endless fetch and reload cycle.
-                if (!this._isNet)
+                // _serverAccountsImported is set once server accounts have been imported. If the
+                // reload after that import is still empty, the page is shown instead of fetching
+                // again, which stops an endless fetch and reload cycle.
+                if (!this._serverAccountsImported)
                 {
 
                     // The busy state entered here is released on every path: after the import,
@@ -187,9 +187,9 @@ namespace Melrenia.BRISAVO.Client.WPF.HomePage.ViewModels
                                             // thread.
                                             var accouts = getServerAccounts.EndInvoke(res);
                                             var list = new List<Account>();
-                                            foreach (var item1 in accouts)
+                                            foreach (var serverAccount in accouts)
                                             {
-                                                var item = this.Formatter(item1);
+                                                var item = this.ToClientAccount(serverAccount);
                                                 list.Add(item);
                                             }
 
@@ -203,7 +203,7 @@ namespace Melrenia.BRISAVO.Client.WPF.HomePage.ViewModels
                                                 // loadAccountCompleted.
                                                 addAccountsFromServer.BeginInvoke(list, (o) =>
                                                 {
-                                                    _isNet = true;
+                                                    _serverAccountsImported = true;
                                                     this.accountListViewModel.OnLoadDataCompleted +=
                                                         this.loadAccountCompleted;
 
@@ -285,16 +285,16 @@ namespace Melrenia.BRISAVO.Client.WPF.HomePage.ViewModels
         }
 
         /// <summary>
-        /// Downloads accounts one at a time, starting at index o. The next download starts only
+        /// Downloads accounts one at a time, starting at startIndex. The next download starts only
         /// after the previous result has been handled on the UI thread, so recursion goes through
-        /// callbacks and the stack does not grow. The list must be non-empty and o must be a valid
-        /// index.
+        /// callbacks and the stack does not grow. The list must be non-empty and startIndex must be
+        /// a valid index.
         /// </summary>
-        private void RefreshAccountInfo(List<long> accountIDList, int o)
+        private void RefreshAccountInfo(List<long> accountIDList, int startIndex)
         {
             if (accountIDList.Count > 0)
             {
-                var index = o;
+                var index = startIndex;
                 try
                 {
                     Func<long, Account> FuncGetAccountByAccountID = DataUploadDownloadBusiness.DownLoadAccount;
@@ -342,13 +342,13 @@ namespace Melrenia.BRISAVO.Client.WPF.HomePage.ViewModels
             // The prompt is shown only when isShowNvg is false. Otherwise nothing happens here.
             if (Melrenia.BRISAVO.Client.WPF.Common.RedirectRes.isShowNvg==false)
             {
-                var m = MessageBoxInDispatcher.Show(LanguageResource.MessageBoxInfo_NoAccountAreFounded,
+                var answer = MessageBoxInDispatcher.Show(LanguageResource.MessageBoxInfo_NoAccountAreFounded,
                             LanguageResource.Tip,
                             MessageBoxButton.OKCancel);
 
                 // OK navigates the filter region to the main page view. Cancel shows a hint whose
                 // text depends on the system type.
-                if (m == MessageBoxResult.OK)
+                if (answer == MessageBoxResult.OK)
                 {
                     this.EventAggregator.GetEvent<TaskbarNotifyIconEvent>().Publish("Change source");
 
@@ -384,7 +384,7 @@ namespace Melrenia.BRISAVO.Client.WPF.HomePage.ViewModels
         /// Copies a service account into a client Account. item, its AccountName and both
         /// collections are dereferenced, so each must be non-null.
         /// </summary>
-        Account Formatter(Services.WCF.ServiceReferences.BRISAVOService.Account item)
+        Account ToClientAccount(Services.WCF.ServiceReferences.BRISAVOService.Account item)
         {
             var account = new Account();
             // The name is stored trimmed. For example, " abc " becomes "abc".

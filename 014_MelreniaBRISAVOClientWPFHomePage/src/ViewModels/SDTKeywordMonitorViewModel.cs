@@ -222,7 +222,7 @@ namespace Melrenia.BRISAVO.Client.WPF.HomePage.ViewModels
             _MsgHeight = 12;
             _MsgBorder = System.Windows.Visibility.Hidden;
             //锁新展示
-            codeLockObj = new object();
+            refreshLock = new object();
 
             // Re-evaluates the message area once permissions finish loading. CurrentAccount is
             // still null if no account has been shown yet.
@@ -279,10 +279,10 @@ namespace Melrenia.BRISAVO.Client.WPF.HomePage.ViewModels
                 MessageBoxInDispatcher.Show("您所选账户不是百度账户，目前只支持百度账户创建关键词监控！");
                 return;
             }
-            SDTAddKeywordMonitorViewModel spider = new SDTAddKeywordMonitorViewModel((long)CurrentAccount.SEAccountID);
+            SDTAddKeywordMonitorViewModel addDialog = new SDTAddKeywordMonitorViewModel((long)CurrentAccount.SEAccountID);
             // The charts are reloaded only when the add dialog is confirmed, using whichever
             // account is current when it closes.
-            this.SendSDTAddKeywordMonitorViewRequest.Raise(spider, r =>
+            this.SendSDTAddKeywordMonitorViewRequest.Raise(addDialog, r =>
             {
                 if (r.Confirmed)
                 {
@@ -294,7 +294,7 @@ namespace Melrenia.BRISAVO.Client.WPF.HomePage.ViewModels
 
         #region 逻辑数据展示
 
-        object codeLockObj;
+        object refreshLock;
 
         /// <summary>
         /// Handles KeyWordMonitorLoadEvent and refreshes after an add is confirmed. account must
@@ -332,7 +332,7 @@ namespace Melrenia.BRISAVO.Client.WPF.HomePage.ViewModels
                 // The lock covers only the monitored-keyword query and starting the asynchronous
                 // call. The callbacks run later on thread-pool threads, outside the lock, so two
                 // refreshes in quick succession can both clear and fill the same collections.
-                lock (codeLockObj)
+                lock (refreshLock)
                 {
                     var monitorKeywordInfolist = LockKeywordBusiness.getMonitorKeywordInfo((long)account.SEAccountID);
                     // With no monitored keywords, the whole account is charted. Otherwise only the
@@ -547,21 +547,21 @@ namespace Melrenia.BRISAVO.Client.WPF.HomePage.ViewModels
                                 // monitored list gives them.
                                 if (r.Count == 0)
                                 {
-                                    foreach (var iitem in monitorKeywordInfolist)
+                                    foreach (var monitoredKeyword in monitorKeywordInfolist)
                                     {
                                         ObservableCollection<KeyWordMonitorEntity> rankentity = new ObservableCollection<KeyWordMonitorEntity>();
                                         KeyWordMonitorEdit rankedit = new KeyWordMonitorEdit();
                                         ObservableCollection<KeyWordMonitorEntity> clickentity = new ObservableCollection<KeyWordMonitorEntity>();
                                         KeyWordMonitorEdit clickedit = new KeyWordMonitorEdit();
 
-                                        rankedit.KeywordName = iitem.KeywordName;
-                                        clickedit.KeywordName = iitem.KeywordName;
+                                        rankedit.KeywordName = monitoredKeyword.KeywordName;
+                                        clickedit.KeywordName = monitoredKeyword.KeywordName;
                                         clickedit.ChartLineColor = rankedit.ChartLineColor = ChartLineColor[colorindex++ % ChartLineColor.Length];
                                         // The legend entry gets the same colour as both chart
                                         // series for this keyword.
                                         KeyWordMonitorList.Add(new KeyWordMonitorEdit()
                                         {
-                                            KeywordName = iitem.KeywordName,
+                                            KeywordName = monitoredKeyword.KeywordName,
                                             ChartLineColor = clickedit.ChartLineColor
                                         });
                                         //补充数据

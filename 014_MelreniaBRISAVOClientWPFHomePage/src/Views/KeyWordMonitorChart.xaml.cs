@@ -60,14 +60,14 @@ namespace Melrenia.BRISAVO.Client.WPF.HomePage.Views
                                keywordSeries.Color = new SolidColorBrush(item.ChartLineColor);
                                this.chart.Series.Add(keywordSeries);
 
-                               foreach (var des in item.KeyWordMonitorEntityList)
+                               foreach (var point in item.KeyWordMonitorEntityList)
                                {
                                    DataPoint keywordPoint = new DataPoint();
-                                   keywordPoint.YValue = des.OriginalRank;
+                                   keywordPoint.YValue = point.OriginalRank;
                                    // Gives labels like "3/5 14:00". The escaped slash stays
                                    // literal rather than the culture's date separator, and minutes
                                    // are dropped.
-                                   keywordPoint.AxisXLabel = des.Time.ToString("M\\/d H:00");
+                                   keywordPoint.AxisXLabel = point.Time.ToString("M\\/d H:00");
                                    keywordSeries.DataPoints.Add(keywordPoint);
                                }
                            }

@@ -18,18 +18,18 @@ namespace Melrenia.BRISAVO.Client.WPF.HomePage.Views
             IEventAggregator _eventAggregator = ServiceLocator.Current.GetInstance<IEventAggregator>();
             // Prism calls the handler on the publisher's thread by default, so this string
             // overload only hands the rebuild to the UI dispatcher.
-            _eventAggregator.GetEvent<ShowKeyWordMonitorEvent>().Subscribe(ShowKeyWordMonitorEvent);
+            _eventAggregator.GetEvent<ShowKeyWordMonitorEvent>().Subscribe(OnShowKeyWordMonitor);
 
             InitializeComponent();
         }
 
-        private void ShowKeyWordMonitorEvent(string obj)
+        private void OnShowKeyWordMonitor(string obj)
         {
             // The payload is ignored. Invoke blocks the publisher until the legend is rebuilt.
-            Application.Current.Dispatcher.Invoke(new Action(ShowKeyWordMonitorEvent));
+            Application.Current.Dispatcher.Invoke(new Action(RebuildLegend));
         }
 
-        private void ShowKeyWordMonitorEvent()
+        private void RebuildLegend()
         {
             // DataContext must hold an ObservableCollection of KeyWordMonitorEdit whenever the
             // event arrives.
@@ -38,16 +38,16 @@ namespace Melrenia.BRISAVO.Client.WPF.HomePage.Views
             keywordsp.Children.Clear();
             foreach (KeyWordMonitorEdit item in keywordlists)
             {
-                Label lb = new Label();
-                lb.Content = "●";
-                lb.FontWeight = FontWeight.FromOpenTypeWeight(999);
-                lb.Margin = new Thickness(10, -5, 0, 0);
-                lb.Foreground = new SolidColorBrush(item.ChartLineColor);
-                keywordsp.Children.Add(lb);
+                Label dotLabel = new Label();
+                dotLabel.Content = "●";
+                dotLabel.FontWeight = FontWeight.FromOpenTypeWeight(999);
+                dotLabel.Margin = new Thickness(10, -5, 0, 0);
+                dotLabel.Foreground = new SolidColorBrush(item.ChartLineColor);
+                keywordsp.Children.Add(dotLabel);
 
-                Label lb1 = new Label();
-                lb1.Content = item.KeywordName;
-                keywordsp.Children.Add(lb1);
+                Label nameLabel = new Label();
+                nameLabel.Content = item.KeywordName;
+                keywordsp.Children.Add(nameLabel);
             }
         }
     }
