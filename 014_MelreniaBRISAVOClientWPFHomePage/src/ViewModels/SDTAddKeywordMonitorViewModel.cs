@@ -131,7 +131,7 @@ namespace Melrenia.BRISAVO.Client.WPF.HomePage.ViewModels
             try
             {
                 IQueryable<Keyword> query = new KeywordBusiness().GetKeywords()
-                    .Where(k => k.SEKeywordID != null && k.OperationStatus != 3 && k.OperationStatus != 4);
+                    .Where(k => k.SEKeywordID != null && k.OperationStatus != (int)OperationStatus.Deleted && k.OperationStatus != (int)OperationStatus.Disabled);
                 if (SelectedAdGroup != null)
                 {
                     long adGroupID = SelectedAdGroup.ParentID;

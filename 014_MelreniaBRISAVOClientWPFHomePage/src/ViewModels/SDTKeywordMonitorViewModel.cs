@@ -274,7 +274,7 @@ namespace Melrenia.BRISAVO.Client.WPF.HomePage.ViewModels
                 MessageBoxInDispatcher.Show("请选择账户！");
                 return;
             }
-            else if (CurrentAccount.SearchEngineID != 1)
+            else if (CurrentAccount.SearchEngineID != (long)SearchEngineType.Baidu)
             {
                 MessageBoxInDispatcher.Show("您所选账户不是百度账户，目前只支持百度账户创建关键词监控！");
                 return;
@@ -307,7 +307,7 @@ namespace Melrenia.BRISAVO.Client.WPF.HomePage.ViewModels
             // account being shown.
             CurrentAccount = account;
             // 不是百度推广账户
-            if (account.SearchEngineID != 1)
+            if (account.SearchEngineID != (long)SearchEngineType.Baidu)
             {
                 //加入的关键词
                 RankKeyWordMonitorEntityOC.KeyWordMonitorEntityOC.Clear();
@@ -533,7 +533,7 @@ namespace Melrenia.BRISAVO.Client.WPF.HomePage.ViewModels
                     {
                         //获取关键词并获取数据
                         Func<long, string, string, List<long>, List<MonitorShowData>> getKeywordfunc = getData.GetMonitorDataByKeyword;
-                        getKeywordfunc.BeginInvoke((long)account.SEAccountID, account.AccountName, account.Password, monitorKeywordInfolist.Select(o => (long)o.SEKeywordID).ToList(), res =>
+                        getKeywordfunc.BeginInvoke((long)account.SEAccountID, account.AccountName, account.Password, monitorKeywordInfolist.Select(o => o.SEKeywordID).ToList(), res =>
                         {
                             try
                             {
@@ -594,12 +594,12 @@ namespace Melrenia.BRISAVO.Client.WPF.HomePage.ViewModels
                                     // keyword still gets a series and a legend entry. Returned
                                     // rows whose KeywordID is not in the monitored list are kept
                                     // and drawn too.
-                                    var newmonitorKeywordInfolist = monitorKeywordInfolist.Where(o => !r.Select(p => p.KeywordID).ToList().Contains((long)o.SEKeywordID)).ToList();
+                                    var newmonitorKeywordInfolist = monitorKeywordInfolist.Where(o => !r.Select(p => p.KeywordID).ToList().Contains(o.SEKeywordID)).ToList();
                                     newmonitorKeywordInfolist.ForEach(o =>
                                     {
                                         r.Add(new MonitorShowData()
                                         {
-                                            KeywordID = (long)o.SEKeywordID,
+                                            KeywordID = o.SEKeywordID,
                                             KeywordName = o.KeywordName,
                                             detailList = new List<MonitorShowDataDetail>()
                                         });

@@ -220,7 +220,7 @@ namespace Melrenia.BRISAVO.Client.WPF.HomePage.ViewModels
                 case "1":
                     // Sunday (DayOfWeek 0) counts as 7, so weeks run Monday to Sunday. Example: on
                     // Wednesday num=3, begin = today-9 (last Monday), end = today-3 (last Sunday).
-                    int num = (int)DateTime.Now.DayOfWeek == 0 ? 7 : (int)DateTime.Now.DayOfWeek;
+                    int num = DateTime.Now.DayOfWeek == DayOfWeek.Sunday ? 7 : (int)DateTime.Now.DayOfWeek;
                     PicBeginTime = DateTime.Now.Date.AddDays((1 - num) - 7);
                     PicEndTime = DateTime.Now.Date.AddDays(-num);
                     break;
