@@ -48,8 +48,7 @@ namespace Melrenia.BRISAVO.Client.WPF.HomePage.Common
                     Services.WCF.ServiceReferences.BRISAVOService.BaiduComeUser userInfo = serviceProxy.BRISAVOService.GetAppUserInfo(authDialog.SeAccountID);
                     if (userInfo == null)
                     {
-                        AccountUserInfo au = new AccountUserInfo(authDialog.SeAccountID, authDialog.AccountName, true);
-                        au.ShowDialog();
+                        new AccountUserInfo(authDialog.SeAccountID, authDialog.AccountName, true).ShowDialog();
                     }
                     else
                     {

@@ -178,8 +178,7 @@ namespace Melrenia.BRISAVO.Client.WPF.HomePage.ViewModels
                             {
                                 try
                                 {
-                                    var ooo = System.Windows.Application.Current.Dispatcher;
-                                    ooo.Invoke(new Action(
+                                    System.Windows.Application.Current.Dispatcher.Invoke(new Action(
                                         () =>
                                         {
                                             // EndInvoke runs inside the dispatcher call, so the

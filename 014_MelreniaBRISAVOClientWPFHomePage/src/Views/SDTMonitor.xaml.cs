@@ -28,8 +28,7 @@ namespace Melrenia.BRISAVO.Client.WPF.HomePage.Views
         /// </summary>
         private void SDTMonitor_Loaded(object sender, RoutedEventArgs e)
         {
-            SDTMonitorViewModel s = new SDTMonitorViewModel();
-            this.DataContext = s;
+            this.DataContext = new SDTMonitorViewModel();
         }
 
         private void 点击查看更多竞价记录1_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
