@@ -17,7 +17,7 @@ namespace Melrenia.BRISAVO.Client.WPF.MainMenu
                 public const string GoHomePageView = "HomePageView";
                 public const string GoInternetSearchView = "InternetSearchView";
                 public const string GoMobileStationView = "MobileStationView";
-                public const string GoPhysicalViewModel = "PhysicalView";
+                public const string GoPhysicalView = "PhysicalView";
             }
         }
     }

@@ -417,9 +417,9 @@ namespace Melrenia.BRISAVO.Client.WPF.MainMenu.ViewModels
         /// empty after a confirmed unbind. Cancelling never shuts down, even if the list was
         /// already empty.
         /// </summary>
-        private void Notifycancleauth(CancleAccountSelectVM nf)
+        private void Notifycancleauth(CancleAccountSelectVM dialog)
         {
-            if (nf.Confirmed)
+            if (dialog.Confirmed)
             {
                 if (AccountListViewModel.Instance.AccountList.Count <= 0)
                 {
@@ -604,10 +604,10 @@ namespace Melrenia.BRISAVO.Client.WPF.MainMenu.ViewModels
         /// <summary>
         /// 判断锁定账户
         /// </summary>
-        /// <param name="account"></param>
-        private void JudgeLockedAccount(List<Account> account)
+        /// <param name="accountsToLock"></param>
+        private void JudgeLockedAccount(List<Account> accountsToLock)
         {
-            if (account.Count > 0)
+            if (accountsToLock.Count > 0)
             {
                 BusyManager.GoToBusyState("正在锁定无效账户...");
                 Func<List<long>, bool, OperationResult> funcBatchUpdateAccountAndChild = accountBll.BatchUpdateAccountAndChild;
@@ -615,7 +615,7 @@ namespace Melrenia.BRISAVO.Client.WPF.MainMenu.ViewModels
                 {
                     // Accounts are identified to the batch update by ParentID, not SEAccountID.
                     // The false argument is passed to every account in the batch.
-                    funcBatchUpdateAccountAndChild.BeginInvoke(account.Select(o => o.ParentID).ToList(), false, (res) =>
+                    funcBatchUpdateAccountAndChild.BeginInvoke(accountsToLock.Select(o => o.ParentID).ToList(), false, (res) =>
                     {
                         // The result is handled on the UI thread because it changes the bound
                         // AccountList and starts the refresh chain.
@@ -629,7 +629,7 @@ namespace Melrenia.BRISAVO.Client.WPF.MainMenu.ViewModels
                                 // On failure they stay listed, but the refresh below still runs
                                 // over them.
                                 if (result.IfOk)
-                                    accountViewModel.DeleteAccountList(account);
+                                    accountViewModel.DeleteAccountList(accountsToLock);
                                 // The refresh walks the account list as it stands after the
                                 // deletions, starting at index 0.
                                 GetServiceAccountInfo(accountViewModel.AccountList.Select(o => o.ParentID).ToList(), 0);

@@ -22,7 +22,7 @@ namespace Melrenia.BRISAVO.Client.WPF.MainMenu.ViewModels
         #region 变量声明
 
         private string appName;
-        private UserIOFileInfo iOin;
+        private UserIOFileInfo userIOFileInfo;
         private bool _automatic_login;
         private bool _start_login;
         /// <summary>
@@ -209,13 +209,13 @@ namespace Melrenia.BRISAVO.Client.WPF.MainMenu.ViewModels
                     regkey.Close();
                 }
             }
-            this.AutomaticLoginCommand = new DelegateCommand(this.Next);
+            this.AutomaticLoginCommand = new DelegateCommand(this.ApplySettings);
         }
 
         /// <summary>
         /// 方法
         /// </summary>
-        private void Next()
+        private void ApplySettings()
         {
             try
             {

@@ -151,17 +151,17 @@ namespace Melrenia.BRISAVO.Client.WPF.MainMenu.ViewModels
         /// <summary>
         /// 内部实体转成webservice实体
         /// </summary>
-        /// <param name="o"></param>
+        /// <param name="entity"></param>
         /// <returns></returns>
-        private LoginUserInfo ChangeToServiceLoginInfo(UserInfoEntity o)
+        private LoginUserInfo ChangeToServiceLoginInfo(UserInfoEntity entity)
         {
             LoginUserInfo login = new LoginUserInfo();
-            login.UserName = o.UserName;
-            login.Password = o.Password;
-            login.PasswordAnswer = o.PasswordAnswer;
+            login.UserName = entity.UserName;
+            login.Password = entity.Password;
+            login.PasswordAnswer = entity.PasswordAnswer;
             // The service receives the question's display text, not its Value.
-            login.PasswordQuestion = o.PasswordQuestionEntity.Text;
-            login.Email = o.Email;
+            login.PasswordQuestion = entity.PasswordQuestionEntity.Text;
+            login.Email = entity.Email;
             return login;
         }
 

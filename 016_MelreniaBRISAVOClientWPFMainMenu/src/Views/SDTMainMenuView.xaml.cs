@@ -41,7 +41,7 @@ namespace Melrenia.BRISAVO.Client.WPF.MainMenu.Views
         /// Register the region
         /// 注册地区
         /// </summary>
-        private void OnLoad(object o, RoutedEventArgs p)
+        private void OnLoad(object sender, RoutedEventArgs e)
         {
             
 

@@ -44,7 +44,7 @@ namespace Melrenia.BRISAVO.Client.WPF.MainMenu.ViewModels.Navigate
                 Constants.ModuleView.GoPhysicalViewName,
                 Common.ModuleRegioningNames.WorkspaceRegion,
                 Common.ModuleRegioningNames.LeftMenuRegion,
-                new Uri(Constants.ModuleView.MainMenuNavigateViewNames.GoPhysicalViewModel + uriquery.ToString(), UriKind.Relative));
+                new Uri(Constants.ModuleView.MainMenuNavigateViewNames.GoPhysicalView + uriquery.ToString(), UriKind.Relative));
         }
     }
 }

@@ -31,7 +31,7 @@ namespace Melrenia.BRISAVO.Client.WPF.MainMenu.Views.Navigate
         /// Each Loaded raise adds another subscription, so NavigatByTaskbarMenu can run more than
         /// once per tray choice.
         /// </summary>
-        void GoActuarialView_Loaded(object o, RoutedEventArgs p)
+        void GoActuarialView_Loaded(object sender, RoutedEventArgs e)
         {
             //事件聚合器
             var eventAggregator = ServiceLocator.Current.GetService(typeof(IEventAggregator)) as IEventAggregator;
