@@ -796,7 +796,7 @@ namespace Melrenia.BRISAVO.Client.WPF.MainMenu.ViewModels
                 IPExcluded.IPEccludedFlag = IPItem.IPEccludedFlag;
                 // Excluded IPs arrive with OperationStatus 0 and a creation time taken from the
                 // local clock at conversion, not from the server.
-                IPExcluded.OperationStatus = 0;
+                IPExcluded.OperationStatus = (int)EnumOperationStatus.Original;
                 IPExcluded.CreatDateTime = DateTime.Now;
                 resultAccount.IPExcluded.Add(IPExcluded);
             }
