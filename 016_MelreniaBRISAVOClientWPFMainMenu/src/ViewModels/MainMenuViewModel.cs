@@ -408,8 +408,7 @@ namespace Melrenia.BRISAVO.Client.WPF.MainMenu.ViewModels
         /// </summary>
         private void CancelAccountAuthCommandAction()
         {
-            var vm = new CancleAccountSelectVM();
-            CancleAccountAuthRequest.Raise(vm, Notifycancleauth);
+            CancleAccountAuthRequest.Raise(new CancleAccountSelectVM(), Notifycancleauth);
         }
 
         /// <summary>
@@ -444,16 +443,14 @@ namespace Melrenia.BRISAVO.Client.WPF.MainMenu.ViewModels
         /// </summary>
         public void InviteFriends()
         {
-            InviteFriendsViewModel vm = new InviteFriendsViewModel();
-            SendInviteFriendsViewRequest.Raise(vm);
+            SendInviteFriendsViewRequest.Raise(new InviteFriendsViewModel());
         }
         /// <summary>
         /// 系统设置
         /// </summary>
         private void ShowSystemSettingsView()
         {
-            SystemSettingsViewMode vm = new SystemSettingsViewMode();
-            SendSystemSettingsViewRequest.Raise(vm);
+            SendSystemSettingsViewRequest.Raise(new SystemSettingsViewMode());
         }
         #endregion
 
@@ -523,8 +520,7 @@ namespace Melrenia.BRISAVO.Client.WPF.MainMenu.ViewModels
                         List<Account> publicAccounts = new List<Account>();
                         foreach (BRISAVOService.Account item in serverAccountsTemp)
                         {
-                            Account tempAccount = LoadSDTAccountInfoFromService(item);
-                            publicAccounts.Add(tempAccount);
+                            publicAccounts.Add(LoadSDTAccountInfoFromService(item));
                         }
                         // The local list is reloaded before the diff so the comparison sees the
                         // current store; the load is asynchronous, so the diff runs once it has

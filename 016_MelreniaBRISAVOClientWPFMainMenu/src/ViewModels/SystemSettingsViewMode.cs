@@ -358,8 +358,7 @@ namespace Melrenia.BRISAVO.Client.WPF.MainMenu.ViewModels
             }
             // bool.ToString gives "True" or "False"; lowercasing matches what GetQuitInfo expects,
             // for example true is stored as "true".
-            string content = value.Value.ToString().ToLower();
-            File.WriteAllText(path, content);
+            File.WriteAllText(path, value.Value.ToString().ToLower());
         }
     }
 }

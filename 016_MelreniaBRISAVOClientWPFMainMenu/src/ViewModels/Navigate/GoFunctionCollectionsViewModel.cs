@@ -151,9 +151,7 @@ namespace Melrenia.BRISAVO.Client.WPF.MainMenu.ViewModels.Navigate
         {
             // Each action differs only in the destination code sent as dest; the back end maps the
             // code to a page.
-            string code = "quality";
-
-            JumpToDorraLia(code);
+            JumpToDorraLia("quality");
         }
 
         /// <summary>
@@ -166,8 +164,7 @@ namespace Melrenia.BRISAVO.Client.WPF.MainMenu.ViewModels.Navigate
         /// </summary>
         public void LinkHbjjAction()
         {
-            string code = "ranking";
-            JumpToDorraLia(code);
+            JumpToDorraLia("ranking");
         }
 
         /// <summary>
@@ -180,8 +177,7 @@ namespace Melrenia.BRISAVO.Client.WPF.MainMenu.ViewModels.Navigate
         /// </summary>
         public void LinkKfjjAction()
         {
-            string code = "competitor";
-            JumpToDorraLia(code);
+            JumpToDorraLia("competitor");
         }
 
         /// <summary>
@@ -194,8 +190,7 @@ namespace Melrenia.BRISAVO.Client.WPF.MainMenu.ViewModels.Navigate
         /// </summary>
         public void LinkCyrjAction()
         {
-            string code = "word-suggest";
-            JumpToDorraLia(code);
+            JumpToDorraLia("word-suggest");
         }
 
         /// <summary>
@@ -208,8 +203,7 @@ namespace Melrenia.BRISAVO.Client.WPF.MainMenu.ViewModels.Navigate
         /// </summary>
         public void LinkYxzlAction()
         {
-            string code = "position-optimize";
-            JumpToDorraLia(code);
+            JumpToDorraLia("position-optimize");
         }
 
         /// <summary>
@@ -222,8 +216,7 @@ namespace Melrenia.BRISAVO.Client.WPF.MainMenu.ViewModels.Navigate
         /// </summary>
         public void LinkQxAction()
         {
-            string code = "sem-right";
-            JumpToDorraLia(code);
+            JumpToDorraLia("sem-right");
         }
 
         /// <summary>
@@ -236,8 +229,7 @@ namespace Melrenia.BRISAVO.Client.WPF.MainMenu.ViewModels.Navigate
         /// </summary>
         public void LinkJzAction()
         {
-            string code = "budget-reus";
-            JumpToDorraLia(code);
+            JumpToDorraLia("budget-reus");
         }
 
         /// <summary>
@@ -250,8 +242,7 @@ namespace Melrenia.BRISAVO.Client.WPF.MainMenu.ViewModels.Navigate
         /// </summary>
         public void LinkQyzAction()
         {
-            string code = "val";
-            JumpToDorraLia(code);
+            JumpToDorraLia("val");
         }
         #endregion
     }
