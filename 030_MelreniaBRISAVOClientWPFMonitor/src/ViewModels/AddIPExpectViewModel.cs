@@ -159,12 +159,12 @@ namespace Melrenia.BRISAVO.Client.WPF.Monitor.ViewModels
             if (account != null)
             {
                     GoToBusyState("正在添加账户IP排除...");
-                    Func<Account, OperationResult> funcUploadAccount = AccountBll.UpdateIPExcludeOfAccount;
+                    Func<Account, OperationResult> funcSaveIPExclusions = AccountBll.UpdateIPExcludeOfAccount;
                     try
                     {
                         // The save is given a clone made from CurrentAccount, while the later
                         // upload is given the account argument.
-                        funcUploadAccount.BeginInvoke(Serializer.CloneObject<Account>(this.CurrentAccount), res =>
+                        funcSaveIPExclusions.BeginInvoke(Serializer.CloneObject<Account>(this.CurrentAccount), res =>
                         {
                             try
                             {
@@ -173,7 +173,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Monitor.ViewModels
                                 ReleaseBusyState();
                                 Application.Current.Dispatcher.BeginInvoke(new Action(() =>
                                 {
-                                    OperationResult result = funcUploadAccount.EndInvoke(res);
+                                    OperationResult result = funcSaveIPExclusions.EndInvoke(res);
                                     // A failed save ends the chain, so nothing is uploaded.
                                     if (result.IfOk)
                                     {

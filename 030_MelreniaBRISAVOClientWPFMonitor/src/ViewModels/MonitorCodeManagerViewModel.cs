@@ -100,8 +100,8 @@ namespace Melrenia.BRISAVO.Client.WPF.Monitor.ViewModels
         /// True means a code exists and hides the add-address button. False shows it so an address
         /// can be added.
         /// </summary>
-        public void ControlWindowsControlState(bool visibale) {
-            if (!visibale)
+        public void ControlWindowsControlState(bool hasMonitorCode) {
+            if (!hasMonitorCode)
             {//添加监测网站
                 AddWebAddressVisible = Visibility.Visible;
             }

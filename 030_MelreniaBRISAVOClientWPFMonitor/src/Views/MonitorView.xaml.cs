@@ -36,7 +36,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Monitor.Views
       /// Stays null in the code shown, so setbrowsercookie returns without setting any cookie.
       /// </summary>
       private CookieCollection loginCookie = null;
-      private Uri _Uri { get; set; }
+      private Uri LastLoadedUri { get; set; }
 
       public MonitorView()
       {
@@ -49,12 +49,12 @@ namespace Melrenia.BRISAVO.Client.WPF.Monitor.Views
 
       }
 
-      public void setbrowsercookie(CookieCollection cookieco, string weburl)
+      public void setbrowsercookie(CookieCollection cookies, string weburl)
       {
           // A null or empty collection sets no cookie.
-          if (cookieco != null && cookieco.Count > 0)
+          if (cookies != null && cookies.Count > 0)
           {
-              foreach (Cookie item in cookieco)
+              foreach (Cookie item in cookies)
               {
                   InternetSetCookie(weburl, item.Name, item.Value);
               }
@@ -69,15 +69,15 @@ namespace Melrenia.BRISAVO.Client.WPF.Monitor.Views
 
           // Runs OpenFengChao on a thread-pool thread through a delegate BeginInvoke; that method
           // only queues the real work back onto the UI dispatcher.
-          Func<int> funcmethod = OpenFengChao;
+          Func<int> openFengChao = OpenFengChao;
           // Released in BaiduFengChaoWb_LoadCompleted, so a page that never finishes loading
           // leaves the busy state set.
           BusyManager.GoToBusyState("正在打开网页...");
-          funcmethod.BeginInvoke(IsAsyncOver =>
+          openFengChao.BeginInvoke(asyncResult =>
           {
               // EndInvoke is needed to finish the async call and to rethrow any exception from the
               // worker.
-              funcmethod.EndInvoke(IsAsyncOver);
+              openFengChao.EndInvoke(asyncResult);
           }, null);
       }
       int OpenFengChao()      //后台线程打开界面
@@ -139,11 +139,11 @@ namespace Melrenia.BRISAVO.Client.WPF.Monitor.Views
               // Reaches the ActiveX browser inside the WPF WebBrowser through a non-public field;
               // if the field or the control is missing, the script-error setting and the cookies
               // are both skipped.
-              FieldInfo filedtemp = typeof(WebBrowser).GetField("_axIWebBrowser2", BindingFlags.Instance | BindingFlags.NonPublic);
-              if (filedtemp == null) return;
-              object ob = filedtemp.GetValue(webBrowser);
-              if (ob == null) return;
-              ob.GetType().InvokeMember("Silent", BindingFlags.SetProperty, null, ob, new object[] { hide });
+              FieldInfo axBrowserField = typeof(WebBrowser).GetField("_axIWebBrowser2", BindingFlags.Instance | BindingFlags.NonPublic);
+              if (axBrowserField == null) return;
+              object axBrowser = axBrowserField.GetValue(webBrowser);
+              if (axBrowser == null) return;
+              axBrowser.GetType().InvokeMember("Silent", BindingFlags.SetProperty, null, axBrowser, new object[] { hide });
               setbrowsercookie(loginCookie, e.Uri.AbsoluteUri);
           });
       }
@@ -169,7 +169,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Monitor.Views
                   {
                       // Reopens the page only when the last path segment of the last loaded
                       // address is one of the semicolon-separated names in ErrorEliminateUrl.
-                      if (_Uri != null && RedirectUrlClass.ErrorEliminateUrl.Split(';').Contains(_Uri.Segments[_Uri.Segments.Length - 1]))
+                      if (LastLoadedUri != null && RedirectUrlClass.ErrorEliminateUrl.Split(';').Contains(LastLoadedUri.Segments[LastLoadedUri.Segments.Length - 1]))
                       {
                           //防误点重定向，返回错误页面，获取原始Uri并打开
                           OpenPreventClick();
@@ -192,7 +192,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Monitor.Views
       /// </summary>
       private void BaiduFengChaoWb_LoadCompleted(object sender, NavigationEventArgs e)
       {
-          _Uri = e.Uri;
+          LastLoadedUri = e.Uri;
           BusyManager.ReleaseBusyState();
           BaiduFengChaoWb.Visibility = System.Windows.Visibility.Visible;
       }
