@@ -95,7 +95,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Monitor.ViewModels
             {
                     // Accounts with SearchEngineID 2 are not uploaded. A message is shown and the
                     // busy state is never entered.
-                    if (account.SearchEngineID == 2)
+                    if (account.SearchEngineID == (long)SearchEngineType.Google)
                     {
                         MessageBoxInDispatcher.Show("暂不操作Google账户！");
                         return;
