@@ -141,8 +141,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Monitor.ViewModels
                 // SeAccountId null.
                 string id = navigationContext.Parameters["Monitor_SeAccountId"];
                 SeAccountId = string.IsNullOrEmpty(id) ? (long?)null : Convert.ToInt64(id);
-                bool ret=GetMonitorCode();
-                ControlWindowsControlState(ret);
+                ControlWindowsControlState(GetMonitorCode());
                 
             }
         }
