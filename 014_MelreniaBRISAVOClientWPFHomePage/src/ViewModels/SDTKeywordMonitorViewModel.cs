@@ -222,7 +222,7 @@ namespace Melrenia.BRISAVO.Client.WPF.HomePage.ViewModels
             _MsgHeight = 12;
             _MsgBorder = System.Windows.Visibility.Hidden;
             //锁新展示
-            codeLockObj = new object();
+            refreshLock = new object();
 
             // Re-evaluates the message area once permissions finish loading. CurrentAccount is
             // still null if no account has been shown yet.
@@ -274,15 +274,15 @@ namespace Melrenia.BRISAVO.Client.WPF.HomePage.ViewModels
                 MessageBoxInDispatcher.Show("请选择账户！");
                 return;
             }
-            else if (CurrentAccount.SearchEngineID != 1)
+            else if (CurrentAccount.SearchEngineID != (long)SearchEngineType.Baidu)
             {
                 MessageBoxInDispatcher.Show("您所选账户不是百度账户，目前只支持百度账户创建关键词监控！");
                 return;
             }
-            SDTAddKeywordMonitorViewModel spider = new SDTAddKeywordMonitorViewModel((long)CurrentAccount.SEAccountID);
+            SDTAddKeywordMonitorViewModel addDialog = new SDTAddKeywordMonitorViewModel((long)CurrentAccount.SEAccountID);
             // The charts are reloaded only when the add dialog is confirmed, using whichever
             // account is current when it closes.
-            this.SendSDTAddKeywordMonitorViewRequest.Raise(spider, r =>
+            this.SendSDTAddKeywordMonitorViewRequest.Raise(addDialog, r =>
             {
                 if (r.Confirmed)
                 {
@@ -294,7 +294,7 @@ namespace Melrenia.BRISAVO.Client.WPF.HomePage.ViewModels
 
         #region 逻辑数据展示
 
-        object codeLockObj;
+        object refreshLock;
 
         /// <summary>
         /// Handles KeyWordMonitorLoadEvent and refreshes after an add is confirmed. account must
@@ -307,7 +307,7 @@ namespace Melrenia.BRISAVO.Client.WPF.HomePage.ViewModels
             // account being shown.
             CurrentAccount = account;
             // 不是百度推广账户
-            if (account.SearchEngineID != 1)
+            if (account.SearchEngineID != (long)SearchEngineType.Baidu)
             {
                 //加入的关键词
                 RankKeyWordMonitorEntityOC.KeyWordMonitorEntityOC.Clear();
@@ -332,7 +332,7 @@ namespace Melrenia.BRISAVO.Client.WPF.HomePage.ViewModels
                 // The lock covers only the monitored-keyword query and starting the asynchronous
                 // call. The callbacks run later on thread-pool threads, outside the lock, so two
                 // refreshes in quick succession can both clear and fill the same collections.
-                lock (codeLockObj)
+                lock (refreshLock)
                 {
                     var monitorKeywordInfolist = LockKeywordBusiness.getMonitorKeywordInfo((long)account.SEAccountID);
                     // With no monitored keywords, the whole account is charted. Otherwise only the
@@ -533,7 +533,7 @@ namespace Melrenia.BRISAVO.Client.WPF.HomePage.ViewModels
                     {
                         //获取关键词并获取数据
                         Func<long, string, string, List<long>, List<MonitorShowData>> getKeywordfunc = getData.GetMonitorDataByKeyword;
-                        getKeywordfunc.BeginInvoke((long)account.SEAccountID, account.AccountName, account.Password, monitorKeywordInfolist.Select(o => (long)o.SEKeywordID).ToList(), res =>
+                        getKeywordfunc.BeginInvoke((long)account.SEAccountID, account.AccountName, account.Password, monitorKeywordInfolist.Select(o => o.SEKeywordID).ToList(), res =>
                         {
                             try
                             {
@@ -547,21 +547,21 @@ namespace Melrenia.BRISAVO.Client.WPF.HomePage.ViewModels
                                 // monitored list gives them.
                                 if (r.Count == 0)
                                 {
-                                    foreach (var iitem in monitorKeywordInfolist)
+                                    foreach (var monitoredKeyword in monitorKeywordInfolist)
                                     {
                                         ObservableCollection<KeyWordMonitorEntity> rankentity = new ObservableCollection<KeyWordMonitorEntity>();
                                         KeyWordMonitorEdit rankedit = new KeyWordMonitorEdit();
                                         ObservableCollection<KeyWordMonitorEntity> clickentity = new ObservableCollection<KeyWordMonitorEntity>();
                                         KeyWordMonitorEdit clickedit = new KeyWordMonitorEdit();
 
-                                        rankedit.KeywordName = iitem.KeywordName;
-                                        clickedit.KeywordName = iitem.KeywordName;
+                                        rankedit.KeywordName = monitoredKeyword.KeywordName;
+                                        clickedit.KeywordName = monitoredKeyword.KeywordName;
                                         clickedit.ChartLineColor = rankedit.ChartLineColor = ChartLineColor[colorindex++ % ChartLineColor.Length];
                                         // The legend entry gets the same colour as both chart
                                         // series for this keyword.
                                         KeyWordMonitorList.Add(new KeyWordMonitorEdit()
                                         {
-                                            KeywordName = iitem.KeywordName,
+                                            KeywordName = monitoredKeyword.KeywordName,
                                             ChartLineColor = clickedit.ChartLineColor
                                         });
                                         //补充数据
@@ -594,12 +594,12 @@ namespace Melrenia.BRISAVO.Client.WPF.HomePage.ViewModels
                                     // keyword still gets a series and a legend entry. Returned
                                     // rows whose KeywordID is not in the monitored list are kept
                                     // and drawn too.
-                                    var newmonitorKeywordInfolist = monitorKeywordInfolist.Where(o => !r.Select(p => p.KeywordID).ToList().Contains((long)o.SEKeywordID)).ToList();
+                                    var newmonitorKeywordInfolist = monitorKeywordInfolist.Where(o => !r.Select(p => p.KeywordID).ToList().Contains(o.SEKeywordID)).ToList();
                                     newmonitorKeywordInfolist.ForEach(o =>
                                     {
                                         r.Add(new MonitorShowData()
                                         {
-                                            KeywordID = (long)o.SEKeywordID,
+                                            KeywordID = o.SEKeywordID,
                                             KeywordName = o.KeywordName,
                                             detailList = new List<MonitorShowDataDetail>()
                                         });

@@ -255,7 +255,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
         {
             // Device value 1 is refused when either low rank is above 3, e.g. LeftLowRanking 4 and
             // RightLowRanking 2. In that case the policy falls back to MoveAndPC before saving.
-            if (d.Entity.DevicePolicy.Value == 1)
+            if (d.Entity.DevicePolicy.Value == (int)keywordsLockDevicePolicyType.Move)
             {
                 if (d.Entity.LeftLowRanking > 3 || d.Entity.RightLowRanking > 3)
                 {
@@ -346,7 +346,7 @@ namespace Melrenia.BRISAVO.Client.WPF.KeywordLock.ViewModels
         /// 保存表格选择数据
         /// </summary>
         /// <param name="d"></param>
-        private void  SaveTableControlCell(LockKeywordEdit d)
+        private void  SaveRegion(LockKeywordEdit d)
         {
             // The region is set on the local entity before the save, so it stays changed even if
             // the server rejects it.

@@ -408,8 +408,7 @@ namespace Melrenia.BRISAVO.Client.WPF.MainMenu.ViewModels
         /// </summary>
         private void CancelAccountAuthCommandAction()
         {
-            var vm = new CancleAccountSelectVM();
-            CancleAccountAuthRequest.Raise(vm, Notifycancleauth);
+            CancleAccountAuthRequest.Raise(new CancleAccountSelectVM(), Notifycancleauth);
         }
 
         /// <summary>
@@ -417,9 +416,9 @@ namespace Melrenia.BRISAVO.Client.WPF.MainMenu.ViewModels
         /// empty after a confirmed unbind. Cancelling never shuts down, even if the list was
         /// already empty.
         /// </summary>
-        private void Notifycancleauth(CancleAccountSelectVM nf)
+        private void Notifycancleauth(CancleAccountSelectVM dialog)
         {
-            if (nf.Confirmed)
+            if (dialog.Confirmed)
             {
                 if (AccountListViewModel.Instance.AccountList.Count <= 0)
                 {
@@ -444,16 +443,14 @@ namespace Melrenia.BRISAVO.Client.WPF.MainMenu.ViewModels
         /// </summary>
         public void InviteFriends()
         {
-            InviteFriendsViewModel vm = new InviteFriendsViewModel();
-            SendInviteFriendsViewRequest.Raise(vm);
+            SendInviteFriendsViewRequest.Raise(new InviteFriendsViewModel());
         }
         /// <summary>
         /// 系统设置
         /// </summary>
         private void ShowSystemSettingsView()
         {
-            SystemSettingsViewMode vm = new SystemSettingsViewMode();
-            SendSystemSettingsViewRequest.Raise(vm);
+            SendSystemSettingsViewRequest.Raise(new SystemSettingsViewMode());
         }
         #endregion
 
@@ -523,8 +520,7 @@ namespace Melrenia.BRISAVO.Client.WPF.MainMenu.ViewModels
                         List<Account> publicAccounts = new List<Account>();
                         foreach (BRISAVOService.Account item in serverAccountsTemp)
                         {
-                            Account tempAccount = LoadSDTAccountInfoFromService(item);
-                            publicAccounts.Add(tempAccount);
+                            publicAccounts.Add(LoadSDTAccountInfoFromService(item));
                         }
                         // The local list is reloaded before the diff so the comparison sees the
                         // current store; the load is asynchronous, so the diff runs once it has
@@ -604,10 +600,10 @@ namespace Melrenia.BRISAVO.Client.WPF.MainMenu.ViewModels
         /// <summary>
         /// 判断锁定账户
         /// </summary>
-        /// <param name="account"></param>
-        private void JudgeLockedAccount(List<Account> account)
+        /// <param name="accountsToLock"></param>
+        private void JudgeLockedAccount(List<Account> accountsToLock)
         {
-            if (account.Count > 0)
+            if (accountsToLock.Count > 0)
             {
                 BusyManager.GoToBusyState("正在锁定无效账户...");
                 Func<List<long>, bool, OperationResult> funcBatchUpdateAccountAndChild = accountBll.BatchUpdateAccountAndChild;
@@ -615,7 +611,7 @@ namespace Melrenia.BRISAVO.Client.WPF.MainMenu.ViewModels
                 {
                     // Accounts are identified to the batch update by ParentID, not SEAccountID.
                     // The false argument is passed to every account in the batch.
-                    funcBatchUpdateAccountAndChild.BeginInvoke(account.Select(o => o.ParentID).ToList(), false, (res) =>
+                    funcBatchUpdateAccountAndChild.BeginInvoke(accountsToLock.Select(o => o.ParentID).ToList(), false, (res) =>
                     {
                         // The result is handled on the UI thread because it changes the bound
                         // AccountList and starts the refresh chain.
@@ -629,7 +625,7 @@ namespace Melrenia.BRISAVO.Client.WPF.MainMenu.ViewModels
                                 // On failure they stay listed, but the refresh below still runs
                                 // over them.
                                 if (result.IfOk)
-                                    accountViewModel.DeleteAccountList(account);
+                                    accountViewModel.DeleteAccountList(accountsToLock);
                                 // The refresh walks the account list as it stands after the
                                 // deletions, starting at index 0.
                                 GetServiceAccountInfo(accountViewModel.AccountList.Select(o => o.ParentID).ToList(), 0);
@@ -796,7 +792,7 @@ namespace Melrenia.BRISAVO.Client.WPF.MainMenu.ViewModels
                 IPExcluded.IPEccludedFlag = IPItem.IPEccludedFlag;
                 // Excluded IPs arrive with OperationStatus 0 and a creation time taken from the
                 // local clock at conversion, not from the server.
-                IPExcluded.OperationStatus = 0;
+                IPExcluded.OperationStatus = (int)EnumOperationStatus.Original;
                 IPExcluded.CreatDateTime = DateTime.Now;
                 resultAccount.IPExcluded.Add(IPExcluded);
             }
