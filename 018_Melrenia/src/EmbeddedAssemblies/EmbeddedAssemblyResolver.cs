@@ -15,10 +15,10 @@ internal class EmbeddedAssemblyResolver
     [MethodImpl(MethodImplOptions.NoInlining)]
     public EmbeddedAssemblyResolver()
     {
-        System.AppDomain st = System.AppDomain.CurrentDomain;
+        System.AppDomain domain = System.AppDomain.CurrentDomain;
         // The handler stays subscribed for the life of the AppDomain. It runs only for names the
         // runtime could not resolve by itself.
-        st.AssemblyResolve += new ResolveEventHandler(OnAssemblyResolve);
+        domain.AssemblyResolve += new ResolveEventHandler(OnAssemblyResolve);
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
     static EmbeddedAssemblyResolver()
@@ -36,7 +36,7 @@ internal class EmbeddedAssemblyResolver
         }
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
-    private System.Reflection.Assembly OnAssemblyResolve(object obj, System.ResolveEventArgs ev)
+    private System.Reflection.Assembly OnAssemblyResolve(object sender, System.ResolveEventArgs args)
     {
         // The cache is created lazily on the first resolve request.
         if(_loadedAssemblies == null){
@@ -45,19 +45,19 @@ internal class EmbeddedAssemblyResolver
         
         // Each short name is loaded from resources at most once. Later requests for the same name,
         // even with another version, reuse the cached assembly.
-        if (_loadedAssemblies[GetShortName(ev.Name.Trim())] == null)
+        if (_loadedAssemblies[GetShortName(args.Name.Trim())] == null)
         {
             try
             {
                 // This is a process-wide static setting, so it also affects every later RSA
                 // provider in the process, not only this handler.
                 System.Security.Cryptography.RSACryptoServiceProvider.UseMachineKeyStore = true;
-                System.Security.Cryptography.MD5 _MD5 = new System.Security.Cryptography.MD5CryptoServiceProvider();
-                byte[] inString = System.Text.Encoding.Unicode.GetBytes(GetShortName(ev.Name.Trim()));
+                System.Security.Cryptography.MD5 md5 = new System.Security.Cryptography.MD5CryptoServiceProvider();
+                byte[] nameBytes = System.Text.Encoding.Unicode.GetBytes(GetShortName(args.Name.Trim()));
                 // The resource name is a fixed prefix plus the Base64 MD5 of the UTF-16 bytes of
                 // the short name. An embedded resource is found only if it was stored under
                 // exactly this name.
-                string resName = Y4L8sGrFOrdmPJMA92.d.mPrWSXHnc(464) + System.Convert.ToBase64String(_MD5.ComputeHash(inString));
+                string resName = Y4L8sGrFOrdmPJMA92.d.mPrWSXHnc(464) + System.Convert.ToBase64String(md5.ComputeHash(nameBytes));
 		        System.IO.Stream stream = typeof(EmbeddedAssemblyResolver).Assembly.GetManifestResourceStream(resName);
 		        if (stream != null)
 		        {
@@ -88,16 +88,16 @@ internal class EmbeddedAssemblyResolver
             }
         }
         
-        string k = ""; 
-        string h = "";
-        System.Reflection.Assembly m = (System.Reflection.Assembly) null;
+        string requestedName = ""; 
+        string shortName = "";
+        System.Reflection.Assembly resolved = (System.Reflection.Assembly) null;
         try
         {
-            k = ev.Name.Trim();
-            h = GetShortName(k);
-            if (_loadedAssemblies[h] != null)
+            requestedName = args.Name.Trim();
+            shortName = GetShortName(requestedName);
+            if (_loadedAssemblies[shortName] != null)
             {
-                m = (System.Reflection.Assembly)_loadedAssemblies[h];
+                resolved = (System.Reflection.Assembly)_loadedAssemblies[shortName];
             }
         }
         catch
@@ -105,16 +105,16 @@ internal class EmbeddedAssemblyResolver
         }
         // Null means this handler cannot supply the assembly, and the runtime then reports its
         // usual load failure.
-        return m;
+        return resolved;
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
-    private string GetShortName(string obj)
+    private string GetShortName(string assemblyName)
     {
-        string result = obj.Trim();
-        int ind = result.IndexOf(',');
-        if (ind >= 0)
+        string result = assemblyName.Trim();
+        int commaIndex = result.IndexOf(',');
+        if (commaIndex >= 0)
         {
-            result = result.Substring(0, ind);
+            result = result.Substring(0, commaIndex);
         }
         return result;
     }
