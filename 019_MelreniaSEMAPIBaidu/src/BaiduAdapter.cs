@@ -73,7 +73,7 @@ namespace Melrenia.SEMAPI.Baidu
             string reportId = "";
             try
             {
-                ResHeader header = selectReportId(getReportType(reportType, dtBegin, dtEnd, terminalType), out reportId);
+                ResHeader header = selectReportId(buildReportRequest(reportType, dtBegin, dtEnd, terminalType), out reportId);
                 errorMessage = GetErrorMessage(header);
             }
             catch (Exception ex)

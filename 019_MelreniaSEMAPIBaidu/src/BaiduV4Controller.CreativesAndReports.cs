@@ -423,40 +423,40 @@ namespace Melrenia.SEMAPI.Baidu
         /// <param name="endDate"></param>
         /// <param name="terminalType">端口,0:所有终端;6:PC;3:无线</param>
         /// <returns></returns>
-        private ReportRequestModel getReportType(ESEMDataFormatType eSEMDataFormatType, DateTime startdate, DateTime endDate, int terminalType)
+        private ReportRequestModel buildReportRequest(ESEMDataFormatType eSEMDataFormatType, DateTime startdate, DateTime endDate, int terminalType)
         {
-            ReportRequestModel rrt = new ReportRequestModel();
+            ReportRequestModel request = new ReportRequestModel();
             try
             {
                 var model = eSEMDataFormatType;
                 if (model == ESEMDataFormatType.SearchReport)
                 {
-                    rrt.performanceData = new string[] {"impression", "click", "cost", "position"};
+                    request.performanceData = new string[] {"impression", "click", "cost", "position"};
                 }
                 else
                 {
-                    rrt = null;
+                    request = null;
                 }
-                rrt.reportType = ((int) 14); //14查看关键词指标汇总
-                rrt.levelOfDetails = ((int) 11); //13默认汇报级别，可省略，11关键词上查看
+                request.reportType = ((int) 14); //14查看关键词指标汇总
+                request.levelOfDetails = ((int) 11); //13默认汇报级别，可省略，11关键词上查看
                 // The Specified flags tell the serializer to emit the matching optional values.
                 // Without them, levelOfDetails and device may be left out of the request.
-                rrt.levelOfDetailsSpecified = (true);
-                rrt.unitOfTime = ((int) 5); //5按天汇报
+                request.levelOfDetailsSpecified = (true);
+                request.unitOfTime = ((int) 5); //5按天汇报
                 // terminalType is passed through unchanged as the device; per the parameter doc, 0
                 // is all terminals, 6 is PC and 3 is wireless.
-                rrt.device = ((int) terminalType);
-                rrt.idOnly = ((bool) false);
-                rrt.deviceSpecified = true;
-                rrt.startDate = startdate;
-                rrt.endDate = endDate;
+                request.device = ((int) terminalType);
+                request.idOnly = ((bool) false);
+                request.deviceSpecified = true;
+                request.startDate = startdate;
+                request.endDate = endDate;
             }
             catch (Exception e)
             {
                 
                 MelreniaLogger.Log_Error(this, new Exception("获取报告类型失败！", e));
             }
-            return rrt;
+            return request;
         }
 
         /// <summary>
@@ -507,42 +507,42 @@ namespace Melrenia.SEMAPI.Baidu
         public void getAllObjects(long[] campaignIds, bool includeQuality, bool includeTemp,
             int format, out string response)
         {
-            AllObjectsModel result = new AllObjectsModel();
+            AllObjectsModel request = new AllObjectsModel();
             
-            result.campaignIds = (campaignIds);
-            result.includeTemp = (includeTemp);
-            result.format = ((int) format);
-            result.accountFields = new string[] {"all"};
-            result.campaignFields = new string[] {"all"};
-            result.adgroupFields = new string[] {"all"};
-            result.keywordFields = new string[] {"all"}
+            request.campaignIds = (campaignIds);
+            request.includeTemp = (includeTemp);
+            request.format = ((int) format);
+            request.accountFields = new string[] {"all"};
+            request.campaignFields = new string[] {"all"};
+            request.adgroupFields = new string[] {"all"};
+            request.keywordFields = new string[] {"all"}
                 ;
-            result.creativeFields = new string[] {"all"}
+            request.creativeFields = new string[] {"all"}
                 ;
 
             // The response string receives the value that selectObjects returns through its out
             // parameter; this variant discards the header.
-            selectObjects(result, out response);
+            selectObjects(request, out response);
         }
 
         public ResHeader getAllObjectsNew(long[] campaignIds, bool includeQuality, bool includeTemp,
             int format, out string response)
         {
-            AllObjectsModel result = new AllObjectsModel();
+            AllObjectsModel request = new AllObjectsModel();
 
-            result.campaignIds = (campaignIds);
-            result.includeTemp = (includeTemp);
-            result.format = ((int)format);
-            result.accountFields = new string[] { "all" };
-            result.campaignFields = new string[] { "all" };
-            result.adgroupFields = new string[] { "all" };
-            result.keywordFields = new string[] { "all" }
+            request.campaignIds = (campaignIds);
+            request.includeTemp = (includeTemp);
+            request.format = ((int)format);
+            request.accountFields = new string[] { "all" };
+            request.campaignFields = new string[] { "all" };
+            request.adgroupFields = new string[] { "all" };
+            request.keywordFields = new string[] { "all" }
             ;
-            result.creativeFields = new string[] { "all" }
+            request.creativeFields = new string[] { "all" }
             ;
 
             // This variant returns the header so the caller can check status and failures itself.
-            var header = selectObjects(result, out response);
+            var header = selectObjects(request, out response);
             return header;
         }
 
@@ -642,9 +642,9 @@ namespace Melrenia.SEMAPI.Baidu
 
         #region professionalReport
 
-        public void getProfessionalReportId(ReportRequestModel rrt, out string response)
+        public void getProfessionalReportId(ReportRequestModel request, out string response)
         {
-            selectReportId(rrt, out response);
+            selectReportId(request, out response);
         }
 
         /// <summary>

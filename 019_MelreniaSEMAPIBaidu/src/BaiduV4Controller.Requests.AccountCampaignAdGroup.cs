@@ -14,7 +14,7 @@ namespace Melrenia.SEMAPI.Baidu
         /// Status for the keywords under the given ad groups. The 5 is the level code this class
         /// uses for ad-group ids, while 11 is used for keyword ids.
         /// </summary>
-        public StatusType[] GetCreativeStatusZip(List<long> adGroupId)
+        public StatusType[] GetKeywordStatusZipByAdGroupIds(List<long> adGroupId)
         {
             StatusType[] zia = null;
             selectKeyword(out zia, adGroupId.ToArray(), 5); //currently using keywordService->getWord.

@@ -111,7 +111,7 @@ namespace Melrenia.SEMAPI.Baidu
         /// <summary>
         /// Returns no header, so a failed call and an empty reply both give an empty string.
         /// </summary>
-        public string selectChangedObjectsFieldId(AllChangedObjectsModel model)
+        public string selectChangedObjectsFileId(AllChangedObjectsModel model)
         {
             string url = "https://api.baidu.com/json/sms/service/BulkJobService/getAllChangedObjects";
             SendParameters<BulkJobModel> sendParameters = new SendParameters<BulkJobModel>() { header = AuthHeader };
@@ -124,12 +124,12 @@ namespace Melrenia.SEMAPI.Baidu
             return response;
         }
 
-        public ResHeader selectFileState(string fieldId, out int isGenerated)
+        public ResHeader selectFileState(string fileId, out int isGenerated)
         {
             string url = "https://api.baidu.com/json/sms/service/BulkJobService/getFileState";
             SendParameters<BulkJobModel> sendParameters = new SendParameters<BulkJobModel>() { header = AuthHeader };
             // The bulk-job calls pass an empty key name where the report calls pass "reportId".
-            BackParameters<BulkJobModel> backParameters = sendParameters.getOperationRecord(sendParameters.header, url, sendParameters.SelectObjects(fieldId, ""));
+            BackParameters<BulkJobModel> backParameters = sendParameters.getOperationRecord(sendParameters.header, url, sendParameters.SelectObjects(fileId, ""));
             ResHeader header = new ResHeader();
             if (backParameters.body != null && backParameters.body.data.Length > 0)
             {
@@ -146,11 +146,11 @@ namespace Melrenia.SEMAPI.Baidu
             return header;
         }
 
-        public ResHeader selectFilePath(string fieldId, out FilePathModel model)
+        public ResHeader selectFilePath(string fileId, out FilePathModel model)
         {
             string url = "https://api.baidu.com/json/sms/service/BulkJobService/getFilePath";
             SendParameters<FilePathModel> sendParameters = new SendParameters<FilePathModel>() { header = AuthHeader };
-            BackParameters<FilePathModel> backParameters = sendParameters.getOperationRecord(sendParameters.header, url, sendParameters.SelectObjects(fieldId, ""));
+            BackParameters<FilePathModel> backParameters = sendParameters.getOperationRecord(sendParameters.header, url, sendParameters.SelectObjects(fileId, ""));
             ResHeader header = new ResHeader();
             if (backParameters.body != null && backParameters.body.data.Length > 0)
             {
@@ -172,11 +172,11 @@ namespace Melrenia.SEMAPI.Baidu
         /// <summary>
         /// Cancels a bulk export by its file id.
         /// </summary>
-        public bool cancelDownload(string fieldId)
+        public bool cancelDownload(string fileId)
         {
             string url = "https://api.baidu.com/json/sms/service/BulkJobService/cancelDownload";
             SendParameters<BulkJobModel> sendParameters = new SendParameters<BulkJobModel>() { header = AuthHeader };
-            BackParameters<BulkJobModel> backParameters = sendParameters.getOperationRecord(sendParameters.header, url, sendParameters.SelectObjects(fieldId, ""));
+            BackParameters<BulkJobModel> backParameters = sendParameters.getOperationRecord(sendParameters.header, url, sendParameters.SelectObjects(fileId, ""));
             int cancelState = 0;
             if (backParameters.body != null && backParameters.body.data.Length > 0)
             {
