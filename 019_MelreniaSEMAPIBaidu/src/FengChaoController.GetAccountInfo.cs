@@ -45,8 +45,8 @@ namespace Melrenia.SEMAPI.Baidu
                     // trimmed so Split yields no empty ID.
                     if (!string.IsNullOrEmpty(region))
                     {
-                        string region_1 = region.TrimEnd(',');
-                        string[] arrReg = region_1.Split(',');
+                        string trimmedRegion = region.TrimEnd(',');
+                        string[] arrReg = trimmedRegion.Split(',');
                         account.Regional.Clear();
                         foreach (var regionID in arrReg)
                         {
@@ -76,15 +76,15 @@ namespace Melrenia.SEMAPI.Baidu
 
             #region 获取黑名单数据
             
-            IpBlackRequestData requestData2 = new IpBlackRequestData(account.AccountName, account.Password, account.SEAccountID.Value, loginCookie, dicSetting, 0);
+            IpBlackRequestData ipBlackRequestData = new IpBlackRequestData(account.AccountName, account.Password, account.SEAccountID.Value, loginCookie, dicSetting, 0);
             FengChaoDataCapturer<IpBlackRequestData> ipBlackResponse = new FengChaoDataCapturer<IpBlackRequestData>();
-            IFengChaoGetResponseData data2 = ipBlackResponse.GetData<IFengChaoGetResponseData>(requestData2, "");
+            IFengChaoGetResponseData ipBlackData = ipBlackResponse.GetData<IFengChaoGetResponseData>(ipBlackRequestData, "");
             // Cleared before the check on the response, so a reply with no data leaves the account
             // with no blocked IPs.
             account.IPExcluded.Clear();
-            if (data2.Params.data != null)
+            if (ipBlackData.Params.data != null)
             {
-                foreach (var item in data2.Params.data.listData)
+                foreach (var item in ipBlackData.Params.data.listData)
                 {
                     ipExcluded = new IPExcluded { IP = item["ip"].Value, ParentID = account.ParentID, EntityParent = account, IPEccludedFlag = 0, CreatDateTime = DateTime.Now };
                     account.IPExcluded.Add(ipExcluded);

@@ -19,61 +19,61 @@ namespace Melrenia.SEMAPI.Baidu
             var list = new List<AddCreativeModel>();
             foreach (dynamic item in data)
             {
-                var cimd = new AddCreativeModel();
-                var p = item.First;
-                while (p != null)
+                var creative = new AddCreativeModel();
+                var property = item.First;
+                while (property != null)
                 {
                     // This check is separate from the else-if chain below, so an "ideaid" pair
                     // also goes through the remaining comparisons; it matches none of them and
                     // nothing else is set.
-                    if (p.Name == "ideaid")
+                    if (property.Name == "ideaid")
                     {
                         // long.Parse throws on an empty or non-numeric value, and the exception
                         // stops the whole list.
-                        cimd.ideaid = long.Parse(p.Value.ToString());
+                        creative.ideaid = long.Parse(property.Value.ToString());
                     }
-                    if (p.Name == "unitid")
+                    if (property.Name == "unitid")
                     {
-                        cimd.unitid = long.Parse(p.Value.ToString());
+                        creative.unitid = long.Parse(property.Value.ToString());
                     }
-                    else if (p.Name == "title")
+                    else if (property.Name == "title")
                     {
-                        cimd.title = p.Value.ToString();
+                        creative.title = property.Value.ToString();
                     }
-                    else if (p.Name == "desc1")
+                    else if (property.Name == "desc1")
                     {
-                        cimd.desc1 = p.Value.ToString();
+                        creative.desc1 = property.Value.ToString();
                     }
-                    else if (p.Name == "desc2")
+                    else if (property.Name == "desc2")
                     {
-                        cimd.desc2 = p.Value.ToString();
+                        creative.desc2 = property.Value.ToString();
                     }
-                    else if (p.Name == "url")
+                    else if (property.Name == "url")
                     {
-                        cimd.url = p.Value.ToString();
+                        creative.url = property.Value.ToString();
                     }
-                    else if (p.Name == "showurl")
+                    else if (property.Name == "showurl")
                     {
-                        cimd.showurl = p.Value.ToString();
+                        creative.showurl = property.Value.ToString();
                     }
-                    else if (p.Name == "miurl")
+                    else if (property.Name == "miurl")
                     {
-                        cimd.miurl = p.Value.ToString();
+                        creative.miurl = property.Value.ToString();
                     }
-                    else if (p.Name == "mshowurl")
+                    else if (property.Name == "mshowurl")
                     {
-                        cimd.mshowurl = p.Value.ToString();
+                        creative.mshowurl = property.Value.ToString();
                     }
-                    else if (p.Name == "deviceOpt")
+                    else if (property.Name == "deviceOpt")
                     {
                         // Names are matched case-sensitively; unrecognised names are skipped and
                         // the model keeps its defaults.
-                        cimd.deviceOpt = int.Parse(p.Value.ToString());
+                        creative.deviceOpt = int.Parse(property.Value.ToString());
                     }
                     // When a name repeats, the later pair overwrites the earlier one.
-                    p = p.Next;
+                    property = property.Next;
                 }
-                list.Add(cimd);
+                list.Add(creative);
             }
             return list;
         }

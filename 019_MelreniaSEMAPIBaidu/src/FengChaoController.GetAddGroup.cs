@@ -23,55 +23,55 @@ namespace Melrenia.SEMAPI.Baidu
             List<AddAdGroup> groups = new List<AddAdGroup>();
 
             AddAdGroup group;
-            foreach (var pro in data)
+            foreach (var item in data)
             {
                 group = new AddAdGroup();
                 // Each element is walked as a JSON object by its first property and Next; an
                 // element with no properties still yields a default AddAdGroup.
-                dynamic first = pro.First;
-                while (first != null)
+                dynamic property = item.First;
+                while (property != null)
                 {
                     // Names are matched exactly and case-sensitively; unknown properties are
                     // ignored, and a repeated name overwrites scalars but appends to lists.
-                    if (first.Name == "unitname")
+                    if (property.Name == "unitname")
                     {
-                        group.unitname = first.Value.ToString();
+                        group.unitname = property.Value.ToString();
                     }
-                    else if (first.Name == "unitbid")
+                    else if (property.Name == "unitbid")
                     {
-                        group.unitbid = first.Value.ToString();
+                        group.unitbid = property.Value.ToString();
                     }
-                    else if (first.Name == "unitMPriceFactor")
+                    else if (property.Name == "unitMPriceFactor")
                     {
-                        group.unitMPriceFactor = first.Value.ToString();
+                        group.unitMPriceFactor = property.Value.ToString();
                     }
-                    else if (first.Name == "allnegativecnt")
+                    else if (property.Name == "allnegativecnt")
                     {
                         // int.Parse throws on a non-numeric or out-of-range value, aborting the
                         // whole conversion.
-                        group.allnegativecnt = int.Parse(first.Value.ToString());
+                        group.allnegativecnt = int.Parse(property.Value.ToString());
                     }
-                    else if (first.Name == "unitid")
+                    else if (property.Name == "unitid")
                     {
-                        group.unitid = long.Parse(first.Value.ToString());
+                        group.unitid = long.Parse(property.Value.ToString());
                     }
-                    else if (first.Name == "negative")
+                    else if (property.Name == "negative")
                     {
                         // Appends to the existing list, so negative must be non-null after
                         // AddAdGroup construction.
-                        foreach (var n in first.Value)
+                        foreach (var n in property.Value)
                         {
                             group.negative.Add(n.ToString());
                         }
                     }
-                    else if (first.Name == "accuratenegative")
+                    else if (property.Name == "accuratenegative")
                     {
-                        foreach (var an in first.Value)
+                        foreach (var an in property.Value)
                         {
                             group.accuratenegative.Add(an.ToString());
                         }
                     }
-                    first = first.Next;
+                    property = property.Next;
                 }
 
                 groups.Add(group);

@@ -23,46 +23,46 @@ namespace Melrenia.SEMAPI.Baidu
             {
                 // Walks the record's properties from First through Next, so a record with no
                 // properties yields a default AddKeyword.
-                var d = item.First;
+                var property = item.First;
 
                 var addKeyword = new AddKeyword();
 
-                while (d != null)
+                while (property != null)
                 {
-                    if (d.Name == "winfoid")
+                    if (property.Name == "winfoid")
                     {
-                        addKeyword.winfoid = long.Parse(d.Value.ToString());
+                        addKeyword.winfoid = long.Parse(property.Value.ToString());
                     }
 
                     // Not chained to the winfoid test above; a winfoid property fails every test
                     // here and matches nothing else.
-                    if (d.Name == "unitid")
+                    if (property.Name == "unitid")
                     {
-                        addKeyword.unitid = long.Parse(d.Value.ToString());
+                        addKeyword.unitid = long.Parse(property.Value.ToString());
                     }
-                    else if (d.Name == "showword")
+                    else if (property.Name == "showword")
                     {
-                        addKeyword.showword = d.Value.ToString();
+                        addKeyword.showword = property.Value.ToString();
                     }
-                    else if (d.Name == "wurl")
+                    else if (property.Name == "wurl")
                     {
-                        addKeyword.wurl = d.Value.ToString();
+                        addKeyword.wurl = property.Value.ToString();
                     }
-                    else if (d.Name == "mwurl")
+                    else if (property.Name == "mwurl")
                     {
-                        addKeyword.mwurl = d.Value.ToString();
+                        addKeyword.mwurl = property.Value.ToString();
                     }
-                    else if (d.Name == "wmatch")
+                    else if (property.Name == "wmatch")
                     {
-                        addKeyword.wmatch = d.Value.ToString();
+                        addKeyword.wmatch = property.Value.ToString();
                     }
-                    else if (d.Name == "wctrl")
+                    else if (property.Name == "wctrl")
                     {
-                        addKeyword.wctrl = d.Value.ToString();
+                        addKeyword.wctrl = property.Value.ToString();
                     }
-                    else if (d.Name == "bid")
+                    else if (property.Name == "bid")
                     {
-                        string bid = d.Value.ToString().Trim();
+                        string bid = property.Value.ToString().Trim();
 
                         // A bid that is blank after trimming or the literal text null becomes 0
                         // instead of failing to parse.
@@ -74,16 +74,16 @@ namespace Melrenia.SEMAPI.Baidu
                         {
                             // Parses the untrimmed text under the current culture; anything
                             // non-numeric throws and stops the whole batch.
-                            addKeyword.bid = double.Parse(d.Value.ToString());
+                            addKeyword.bid = double.Parse(property.Value.ToString());
                         }
                     }
-                    else if (d.Name == "unitbid")
+                    else if (property.Name == "unitbid")
                     {
                         // No blank or null handling here, so an empty unitbid throws.
-                        addKeyword.unitbid = double.Parse(d.Value.ToString());
+                        addKeyword.unitbid = double.Parse(property.Value.ToString());
                     }
 
-                    d = d.Next;
+                    property = property.Next;
                 }
 
                 result.Add(addKeyword);

@@ -21,13 +21,13 @@ namespace Melrenia.SEMAPI.Baidu
         /// </summary>
         public List<Model.AddKeyword> GetAddKeyword(dynamic data)
         {
-            List<Object> obs = new List<Object>();
+            List<Object> records = new List<Object>();
             for (int i = 0; i < data.Count; i++)
             {
-                obs.Add(data[i]);
+                records.Add(data[i]);
             }
             // Passing a typed list binds this call statically.
-            return GetAddKeyword(obs);
+            return GetAddKeyword(records);
         }
 
         #endregion 

@@ -12,12 +12,12 @@ namespace Melrenia.SEMAPI.Baidu
     {
         #region Feng Chao
 
-        private List<long> GetApiRegionId(string regionid)
+        private List<long> GetApiRegionId(string regionCodes)
         {
             List<long> newIds = new List<long>();
             // Empty entries are dropped, so ",," or an empty string yields an empty list. Entries
             // are not trimmed, so " 12" must match a key exactly.
-            string[] ids = regionid.Split(",".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
+            string[] ids = regionCodes.Split(",".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
             foreach (string item in ids)
             {
                 // Codes with no mapping are skipped silently, and duplicates are added once per

@@ -85,19 +85,19 @@ namespace Melrenia.SEMAPI.Baidu
         /// </summary>
         public AddCampaign GetFengchaoCampagign(long campaignid)
         {
-            AddCampaign p = null;
+            AddCampaign campaign = null;
             try
             {
                 FengChaoDataCapturer<CampaignRequestData> client = new FengChaoDataCapturer<CampaignRequestData>();
                 CampaignRequestData rd = new CampaignRequestData(AccountInfo.AccountName, AccountInfo.Password, new long[] { campaignid }, AccountInfo.SEAccountID.Value, loginCookie, dicSetting, 1);
                 var response = client.GetData<IFengChaoGetResponseData>(rd);
-                p = GetAddCampaign(response);
+                campaign = GetAddCampaign(response);
             }
             catch
             {
-                p = null;
+                campaign = null;
             }
-            return p;
+            return campaign;
         }
         /// <summary>
         /// Fetches every ad group in the account, page by page. The seAccountId and campaignIds

@@ -184,10 +184,10 @@ namespace Melrenia.SEMAPI.Baidu
                 };
                 string requestjsonbody = JsonConvert.SerializeObject(model);
                 requestjsonbody = HttpUtility.UrlEncode(requestjsonbody);
-                FengChaoDataCapturer<FengChaoCapture.RequestData.AddCampaignRequestData> captuer53 = new FengChaoDataCapturer<FengChaoCapture.RequestData.AddCampaignRequestData>();
-                FengChaoCapture.RequestData.AddCampaignRequestData requestdata53 = new FengChaoCapture.RequestData.AddCampaignRequestData(this.AccountInfo.AccountName, this.AccountInfo.Password, requestjsonbody, this.AccountInfo.SEAccountID.Value, this.loginCookie, this.dicSetting, 5);
-                IFengChaoUpdateResponseData responsedata3 = captuer53.GetData<IFengChaoUpdateResponseData>(requestdata53);
-                if (responsedata3.status != 200)
+                FengChaoDataCapturer<FengChaoCapture.RequestData.AddCampaignRequestData> captuer = new FengChaoDataCapturer<FengChaoCapture.RequestData.AddCampaignRequestData>();
+                FengChaoCapture.RequestData.AddCampaignRequestData requestdata = new FengChaoCapture.RequestData.AddCampaignRequestData(this.AccountInfo.AccountName, this.AccountInfo.Password, requestjsonbody, this.AccountInfo.SEAccountID.Value, this.loginCookie, this.dicSetting, 5);
+                IFengChaoUpdateResponseData responsedata = captuer.GetData<IFengChaoUpdateResponseData>(requestdata);
+                if (responsedata.status != 200)
                 {
                     result = false;
                 }
