@@ -167,10 +167,10 @@ namespace Melrenia.SEMAPI.Baidu
                     {
                         // Each campaign causes one extra remote call. A null callback means nested
                         // failures are not reported to any caller.
-                        var tmpArray = GetAdGroupsByAdGroupID(item.adgroupIds, null);
-                        if (tmpArray.Length > 0)
+                        var adGroups = GetAdGroupsByAdGroupID(item.adgroupIds, null);
+                        if (adGroups.Length > 0)
                         {
-                            retDic.Add(item.campaignId.Value, tmpArray);
+                            retDic.Add(item.campaignId.Value, adGroups);
                         }
                     }
                 }
@@ -204,10 +204,10 @@ namespace Melrenia.SEMAPI.Baidu
                     {
                         if (!retDic.ContainsKey(item.campaignId.Value))
                         {
-                            var tmpArray = GetAdGroupsByAdGroupID(item.adgroupIds, callBackError);
-                            if (tmpArray.Length > 0)
+                            var adGroups = GetAdGroupsByAdGroupID(item.adgroupIds, callBackError);
+                            if (adGroups.Length > 0)
                             {
-                                retDic.Add(item.campaignId.Value, tmpArray);
+                                retDic.Add(item.campaignId.Value, adGroups);
                             }
                         }
                     }
@@ -386,9 +386,9 @@ namespace Melrenia.SEMAPI.Baidu
                     var resHeader_1 = this.selectKeyword(out arr1, seKeywordIds, 1);
                     var resHeader_0 = this.selectKeyword(out arr0, seKeywordIds, 0);
 
-                    List<Keyword> tmpList = new List<Keyword>();
-                    tmpList.AddRange(convertKeywordArray(arr1).ToList());
-                    tmpList.AddRange(convertKeywordArray(arr0).ToList());
+                    List<Keyword> keywords = new List<Keyword>();
+                    keywords.AddRange(convertKeywordArray(arr1).ToList());
+                    keywords.AddRange(convertKeywordArray(arr0).ToList());
                     List<Failures> failureList = new List<Failures>();
                     // A null status counts as a failure, the same as any nonzero status. Only an
                     // explicit 0 lets a header's failures be left out of the list.
@@ -405,7 +405,7 @@ namespace Melrenia.SEMAPI.Baidu
                     // calls failed. If one call succeeds, its keywords are still returned and the
                     // flag stays off, though the other call's failures are still passed on.
                     this.HandleException(failureList.ToArray(), callBackError, (resHeader_1.status != 0 || !resHeader_1.status.HasValue) && (resHeader_0.status != 0 || !resHeader_0.status.HasValue));
-                    return tmpList.ToArray();
+                    return keywords.ToArray();
                 }
             }
             catch (Exception ex)
@@ -426,8 +426,8 @@ namespace Melrenia.SEMAPI.Baidu
                     // only by the 1 variant in the method above are never included.
                     var resHeader_0 = this.selectKeyword(out arr0, seKeywordIds, 0);
 
-                    List<Keyword> tmpList = new List<Keyword>();
-                    tmpList.AddRange(convertKeywordArray(arr0).ToList());
+                    List<Keyword> keywords = new List<Keyword>();
+                    keywords.AddRange(convertKeywordArray(arr0).ToList());
                     List<Failures> failureList = new List<Failures>();
                     
                     if (resHeader_0.status != 0 || !resHeader_0.status.HasValue)
@@ -436,7 +436,7 @@ namespace Melrenia.SEMAPI.Baidu
                     }
 
                     this.HandleException(failureList.ToArray(), callBackError, resHeader_0.status != 0 || !resHeader_0.status.HasValue);
-                    return tmpList.ToArray();
+                    return keywords.ToArray();
                 }
             }
             catch (Exception ex)
@@ -484,9 +484,9 @@ namespace Melrenia.SEMAPI.Baidu
                         }
                         else
                         {
-                            var list1 = retDic[item.adgroupId.Value].ToList();
-                            list1.AddRange(convertKeywordArray(item.keywordTypes).ToList());
-                            retDic[item.adgroupId.Value] = list1.ToArray();
+                            var merged = retDic[item.adgroupId.Value].ToList();
+                            merged.AddRange(convertKeywordArray(item.keywordTypes).ToList());
+                            retDic[item.adgroupId.Value] = merged.ToArray();
                         }
                     }
                 }

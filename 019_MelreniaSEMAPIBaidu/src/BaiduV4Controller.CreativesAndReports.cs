@@ -84,13 +84,13 @@ namespace Melrenia.SEMAPI.Baidu
                 var func = callBackError;
                 // The error flag passed on is true only when both requests failed; if just one
                 // failed, its failures are still collected but the flag stays false.
-                var flag = header1.status != 0 || header1.status == null;
-                bool falg = false;
-                if (flag)
+                var firstFailed = header1.status != 0 || header1.status == null;
+                bool bothFailed = false;
+                if (firstFailed)
                 {
-                    falg = header2.status != 0 || header2.status == null;
+                    bothFailed = header2.status != 0 || header2.status == null;
                 }
-                HandleException(failures1, func, falg);
+                HandleException(failures1, func, bothFailed);
             }
             catch (Exception e)
             {
@@ -261,13 +261,13 @@ namespace Melrenia.SEMAPI.Baidu
                 var failures1 = failures.ToArray();
                 var func = callBackError;
                 // The flag is true only when both the locked and the unlocked request failed.
-                var flag = header1.status != 0 || header1.status == null;
-                bool falg = false;
-                if (flag)
+                var firstFailed = header1.status != 0 || header1.status == null;
+                bool bothFailed = false;
+                if (firstFailed)
                 {
-                    falg = header.status != 0 || header.status == null;
+                    bothFailed = header.status != 0 || header.status == null;
                 }
-                HandleException(failures1, func, falg);
+                HandleException(failures1, func, bothFailed);
             }
             catch (Exception e)
             {
@@ -372,16 +372,16 @@ namespace Melrenia.SEMAPI.Baidu
                 }
                 if (GroupCreativeIdArr1 != null)
                 {
-                    foreach (GroupCreativeId groupKeywordId in GroupCreativeIdArr1)
+                    foreach (GroupCreativeId groupCreativeId in GroupCreativeIdArr1)
                     {
-                        if (!dicResult.ContainsKey(groupKeywordId.adgroupId.Value))
-                            dicResult.Add(groupKeywordId.adgroupId.Value, groupKeywordId.creativeIds);
+                        if (!dicResult.ContainsKey(groupCreativeId.adgroupId.Value))
+                            dicResult.Add(groupCreativeId.adgroupId.Value, groupCreativeId.creativeIds);
                         else
                         {
                             List<long> lstCreativeId = new List<long>();
-                            lstCreativeId.AddRange(dicResult[groupKeywordId.adgroupId.Value]);
-                            lstCreativeId.AddRange(groupKeywordId.creativeIds);
-                            dicResult[groupKeywordId.adgroupId.Value] = lstCreativeId.ToArray();
+                            lstCreativeId.AddRange(dicResult[groupCreativeId.adgroupId.Value]);
+                            lstCreativeId.AddRange(groupCreativeId.creativeIds);
+                            dicResult[groupCreativeId.adgroupId.Value] = lstCreativeId.ToArray();
                         }
                     }
                 }
@@ -397,13 +397,13 @@ namespace Melrenia.SEMAPI.Baidu
                 var failures1 = failures.ToArray();
                 var func = callBackError;
                 // The error flag is passed only when both id queries failed.
-                var flag = header.status != 0 || header.status == null;
-                bool falg = false;
-                if (flag)
+                var firstFailed = header.status != 0 || header.status == null;
+                bool bothFailed = false;
+                if (firstFailed)
                 {
-                    falg = header1.status != 0 || header1.status == null;
+                    bothFailed = header1.status != 0 || header1.status == null;
                 }
-                HandleException(failures1, func, falg);
+                HandleException(failures1, func, bothFailed);
             }
             catch (Exception e)
             {

@@ -23,7 +23,7 @@ namespace Melrenia.SEMAPI.Baidu
             FileUploadModel model = new FileUploadModel();
             try
             {
-                string getResult;
+                string fileId;
 
                 var options = new AllObjectsModel();
                 options.campaignIds = campaignIds;
@@ -53,23 +53,23 @@ namespace Melrenia.SEMAPI.Baidu
                 {
                     options.creativeFields = field.Split(',');
                 }
-                this.selectObjects(options, out getResult);
+                this.selectObjects(options, out fileId);
 
                 // An empty result means no export task was created, and the model stays empty.
-                if (string.IsNullOrEmpty(getResult)) return model;
+                if (string.IsNullOrEmpty(fileId)) return model;
 
-                bool suc;
-                int percent = 0;
-                string msg = "";
+                bool ready;
+                int errorCode = 0;
+                string errorDesc = "";
                 // The state is checked once, not polled; an export still in progress counts as not
                 // successful and returns the empty model.
-                getFileStateNew(getResult, out suc, out percent, out msg);
+                getFileStateNew(fileId, out ready, out errorCode, out errorDesc);
 
-                if (!suc) return model;
+                if (!ready) return model;
 
                 // A level that was not requested comes back with a blank path and is skipped
                 // below.
-                var modelFilePath = getAllObjectsPath(getResult);
+                var modelFilePath = getAllObjectsPath(fileId);
 
                 var accountFilePath = modelFilePath.accountFilePath;
                 var campaignFilePath = modelFilePath.campaignFilePath;
@@ -129,10 +129,10 @@ namespace Melrenia.SEMAPI.Baidu
                 {
                     string localFile = GetFileAndUnZip(creativeFilePath, "创意");
                     var content = GetFileContent(localFile);
-                    var krts = GetCreativeFromFile(content);
-                    if (krts != null && krts.Count > 0)
+                    var creatives = GetCreativeFromFile(content);
+                    if (creatives != null && creatives.Count > 0)
                     {
-                        model.Creatives = krts.ToArray();
+                        model.Creatives = creatives.ToArray();
                     }
                 }
 

@@ -16,10 +16,10 @@ namespace Melrenia.SEMAPI.Baidu
         /// </summary>
         public StatusType[] GetKeywordStatusZipByAdGroupIds(List<long> adGroupId)
         {
-            StatusType[] zia = null;
-            selectKeyword(out zia, adGroupId.ToArray(), 5); //currently using keywordService->getWord.
+            StatusType[] statuses = null;
+            selectKeyword(out statuses, adGroupId.ToArray(), 5); //currently using keywordService->getWord.
 
-            return zia;
+            return statuses;
         }
 
         /// <summary>
@@ -27,18 +27,18 @@ namespace Melrenia.SEMAPI.Baidu
         /// </summary>
         public QualityType[] GetKeywordQuality(List<long> list)
         {
-            QualityType[] zia = null;
-            selectKeyword(out zia, list.ToArray(), 11);
+            QualityType[] qualities = null;
+            selectKeyword(out qualities, list.ToArray(), 11);
 
-            return zia;
+            return qualities;
         }
 
         public Quality10Type[] GetKeywordQuality10(List<long> list)
         {
-            Quality10Type[] zia = null;
-            selectKeyword(out zia, list.ToArray(), 11);
+            Quality10Type[] qualities = null;
+            selectKeyword(out qualities, list.ToArray(), 11);
 
-            return zia;
+            return qualities;
         }
                
         /// <summary>
@@ -409,21 +409,21 @@ namespace Melrenia.SEMAPI.Baidu
             string Url = "https://api.baidu.com/json/sms/service/AdgroupService/getAdgroup";
             // The same campaign id list is used both for the request and to group the results
             // below.
-            long[] cam = this.selectCampaign();
+            long[] campaignIds = this.selectCampaign();
             SendParameters<AdgroupModel> send = new SendParameters<AdgroupModel>() { header = AuthHeader };
-            BackParameters<AdgroupModel> back = send.getOperationRecord(send.header, Url, send.SelectAdgroup(cam, 3, "adgroupId,campaignId"));
+            BackParameters<AdgroupModel> back = send.getOperationRecord(send.header, Url, send.SelectAdgroup(campaignIds, 3, "adgroupId,campaignId"));
             ResHeader header = new ResHeader();
             if (back.body != null && back.body.data.Length > 0)
             {
                 List<CampaignAdgroupId> list = new List<CampaignAdgroupId>();
                 // One entry is produced for each requested campaign, even when nothing matches it;
                 // that entry gets an empty id array.
-                foreach (long item in cam)
+                foreach (long item in campaignIds)
                 {
-                    CampaignAdgroupId cag = new CampaignAdgroupId();
-                    cag.campaignId = item;
-                    cag.adgroupIds = back.body.data.Where(o => o.campaignId == item).ToList().ConvertAll(o => o.adgroupId.Value).ToArray();
-                    list.Add(cag);
+                    CampaignAdgroupId entry = new CampaignAdgroupId();
+                    entry.campaignId = item;
+                    entry.adgroupIds = back.body.data.Where(o => o.campaignId == item).ToList().ConvertAll(o => o.adgroupId.Value).ToArray();
+                    list.Add(entry);
                 }
                 model = list.ToArray();
             }
@@ -453,10 +453,10 @@ namespace Melrenia.SEMAPI.Baidu
                 // The output keeps the order of the id argument, one entry per id.
                 foreach (long item in id)
                 {
-                    CampaignAdgroupId cag = new CampaignAdgroupId();
-                    cag.campaignId = item;
-                    cag.adgroupIds = back.body.data.Where(o => o.campaignId == item).ToList().ConvertAll(o => o.adgroupId.Value).ToArray();
-                    list.Add(cag);
+                    CampaignAdgroupId entry = new CampaignAdgroupId();
+                    entry.campaignId = item;
+                    entry.adgroupIds = back.body.data.Where(o => o.campaignId == item).ToList().ConvertAll(o => o.adgroupId.Value).ToArray();
+                    list.Add(entry);
                 }
                 model = list.ToArray();
             }

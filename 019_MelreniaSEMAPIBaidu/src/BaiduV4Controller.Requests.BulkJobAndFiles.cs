@@ -225,22 +225,22 @@ namespace Melrenia.SEMAPI.Baidu
             }
             // Both files sit in the same "File" folder and share one base name, differing only in
             // the .gz and .txt extensions.
-            string serverFile = string.Format(dir + "\\{0}.gz", fileName);
+            string gzFile = string.Format(dir + "\\{0}.gz", fileName);
             string localFile = string.Format(dir + "\\{0}.txt", fileName);
             WebClient myWebClient = new WebClient();
             //生成本地文件
-            myWebClient.DownloadFile(netAdress, serverFile);
-            FileStream fsGz = new FileStream(serverFile, FileMode.Open, FileAccess.Read);
+            myWebClient.DownloadFile(netAdress, gzFile);
+            FileStream fsGz = new FileStream(gzFile, FileMode.Open, FileAccess.Read);
             FileStream fsNormal = new FileStream(localFile, FileMode.Create, FileAccess.Write);
             const int SIZE = 8192;
-            int l = 0;
-            byte[] bContent = new byte[SIZE];
+            int bytesRead = 0;
+            byte[] buffer = new byte[SIZE];
             GZipStream gZipReadingStream = new GZipStream(fsGz, CompressionMode.Decompress);
-            // Read returns 0 only at the end of the decompressed data. Each pass writes just the l
-            // bytes actually read, which can be fewer than SIZE.
-            while ((l = gZipReadingStream.Read(bContent, 0, SIZE)) > 0)
+            // Read returns 0 only at the end of the decompressed data. Each pass writes just the
+            // bytesRead bytes actually read, which can be fewer than SIZE.
+            while ((bytesRead = gZipReadingStream.Read(buffer, 0, SIZE)) > 0)
             {
-                fsNormal.Write(bContent, 0, l);
+                fsNormal.Write(buffer, 0, bytesRead);
             }
             //关闭压缩文件流
             gZipReadingStream.Close();
@@ -253,7 +253,7 @@ namespace Melrenia.SEMAPI.Baidu
             try
             {
                 //删除下载文件
-                File.Delete(serverFile);
+                File.Delete(gzFile);
             }
             catch
             {

@@ -29,17 +29,17 @@ namespace Melrenia.SEMAPI.Baidu
             
             // The same request goes out twice, differing only in the third argument (0, then 1),
             // and both answers are joined into one array.
-            BackParameters<KeywordModel> test = parameters.getOperationRecord(parameters.header, path, parameters.SelectKeyword(id,(int)type, 0, "keywordId,adgroupId,campaignId,pcQuality,mobileQuality"));
-            BackParameters<KeywordModel> test1 = parameters.getOperationRecord(parameters.header, path, parameters.SelectKeyword(id, (int)type, 1, "keywordId,adgroupId,campaignId,pcQuality,mobileQuality"));
-            ResHeader resh = new global::Melrenia.SEMAPI.Baidu.Model.ResHeader();
+            BackParameters<KeywordModel> back = parameters.getOperationRecord(parameters.header, path, parameters.SelectKeyword(id,(int)type, 0, "keywordId,adgroupId,campaignId,pcQuality,mobileQuality"));
+            BackParameters<KeywordModel> back1 = parameters.getOperationRecord(parameters.header, path, parameters.SelectKeyword(id, (int)type, 1, "keywordId,adgroupId,campaignId,pcQuality,mobileQuality"));
+            ResHeader header = new global::Melrenia.SEMAPI.Baidu.Model.ResHeader();
             // Only the first response decides whether model gets filled. If the first call returns
             // nothing, model is null even when the second call returned rows.
-            if (test.body != null && test.body.data.Length > 0)
+            if (back.body != null && back.body.data.Length > 0)
             {
                 
                 // The first call's rows come first, then the second call's. With 3 rows and 2
                 // rows, model holds 5 entries, and the same keywordId may appear twice.
-                model = ConvertObject.ConvertToJson<QualityType>(test.body.data.Concat(test1.body.data).ToArray());
+                model = ConvertObject.ConvertToJson<QualityType>(back.body.data.Concat(back1.body.data).ToArray());
                 
             }
             else
@@ -47,11 +47,11 @@ namespace Melrenia.SEMAPI.Baidu
 
             // The returned header is always the first call's. Status from the second call is never
             // reported to the caller.
-            if (test.header != null)
+            if (back.header != null)
             {
-                resh = test.header;
+                header = back.header;
             }
-            return resh;
+            return header;
         }
         /// <summary>
         /// 通过关键词id获取质量度.
@@ -66,25 +66,25 @@ namespace Melrenia.SEMAPI.Baidu
             SendParameters<KeywordModel> parameters = new SendParameters<KeywordModel>() { header = AuthHeader };
 
             //获取两个平台的质量度
-            BackParameters<KeywordModel> test = parameters.getOperationRecord(parameters.header, path, parameters.SelectKeyword(id, (int)type, 0,null));
+            BackParameters<KeywordModel> back = parameters.getOperationRecord(parameters.header, path, parameters.SelectKeyword(id, (int)type, 0,null));
             // As in the overload above, only the first response's body and header decide the
             // result. The second call's rows are only appended after the first call's.
-            BackParameters<KeywordModel> test1 = parameters.getOperationRecord(parameters.header, path, parameters.SelectKeyword(id, (int)type, 1,null));
+            BackParameters<KeywordModel> back1 = parameters.getOperationRecord(parameters.header, path, parameters.SelectKeyword(id, (int)type, 1,null));
 
-            ResHeader resh = new ResHeader();
-            if (test.body != null && test.body.data.Length > 0)
+            ResHeader header = new ResHeader();
+            if (back.body != null && back.body.data.Length > 0)
             {
                 // The rows are converted to Quality10Type rather than QualityType. Passing null as
                 // the field list leaves the choice of fields to SelectKeyword.
-                model = ConvertObject.ConvertToJson<Quality10Type>(test.body.data.Concat(test1.body.data).ToArray());
+                model = ConvertObject.ConvertToJson<Quality10Type>(back.body.data.Concat(back1.body.data).ToArray());
             }
             else
                 model = null;
-            if (test.header != null)
+            if (back.header != null)
             {
-                resh = test.header;
+                header = back.header;
             }
-            return resh;
+            return header;
         }
         /// <summary>
         /// 根据广告组的id获取库里存在的关键词.
@@ -99,36 +99,36 @@ namespace Melrenia.SEMAPI.Baidu
             SendParameters<KeywordModel> parameters = new SendParameters<KeywordModel>() { header = AuthHeader };
             // The method's type argument goes in the third position, where the quality-score
             // overloads pass 0 and 1. The second position is fixed at 5.
-            BackParameters<KeywordModel> test = parameters.getOperationRecord(parameters.header, path, parameters.SelectKeyword(id,5, type, null));
-            ResHeader resh = new ResHeader();
-            if (test.body != null && test.body.data.Length > 0)
+            BackParameters<KeywordModel> back = parameters.getOperationRecord(parameters.header, path, parameters.SelectKeyword(id,5, type, null));
+            ResHeader header = new ResHeader();
+            if (back.body != null && back.body.data.Length > 0)
             {
-                List<GroupKeyword> ggk = new List<GroupKeyword>();
+                List<GroupKeyword> groups = new List<GroupKeyword>();
                 // There is one result entry per requested id, in the same order as id. An id with
                 // no matching keyword still gets an entry with an empty array, and a repeated id
                 // gets a repeated entry.
                 foreach (long item in id)
                 {
-                    GroupKeyword gk = new GroupKeyword();
-                    gk.adgroupId = item;
+                    GroupKeyword group = new GroupKeyword();
+                    group.adgroupId = item;
                     // Rows are matched on adgroupId only. A returned row whose adgroupId is not in
                     // id appears in no entry.
-                    gk.keywordTypes = test.body.data.Where(o => o.adgroupId == item).ToArray();
+                    group.keywordTypes = back.body.data.Where(o => o.adgroupId == item).ToArray();
                     
 
-                    ggk.Add(gk);
+                    groups.Add(group);
                 }
 
-                model = ggk.ToArray();
+                model = groups.ToArray();
             }
             else
                 model = null;
 
-            if (test.header != null)
+            if (back.header != null)
             {
-                resh = test.header;
+                header = back.header;
             }
-            return resh;
+            return header;
         }
         /// <summary>
         /// 根据广告组的id获取库里存在的关键词id.
@@ -143,33 +143,33 @@ namespace Melrenia.SEMAPI.Baidu
             SendParameters<KeywordModel> parameters = new SendParameters<KeywordModel>() { header = AuthHeader };
             // Only adgroupId and keywordId are asked for, because those are the only fields read
             // below.
-            BackParameters<KeywordModel> test = parameters.getOperationRecord(parameters.header, path, parameters.SelectKeyword(id, 5, type, "adgroupId,keywordId"));
-            ResHeader resh = new ResHeader();
-            if (test.body != null && test.body.data.Length > 0)
+            BackParameters<KeywordModel> back = parameters.getOperationRecord(parameters.header, path, parameters.SelectKeyword(id, 5, type, "adgroupId,keywordId"));
+            ResHeader header = new ResHeader();
+            if (back.body != null && back.body.data.Length > 0)
             {
-                List<GroupKeywordId> ggk = new List<GroupKeywordId>();
+                List<GroupKeywordId> groups = new List<GroupKeywordId>();
                 foreach (long item in id)
                 {
-                    GroupKeywordId gk = new GroupKeywordId();
-                    gk.adgroupId = item;
+                    GroupKeywordId group = new GroupKeywordId();
+                    group.adgroupId = item;
                     // Every matched row must carry a keywordId. Reading Value on a null keywordId
                     // throws InvalidOperationException.
-                    gk.keywordIds = test.body.data.Where(o => o.adgroupId == item).ToList().ConvertAll<long>(o => o.keywordId.Value).ToArray();
+                    group.keywordIds = back.body.data.Where(o => o.adgroupId == item).ToList().ConvertAll<long>(o => o.keywordId.Value).ToArray();
 
 
-                    ggk.Add(gk);
+                    groups.Add(group);
                 }
 
-                model = ggk.ToArray();
+                model = groups.ToArray();
             }
             else
                 model = null;
 
-            if (test.header != null)
+            if (back.header != null)
             {
-                resh = test.header;
+                header = back.header;
             }
-            return resh;
+            return header;
         }
         /// <summary>
         /// 查询所有广告组下的关键词，只获取id.
@@ -182,22 +182,22 @@ namespace Melrenia.SEMAPI.Baidu
             SendParameters<KeywordModel> parameters = new SendParameters<KeywordModel>() { header = AuthHeader };
             // The ids sent are whatever selectAdgroup() returns, so this covers every ad group
             // that call yields.
-            BackParameters<KeywordModel> test = parameters.getOperationRecord(parameters.header, path, parameters.SelectKeyword(selectAdgroup(), 5, type, null));
-            ResHeader resh = new ResHeader();
-            if (test.body != null && test.body.data.Length > 0)
+            BackParameters<KeywordModel> back = parameters.getOperationRecord(parameters.header, path, parameters.SelectKeyword(selectAdgroup(), 5, type, null));
+            ResHeader header = new ResHeader();
+            if (back.body != null && back.body.data.Length > 0)
             {
                 // The ids come back flat, in response order, with no grouping by ad group. Every
                 // row must carry a keywordId here as well.
-                id = test.body.data.Select(c => c.keywordId.Value).ToArray();
+                id = back.body.data.Select(c => c.keywordId.Value).ToArray();
             }
             else
                 id = null;
 
-            if (test.header != null)
+            if (back.header != null)
             {
-                resh = test.header;
+                header = back.header;
             }
-            return resh;
+            return header;
         }
         #endregion
 
@@ -212,23 +212,23 @@ namespace Melrenia.SEMAPI.Baidu
             SendParameters<KeywordModel> parameters = new SendParameters<KeywordModel>() { header = AuthHeader };
 
             // Whatever array the caller passes is sent as is. Only the response can replace it.
-            BackParameters<KeywordModel> test = parameters.getOperationRecord(parameters.header, path, parameters.Insert(model));
+            BackParameters<KeywordModel> back = parameters.getOperationRecord(parameters.header, path, parameters.Insert(model));
 
-            ResHeader resh = new ResHeader();
+            ResHeader header = new ResHeader();
             // The caller's array is replaced only when the service returns rows. Otherwise the ref
             // argument keeps the objects that were sent, and the header is the only sign of the
             // outcome.
-            if (test.body != null && test.body.data.Length > 0)
+            if (back.body != null && back.body.data.Length > 0)
             {
                 // The returned array replaces the caller's reference outright. Its length and
                 // order follow the response, not the input.
-                model = test.body.data;
+                model = back.body.data;
             }
-            if (test.header != null)
+            if (back.header != null)
             {
-                resh = test.header;
+                header = back.header;
             }
-            return resh;
+            return header;
         }
         /// <summary>
         /// 更新关键词.
@@ -240,20 +240,20 @@ namespace Melrenia.SEMAPI.Baidu
             string path = "https://api.baidu.com/json/sms/service/KeywordService/updateWord";
             SendParameters<KeywordModel> parameters = new SendParameters<KeywordModel>() { header = AuthHeader };
 
-            BackParameters<KeywordModel> test = parameters.getOperationRecord(parameters.header, path, parameters.Update(model));
+            BackParameters<KeywordModel> back = parameters.getOperationRecord(parameters.header, path, parameters.Update(model));
 
-            ResHeader resh = new ResHeader();
+            ResHeader header = new ResHeader();
             // The rule is the same as for insertKeyword: the ref array is swapped for the response
             // rows only when there are any.
-            if (test.body != null && test.body.data.Length > 0)
+            if (back.body != null && back.body.data.Length > 0)
             {
-                model = test.body.data;
+                model = back.body.data;
             }
-            if (test.header != null)
+            if (back.header != null)
             {
-                resh = test.header;
+                header = back.header;
             }
-            return resh;
+            return header;
         }
         /// <summary>
         /// 删除关键词.
@@ -266,15 +266,15 @@ namespace Melrenia.SEMAPI.Baidu
             SendParameters<KeywordModel> parameters = new SendParameters<KeywordModel>() { header = AuthHeader };
 
             // Deletion gives back no rows, so the header is the only result.
-            BackParameters<KeywordModel> test = parameters.getOperationRecord(parameters.header, path, parameters.Delete(id));
+            BackParameters<KeywordModel> back = parameters.getOperationRecord(parameters.header, path, parameters.Delete(id));
 
-            ResHeader resh = new ResHeader();
+            ResHeader header = new ResHeader();
            
-            if (test.header != null)
+            if (back.header != null)
             {
-                resh = test.header;
+                header = back.header;
             }
-            return resh;
+            return header;
         }
         #endregion
         #region creative
@@ -289,20 +289,20 @@ namespace Melrenia.SEMAPI.Baidu
             
             // The method's type goes in the third position, and the second is fixed at 5, as in
             // the keyword queries by ad group.
-            BackParameters<CreativeModel> test = parameters.getOperationRecord(parameters.header, path, parameters.SelectCreative(selectAdgroup(),5, type, null));
-            ResHeader resh = new ResHeader();
-            if (test.body != null && test.body.data.Length > 0)
+            BackParameters<CreativeModel> back = parameters.getOperationRecord(parameters.header, path, parameters.SelectCreative(selectAdgroup(),5, type, null));
+            ResHeader header = new ResHeader();
+            if (back.body != null && back.body.data.Length > 0)
             {
-                model = test.body.data;
+                model = back.body.data;
             }
             else
                 model = null;
 
-            if (test.header != null)
+            if (back.header != null)
             {
-                resh = test.header;
+                header = back.header;
             }
-            return resh;
+            return header;
         }
         /// <summary>
         /// This is the same query as the overload above, but for the ad group ids the caller
@@ -313,20 +313,20 @@ namespace Melrenia.SEMAPI.Baidu
             string path = "https://api.baidu.com/json/sms/service/CreativeService/getCreative";
             SendParameters<CreativeModel> parameters = new SendParameters<CreativeModel>() { header = AuthHeader };
 
-            BackParameters<CreativeModel> test = parameters.getOperationRecord(parameters.header, path, parameters.SelectCreative(id, 5, type, null));
-            ResHeader resh = new ResHeader();
-            if (test.body != null && test.body.data.Length > 0)
+            BackParameters<CreativeModel> back = parameters.getOperationRecord(parameters.header, path, parameters.SelectCreative(id, 5, type, null));
+            ResHeader header = new ResHeader();
+            if (back.body != null && back.body.data.Length > 0)
             {
-                model = test.body.data;
+                model = back.body.data;
             }
             else
                 model = null;
 
-            if (test.header != null)
+            if (back.header != null)
             {
-                resh = test.header;
+                header = back.header;
             }
-            return resh;
+            return header;
         }
         /// <summary>
         /// Ads are grouped per requested ad group id. The request is built with SelectKeyword and
@@ -336,66 +336,66 @@ namespace Melrenia.SEMAPI.Baidu
         {
             string path = "https://api.baidu.com/json/sms/service/CreativeService/getCreative";
             SendParameters<CreativeModel> parameters = new SendParameters<CreativeModel>() { header = AuthHeader };
-            BackParameters<CreativeModel> test = parameters.getOperationRecord(parameters.header, path, parameters.SelectKeyword(id, 11, type, null));
-            ResHeader resh = new ResHeader();
-            if (test.body != null && test.body.data.Length > 0)
+            BackParameters<CreativeModel> back = parameters.getOperationRecord(parameters.header, path, parameters.SelectKeyword(id, 11, type, null));
+            ResHeader header = new ResHeader();
+            if (back.body != null && back.body.data.Length > 0)
             {
-                List<GroupCreative> ggk = new List<GroupCreative>();
+                List<GroupCreative> groups = new List<GroupCreative>();
                 // There is one entry per requested id, in input order. An id with no ads gets an
                 // empty creativeTypes array, and a repeated id gets a repeated entry.
                 foreach (long item in id)
                 {
-                    GroupCreative gk = new GroupCreative();
-                    gk.adgroupId = item;
-                    gk.creativeTypes = test.body.data.Where(o => o.adgroupId == item).ToArray();
+                    GroupCreative group = new GroupCreative();
+                    group.adgroupId = item;
+                    group.creativeTypes = back.body.data.Where(o => o.adgroupId == item).ToArray();
 
 
-                    ggk.Add(gk);
+                    groups.Add(group);
                 }
 
-                model = ggk.ToArray();
+                model = groups.ToArray();
             }
             else
                 model = null;
 
-            if (test.header != null)
+            if (back.header != null)
             {
-                resh = test.header;
+                header = back.header;
             }
-            return resh;
+            return header;
         }
         public ResHeader selectCreative(out GroupCreativeId[] model, long[] id, int type = 0)
         {
             string path = "https://api.baidu.com/json/sms/service/CreativeService/getCreative";
             SendParameters<CreativeModel> parameters = new SendParameters<CreativeModel>() { header = AuthHeader };
             // Only adgroupId and creativeId are requested, which is all the grouping below reads.
-            BackParameters<CreativeModel> test = parameters.getOperationRecord(parameters.header, path, parameters.SelectKeyword(id, 11, type, "adgroupId,creativeId"));
-            ResHeader resh = new ResHeader();
-            if (test.body != null && test.body.data.Length > 0)
+            BackParameters<CreativeModel> back = parameters.getOperationRecord(parameters.header, path, parameters.SelectKeyword(id, 11, type, "adgroupId,creativeId"));
+            ResHeader header = new ResHeader();
+            if (back.body != null && back.body.data.Length > 0)
             {
-                List<GroupCreativeId> ggk = new List<GroupCreativeId>();
+                List<GroupCreativeId> groups = new List<GroupCreativeId>();
                 foreach (long item in id)
                 {
-                    GroupCreativeId gk = new GroupCreativeId();
-                    gk.adgroupId = item;
+                    GroupCreativeId group = new GroupCreativeId();
+                    group.adgroupId = item;
                     // Every matched row must carry a creativeId. A null creativeId makes Value
                     // throw.
-                    gk.creativeIds = test.body.data.Where(o => o.adgroupId == item).ToList().ConvertAll<long>(o => o.creativeId.Value).ToArray();
+                    group.creativeIds = back.body.data.Where(o => o.adgroupId == item).ToList().ConvertAll<long>(o => o.creativeId.Value).ToArray();
 
 
-                    ggk.Add(gk);
+                    groups.Add(group);
                 }
 
-                model = ggk.ToArray();
+                model = groups.ToArray();
             }
             else
                 model = null;
 
-            if (test.header != null)
+            if (back.header != null)
             {
-                resh = test.header;
+                header = back.header;
             }
-            return resh;
+            return header;
         }
         /// <summary>
         /// This overload takes a single id and uses second argument 7 instead of 5 or 11.
@@ -406,26 +406,26 @@ namespace Melrenia.SEMAPI.Baidu
             SendParameters<CreativeModel> parameters = new SendParameters<CreativeModel>() { header = AuthHeader };
             // The single id is wrapped in a one-element array, so the result has at most one
             // GroupCreative.
-            BackParameters<CreativeModel> test = parameters.getOperationRecord(parameters.header, path, parameters.SelectCreative(new long[] { id }, 7, type, null));
-            ResHeader resh = new ResHeader();
-            if (test.body != null && test.body.data.Length > 0)
+            BackParameters<CreativeModel> back = parameters.getOperationRecord(parameters.header, path, parameters.SelectCreative(new long[] { id }, 7, type, null));
+            ResHeader header = new ResHeader();
+            if (back.body != null && back.body.data.Length > 0)
             {
-                GroupCreative gk = new GroupCreative();
-                gk.adgroupId = id;
+                GroupCreative group = new GroupCreative();
+                group.adgroupId = id;
                 // Rows are filtered again on adgroupId, so rows for any other ad group are
                 // dropped.
-                gk.creativeTypes = test.body.data.Where(o => o.adgroupId == id).ToArray();
+                group.creativeTypes = back.body.data.Where(o => o.adgroupId == id).ToArray();
 
-                model = new GroupCreative[] { gk };
+                model = new GroupCreative[] { group };
             }
             else
                 model = null;
 
-            if (test.header != null)
+            if (back.header != null)
             {
-                resh = test.header;
+                header = back.header;
             }
-            return resh;
+            return header;
         }
 
         public ResHeader insertCreative(ref CreativeModel[] model)
@@ -435,18 +435,18 @@ namespace Melrenia.SEMAPI.Baidu
 
             // The ref array is replaced by the response rows only when rows come back. Otherwise
             // the caller keeps the input objects.
-            BackParameters<CreativeModel> test = parameters.getOperationRecord(parameters.header, path, parameters.Insert(model));
+            BackParameters<CreativeModel> back = parameters.getOperationRecord(parameters.header, path, parameters.Insert(model));
 
-            ResHeader resh = new ResHeader();
-            if (test.body != null && test.body.data.Length > 0)
+            ResHeader header = new ResHeader();
+            if (back.body != null && back.body.data.Length > 0)
             {
-                model = test.body.data;
+                model = back.body.data;
             }
-            if (test.header != null)
+            if (back.header != null)
             {
-                resh = test.header;
+                header = back.header;
             }
-            return resh;
+            return header;
         }
         public ResHeader updateCreative(ref CreativeModel[] model)
         {
@@ -455,18 +455,18 @@ namespace Melrenia.SEMAPI.Baidu
 
             // The update works the same way as insertCreative: the response rows, when present,
             // replace the caller's array.
-            BackParameters<CreativeModel> test = parameters.getOperationRecord(parameters.header, path, parameters.Update(model));
+            BackParameters<CreativeModel> back = parameters.getOperationRecord(parameters.header, path, parameters.Update(model));
 
-            ResHeader resh = new ResHeader();
-            if (test.body != null && test.body.data.Length > 0)
+            ResHeader header = new ResHeader();
+            if (back.body != null && back.body.data.Length > 0)
             {
-                model = test.body.data;
+                model = back.body.data;
             }
-            if (test.header != null)
+            if (back.header != null)
             {
-                resh = test.header;
+                header = back.header;
             }
-            return resh;
+            return header;
         }
         public ResHeader deleteCreative(long[] id)
         {
@@ -474,14 +474,14 @@ namespace Melrenia.SEMAPI.Baidu
             SendParameters<CreativeModel> parameters = new SendParameters<CreativeModel>() { header = AuthHeader };
 
             // Only the header carries the outcome of the delete.
-            BackParameters<CreativeModel> test = parameters.getOperationRecord(parameters.header, path, parameters.Delete(id));
+            BackParameters<CreativeModel> back = parameters.getOperationRecord(parameters.header, path, parameters.Delete(id));
 
-            ResHeader resh = new ResHeader();
-            if (test.header != null)
+            ResHeader header = new ResHeader();
+            if (back.header != null)
             {
-                resh = test.header;
+                header = back.header;
             }
-            return resh;
+            return header;
         }
         #endregion
 
@@ -495,19 +495,19 @@ namespace Melrenia.SEMAPI.Baidu
             string path = "https://api.baidu.com/json/sms/service/ReportService/getRealTimeData";
             SendParameters<RealTimeResultModel> parameters = new SendParameters<RealTimeResultModel>() { header = AuthHeader };
 
-            BackParameters<RealTimeResultModel> test = parameters.getOperationRecord(parameters.header, path, parameters.SelectObjects(model));
+            BackParameters<RealTimeResultModel> back = parameters.getOperationRecord(parameters.header, path, parameters.SelectObjects(model));
 
-            ResHeader resh = new ResHeader();
-            RealTimeResultModel[] re = null;
-            if (test.body != null && test.body.data.Length > 0)
+            ResHeader header = new ResHeader();
+            RealTimeResultModel[] rows = null;
+            if (back.body != null && back.body.data.Length > 0)
             {
-                re = test.body.data;
+                rows = back.body.data;
             }
-            if (test.header != null)
+            if (back.header != null)
             {
-                resh = test.header;
+                header = back.header;
             }
-            return re;
+            return rows;
         }
         /// <summary>
         /// Search-term report. Like the report above, it returns null on an empty response and does
@@ -518,19 +518,19 @@ namespace Melrenia.SEMAPI.Baidu
             string path = "https://api.baidu.com/json/sms/service/ReportService/getRealTimeQueryData";
             SendParameters<RealTimeQueryResultModel> parameters = new SendParameters<RealTimeQueryResultModel>() { header = AuthHeader };
 
-            BackParameters<RealTimeQueryResultModel> test = parameters.getOperationRecord(parameters.header, path, parameters.SelectObjects(model));
+            BackParameters<RealTimeQueryResultModel> back = parameters.getOperationRecord(parameters.header, path, parameters.SelectObjects(model));
 
-            ResHeader resh = new ResHeader();
-            RealTimeQueryResultModel[] re = null;
-            if (test.body != null && test.body.data.Length > 0)
+            ResHeader header = new ResHeader();
+            RealTimeQueryResultModel[] rows = null;
+            if (back.body != null && back.body.data.Length > 0)
             {
-                re = test.body.data;
+                rows = back.body.data;
             }
-            if (test.header != null)
+            if (back.header != null)
             {
-                resh = test.header;
+                header = back.header;
             }
-            return re;
+            return rows;
         }
         /// <summary>
         /// Keyword-ad pair report. It returns null on an empty response, and the response header is
@@ -541,19 +541,19 @@ namespace Melrenia.SEMAPI.Baidu
             string path = "https://api.baidu.com/json/sms/service/ReportService/getRealTimePairData";
             SendParameters<RealTimePairResultModel> parameters = new SendParameters<RealTimePairResultModel>() { header = AuthHeader };
 
-            BackParameters<RealTimePairResultModel> test = parameters.getOperationRecord(parameters.header, path, parameters.SelectObjects(model));
+            BackParameters<RealTimePairResultModel> back = parameters.getOperationRecord(parameters.header, path, parameters.SelectObjects(model));
 
-            ResHeader resh = new ResHeader();
-            RealTimePairResultModel[] re = null;
-            if (test.body != null && test.body.data.Length > 0)
+            ResHeader header = new ResHeader();
+            RealTimePairResultModel[] rows = null;
+            if (back.body != null && back.body.data.Length > 0)
             {
-                re = test.body.data;
+                rows = back.body.data;
             }
-            if (test.header != null)
+            if (back.header != null)
             {
-                resh = test.header;
+                header = back.header;
             }
-            return re;
+            return rows;
         }
         #endregion
     }

@@ -285,7 +285,7 @@ namespace Melrenia.SEMAPI.Baidu.Common
         /// <returns></returns>
         public static BaiduCHAttribute GetBaiduAttribute(this Type t)
         {
-            BaiduCHAttribute ebBaidu = new BaiduCHAttribute();
+            BaiduCHAttribute attribute = new BaiduCHAttribute();
             // Only the first custom attribute on the type is read, so BaiduCHAttribute must be
             // declared first. Any key it leaves out stays at its default.
             var arr = t.GetCustomAttributesData();
@@ -297,24 +297,24 @@ namespace Melrenia.SEMAPI.Baidu.Common
                     switch (namedArg.MemberInfo.Name)
                     {
                         case "Type":
-                            ebBaidu.Type = namedArg.TypedValue.Value.ToString();
+                            attribute.Type = namedArg.TypedValue.Value.ToString();
                             break;
                         case "Field":
-                            ebBaidu.Field = namedArg.TypedValue.Value.ToString();
+                            attribute.Field = namedArg.TypedValue.Value.ToString();
                             break;
                         case "Ids":
-                            ebBaidu.Ids = namedArg.TypedValue.Value.ToString();
+                            attribute.Ids = namedArg.TypedValue.Value.ToString();
                             break;
                         case "IdType":
-                            ebBaidu.IdType = namedArg.TypedValue.Value.ToString();
+                            attribute.IdType = namedArg.TypedValue.Value.ToString();
                             break;
                         case "Temp":
-                            ebBaidu.Temp = namedArg.TypedValue.Value.ToString();
+                            attribute.Temp = namedArg.TypedValue.Value.ToString();
                             break;
                     }
                 }
             }
-            return ebBaidu;
+            return attribute;
         }
 
         public static List<string> GetBaiduField(this Type t, BaiduOperation Operation)

@@ -202,7 +202,7 @@ namespace Melrenia.SEMAPI.Baidu.Common
         /// <returns></returns>
         public BackParameters<T> getOperationRecord(SenderHeader SenderHeader, string url, string data)
         {
-            BackParameters<T> ee = new BackParameters<T>();
+            BackParameters<T> result = new BackParameters<T>();
             // A blank url or blank data returns null rather than an empty result, so callers must
             // check for null as well as for an empty body.
             if (string.IsNullOrWhiteSpace(url) || string.IsNullOrWhiteSpace(data))
@@ -229,10 +229,10 @@ namespace Melrenia.SEMAPI.Baidu.Common
             request.Headers.Add("x-requested-with", "XMLHttpRequest");
             // The body is written and flushed before GetResponse is called, because HttpWebRequest
             // sends its content when the request stream is closed.
-            using (StreamWriter swUploadCookie = new StreamWriter(request.GetRequestStream(), Encoding.GetEncoding("utf-8")))
+            using (StreamWriter requestWriter = new StreamWriter(request.GetRequestStream(), Encoding.GetEncoding("utf-8")))
             {
-                swUploadCookie.Write(data);
-                swUploadCookie.Flush();
+                requestWriter.Write(data);
+                requestWriter.Flush();
             }
             using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
             {
@@ -262,11 +262,11 @@ namespace Melrenia.SEMAPI.Baidu.Common
                     // header and a null body.
                     if (!string.IsNullOrWhiteSpace(respStr))
                     {
-                        ee = JsonConvert.DeserializeObject<BackParameters<T>>(respStr);
+                        result = JsonConvert.DeserializeObject<BackParameters<T>>(respStr);
                     }
                 }
             }
-            return ee;
+            return result;
         }
     }
 
@@ -541,11 +541,11 @@ namespace Melrenia.SEMAPI.Baidu.Common
             this.password = "YOUR_PASSWORD";
             this.token = "YOUR_API_TOKEN";
         }
-        public SenderHeader(string u, string p, string t)
+        public SenderHeader(string username, string password, string token)
         {
-            this.username = u;
-            this.password = p;
-            this.token = t;
+            this.username = username;
+            this.password = password;
+            this.token = token;
         }
         /// <summary>
         /// 用户名
