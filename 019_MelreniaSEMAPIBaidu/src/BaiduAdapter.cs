@@ -25,7 +25,7 @@ namespace Melrenia.SEMAPI.Baidu
             _regionCodeToIdMap = new Dictionary<string, long>();
             using (MelreNia_ClientEntities entities = MelreNia_ClientEntities.GetEntityUseLocalDataSource())
             {
-                List<RegionSearchEngine> regions = entities.RegionSearchEngines.Where(o => o.SearchEngineID == 1L).ToList();
+                List<RegionSearchEngine> regions = entities.RegionSearchEngines.Where(o => o.SearchEngineID == (long)SearchEngineType.Baidu).ToList();
                 foreach (RegionSearchEngine region in regions)
                 {
                     if (region.RegionCode == null)

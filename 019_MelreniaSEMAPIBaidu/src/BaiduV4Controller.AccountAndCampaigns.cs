@@ -49,7 +49,7 @@ namespace Melrenia.SEMAPI.Baidu
                                 CreativeArr[i].ShowURL = CreativeTypeArr[i].pcDisplayUrl;
                                 CreativeArr[i].CreativeState = CreativeTypeArr[i].status;
                                 CreativeArr[i].CreatDateTime = DateTime.Now;
-                                CreativeArr[i].SearchEngineID = 1;
+                                CreativeArr[i].SearchEngineID = (long)SearchEngineType.Baidu;
                             }
                         }
                     }

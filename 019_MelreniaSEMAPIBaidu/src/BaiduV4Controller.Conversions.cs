@@ -139,7 +139,7 @@ namespace Melrenia.SEMAPI.Baidu
                                     campaignArr[index].CreatDateTime = DateTime.Now;
                                     // Every record converted from this API is tagged with search
                                     // engine 1.
-                                    campaignArr[index].SearchEngineID = 1;
+                                    campaignArr[index].SearchEngineID = (long)SearchEngineType.Baidu;
                                     campaignArr[index].CreativeExpression = campaignTypeArr[index].showProb.Value;
 
                                     if (null != campaignTypeArr[index].excludeIp)
@@ -296,7 +296,7 @@ namespace Melrenia.SEMAPI.Baidu
                                 adGroupArr[index].AdGroupState = adGroupTypeArr[index].status.Value;
                                 // Groups read from the API start with OperationStatus 0.
                                 adGroupArr[index].OperationStatus = 0;
-                                adGroupArr[index].SearchEngineID = 1;
+                                adGroupArr[index].SearchEngineID = (long)SearchEngineType.Baidu;
 
                                 if (null != adGroupTypeArr[index].negativeWords)
                                 {
@@ -445,7 +445,7 @@ namespace Melrenia.SEMAPI.Baidu
                                 keywordArr[index].IsEnabled = !keywordTypeArr[index].pause.Value;
                                 keywordArr[index].KeywordState = keywordTypeArr[index].status.Value;
                                 keywordArr[index].CreatDateTime = DateTime.Now;
-                                keywordArr[index].SearchEngineID = 1;
+                                keywordArr[index].SearchEngineID = (long)SearchEngineType.Baidu;
                             }
                         }
                     }

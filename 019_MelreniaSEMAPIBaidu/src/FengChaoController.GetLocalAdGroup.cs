@@ -29,7 +29,7 @@ namespace Melrenia.SEMAPI.Baidu
                 group.CreatDateTime = DateTime.Now;
                 // Only pausestat "1" disables the group; any other value leaves it enabled.
                 group.IsEnabled = item["pausestat"].ToString() == "1" ? false : true;
-                group.SearchEngineID = 1;
+                group.SearchEngineID = (long)SearchEngineType.Baidu;
                 group.OperationStatus = 0;
                 list.Add(group);
             }

@@ -42,7 +42,7 @@ namespace Melrenia.SEMAPI.Baidu
                 // enabled.
                 campaign.IsEnable = item["pausestat"].ToString() == "1" ? false : true;
                 campaign.CreativeExpression = int.Parse(item["showprob"].ToString());
-                campaign.SearchEngineID = 1;
+                campaign.SearchEngineID = (long)SearchEngineType.Baidu;
 
                 // 将推广计划支持的区域id保存至regionIds;
                 wregion = item["wregion"].ToString();

@@ -44,7 +44,7 @@ namespace Melrenia.SEMAPI.Baidu
                 creative.OperationStatus = 0;
                 
                
-                creative.SearchEngineID = 1;
+                creative.SearchEngineID = (long)SearchEngineType.Baidu;
                 
               
                 creative.URL = item["url"].ToString();

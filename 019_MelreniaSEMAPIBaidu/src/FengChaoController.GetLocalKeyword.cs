@@ -34,7 +34,7 @@ namespace Melrenia.SEMAPI.Baidu
                     CreatDateTime = DateTime.Now, 
                     MatchType = kwItem["wmatch"].ToString() == "63" ? 1 : (kwItem["wmatch"].ToString() == "15" ? 3 : 2), 
                     OperationStatus = 0, 
-                    SearchEngineID = 1, 
+                    SearchEngineID = (long)SearchEngineType.Baidu, 
                     Quality = int.Parse(kwItem["pcqscore"].ToString()), 
                     MobileQuality = int.Parse(kwItem["mqscore"].ToString()), 
                     URL = kwItem["wurl"].ToString(), 

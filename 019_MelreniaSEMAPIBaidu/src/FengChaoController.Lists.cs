@@ -25,7 +25,7 @@ namespace Melrenia.SEMAPI.Baidu
             if (dicRegion == null)
             {
                 // Only rows for search engine id 1 are loaded into the lookup.
-                List<RegionSearchEngine> regions = entities.RegionSearchEngines.Where(o => o.SearchEngineID == 1L).ToList();
+                List<RegionSearchEngine> regions = entities.RegionSearchEngines.Where(o => o.SearchEngineID == (long)SearchEngineType.Baidu).ToList();
                 dicRegion = new Dictionary<string, long>();
                 foreach (RegionSearchEngine region in regions)
                 {
