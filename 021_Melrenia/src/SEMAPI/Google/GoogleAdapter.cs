@@ -23,7 +23,7 @@ namespace Melrenia.SEMAPI.Google
         {
             using (MelreNia_ClientEntities entities = MelreNia_ClientEntities.GetEntityUseLocalDataSource())
             {
-                _regionMaps = entities.RegionSearchEngines.Where(o => o.SearchEngineID == 2L).ToList()
+                _regionMaps = entities.RegionSearchEngines.Where(o => o.SearchEngineID == (long)SearchEngineType.Google).ToList()
                     .Select(o => new RegionMap { RegionID = o.RegionID, RegionCode = o.RegionCode, SearchEngine = o.SearchEngineID }).ToList();
             }
         }
