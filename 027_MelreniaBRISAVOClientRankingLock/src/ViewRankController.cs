@@ -62,7 +62,7 @@ namespace Melrenia.BRISAVO.ClientRankingLock.ViewRank
                 RankKeyWordConfigDictionary.Add(item.Key, item.Value);
             }
             var sniffer = new FengChaoKeywordRankSniffer(regionFile, RankKeyWordConfigDictionary);
-            sniffer.ScreenShortTime = true;
+            sniffer.SaveSnapshot = true;
             List<FengChaoLoginCookie> LoginCookies = new List<FengChaoLoginCookie>();
             for (int i = 0; i < keywords.Length; i++)
             {
@@ -148,7 +148,7 @@ namespace Melrenia.BRISAVO.ClientRankingLock.ViewRank
                 RankKeyWordConfigDictionary.Add(item.Key, item.Value);
             }
             var sniffer = new FengChaoKeywordRankSniffer(regionFile, RankKeyWordConfigDictionary);
-            sniffer.ScreenShortTime = true;
+            sniffer.SaveSnapshot = true;
             List<FengChaoLoginCookie> LoginCookies = new List<FengChaoLoginCookie>();
             // The supplied cookie is seeded first, so keywords of its account never trigger a
             // login.

@@ -34,7 +34,7 @@ namespace Melrenia.BRISAVO.FengChaoCapturer
         /// <summary>
         /// When true, the result page of each search is saved at GetSnapPath(SnapType.Rank, ...).
         /// </summary>
-        public bool ScreenShortTime { get; set; }
+        public bool SaveSnapshot { get; set; }
 
         /// <summary>
         /// Searches the keyword and returns its ads ranked top first, then left, then right.
@@ -64,7 +64,7 @@ namespace Melrenia.BRISAVO.FengChaoCapturer
                 ranks[i].Rank = i + 1;
             }
 
-            if (ScreenShortTime && reply.data.html != null)
+            if (SaveSnapshot && reply.data.html != null)
             {
                 string path = GetSnapPath(SnapType.Rank, keywordName, seKeywordID);
                 Directory.CreateDirectory(Path.GetDirectoryName(path));
