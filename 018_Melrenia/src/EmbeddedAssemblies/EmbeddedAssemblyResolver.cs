@@ -90,7 +90,7 @@ internal class EmbeddedAssemblyResolver
         
         string requestedName = ""; 
         string shortName = "";
-        System.Reflection.Assembly resolved = (System.Reflection.Assembly) null;
+        System.Reflection.Assembly resolved = null;
         try
         {
             requestedName = args.Name.Trim();
