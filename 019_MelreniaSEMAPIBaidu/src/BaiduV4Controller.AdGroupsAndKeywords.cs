@@ -314,7 +314,7 @@ namespace Melrenia.SEMAPI.Baidu
                         // A price of exactly 0 is marked as specified so that the update sends it.
                         // The flag is set only for a zero that has a value; a null price keeps
                         // whatever flag the conversion gave it.
-                        if (((double?)item.price) == 0 && item.price.HasValue)
+                        if (item.price == 0 && item.price.HasValue)
                         {
                             item.priceSpecified = true;
                         }

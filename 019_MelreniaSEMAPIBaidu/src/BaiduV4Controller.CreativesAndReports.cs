@@ -437,16 +437,16 @@ namespace Melrenia.SEMAPI.Baidu
                 {
                     request = null;
                 }
-                request.reportType = ((int) 14); //14查看关键词指标汇总
-                request.levelOfDetails = ((int) 11); //13默认汇报级别，可省略，11关键词上查看
+                request.reportType = 14; //14查看关键词指标汇总
+                request.levelOfDetails = 11; //13默认汇报级别，可省略，11关键词上查看
                 // The Specified flags tell the serializer to emit the matching optional values.
                 // Without them, levelOfDetails and device may be left out of the request.
                 request.levelOfDetailsSpecified = (true);
-                request.unitOfTime = ((int) 5); //5按天汇报
+                request.unitOfTime = 5; //5按天汇报
                 // terminalType is passed through unchanged as the device; per the parameter doc, 0
                 // is all terminals, 6 is PC and 3 is wireless.
-                request.device = ((int) terminalType);
-                request.idOnly = ((bool) false);
+                request.device = terminalType;
+                request.idOnly = false;
                 request.deviceSpecified = true;
                 request.startDate = startdate;
                 request.endDate = endDate;
@@ -476,18 +476,18 @@ namespace Melrenia.SEMAPI.Baidu
                 performanceData = new string[] {"cost", "impression", "click"},
                 startDate = dtBegin,
                 endDate = dtEnd,
-                levelOfDetails = ((int) 2),
+                levelOfDetails = 2,
                 levelOfDetailsSpecified = (true),
-                reportType = ((int) 2),
+                reportType = 2,
                 statIds = null,
                 attributes = null,
-                statRange = ((int) 2),
+                statRange = 2,
                 statRangeSpecified = (true),
-                device = ((int) 0),
+                device = 0,
                 deviceSpecified = (true),
-                unitOfTime = ((int) 8),
+                unitOfTime = 8,
                 unitOfTimeSpecified = (true),
-                number = ((int) 100),
+                number = 100,
                 numberSpecified = (true),
                 order = (true),
                 orderSpecified = (true)
@@ -511,7 +511,7 @@ namespace Melrenia.SEMAPI.Baidu
             
             request.campaignIds = (campaignIds);
             request.includeTemp = (includeTemp);
-            request.format = ((int) format);
+            request.format = format;
             request.accountFields = new string[] {"all"};
             request.campaignFields = new string[] {"all"};
             request.adgroupFields = new string[] {"all"};
@@ -532,7 +532,7 @@ namespace Melrenia.SEMAPI.Baidu
 
             request.campaignIds = (campaignIds);
             request.includeTemp = (includeTemp);
-            request.format = ((int)format);
+            request.format = format;
             request.accountFields = new string[] { "all" };
             request.campaignFields = new string[] { "all" };
             request.adgroupFields = new string[] { "all" };

@@ -29,8 +29,8 @@ namespace Melrenia.SEMAPI.Baidu
             
             // The same request goes out twice, differing only in the third argument (0, then 1),
             // and both answers are joined into one array.
-            BackParameters<KeywordModel> back = parameters.getOperationRecord(parameters.header, path, parameters.SelectKeyword(id,(int)type, 0, "keywordId,adgroupId,campaignId,pcQuality,mobileQuality"));
-            BackParameters<KeywordModel> back1 = parameters.getOperationRecord(parameters.header, path, parameters.SelectKeyword(id, (int)type, 1, "keywordId,adgroupId,campaignId,pcQuality,mobileQuality"));
+            BackParameters<KeywordModel> back = parameters.getOperationRecord(parameters.header, path, parameters.SelectKeyword(id,type, 0, "keywordId,adgroupId,campaignId,pcQuality,mobileQuality"));
+            BackParameters<KeywordModel> back1 = parameters.getOperationRecord(parameters.header, path, parameters.SelectKeyword(id, type, 1, "keywordId,adgroupId,campaignId,pcQuality,mobileQuality"));
             ResHeader header = new global::Melrenia.SEMAPI.Baidu.Model.ResHeader();
             // Only the first response decides whether model gets filled. If the first call returns
             // nothing, model is null even when the second call returned rows.
@@ -66,10 +66,10 @@ namespace Melrenia.SEMAPI.Baidu
             SendParameters<KeywordModel> parameters = new SendParameters<KeywordModel>() { header = AuthHeader };
 
             //获取两个平台的质量度
-            BackParameters<KeywordModel> back = parameters.getOperationRecord(parameters.header, path, parameters.SelectKeyword(id, (int)type, 0,null));
+            BackParameters<KeywordModel> back = parameters.getOperationRecord(parameters.header, path, parameters.SelectKeyword(id, type, 0,null));
             // As in the overload above, only the first response's body and header decide the
             // result. The second call's rows are only appended after the first call's.
-            BackParameters<KeywordModel> back1 = parameters.getOperationRecord(parameters.header, path, parameters.SelectKeyword(id, (int)type, 1,null));
+            BackParameters<KeywordModel> back1 = parameters.getOperationRecord(parameters.header, path, parameters.SelectKeyword(id, type, 1,null));
 
             ResHeader header = new ResHeader();
             if (back.body != null && back.body.data.Length > 0)

@@ -68,7 +68,7 @@ namespace Melrenia.SEMAPI.Baidu
             var pagesize = ((FengChaoGetListRequestParams)rd.Params).pageSize;
             if (totalCount > pagesize)
             {
-                var pages = Math.Ceiling((decimal)totalCount / (decimal)pagesize);
+                var pages = Math.Ceiling((decimal)totalCount / pagesize);
                 for (int i = 2; i <= pages; i++)
                 {
                     rd = new CampaignListRequestData(AccountInfo.AccountName, AccountInfo.Password, AccountInfo.SEAccountID.Value, loginCookie, dicSetting, i);
@@ -124,7 +124,7 @@ namespace Melrenia.SEMAPI.Baidu
                 // Page 1 has been fetched already, so the loop starts at 2. Example: totalCount
                 // 250 with pageSize 100 gives Ceiling(2.5) = 3, fetching pages 2 and 3. The
                 // decimal division keeps the partial last page from being dropped.
-                var pages = Math.Ceiling((decimal)totalCount / (decimal)pagesize);
+                var pages = Math.Ceiling((decimal)totalCount / pagesize);
                 for (int i = 2; i <= pages; i++)
                 {
                     rd = new AdGroupListRequestData(AccountInfo.AccountName, AccountInfo.Password, AccountInfo.SEAccountID.Value, loginCookie, dicSetting, i, 0, 0);
@@ -152,7 +152,7 @@ namespace Melrenia.SEMAPI.Baidu
             var pagesize = ((FengChaoGetListRequestParams)rd.Params).pageSize;
             if (totalCount > pagesize)
             {
-                var pages = Math.Ceiling((decimal)totalCount / (decimal)pagesize);
+                var pages = Math.Ceiling((decimal)totalCount / pagesize);
                 for (int i = 2; i <= pages; i++)
                 {
                     rd = new AdGroupListRequestData(AccountInfo.AccountName, AccountInfo.Password, AccountInfo.SEAccountID.Value, loginCookie, dicSetting, i, 1, campaignid);
@@ -180,7 +180,7 @@ namespace Melrenia.SEMAPI.Baidu
             var pagesize = ((FengChaoGetListRequestParams)rd.Params).pageSize;
             if (totalCount > pagesize)
             {
-                var pages = Math.Ceiling((decimal)totalCount / (decimal)pagesize);
+                var pages = Math.Ceiling((decimal)totalCount / pagesize);
                 for (int i = 2; i <= pages; i++)
                 {
                     rd = new KeywordListRequestData(AccountInfo.AccountName, AccountInfo.Password, AccountInfo.SEAccountID.Value, loginCookie, dicSetting, i, 0, 0);
@@ -207,7 +207,7 @@ namespace Melrenia.SEMAPI.Baidu
             var pagesize = ((FengChaoGetListRequestParams)rd.Params).pageSize;
             if (totalCount > pagesize)
             {
-                var pages = Math.Ceiling((decimal)totalCount / (decimal)pagesize);
+                var pages = Math.Ceiling((decimal)totalCount / pagesize);
                 for (int i = 2; i <= pages; i++)
                 {
                     rd = new KeywordListRequestData(AccountInfo.AccountName, AccountInfo.Password, AccountInfo.SEAccountID.Value, loginCookie, dicSetting, i, 1, campaignid);
@@ -235,7 +235,7 @@ namespace Melrenia.SEMAPI.Baidu
             var pagesize = ((FengChaoGetListRequestParams)rd.Params).pageSize;
             if (totalCount > pagesize)
             {
-                var pages = Math.Ceiling((decimal)totalCount / (decimal)pagesize);
+                var pages = Math.Ceiling((decimal)totalCount / pagesize);
                 for (int i = 2; i <= pages; i++)
                 {
                     rd = new CreativeListRequestData(AccountInfo.AccountName, AccountInfo.Password, AccountInfo.SEAccountID.Value, loginCookie, dicSetting, i, 0, 0);
