@@ -136,8 +136,7 @@ namespace Melrenia.SEMAPI.Baidu
             {
                 //获取账户
                 AccountModel accountType = new AccountModel();
-                ResHeader result = null;
-                result = selectAccount(ref accountType);
+                ResHeader result = selectAccount(ref accountType);
 
                 if (accountType != null)
                 {

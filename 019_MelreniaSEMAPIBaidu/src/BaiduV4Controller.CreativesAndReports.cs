@@ -428,8 +428,7 @@ namespace Melrenia.SEMAPI.Baidu
             ReportRequestModel request = new ReportRequestModel();
             try
             {
-                var model = eSEMDataFormatType;
-                if (model == ESEMDataFormatType.SearchReport)
+                if (eSEMDataFormatType == ESEMDataFormatType.SearchReport)
                 {
                     request.performanceData = new string[] {"impression", "click", "cost", "position"};
                 }
@@ -467,7 +466,6 @@ namespace Melrenia.SEMAPI.Baidu
         /// <returns></returns>
         public RealTimeResultModel[] getAccountReport(DateTime dtBegin, DateTime dtEnd)
         {
-            RealTimeResultModel[] rtrs;
             // The request asks for cost, impressions and clicks over the given dates, with up to
             // 100 rows (number = 100) and order set to true. Each field that has a Specified
             // companion sets it to true so that the field is sent.
@@ -492,8 +490,7 @@ namespace Melrenia.SEMAPI.Baidu
                 order = (true),
                 orderSpecified = (true)
             };
-            rtrs = selectReport(rtr);
-            return rtrs;
+            return selectReport(rtr);
         }
         #endregion
 
@@ -542,8 +539,7 @@ namespace Melrenia.SEMAPI.Baidu
             ;
 
             // This variant returns the header so the caller can check status and failures itself.
-            var header = selectObjects(request, out response);
-            return header;
+            return selectObjects(request, out response);
         }
 
         /// <summary>

@@ -105,7 +105,6 @@ namespace Melrenia.SEMAPI.Baidu
         /// </summary>
         public List<AdGroup> GetFengchaoAdGroup(long seAccountId, List<long> campaignIds)
         {
-            List<AdGroup> list = new List<AdGroup>();
             FengChaoDataCapturer<AdGroupListRequestData> client = new FengChaoDataCapturer<AdGroupListRequestData>();
             AdGroupListRequestData rd = new AdGroupListRequestData(AccountInfo.AccountName, AccountInfo.Password, AccountInfo.SEAccountID.Value, loginCookie, dicSetting, 1, 0, 0);
             var response = client.GetData<IFengChaoGetListResponseData>(rd);
@@ -133,8 +132,7 @@ namespace Melrenia.SEMAPI.Baidu
                 }
 
             }
-            list = GetLocalAdGroup(ilist);
-            return list;
+            return GetLocalAdGroup(ilist);
         }
         /// <summary>
         /// Same paging as the account-wide overload, but the request passes 1 and the campaign id
@@ -142,7 +140,6 @@ namespace Melrenia.SEMAPI.Baidu
         /// </summary>
         public List<AddAdGroup> GetFengchaoAdGroup(long campaignid)
         {
-            List<AddAdGroup> list = new List<AddAdGroup>();
             FengChaoDataCapturer<AdGroupListRequestData> client = new FengChaoDataCapturer<AdGroupListRequestData>();
             AdGroupListRequestData rd = new AdGroupListRequestData(AccountInfo.AccountName, AccountInfo.Password, AccountInfo.SEAccountID.Value, loginCookie, dicSetting, 1, 1, campaignid);
             var response = client.GetData<IFengChaoGetListResponseData>(rd);
@@ -161,8 +158,7 @@ namespace Melrenia.SEMAPI.Baidu
                 }
 
             }
-            list = GetAddGroup(ilist);
-            return list;
+            return GetAddGroup(ilist);
         }
         /// <summary>
         /// Fetches every keyword in the account across all pages; the arguments are not passed to
@@ -170,7 +166,6 @@ namespace Melrenia.SEMAPI.Baidu
         /// </summary>
         public List<Keyword> GetFengchaoKeyword(long seAccountId, List<long> campaignIds)
         {
-            List<Keyword> list = new List<Keyword>();
             FengChaoDataCapturer<KeywordListRequestData> client = new FengChaoDataCapturer<KeywordListRequestData>();
             KeywordListRequestData rd = new KeywordListRequestData(AccountInfo.AccountName, AccountInfo.Password, AccountInfo.SEAccountID.Value, loginCookie, dicSetting, 1, 0, 0);
             var response = client.GetData<IFengChaoGetListResponseData>(rd);
@@ -189,15 +184,13 @@ namespace Melrenia.SEMAPI.Baidu
                 }
 
             }
-            list = GetLocalKeyword(ilist);
-            return list;
+            return GetLocalKeyword(ilist);
         }
         /// <summary>
         /// Keyword listing for one campaign, with the campaign passed as in the ad group overload.
         /// </summary>
         public List<AddKeyword> GetFengchaoKeyword(long campaignid)
         {
-            List<AddKeyword> list = new List<AddKeyword>();
             FengChaoDataCapturer<KeywordListRequestData> client = new FengChaoDataCapturer<KeywordListRequestData>();
             KeywordListRequestData rd = new KeywordListRequestData(AccountInfo.AccountName, AccountInfo.Password, AccountInfo.SEAccountID.Value, loginCookie, dicSetting, 1, 1, campaignid);
             var response = client.GetData<IFengChaoGetListResponseData>(rd);
@@ -216,8 +209,7 @@ namespace Melrenia.SEMAPI.Baidu
                 }
 
             }
-            list = GetAddKeyword(ilist);
-            return list;
+            return GetAddKeyword(ilist);
         }
         /// <summary>
         /// Fetches every creative in the account across all pages; the arguments are not passed to
@@ -225,7 +217,6 @@ namespace Melrenia.SEMAPI.Baidu
         /// </summary>
         public List<Creative> GetFengchaoCreative(long seAccountId, List<long> campaignIds)
         {
-            List<Creative> list = new List<Creative>();
             FengChaoDataCapturer<CreativeListRequestData> client = new FengChaoDataCapturer<CreativeListRequestData>();
             CreativeListRequestData rd = new CreativeListRequestData(AccountInfo.AccountName, AccountInfo.Password, AccountInfo.SEAccountID.Value, loginCookie, dicSetting, 1, 0, 0);
             var response = client.GetData<IFengChaoGetListResponseData>(rd);
@@ -244,8 +235,7 @@ namespace Melrenia.SEMAPI.Baidu
                 }
 
             }
-            list = GetLocalCreative(ilist);
-            return list;
+            return GetLocalCreative(ilist);
         }
     }
 }

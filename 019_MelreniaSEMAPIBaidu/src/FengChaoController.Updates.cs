@@ -20,7 +20,6 @@ namespace Melrenia.SEMAPI.Baidu
         /// </summary>
         public List<AddCreativeModel> GetFengchaoCreative(long campaignid)
         {
-            List<AddCreativeModel> result = new List<AddCreativeModel>();
             FengChaoDataCapturer<CreativeListRequestData> captuer = new FengChaoDataCapturer<CreativeListRequestData>();
             // The first request asks for page 1. Its response supplies both the first page of rows
             // and the total row count used to plan the remaining pages.
@@ -49,8 +48,7 @@ namespace Melrenia.SEMAPI.Baidu
                     listdata.AddRange(response.Params.data.listData);
                 }
             }
-            result = this.GetAddCreative(listdata);
-            return result;
+            return this.GetAddCreative(listdata);
         }
 
         /// <summary>
