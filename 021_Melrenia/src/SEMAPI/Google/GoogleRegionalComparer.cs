@@ -24,8 +24,7 @@ namespace Melrenia.SEMAPI.Google
             if (Object.ReferenceEquals(obj, null)) return 0;
 
             // The hash comes from RegionID alone so that it agrees with Equals.
-            int hashGoogleRegionalId = obj.RegionID.GetHashCode();
-            return hashGoogleRegionalId;
+            return obj.RegionID.GetHashCode();
         }
     }
 }
