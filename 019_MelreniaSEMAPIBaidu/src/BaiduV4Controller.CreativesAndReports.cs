@@ -84,13 +84,13 @@ namespace Melrenia.SEMAPI.Baidu
                 var func = callBackError;
                 // The error flag passed on is true only when both requests failed; if just one
                 // failed, its failures are still collected but the flag stays false.
-                var flag = header1.status != 0 || header1.status == null;
-                bool falg = false;
-                if (flag)
+                var firstFailed = header1.status != 0 || header1.status == null;
+                bool bothFailed = false;
+                if (firstFailed)
                 {
-                    falg = header2.status != 0 || header2.status == null;
+                    bothFailed = header2.status != 0 || header2.status == null;
                 }
-                HandleException(failures1, func, falg);
+                HandleException(failures1, func, bothFailed);
             }
             catch (Exception e)
             {
@@ -261,13 +261,13 @@ namespace Melrenia.SEMAPI.Baidu
                 var failures1 = failures.ToArray();
                 var func = callBackError;
                 // The flag is true only when both the locked and the unlocked request failed.
-                var flag = header1.status != 0 || header1.status == null;
-                bool falg = false;
-                if (flag)
+                var firstFailed = header1.status != 0 || header1.status == null;
+                bool bothFailed = false;
+                if (firstFailed)
                 {
-                    falg = header.status != 0 || header.status == null;
+                    bothFailed = header.status != 0 || header.status == null;
                 }
-                HandleException(failures1, func, falg);
+                HandleException(failures1, func, bothFailed);
             }
             catch (Exception e)
             {
@@ -372,16 +372,16 @@ namespace Melrenia.SEMAPI.Baidu
                 }
                 if (GroupCreativeIdArr1 != null)
                 {
-                    foreach (GroupCreativeId groupKeywordId in GroupCreativeIdArr1)
+                    foreach (GroupCreativeId groupCreativeId in GroupCreativeIdArr1)
                     {
-                        if (!dicResult.ContainsKey(groupKeywordId.adgroupId.Value))
-                            dicResult.Add(groupKeywordId.adgroupId.Value, groupKeywordId.creativeIds);
+                        if (!dicResult.ContainsKey(groupCreativeId.adgroupId.Value))
+                            dicResult.Add(groupCreativeId.adgroupId.Value, groupCreativeId.creativeIds);
                         else
                         {
                             List<long> lstCreativeId = new List<long>();
-                            lstCreativeId.AddRange(dicResult[groupKeywordId.adgroupId.Value]);
-                            lstCreativeId.AddRange(groupKeywordId.creativeIds);
-                            dicResult[groupKeywordId.adgroupId.Value] = lstCreativeId.ToArray();
+                            lstCreativeId.AddRange(dicResult[groupCreativeId.adgroupId.Value]);
+                            lstCreativeId.AddRange(groupCreativeId.creativeIds);
+                            dicResult[groupCreativeId.adgroupId.Value] = lstCreativeId.ToArray();
                         }
                     }
                 }
@@ -397,13 +397,13 @@ namespace Melrenia.SEMAPI.Baidu
                 var failures1 = failures.ToArray();
                 var func = callBackError;
                 // The error flag is passed only when both id queries failed.
-                var flag = header.status != 0 || header.status == null;
-                bool falg = false;
-                if (flag)
+                var firstFailed = header.status != 0 || header.status == null;
+                bool bothFailed = false;
+                if (firstFailed)
                 {
-                    falg = header1.status != 0 || header1.status == null;
+                    bothFailed = header1.status != 0 || header1.status == null;
                 }
-                HandleException(failures1, func, falg);
+                HandleException(failures1, func, bothFailed);
             }
             catch (Exception e)
             {
@@ -423,40 +423,39 @@ namespace Melrenia.SEMAPI.Baidu
         /// <param name="endDate"></param>
         /// <param name="terminalType">端口,0:所有终端;6:PC;3:无线</param>
         /// <returns></returns>
-        private ReportRequestModel getReportType(ESEMDataFormatType eSEMDataFormatType, DateTime startdate, DateTime endDate, int terminalType)
+        private ReportRequestModel buildReportRequest(ESEMDataFormatType eSEMDataFormatType, DateTime startdate, DateTime endDate, int terminalType)
         {
-            ReportRequestModel rrt = new ReportRequestModel();
+            ReportRequestModel request = new ReportRequestModel();
             try
             {
-                var model = eSEMDataFormatType;
-                if (model == ESEMDataFormatType.SearchReport)
+                if (eSEMDataFormatType == ESEMDataFormatType.SearchReport)
                 {
-                    rrt.performanceData = new string[] {"impression", "click", "cost", "position"};
+                    request.performanceData = new string[] {"impression", "click", "cost", "position"};
                 }
                 else
                 {
-                    rrt = null;
+                    request = null;
                 }
-                rrt.reportType = ((int) 14); //14查看关键词指标汇总
-                rrt.levelOfDetails = ((int) 11); //13默认汇报级别，可省略，11关键词上查看
+                request.reportType = 14; //14查看关键词指标汇总
+                request.levelOfDetails = 11; //13默认汇报级别，可省略，11关键词上查看
                 // The Specified flags tell the serializer to emit the matching optional values.
                 // Without them, levelOfDetails and device may be left out of the request.
-                rrt.levelOfDetailsSpecified = (true);
-                rrt.unitOfTime = ((int) 5); //5按天汇报
+                request.levelOfDetailsSpecified = (true);
+                request.unitOfTime = 5; //5按天汇报
                 // terminalType is passed through unchanged as the device; per the parameter doc, 0
                 // is all terminals, 6 is PC and 3 is wireless.
-                rrt.device = ((int) terminalType);
-                rrt.idOnly = ((bool) false);
-                rrt.deviceSpecified = true;
-                rrt.startDate = startdate;
-                rrt.endDate = endDate;
+                request.device = terminalType;
+                request.idOnly = false;
+                request.deviceSpecified = true;
+                request.startDate = startdate;
+                request.endDate = endDate;
             }
             catch (Exception e)
             {
                 
                 MelreniaLogger.Log_Error(this, new Exception("获取报告类型失败！", e));
             }
-            return rrt;
+            return request;
         }
 
         /// <summary>
@@ -467,7 +466,6 @@ namespace Melrenia.SEMAPI.Baidu
         /// <returns></returns>
         public RealTimeResultModel[] getAccountReport(DateTime dtBegin, DateTime dtEnd)
         {
-            RealTimeResultModel[] rtrs;
             // The request asks for cost, impressions and clicks over the given dates, with up to
             // 100 rows (number = 100) and order set to true. Each field that has a Specified
             // companion sets it to true so that the field is sent.
@@ -476,24 +474,23 @@ namespace Melrenia.SEMAPI.Baidu
                 performanceData = new string[] {"cost", "impression", "click"},
                 startDate = dtBegin,
                 endDate = dtEnd,
-                levelOfDetails = ((int) 2),
+                levelOfDetails = 2,
                 levelOfDetailsSpecified = (true),
-                reportType = ((int) 2),
+                reportType = 2,
                 statIds = null,
                 attributes = null,
-                statRange = ((int) 2),
+                statRange = 2,
                 statRangeSpecified = (true),
-                device = ((int) 0),
+                device = 0,
                 deviceSpecified = (true),
-                unitOfTime = ((int) 8),
+                unitOfTime = 8,
                 unitOfTimeSpecified = (true),
-                number = ((int) 100),
+                number = 100,
                 numberSpecified = (true),
                 order = (true),
                 orderSpecified = (true)
             };
-            rtrs = selectReport(rtr);
-            return rtrs;
+            return selectReport(rtr);
         }
         #endregion
 
@@ -507,43 +504,42 @@ namespace Melrenia.SEMAPI.Baidu
         public void getAllObjects(long[] campaignIds, bool includeQuality, bool includeTemp,
             int format, out string response)
         {
-            AllObjectsModel result = new AllObjectsModel();
+            AllObjectsModel request = new AllObjectsModel();
             
-            result.campaignIds = (campaignIds);
-            result.includeTemp = (includeTemp);
-            result.format = ((int) format);
-            result.accountFields = new string[] {"all"};
-            result.campaignFields = new string[] {"all"};
-            result.adgroupFields = new string[] {"all"};
-            result.keywordFields = new string[] {"all"}
+            request.campaignIds = (campaignIds);
+            request.includeTemp = (includeTemp);
+            request.format = format;
+            request.accountFields = new string[] {"all"};
+            request.campaignFields = new string[] {"all"};
+            request.adgroupFields = new string[] {"all"};
+            request.keywordFields = new string[] {"all"}
                 ;
-            result.creativeFields = new string[] {"all"}
+            request.creativeFields = new string[] {"all"}
                 ;
 
             // The response string receives the value that selectObjects returns through its out
             // parameter; this variant discards the header.
-            selectObjects(result, out response);
+            selectObjects(request, out response);
         }
 
         public ResHeader getAllObjectsNew(long[] campaignIds, bool includeQuality, bool includeTemp,
             int format, out string response)
         {
-            AllObjectsModel result = new AllObjectsModel();
+            AllObjectsModel request = new AllObjectsModel();
 
-            result.campaignIds = (campaignIds);
-            result.includeTemp = (includeTemp);
-            result.format = ((int)format);
-            result.accountFields = new string[] { "all" };
-            result.campaignFields = new string[] { "all" };
-            result.adgroupFields = new string[] { "all" };
-            result.keywordFields = new string[] { "all" }
+            request.campaignIds = (campaignIds);
+            request.includeTemp = (includeTemp);
+            request.format = format;
+            request.accountFields = new string[] { "all" };
+            request.campaignFields = new string[] { "all" };
+            request.adgroupFields = new string[] { "all" };
+            request.keywordFields = new string[] { "all" }
             ;
-            result.creativeFields = new string[] { "all" }
+            request.creativeFields = new string[] { "all" }
             ;
 
             // This variant returns the header so the caller can check status and failures itself.
-            var header = selectObjects(result, out response);
-            return header;
+            return selectObjects(request, out response);
         }
 
         /// <summary>
@@ -642,9 +638,9 @@ namespace Melrenia.SEMAPI.Baidu
 
         #region professionalReport
 
-        public void getProfessionalReportId(ReportRequestModel rrt, out string response)
+        public void getProfessionalReportId(ReportRequestModel request, out string response)
         {
-            selectReportId(rrt, out response);
+            selectReportId(request, out response);
         }
 
         /// <summary>

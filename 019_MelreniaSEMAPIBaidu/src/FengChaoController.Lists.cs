@@ -25,7 +25,7 @@ namespace Melrenia.SEMAPI.Baidu
             if (dicRegion == null)
             {
                 // Only rows for search engine id 1 are loaded into the lookup.
-                List<RegionSearchEngine> regions = entities.RegionSearchEngines.Where(o => o.SearchEngineID == 1L).ToList();
+                List<RegionSearchEngine> regions = entities.RegionSearchEngines.Where(o => o.SearchEngineID == (long)SearchEngineType.Baidu).ToList();
                 dicRegion = new Dictionary<string, long>();
                 foreach (RegionSearchEngine region in regions)
                 {
@@ -68,7 +68,7 @@ namespace Melrenia.SEMAPI.Baidu
             var pagesize = ((FengChaoGetListRequestParams)rd.Params).pageSize;
             if (totalCount > pagesize)
             {
-                var pages = Math.Ceiling((decimal)totalCount / (decimal)pagesize);
+                var pages = Math.Ceiling((decimal)totalCount / pagesize);
                 for (int i = 2; i <= pages; i++)
                 {
                     rd = new CampaignListRequestData(AccountInfo.AccountName, AccountInfo.Password, AccountInfo.SEAccountID.Value, loginCookie, dicSetting, i);
@@ -85,19 +85,19 @@ namespace Melrenia.SEMAPI.Baidu
         /// </summary>
         public AddCampaign GetFengchaoCampagign(long campaignid)
         {
-            AddCampaign p = null;
+            AddCampaign campaign = null;
             try
             {
                 FengChaoDataCapturer<CampaignRequestData> client = new FengChaoDataCapturer<CampaignRequestData>();
                 CampaignRequestData rd = new CampaignRequestData(AccountInfo.AccountName, AccountInfo.Password, new long[] { campaignid }, AccountInfo.SEAccountID.Value, loginCookie, dicSetting, 1);
                 var response = client.GetData<IFengChaoGetResponseData>(rd);
-                p = GetAddCampaign(response);
+                campaign = GetAddCampaign(response);
             }
             catch
             {
-                p = null;
+                campaign = null;
             }
-            return p;
+            return campaign;
         }
         /// <summary>
         /// Fetches every ad group in the account, page by page. The seAccountId and campaignIds
@@ -105,7 +105,6 @@ namespace Melrenia.SEMAPI.Baidu
         /// </summary>
         public List<AdGroup> GetFengchaoAdGroup(long seAccountId, List<long> campaignIds)
         {
-            List<AdGroup> list = new List<AdGroup>();
             FengChaoDataCapturer<AdGroupListRequestData> client = new FengChaoDataCapturer<AdGroupListRequestData>();
             AdGroupListRequestData rd = new AdGroupListRequestData(AccountInfo.AccountName, AccountInfo.Password, AccountInfo.SEAccountID.Value, loginCookie, dicSetting, 1, 0, 0);
             var response = client.GetData<IFengChaoGetListResponseData>(rd);
@@ -124,7 +123,7 @@ namespace Melrenia.SEMAPI.Baidu
                 // Page 1 has been fetched already, so the loop starts at 2. Example: totalCount
                 // 250 with pageSize 100 gives Ceiling(2.5) = 3, fetching pages 2 and 3. The
                 // decimal division keeps the partial last page from being dropped.
-                var pages = Math.Ceiling((decimal)totalCount / (decimal)pagesize);
+                var pages = Math.Ceiling((decimal)totalCount / pagesize);
                 for (int i = 2; i <= pages; i++)
                 {
                     rd = new AdGroupListRequestData(AccountInfo.AccountName, AccountInfo.Password, AccountInfo.SEAccountID.Value, loginCookie, dicSetting, i, 0, 0);
@@ -133,8 +132,7 @@ namespace Melrenia.SEMAPI.Baidu
                 }
 
             }
-            list = GetLocalAdGroup(ilist);
-            return list;
+            return GetLocalAdGroup(ilist);
         }
         /// <summary>
         /// Same paging as the account-wide overload, but the request passes 1 and the campaign id
@@ -142,7 +140,6 @@ namespace Melrenia.SEMAPI.Baidu
         /// </summary>
         public List<AddAdGroup> GetFengchaoAdGroup(long campaignid)
         {
-            List<AddAdGroup> list = new List<AddAdGroup>();
             FengChaoDataCapturer<AdGroupListRequestData> client = new FengChaoDataCapturer<AdGroupListRequestData>();
             AdGroupListRequestData rd = new AdGroupListRequestData(AccountInfo.AccountName, AccountInfo.Password, AccountInfo.SEAccountID.Value, loginCookie, dicSetting, 1, 1, campaignid);
             var response = client.GetData<IFengChaoGetListResponseData>(rd);
@@ -152,7 +149,7 @@ namespace Melrenia.SEMAPI.Baidu
             var pagesize = ((FengChaoGetListRequestParams)rd.Params).pageSize;
             if (totalCount > pagesize)
             {
-                var pages = Math.Ceiling((decimal)totalCount / (decimal)pagesize);
+                var pages = Math.Ceiling((decimal)totalCount / pagesize);
                 for (int i = 2; i <= pages; i++)
                 {
                     rd = new AdGroupListRequestData(AccountInfo.AccountName, AccountInfo.Password, AccountInfo.SEAccountID.Value, loginCookie, dicSetting, i, 1, campaignid);
@@ -161,8 +158,7 @@ namespace Melrenia.SEMAPI.Baidu
                 }
 
             }
-            list = GetAddGroup(ilist);
-            return list;
+            return GetAddGroup(ilist);
         }
         /// <summary>
         /// Fetches every keyword in the account across all pages; the arguments are not passed to
@@ -170,7 +166,6 @@ namespace Melrenia.SEMAPI.Baidu
         /// </summary>
         public List<Keyword> GetFengchaoKeyword(long seAccountId, List<long> campaignIds)
         {
-            List<Keyword> list = new List<Keyword>();
             FengChaoDataCapturer<KeywordListRequestData> client = new FengChaoDataCapturer<KeywordListRequestData>();
             KeywordListRequestData rd = new KeywordListRequestData(AccountInfo.AccountName, AccountInfo.Password, AccountInfo.SEAccountID.Value, loginCookie, dicSetting, 1, 0, 0);
             var response = client.GetData<IFengChaoGetListResponseData>(rd);
@@ -180,7 +175,7 @@ namespace Melrenia.SEMAPI.Baidu
             var pagesize = ((FengChaoGetListRequestParams)rd.Params).pageSize;
             if (totalCount > pagesize)
             {
-                var pages = Math.Ceiling((decimal)totalCount / (decimal)pagesize);
+                var pages = Math.Ceiling((decimal)totalCount / pagesize);
                 for (int i = 2; i <= pages; i++)
                 {
                     rd = new KeywordListRequestData(AccountInfo.AccountName, AccountInfo.Password, AccountInfo.SEAccountID.Value, loginCookie, dicSetting, i, 0, 0);
@@ -189,15 +184,13 @@ namespace Melrenia.SEMAPI.Baidu
                 }
 
             }
-            list = GetLocalKeyword(ilist);
-            return list;
+            return GetLocalKeyword(ilist);
         }
         /// <summary>
         /// Keyword listing for one campaign, with the campaign passed as in the ad group overload.
         /// </summary>
         public List<AddKeyword> GetFengchaoKeyword(long campaignid)
         {
-            List<AddKeyword> list = new List<AddKeyword>();
             FengChaoDataCapturer<KeywordListRequestData> client = new FengChaoDataCapturer<KeywordListRequestData>();
             KeywordListRequestData rd = new KeywordListRequestData(AccountInfo.AccountName, AccountInfo.Password, AccountInfo.SEAccountID.Value, loginCookie, dicSetting, 1, 1, campaignid);
             var response = client.GetData<IFengChaoGetListResponseData>(rd);
@@ -207,7 +200,7 @@ namespace Melrenia.SEMAPI.Baidu
             var pagesize = ((FengChaoGetListRequestParams)rd.Params).pageSize;
             if (totalCount > pagesize)
             {
-                var pages = Math.Ceiling((decimal)totalCount / (decimal)pagesize);
+                var pages = Math.Ceiling((decimal)totalCount / pagesize);
                 for (int i = 2; i <= pages; i++)
                 {
                     rd = new KeywordListRequestData(AccountInfo.AccountName, AccountInfo.Password, AccountInfo.SEAccountID.Value, loginCookie, dicSetting, i, 1, campaignid);
@@ -216,8 +209,7 @@ namespace Melrenia.SEMAPI.Baidu
                 }
 
             }
-            list = GetAddKeyword(ilist);
-            return list;
+            return GetAddKeyword(ilist);
         }
         /// <summary>
         /// Fetches every creative in the account across all pages; the arguments are not passed to
@@ -225,7 +217,6 @@ namespace Melrenia.SEMAPI.Baidu
         /// </summary>
         public List<Creative> GetFengchaoCreative(long seAccountId, List<long> campaignIds)
         {
-            List<Creative> list = new List<Creative>();
             FengChaoDataCapturer<CreativeListRequestData> client = new FengChaoDataCapturer<CreativeListRequestData>();
             CreativeListRequestData rd = new CreativeListRequestData(AccountInfo.AccountName, AccountInfo.Password, AccountInfo.SEAccountID.Value, loginCookie, dicSetting, 1, 0, 0);
             var response = client.GetData<IFengChaoGetListResponseData>(rd);
@@ -235,7 +226,7 @@ namespace Melrenia.SEMAPI.Baidu
             var pagesize = ((FengChaoGetListRequestParams)rd.Params).pageSize;
             if (totalCount > pagesize)
             {
-                var pages = Math.Ceiling((decimal)totalCount / (decimal)pagesize);
+                var pages = Math.Ceiling((decimal)totalCount / pagesize);
                 for (int i = 2; i <= pages; i++)
                 {
                     rd = new CreativeListRequestData(AccountInfo.AccountName, AccountInfo.Password, AccountInfo.SEAccountID.Value, loginCookie, dicSetting, i, 0, 0);
@@ -244,8 +235,7 @@ namespace Melrenia.SEMAPI.Baidu
                 }
 
             }
-            list = GetLocalCreative(ilist);
-            return list;
+            return GetLocalCreative(ilist);
         }
     }
 }

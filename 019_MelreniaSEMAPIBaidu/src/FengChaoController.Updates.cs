@@ -20,7 +20,6 @@ namespace Melrenia.SEMAPI.Baidu
         /// </summary>
         public List<AddCreativeModel> GetFengchaoCreative(long campaignid)
         {
-            List<AddCreativeModel> result = new List<AddCreativeModel>();
             FengChaoDataCapturer<CreativeListRequestData> captuer = new FengChaoDataCapturer<CreativeListRequestData>();
             // The first request asks for page 1. Its response supplies both the first page of rows
             // and the total row count used to plan the remaining pages.
@@ -49,8 +48,7 @@ namespace Melrenia.SEMAPI.Baidu
                     listdata.AddRange(response.Params.data.listData);
                 }
             }
-            result = this.GetAddCreative(listdata);
-            return result;
+            return this.GetAddCreative(listdata);
         }
 
         /// <summary>
@@ -184,10 +182,10 @@ namespace Melrenia.SEMAPI.Baidu
                 };
                 string requestjsonbody = JsonConvert.SerializeObject(model);
                 requestjsonbody = HttpUtility.UrlEncode(requestjsonbody);
-                FengChaoDataCapturer<FengChaoCapture.RequestData.AddCampaignRequestData> captuer53 = new FengChaoDataCapturer<FengChaoCapture.RequestData.AddCampaignRequestData>();
-                FengChaoCapture.RequestData.AddCampaignRequestData requestdata53 = new FengChaoCapture.RequestData.AddCampaignRequestData(this.AccountInfo.AccountName, this.AccountInfo.Password, requestjsonbody, this.AccountInfo.SEAccountID.Value, this.loginCookie, this.dicSetting, 5);
-                IFengChaoUpdateResponseData responsedata3 = captuer53.GetData<IFengChaoUpdateResponseData>(requestdata53);
-                if (responsedata3.status != 200)
+                FengChaoDataCapturer<FengChaoCapture.RequestData.AddCampaignRequestData> captuer = new FengChaoDataCapturer<FengChaoCapture.RequestData.AddCampaignRequestData>();
+                FengChaoCapture.RequestData.AddCampaignRequestData requestdata = new FengChaoCapture.RequestData.AddCampaignRequestData(this.AccountInfo.AccountName, this.AccountInfo.Password, requestjsonbody, this.AccountInfo.SEAccountID.Value, this.loginCookie, this.dicSetting, 5);
+                IFengChaoUpdateResponseData responsedata = captuer.GetData<IFengChaoUpdateResponseData>(requestdata);
+                if (responsedata.status != 200)
                 {
                     result = false;
                 }
