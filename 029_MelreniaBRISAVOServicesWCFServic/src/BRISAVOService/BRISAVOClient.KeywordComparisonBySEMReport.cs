@@ -90,13 +90,13 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         /// dropped without notice.
         /// </summary>
         private void OnGetCompareKeywordClickBySEMReportCompleted(object state) {
-            if ((this.cw != null)) {
+            if ((this.getCompareKeywordClickBySEMReportCompletedHandlers != null)) {
                 // The state object is always the InvokeAsyncCompletedEventArgs built by
                 // ClientBase, so this direct cast cannot see any other type. Error, Cancelled and
                 // UserState are forwarded unchanged, so a handler must check Error before reading
                 // the result.
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.cw(this, new GetCompareKeywordClickBySEMReportCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getCompareKeywordClickBySEMReportCompletedHandlers(this, new GetCompareKeywordClickBySEMReportCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -173,9 +173,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         /// and the error are discarded.
         /// </summary>
         private void OnGetCompareKeywordAveRankingBySEMReportCompleted(object state) {
-            if ((this.cx != null)) {
+            if ((this.getCompareKeywordAveRankingBySEMReportCompletedHandlers != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.cx(this, new GetCompareKeywordAveRankingBySEMReportCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getCompareKeywordAveRankingBySEMReportCompletedHandlers(this, new GetCompareKeywordAveRankingBySEMReportCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -243,9 +243,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         /// This is raised on the captured context. An unobserved fault here goes unreported.
         /// </summary>
         private void OnGetCompareKeywordImpressionBySEMReportCompleted(object state) {
-            if ((this.cy != null)) {
+            if ((this.getCompareKeywordImpressionBySEMReportCompletedHandlers != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.cy(this, new GetCompareKeywordImpressionBySEMReportCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getCompareKeywordImpressionBySEMReportCompletedHandlers(this, new GetCompareKeywordImpressionBySEMReportCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -312,9 +312,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         /// With no subscriber, both the result and any error are lost.
         /// </summary>
         private void OnGetCompareKeywordCPCBySEMReportCompleted(object state) {
-            if ((this.cz != null)) {
+            if ((this.getCompareKeywordCPCBySEMReportCompletedHandlers != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.cz(this, new GetCompareKeywordCPCBySEMReportCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getCompareKeywordCPCBySEMReportCompletedHandlers(this, new GetCompareKeywordCPCBySEMReportCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         

@@ -73,11 +73,11 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         /// is then lost as well, because errors travel only in e.Error and are never thrown here.
         /// </summary>
         private void OnGetWarnCountByKpiCompleted(object state) {
-            if ((this.bs != null)) {
+            if ((this.getWarnCountByKpiCompletedHandlers != null)) {
                 // The state posted by InvokeAsync is always InvokeAsyncCompletedEventArgs. The
                 // cast relies on that, so only ClientBase should invoke this callback.
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.bs(this, new GetWarnCountByKpiCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getWarnCountByKpiCompletedHandlers(this, new GetWarnCountByKpiCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -157,9 +157,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         /// e.Cancelled before reading the result.
         /// </summary>
         private void OnGetWarnDataByPageSizeCompleted(object state) {
-            if ((this.bt != null)) {
+            if ((this.getWarnDataByPageSizeCompletedHandlers != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.bt(this, new GetWarnDataByPageSizeCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getWarnDataByPageSizeCompletedHandlers(this, new GetWarnDataByPageSizeCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -220,9 +220,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
         
         private void OnGetKPIGroupsCompleted(object state) {
-            if ((this.bu != null)) {
+            if ((this.getKPIGroupsCompletedHandlers != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.bu(this, new GetKPIGroupsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getKPIGroupsCompletedHandlers(this, new GetKPIGroupsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -278,9 +278,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
         
         private void OnGetKPIBasesBykpiGroupIDCompleted(object state) {
-            if ((this.bv != null)) {
+            if ((this.getKPIBasesBykpiGroupIDCompletedHandlers != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.bv(this, new GetKPIBasesBykpiGroupIDCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getKPIBasesBykpiGroupIDCompletedHandlers(this, new GetKPIBasesBykpiGroupIDCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -336,9 +336,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
         
         private void OnGetKPIsByOUIDCompleted(object state) {
-            if ((this.bw != null)) {
+            if ((this.getKPIsByOUIDCompletedHandlers != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.bw(this, new GetKPIsByOUIDCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getKPIsByOUIDCompletedHandlers(this, new GetKPIsByOUIDCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -394,9 +394,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
         
         private void OnGetKPIsByKPIIDAndOUIDCompleted(object state) {
-            if ((this.bx != null)) {
+            if ((this.getKPIsByKPIIDAndOUIDCompletedHandlers != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.bx(this, new GetKPIsByKPIIDAndOUIDCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getKPIsByKPIIDAndOUIDCompletedHandlers(this, new GetKPIsByKPIIDAndOUIDCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -463,9 +463,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
         
         private void OnAddKPICompleted(object state) {
-            if ((this.bz != null)) {
+            if ((this.addKPICompletedHandlers != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.bz(this, new AddKPICompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.addKPICompletedHandlers(this, new AddKPICompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -540,9 +540,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
         
         private void OnUpdateKPIByKPIIDAndOUIDCompleted(object state) {
-            if ((this.ca != null)) {
+            if ((this.updateKPIByKPIIDAndOUIDCompletedHandlers != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.ca(this, new UpdateKPIByKPIIDAndOUIDCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.updateKPIByKPIIDAndOUIDCompletedHandlers(this, new UpdateKPIByKPIIDAndOUIDCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -613,9 +613,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         /// Like the other completion callbacks, this does nothing when no handler is attached.
         /// </summary>
         private void OnUpdateKPIPriceByColumnNameCompleted(object state) {
-            if ((this.cb != null)) {
+            if ((this.updateKPIPriceByColumnNameCompletedHandlers != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.cb(this, new UpdateKPIPriceByColumnNameCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.updateKPIPriceByColumnNameCompletedHandlers(this, new UpdateKPIPriceByColumnNameCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         

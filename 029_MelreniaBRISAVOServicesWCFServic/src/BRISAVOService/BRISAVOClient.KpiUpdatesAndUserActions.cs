@@ -50,9 +50,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
         
         private void OnUpdateKPIByColumnNameCompleted(object state) {
-            if ((this.cc != null)) {
+            if ((this.updateKPIByColumnNameCompletedHandlers != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.cc(this, new UpdateKPIByColumnNameCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.updateKPIByColumnNameCompletedHandlers(this, new UpdateKPIByColumnNameCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -106,9 +106,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
         
         private void OnUpdateKPIEnableByColumnNameCompleted(object state) {
-            if ((this.cd != null)) {
+            if ((this.updateKPIEnableByColumnNameCompletedHandlers != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.cd(this, new UpdateKPIEnableByColumnNameCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.updateKPIEnableByColumnNameCompletedHandlers(this, new UpdateKPIEnableByColumnNameCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -161,9 +161,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
         
         private void OnUpdateKeywordFromKPICompleted(object state) {
-            if ((this.ce != null)) {
+            if ((this.updateKeywordFromKPICompletedHandlers != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.ce(this, new UpdateKeywordFromKPICompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.updateKeywordFromKPICompletedHandlers(this, new UpdateKeywordFromKPICompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -216,9 +216,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
         
         private void OnOptimizationWarningDataCompleted(object state) {
-            if ((this.cf != null)) {
+            if ((this.optimizationWarningDataCompletedHandlers != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.cf(this, new OptimizationWarningDataCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.optimizationWarningDataCompletedHandlers(this, new OptimizationWarningDataCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -270,9 +270,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
         
         private void OnGetKPISumCountCompleted(object state) {
-            if ((this.cg != null)) {
+            if ((this.getKPISumCountCompletedHandlers != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.cg(this, new GetKPISumCountCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getKPISumCountCompletedHandlers(this, new GetKPISumCountCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -323,9 +323,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
         
         private void OnGetInviteFriendsAddressCompleted(object state) {
-            if ((this.ch != null)) {
+            if ((this.getInviteFriendsAddressCompletedHandlers != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.ch(this, new GetInviteFriendsAddressCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getInviteFriendsAddressCompletedHandlers(this, new GetInviteFriendsAddressCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -373,9 +373,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
         
         private void OnRedirectToDorraLiaCompleted(object state) {
-            if ((this.ci != null)) {
+            if ((this.redirectToDorraLiaCompletedHandlers != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.ci(this, new RedirectToDorraLiaCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.redirectToDorraLiaCompletedHandlers(this, new RedirectToDorraLiaCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -422,9 +422,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
         
         private void OnAddUserOperatDetailCompleted(object state) {
-            if ((this.cj != null)) {
+            if ((this.addUserOperatDetailCompletedHandlers != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.cj(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.addUserOperatDetailCompletedHandlers(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -471,9 +471,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
         
         private void OnAddInvestigationCompleted(object state) {
-            if ((this.ck != null)) {
+            if ((this.addInvestigationCompletedHandlers != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.ck(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.addInvestigationCompletedHandlers(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -521,9 +521,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
         
         private void OnHaveUploadRightCompleted(object state) {
-            if ((this.cl != null)) {
+            if ((this.haveUploadRightCompletedHandlers != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.cl(this, new HaveUploadRightCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.haveUploadRightCompletedHandlers(this, new HaveUploadRightCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         

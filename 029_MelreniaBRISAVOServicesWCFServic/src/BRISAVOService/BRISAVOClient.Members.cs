@@ -25,89 +25,89 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
                 base(binding, remoteAddress) {
         }
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> bj;
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> addNewCookieCompletedHandlers;
         
-        private System.EventHandler<GetSemCostByDateRangeCompletedEventArgs> bk;
+        private System.EventHandler<GetSemCostByDateRangeCompletedEventArgs> getSemCostByDateRangeCompletedHandlers;
         
-        private System.EventHandler<GetSemKeywordCostByDateRangeCompletedEventArgs> bl;
+        private System.EventHandler<GetSemKeywordCostByDateRangeCompletedEventArgs> getSemKeywordCostByDateRangeCompletedHandlers;
         
-        private System.EventHandler<GetKPIBasesCompletedEventArgs> bm;
+        private System.EventHandler<GetKPIBasesCompletedEventArgs> getKPIBasesCompletedHandlers;
         
-        private System.EventHandler<GetKeywordsCompletedEventArgs> bn;
+        private System.EventHandler<GetKeywordsCompletedEventArgs> getKeywordsCompletedHandlers;
         
-        private System.EventHandler<GetAdGroupsCompletedEventArgs> bo;
+        private System.EventHandler<GetAdGroupsCompletedEventArgs> getAdGroupsCompletedHandlers;
         
-        private System.EventHandler<GetKPIsCompletedEventArgs> bp;
+        private System.EventHandler<GetKPIsCompletedEventArgs> getKPIsCompletedHandlers;
         
-        private System.EventHandler<GetWarningKeywordCompletedEventArgs> bq;
+        private System.EventHandler<GetWarningKeywordCompletedEventArgs> getWarningKeywordCompletedHandlers;
         
-        private System.EventHandler<GetKPIWarningDataCompletedEventArgs> br;
+        private System.EventHandler<GetKPIWarningDataCompletedEventArgs> getKPIWarningDataCompletedHandlers;
         
-        private System.EventHandler<GetWarnCountByKpiCompletedEventArgs> bs;
+        private System.EventHandler<GetWarnCountByKpiCompletedEventArgs> getWarnCountByKpiCompletedHandlers;
         
-        private System.EventHandler<GetWarnDataByPageSizeCompletedEventArgs> bt;
+        private System.EventHandler<GetWarnDataByPageSizeCompletedEventArgs> getWarnDataByPageSizeCompletedHandlers;
         
-        private System.EventHandler<GetKPIGroupsCompletedEventArgs> bu;
+        private System.EventHandler<GetKPIGroupsCompletedEventArgs> getKPIGroupsCompletedHandlers;
         
-        private System.EventHandler<GetKPIBasesBykpiGroupIDCompletedEventArgs> bv;
+        private System.EventHandler<GetKPIBasesBykpiGroupIDCompletedEventArgs> getKPIBasesBykpiGroupIDCompletedHandlers;
         
-        private System.EventHandler<GetKPIsByOUIDCompletedEventArgs> bw;
+        private System.EventHandler<GetKPIsByOUIDCompletedEventArgs> getKPIsByOUIDCompletedHandlers;
         
-        private System.EventHandler<GetKPIsByKPIIDAndOUIDCompletedEventArgs> bx;
+        private System.EventHandler<GetKPIsByKPIIDAndOUIDCompletedEventArgs> getKPIsByKPIIDAndOUIDCompletedHandlers;
         
-        private System.EventHandler<AddKPICompletedEventArgs> bz;
+        private System.EventHandler<AddKPICompletedEventArgs> addKPICompletedHandlers;
         
-        private System.EventHandler<UpdateKPIByKPIIDAndOUIDCompletedEventArgs> ca;
+        private System.EventHandler<UpdateKPIByKPIIDAndOUIDCompletedEventArgs> updateKPIByKPIIDAndOUIDCompletedHandlers;
         
-        private System.EventHandler<UpdateKPIPriceByColumnNameCompletedEventArgs> cb;
+        private System.EventHandler<UpdateKPIPriceByColumnNameCompletedEventArgs> updateKPIPriceByColumnNameCompletedHandlers;
         
-        private System.EventHandler<UpdateKPIByColumnNameCompletedEventArgs> cc;
+        private System.EventHandler<UpdateKPIByColumnNameCompletedEventArgs> updateKPIByColumnNameCompletedHandlers;
         
-        private System.EventHandler<UpdateKPIEnableByColumnNameCompletedEventArgs> cd;
+        private System.EventHandler<UpdateKPIEnableByColumnNameCompletedEventArgs> updateKPIEnableByColumnNameCompletedHandlers;
         
-        private System.EventHandler<UpdateKeywordFromKPICompletedEventArgs> ce;
+        private System.EventHandler<UpdateKeywordFromKPICompletedEventArgs> updateKeywordFromKPICompletedHandlers;
         
-        private System.EventHandler<OptimizationWarningDataCompletedEventArgs> cf;
+        private System.EventHandler<OptimizationWarningDataCompletedEventArgs> optimizationWarningDataCompletedHandlers;
         
-        private System.EventHandler<GetKPISumCountCompletedEventArgs> cg;
+        private System.EventHandler<GetKPISumCountCompletedEventArgs> getKPISumCountCompletedHandlers;
         
-        private System.EventHandler<GetInviteFriendsAddressCompletedEventArgs> ch;
+        private System.EventHandler<GetInviteFriendsAddressCompletedEventArgs> getInviteFriendsAddressCompletedHandlers;
         
-        private System.EventHandler<RedirectToDorraLiaCompletedEventArgs> ci;
+        private System.EventHandler<RedirectToDorraLiaCompletedEventArgs> redirectToDorraLiaCompletedHandlers;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> cj;
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> addUserOperatDetailCompletedHandlers;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> ck;
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> addInvestigationCompletedHandlers;
         
-        private System.EventHandler<HaveUploadRightCompletedEventArgs> cl;
+        private System.EventHandler<HaveUploadRightCompletedEventArgs> haveUploadRightCompletedHandlers;
         
-        private System.EventHandler<GetKeywordCalculateModelCompletedEventArgs> cm;
+        private System.EventHandler<GetKeywordCalculateModelCompletedEventArgs> getKeywordCalculateModelCompletedHandlers;
         
-        private System.EventHandler<GetUnReadMessageCountCompletedEventArgs> cn;
+        private System.EventHandler<GetUnReadMessageCountCompletedEventArgs> getUnReadMessageCountCompletedHandlers;
         
-        private System.EventHandler<GetMessageListCompletedEventArgs> co;
+        private System.EventHandler<GetMessageListCompletedEventArgs> getMessageListCompletedHandlers;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> cp;
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> updateMessageCompletedHandlers;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> cq;
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> deleteMessageCompletedHandlers;
         
-        private System.EventHandler<GetAccountCheckResultsByAccountIdCompletedEventArgs> cr;
+        private System.EventHandler<GetAccountCheckResultsByAccountIdCompletedEventArgs> getAccountCheckResultsByAccountIdCompletedHandlers;
         
-        private System.EventHandler<GetCostByAccountIdCompletedEventArgs> cs;
+        private System.EventHandler<GetCostByAccountIdCompletedEventArgs> getCostByAccountIdCompletedHandlers;
         
-        private System.EventHandler<GetAllResultByAccountIdCompletedEventArgs> ct;
+        private System.EventHandler<GetAllResultByAccountIdCompletedEventArgs> getAllResultByAccountIdCompletedHandlers;
         
-        private System.EventHandler<GetAllResultByAccountSEAccountIdCompletedEventArgs> cu;
+        private System.EventHandler<GetAllResultByAccountSEAccountIdCompletedEventArgs> getAllResultByAccountSEAccountIdCompletedHandlers;
         
-        private System.EventHandler<GetCompareKeywordCostBySEMReportCompletedEventArgs> cv;
+        private System.EventHandler<GetCompareKeywordCostBySEMReportCompletedEventArgs> getCompareKeywordCostBySEMReportCompletedHandlers;
         
-        private System.EventHandler<GetCompareKeywordClickBySEMReportCompletedEventArgs> cw;
+        private System.EventHandler<GetCompareKeywordClickBySEMReportCompletedEventArgs> getCompareKeywordClickBySEMReportCompletedHandlers;
         
-        private System.EventHandler<GetCompareKeywordAveRankingBySEMReportCompletedEventArgs> cx;
+        private System.EventHandler<GetCompareKeywordAveRankingBySEMReportCompletedEventArgs> getCompareKeywordAveRankingBySEMReportCompletedHandlers;
         
-        private System.EventHandler<GetCompareKeywordImpressionBySEMReportCompletedEventArgs> cy;
+        private System.EventHandler<GetCompareKeywordImpressionBySEMReportCompletedEventArgs> getCompareKeywordImpressionBySEMReportCompletedHandlers;
         
-        private System.EventHandler<GetCompareKeywordCPCBySEMReportCompletedEventArgs> cz;
+        private System.EventHandler<GetCompareKeywordCPCBySEMReportCompletedEventArgs> getCompareKeywordCPCBySEMReportCompletedHandlers;
         
         public event System.EventHandler<ClientSynAccountCompletedEventArgs> ClientSynAccountCompleted;
         

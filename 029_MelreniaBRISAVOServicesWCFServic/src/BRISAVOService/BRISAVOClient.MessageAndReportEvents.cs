@@ -43,28 +43,28 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
         
         /// <summary>
-        /// Each completion event keeps its handlers in its own backing field, named cf through cz
-        /// in declaration order; these events must never share a field, or handlers would run for
+        /// Each completion event keeps its handlers in its own backing field, named after the event
+        /// with a Handlers suffix; these events must never share a field, or handlers would run for
         /// the wrong operation with mismatched arguments.
         /// </summary>
         public event System.EventHandler<OptimizationWarningDataCompletedEventArgs> OptimizationWarningDataCompleted {
-            add { CombineHandler(ref cf, value); }
-            remove { RemoveHandler(ref cf, value); }
+            add { CombineHandler(ref optimizationWarningDataCompletedHandlers, value); }
+            remove { RemoveHandler(ref optimizationWarningDataCompletedHandlers, value); }
         }
         
         public event System.EventHandler<GetKPISumCountCompletedEventArgs> GetKPISumCountCompleted {
-            add { CombineHandler(ref cg, value); }
-            remove { RemoveHandler(ref cg, value); }
+            add { CombineHandler(ref getKPISumCountCompletedHandlers, value); }
+            remove { RemoveHandler(ref getKPISumCountCompletedHandlers, value); }
         }
         
         public event System.EventHandler<GetInviteFriendsAddressCompletedEventArgs> GetInviteFriendsAddressCompleted {
-            add { CombineHandler(ref ch, value); }
-            remove { RemoveHandler(ref ch, value); }
+            add { CombineHandler(ref getInviteFriendsAddressCompletedHandlers, value); }
+            remove { RemoveHandler(ref getInviteFriendsAddressCompletedHandlers, value); }
         }
         
         public event System.EventHandler<RedirectToDorraLiaCompletedEventArgs> RedirectToDorraLiaCompleted {
-            add { CombineHandler(ref ci, value); }
-            remove { RemoveHandler(ref ci, value); }
+            add { CombineHandler(ref redirectToDorraLiaCompletedHandlers, value); }
+            remove { RemoveHandler(ref redirectToDorraLiaCompletedHandlers, value); }
         }
         
         /// <summary>
@@ -72,88 +72,88 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         /// AsyncCompletedEventArgs, which carries only the error, cancellation flag and user state.
         /// </summary>
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> AddUserOperatDetailCompleted {
-            add { CombineHandler(ref cj, value); }
-            remove { RemoveHandler(ref cj, value); }
+            add { CombineHandler(ref addUserOperatDetailCompletedHandlers, value); }
+            remove { RemoveHandler(ref addUserOperatDetailCompletedHandlers, value); }
         }
         
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> AddInvestigationCompleted {
-            add { CombineHandler(ref ck, value); }
-            remove { RemoveHandler(ref ck, value); }
+            add { CombineHandler(ref addInvestigationCompletedHandlers, value); }
+            remove { RemoveHandler(ref addInvestigationCompletedHandlers, value); }
         }
         
         public event System.EventHandler<HaveUploadRightCompletedEventArgs> HaveUploadRightCompleted {
-            add { CombineHandler(ref cl, value); }
-            remove { RemoveHandler(ref cl, value); }
+            add { CombineHandler(ref haveUploadRightCompletedHandlers, value); }
+            remove { RemoveHandler(ref haveUploadRightCompletedHandlers, value); }
         }
         
         public event System.EventHandler<GetKeywordCalculateModelCompletedEventArgs> GetKeywordCalculateModelCompleted {
-            add { CombineHandler(ref cm, value); }
-            remove { RemoveHandler(ref cm, value); }
+            add { CombineHandler(ref getKeywordCalculateModelCompletedHandlers, value); }
+            remove { RemoveHandler(ref getKeywordCalculateModelCompletedHandlers, value); }
         }
         
         public event System.EventHandler<GetUnReadMessageCountCompletedEventArgs> GetUnReadMessageCountCompleted {
-            add { CombineHandler(ref cn, value); }
-            remove { RemoveHandler(ref cn, value); }
+            add { CombineHandler(ref getUnReadMessageCountCompletedHandlers, value); }
+            remove { RemoveHandler(ref getUnReadMessageCountCompletedHandlers, value); }
         }
         
         public event System.EventHandler<GetMessageListCompletedEventArgs> GetMessageListCompleted {
-            add { CombineHandler(ref co, value); }
-            remove { RemoveHandler(ref co, value); }
+            add { CombineHandler(ref getMessageListCompletedHandlers, value); }
+            remove { RemoveHandler(ref getMessageListCompletedHandlers, value); }
         }
         
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> UpdateMessageCompleted {
-            add { CombineHandler(ref cp, value); }
-            remove { RemoveHandler(ref cp, value); }
+            add { CombineHandler(ref updateMessageCompletedHandlers, value); }
+            remove { RemoveHandler(ref updateMessageCompletedHandlers, value); }
         }
         
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeleteMessageCompleted {
-            add { CombineHandler(ref cq, value); }
-            remove { RemoveHandler(ref cq, value); }
+            add { CombineHandler(ref deleteMessageCompletedHandlers, value); }
+            remove { RemoveHandler(ref deleteMessageCompletedHandlers, value); }
         }
         
         public event System.EventHandler<GetAccountCheckResultsByAccountIdCompletedEventArgs> GetAccountCheckResultsByAccountIdCompleted {
-            add { CombineHandler(ref cr, value); }
-            remove { RemoveHandler(ref cr, value); }
+            add { CombineHandler(ref getAccountCheckResultsByAccountIdCompletedHandlers, value); }
+            remove { RemoveHandler(ref getAccountCheckResultsByAccountIdCompletedHandlers, value); }
         }
         
         public event System.EventHandler<GetCostByAccountIdCompletedEventArgs> GetCostByAccountIdCompleted {
-            add { CombineHandler(ref cs, value); }
-            remove { RemoveHandler(ref cs, value); }
+            add { CombineHandler(ref getCostByAccountIdCompletedHandlers, value); }
+            remove { RemoveHandler(ref getCostByAccountIdCompletedHandlers, value); }
         }
         
         public event System.EventHandler<GetAllResultByAccountIdCompletedEventArgs> GetAllResultByAccountIdCompleted {
-            add { CombineHandler(ref ct, value); }
-            remove { RemoveHandler(ref ct, value); }
+            add { CombineHandler(ref getAllResultByAccountIdCompletedHandlers, value); }
+            remove { RemoveHandler(ref getAllResultByAccountIdCompletedHandlers, value); }
         }
         
         public event System.EventHandler<GetAllResultByAccountSEAccountIdCompletedEventArgs> GetAllResultByAccountSEAccountIdCompleted {
-            add { CombineHandler(ref cu, value); }
-            remove { RemoveHandler(ref cu, value); }
+            add { CombineHandler(ref getAllResultByAccountSEAccountIdCompletedHandlers, value); }
+            remove { RemoveHandler(ref getAllResultByAccountSEAccountIdCompletedHandlers, value); }
         }
         
         public event System.EventHandler<GetCompareKeywordCostBySEMReportCompletedEventArgs> GetCompareKeywordCostBySEMReportCompleted {
-            add { CombineHandler(ref cv, value); }
-            remove { RemoveHandler(ref cv, value); }
+            add { CombineHandler(ref getCompareKeywordCostBySEMReportCompletedHandlers, value); }
+            remove { RemoveHandler(ref getCompareKeywordCostBySEMReportCompletedHandlers, value); }
         }
         
         public event System.EventHandler<GetCompareKeywordClickBySEMReportCompletedEventArgs> GetCompareKeywordClickBySEMReportCompleted {
-            add { CombineHandler(ref cw, value); }
-            remove { RemoveHandler(ref cw, value); }
+            add { CombineHandler(ref getCompareKeywordClickBySEMReportCompletedHandlers, value); }
+            remove { RemoveHandler(ref getCompareKeywordClickBySEMReportCompletedHandlers, value); }
         }
         
         public event System.EventHandler<GetCompareKeywordAveRankingBySEMReportCompletedEventArgs> GetCompareKeywordAveRankingBySEMReportCompleted {
-            add { CombineHandler(ref cx, value); }
-            remove { RemoveHandler(ref cx, value); }
+            add { CombineHandler(ref getCompareKeywordAveRankingBySEMReportCompletedHandlers, value); }
+            remove { RemoveHandler(ref getCompareKeywordAveRankingBySEMReportCompletedHandlers, value); }
         }
         
         public event System.EventHandler<GetCompareKeywordImpressionBySEMReportCompletedEventArgs> GetCompareKeywordImpressionBySEMReportCompleted {
-            add { CombineHandler(ref cy, value); }
-            remove { RemoveHandler(ref cy, value); }
+            add { CombineHandler(ref getCompareKeywordImpressionBySEMReportCompletedHandlers, value); }
+            remove { RemoveHandler(ref getCompareKeywordImpressionBySEMReportCompletedHandlers, value); }
         }
         
         public event System.EventHandler<GetCompareKeywordCPCBySEMReportCompletedEventArgs> GetCompareKeywordCPCBySEMReportCompleted {
-            add { CombineHandler(ref cz, value); }
-            remove { RemoveHandler(ref cz, value); }
+            add { CombineHandler(ref getCompareKeywordCPCBySEMReportCompletedHandlers, value); }
+            remove { RemoveHandler(ref getCompareKeywordCPCBySEMReportCompletedHandlers, value); }
         }
     }
 }

@@ -42,9 +42,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
 
         private void OnGetKeywordCalculateModelCompleted(object state) {
-            if ((this.cm != null)) {
+            if ((this.getKeywordCalculateModelCompletedHandlers != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.cm(this, new GetKeywordCalculateModelCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getKeywordCalculateModelCompletedHandlers(this, new GetKeywordCalculateModelCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -91,9 +91,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
 
         private void OnGetUnReadMessageCountCompleted(object state) {
-            if ((this.cn != null)) {
+            if ((this.getUnReadMessageCountCompletedHandlers != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.cn(this, new GetUnReadMessageCountCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getUnReadMessageCountCompletedHandlers(this, new GetUnReadMessageCountCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -142,9 +142,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
 
         private void OnGetMessageListCompleted(object state) {
-            if ((this.co != null)) {
+            if ((this.getMessageListCompletedHandlers != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.co(this, new GetMessageListCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getMessageListCompletedHandlers(this, new GetMessageListCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -193,9 +193,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
 
         private void OnUpdateMessageCompleted(object state) {
-            if ((this.cp != null)) {
+            if ((this.updateMessageCompletedHandlers != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.cp(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.updateMessageCompletedHandlers(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -243,9 +243,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
 
         private void OnDeleteMessageCompleted(object state) {
-            if ((this.cq != null)) {
+            if ((this.deleteMessageCompletedHandlers != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.cq(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.deleteMessageCompletedHandlers(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -293,9 +293,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
 
         private void OnGetAccountCheckResultsByAccountIdCompleted(object state) {
-            if ((this.cr != null)) {
+            if ((this.getAccountCheckResultsByAccountIdCompletedHandlers != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.cr(this, new GetAccountCheckResultsByAccountIdCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getAccountCheckResultsByAccountIdCompletedHandlers(this, new GetAccountCheckResultsByAccountIdCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -343,9 +343,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
 
         private void OnGetCostByAccountIdCompleted(object state) {
-            if ((this.cs != null)) {
+            if ((this.getCostByAccountIdCompletedHandlers != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.cs(this, new GetCostByAccountIdCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getCostByAccountIdCompletedHandlers(this, new GetCostByAccountIdCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -393,9 +393,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
 
         private void OnGetAllResultByAccountIdCompleted(object state) {
-            if ((this.ct != null)) {
+            if ((this.getAllResultByAccountIdCompletedHandlers != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.ct(this, new GetAllResultByAccountIdCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getAllResultByAccountIdCompletedHandlers(this, new GetAllResultByAccountIdCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -443,9 +443,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
 
         private void OnGetAllResultByAccountSEAccountIdCompleted(object state) {
-            if ((this.cu != null)) {
+            if ((this.getAllResultByAccountSEAccountIdCompletedHandlers != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.cu(this, new GetAllResultByAccountSEAccountIdCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getAllResultByAccountSEAccountIdCompletedHandlers(this, new GetAllResultByAccountSEAccountIdCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -496,9 +496,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
 
         private void OnGetCompareKeywordCostBySEMReportCompleted(object state) {
-            if ((this.cv != null)) {
+            if ((this.getCompareKeywordCostBySEMReportCompletedHandlers != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.cv(this, new GetCompareKeywordCostBySEMReportCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getCompareKeywordCostBySEMReportCompletedHandlers(this, new GetCompareKeywordCostBySEMReportCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 

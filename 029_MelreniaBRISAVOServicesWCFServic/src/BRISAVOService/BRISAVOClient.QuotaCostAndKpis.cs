@@ -236,11 +236,11 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
 
         private void OnAddNewCookieCompleted(object state) {
-            if ((this.bj != null)) {
+            if ((this.addNewCookieCompletedHandlers != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
                 // Uses the plain AsyncCompletedEventArgs because this operation has no result.
                 // Handlers learn about failure only through Error and Cancelled.
-                this.bj(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.addNewCookieCompletedHandlers(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -314,9 +314,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
 
         private void OnGetSemCostByDateRangeCompleted(object state) {
-            if ((this.bk != null)) {
+            if ((this.getSemCostByDateRangeCompletedHandlers != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.bk(this, new GetSemCostByDateRangeCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getSemCostByDateRangeCompletedHandlers(this, new GetSemCostByDateRangeCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -378,9 +378,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
 
         private void OnGetSemKeywordCostByDateRangeCompleted(object state) {
-            if ((this.bl != null)) {
+            if ((this.getSemKeywordCostByDateRangeCompletedHandlers != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.bl(this, new GetSemKeywordCostByDateRangeCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getSemKeywordCostByDateRangeCompletedHandlers(this, new GetSemKeywordCostByDateRangeCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -439,9 +439,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
 
         private void OnGetKPIBasesCompleted(object state) {
-            if ((this.bm != null)) {
+            if ((this.getKPIBasesCompletedHandlers != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.bm(this, new GetKPIBasesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getKPIBasesCompletedHandlers(this, new GetKPIBasesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -502,9 +502,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
 
         private void OnGetKeywordsCompleted(object state) {
-            if ((this.bn != null)) {
+            if ((this.getKeywordsCompletedHandlers != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.bn(this, new GetKeywordsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getKeywordsCompletedHandlers(this, new GetKeywordsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -561,9 +561,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
 
         private void OnGetAdGroupsCompleted(object state) {
-            if ((this.bo != null)) {
+            if ((this.getAdGroupsCompletedHandlers != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.bo(this, new GetAdGroupsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getAdGroupsCompletedHandlers(this, new GetAdGroupsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -619,9 +619,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
 
         private void OnGetKPIsCompleted(object state) {
-            if ((this.bp != null)) {
+            if ((this.getKPIsCompletedHandlers != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.bp(this, new GetKPIsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getKPIsCompletedHandlers(this, new GetKPIsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -682,9 +682,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         }
 
         private void OnGetWarningKeywordCompleted(object state) {
-            if ((this.bq != null)) {
+            if ((this.getWarningKeywordCompletedHandlers != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.bq(this, new GetWarningKeywordCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getWarningKeywordCompletedHandlers(this, new GetWarningKeywordCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -749,9 +749,9 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         /// is subscribed.
         /// </summary>
         private void OnGetKPIWarningDataCompleted(object state) {
-            if ((this.br != null)) {
+            if ((this.getKPIWarningDataCompletedHandlers != null)) {
                 System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IESEMT>.InvokeAsyncCompletedEventArgs)(state));
-                this.br(this, new GetKPIWarningDataCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getKPIWarningDataCompletedHandlers(this, new GetKPIWarningDataCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
