@@ -218,22 +218,22 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
             add {
-                System.ComponentModel.PropertyChangedEventHandler handler = this.p;
-                System.ComponentModel.PropertyChangedEventHandler handler2;
+                System.ComponentModel.PropertyChangedEventHandler current = this.p;
+                System.ComponentModel.PropertyChangedEventHandler previous;
                 do {
-                    handler2 = handler;
-                    System.ComponentModel.PropertyChangedEventHandler handler3 = ((System.ComponentModel.PropertyChangedEventHandler)(global::System.Delegate.Combine(handler2, value)));
-                    handler = global::System.Threading.Interlocked.CompareExchange(ref this.p, handler3, handler2);
-                } while ((handler != handler2));
+                    previous = current;
+                    System.ComponentModel.PropertyChangedEventHandler combined = ((System.ComponentModel.PropertyChangedEventHandler)(global::System.Delegate.Combine(previous, value)));
+                    current = global::System.Threading.Interlocked.CompareExchange(ref this.p, combined, previous);
+                } while ((current != previous));
             }
             remove {
-                System.ComponentModel.PropertyChangedEventHandler handler = this.p;
-                System.ComponentModel.PropertyChangedEventHandler handler2;
+                System.ComponentModel.PropertyChangedEventHandler current = this.p;
+                System.ComponentModel.PropertyChangedEventHandler previous;
                 do {
-                    handler2 = handler;
-                    System.ComponentModel.PropertyChangedEventHandler handler3 = ((System.ComponentModel.PropertyChangedEventHandler)(global::System.Delegate.Remove(handler2, value)));
-                    handler = global::System.Threading.Interlocked.CompareExchange(ref this.p, handler3, handler2);
-                } while ((handler != handler2));
+                    previous = current;
+                    System.ComponentModel.PropertyChangedEventHandler remaining = ((System.ComponentModel.PropertyChangedEventHandler)(global::System.Delegate.Remove(previous, value)));
+                    current = global::System.Threading.Interlocked.CompareExchange(ref this.p, remaining, previous);
+                } while ((current != previous));
             }
         }
 
