@@ -169,7 +169,7 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private object ValueField;
 
-        private System.ComponentModel.PropertyChangedEventHandler p;
+        private System.ComponentModel.PropertyChangedEventHandler PropertyChangedField;
         
         /// <summary>
         /// Gets or sets the structure used to store extension data.
@@ -218,27 +218,27 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService {
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
             add {
-                System.ComponentModel.PropertyChangedEventHandler current = this.p;
+                System.ComponentModel.PropertyChangedEventHandler current = this.PropertyChangedField;
                 System.ComponentModel.PropertyChangedEventHandler previous;
                 do {
                     previous = current;
                     System.ComponentModel.PropertyChangedEventHandler combined = ((System.ComponentModel.PropertyChangedEventHandler)(global::System.Delegate.Combine(previous, value)));
-                    current = global::System.Threading.Interlocked.CompareExchange(ref this.p, combined, previous);
+                    current = global::System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedField, combined, previous);
                 } while ((current != previous));
             }
             remove {
-                System.ComponentModel.PropertyChangedEventHandler current = this.p;
+                System.ComponentModel.PropertyChangedEventHandler current = this.PropertyChangedField;
                 System.ComponentModel.PropertyChangedEventHandler previous;
                 do {
                     previous = current;
                     System.ComponentModel.PropertyChangedEventHandler remaining = ((System.ComponentModel.PropertyChangedEventHandler)(global::System.Delegate.Remove(previous, value)));
-                    current = global::System.Threading.Interlocked.CompareExchange(ref this.p, remaining, previous);
+                    current = global::System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedField, remaining, previous);
                 } while ((current != previous));
             }
         }
 
         protected void RaisePropertyChanged(string propertyName) {
-            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.p;
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChangedField;
             if ((propertyChanged != null)) {
                 propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
