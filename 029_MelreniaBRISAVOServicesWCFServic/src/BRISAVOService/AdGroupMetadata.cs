@@ -37,13 +37,13 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService
                 // Chinese characters reach the 30-byte cap.
                 int adGroupNameLen = Common.getByteCount(adGroupName);
 
-                // Assumes the validated object is an AdGroup; any other instance makes ag null and
+                // Assumes the validated object is an AdGroup; any other instance makes adGroup null and
                 // the next line throws.
-                AdGroup ag = vc.ObjectInstance as AdGroup;
+                AdGroup adGroup = vc.ObjectInstance as AdGroup;
 
                 // Only engines 1 and 2 get a length limit; any other SearchEngineID passes
                 // whatever its length.
-                if (ag.SearchEngineID == 1L)
+                if (adGroup.SearchEngineID == 1L)
                 {
                     // 百度
                     if (adGroupNameLen > 30)
@@ -55,7 +55,7 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService
                         return new ValidationResult("推广单元名称的长度不能超过15个汉字或者30个英文字符", errorMessage);
                     }
                 }
-                else if (ag.SearchEngineID == 2L)
+                else if (adGroup.SearchEngineID == 2L)
                 {
                     // 搜搜
                     if (adGroupNameLen > 128)

@@ -40,7 +40,7 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService
         /// </summary>
         public static System.ComponentModel.DataAnnotations.ValidationResult ValidateCreativeTitle(string CreativeTitle, ValidationContext vc)
         {
-            Creative cr = vc.ObjectInstance as Creative;
+            Creative creative = vc.ObjectInstance as Creative;
 
             ValidationResult result = ValidationResult.Success;
             // A title of 8 or fewer weighted units fails at once, so at least 9 are needed. The
@@ -50,23 +50,23 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService
                 string error = "标题少于等于8个字节(1个汉字为2个字节)";
                 return new ValidationResult(error, new List<string>() { "CreativeTitle" });
             }
-            else if (cr.SearchEngineID == 1)
+            else if (creative.SearchEngineID == 1)
             {
                 // Braces are stripped before counting, so wildcard markup does not use up the
                 // 50-unit limit. For example, "{ab}cd" counts as 4.
-                string temp = CreativeTitle.Replace("{", "").Replace("}", "");
-                if (temp.GetByteCount() > 50)
+                string countedText = CreativeTitle.Replace("{", "").Replace("}", "");
+                if (countedText.GetByteCount() > 50)
                 {
                     string error = "标题不能多于50个字节(1个汉字为2个字节)";
                     return new ValidationResult(error, new List<string>() { "CreativeTitle" });
                 }
             }
-            else if (cr.SearchEngineID == 2)
+            else if (creative.SearchEngineID == 2)
             {
                 // Only the "{keyword:" prefix and closing braces are removed. The text inside the
                 // braces still counts toward the limit of 25.
-                string temp = CreativeTitle.Replace("{keyword:", "").Replace("}", "");
-                if (temp.GetByteCount() > 25)
+                string countedText = CreativeTitle.Replace("{keyword:", "").Replace("}", "");
+                if (countedText.GetByteCount() > 25)
                 {
                     string error = "标题不能多于25个字节(1个汉字为2个字节)";
                     return new ValidationResult(error, new List<string>() { "CreativeTitle" });
@@ -78,7 +78,7 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService
 
         public static System.ComponentModel.DataAnnotations.ValidationResult ValidateCreativeDescription1(string modifyCreativeDescription1, ValidationContext vc)
         {
-            Creative cr = vc.ObjectInstance as Creative;
+            Creative creative = vc.ObjectInstance as Creative;
             ValidationResult result = ValidationResult.Success;
             // There is no early return here, so a later failing check replaces this result and
             // only the last failure is reported.
@@ -88,19 +88,19 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService
                 result = new ValidationResult(error, new List<string>() { "Description1" });
             }
             // Search engine IDs other than 1 and 2 get only the minimum-length check.
-            if (cr.SearchEngineID == 1)
+            if (creative.SearchEngineID == 1)
             {
-                string temp = modifyCreativeDescription1.Replace("{", "").Replace("}", "");
-                if (temp.GetByteCount() > 80)
+                string countedText = modifyCreativeDescription1.Replace("{", "").Replace("}", "");
+                if (countedText.GetByteCount() > 80)
                 {
                     string error = "创意描述1不能多于80个字节(1个汉字为2个字节)";
                     result = new ValidationResult(error, new List<string>() { "Description1" });
                 }
             }
-            else if (cr.SearchEngineID == 2)
+            else if (creative.SearchEngineID == 2)
             {
-                string temp = modifyCreativeDescription1.Replace("{keyword:", "").Replace("}", "");
-                if (temp.GetByteCount() > 35)
+                string countedText = modifyCreativeDescription1.Replace("{keyword:", "").Replace("}", "");
+                if (countedText.GetByteCount() > 35)
                 {
                     string error = "创意描述1不能多于35个字节(1个汉字为2个字节)";
                     result = new ValidationResult(error, new List<string>() { "Description1" });
@@ -112,29 +112,29 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService
 
         public static System.ComponentModel.DataAnnotations.ValidationResult ValidateCreativeDescription2(string modifyCreativeDescription2, ValidationContext vc)
         {
-            Creative cr = vc.ObjectInstance as Creative;
+            Creative creative = vc.ObjectInstance as Creative;
             ValidationResult result = ValidationResult.Success;
 
-            if (cr.SearchEngineID == 1)
+            if (creative.SearchEngineID == 1)
             {
                 // For engine 1, a null or empty second description is accepted. For engine 2 it is
                 // rejected below.
                 if (!(modifyCreativeDescription2 == "") && !String.IsNullOrEmpty(modifyCreativeDescription2))
                 {
-                    string temp = modifyCreativeDescription2.Replace("{", "").Replace("}", "");
-                    if (temp.GetByteCount() > 80)
+                    string countedText = modifyCreativeDescription2.Replace("{", "").Replace("}", "");
+                    if (countedText.GetByteCount() > 80)
                     {
                         string error = "创意描述2最长为40个汉字或80个英文";
                         result = new ValidationResult(error, new List<string>() { "Description2" });
                     }
                 }
             }
-            else if (cr.SearchEngineID == 2)
+            else if (creative.SearchEngineID == 2)
             {
                 if (!String.IsNullOrEmpty(modifyCreativeDescription2))
                 {
-                    string temp = modifyCreativeDescription2.Replace("{keyword:", "").Replace("}", "");
-                    if (temp.GetByteCount() > 35)
+                    string countedText = modifyCreativeDescription2.Replace("{keyword:", "").Replace("}", "");
+                    if (countedText.GetByteCount() > 35)
                     {
                         string error = "创意描述2最长为17个汉字或35个英文";
                         result = new ValidationResult(error, new List<string>() { "Description2" });
@@ -154,17 +154,17 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService
 
         public static System.ComponentModel.DataAnnotations.ValidationResult ValidateCrativeShowURL(string modibyCreativeShowURL, ValidationContext vc)
         {
-            Creative cr = vc.ObjectInstance as Creative;
+            Creative creative = vc.ObjectInstance as Creative;
             ValidationResult result = ValidationResult.Success;
 
             // Uses the same weighting as GetByteCount. A null value throws here.
             int number = 0;
-            foreach (var e in modibyCreativeShowURL)
-                if (e > 255)
+            foreach (var ch in modibyCreativeShowURL)
+                if (ch > 255)
                     number += 2;
                 else
                     number += 1;
-            if (cr.SearchEngineID == 1)
+            if (creative.SearchEngineID == 1)
             {
                 if (number > 36)
                 {
@@ -173,7 +173,7 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService
                 }
 
             }
-            else if (cr.SearchEngineID == 2)
+            else if (creative.SearchEngineID == 2)
             {
                 if (number > 35)
                 {
@@ -182,8 +182,8 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService
                 }
                 // The pattern is not anchored, so any host-like substring passes. A mismatch
                 // replaces a length error set just above.
-                Regex ms = new Regex(@"([\w-]+\.)+[\w-]+(/[\w-./?%&=]*)?");
-                if (!ms.Match(modibyCreativeShowURL).Success)
+                Regex urlPattern = new Regex(@"([\w-]+\.)+[\w-]+(/[\w-./?%&=]*)?");
+                if (!urlPattern.Match(modibyCreativeShowURL).Success)
                 {
                     string error = "不是一个合法的URL地址";
                     result = new ValidationResult(error, new List<string>() { "ShowURL" });
@@ -195,15 +195,15 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService
         }
         public static System.ComponentModel.DataAnnotations.ValidationResult ValidateCreativeURL(string modifyCreativeURL, ValidationContext vc)
         {
-            Creative cr = vc.ObjectInstance as Creative;
+            Creative creative = vc.ObjectInstance as Creative;
             ValidationResult result = ValidationResult.Success;
             int number = 0;
-            foreach (var e in modifyCreativeURL)
-                if (e > 255)
+            foreach (var ch in modifyCreativeURL)
+                if (ch > 255)
                     number += 2;
                 else
                     number += 1;
-            if (cr.SearchEngineID == 1)
+            if (creative.SearchEngineID == 1)
             {
                 if (number > 1024)
                 {
@@ -211,15 +211,15 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService
                     result = new ValidationResult(error, new List<string>() { "URL" });
                 }
             }
-            else if (cr.SearchEngineID == 2)
+            else if (creative.SearchEngineID == 2)
             {
                 if (number > 1024)
                 {
                     string error = "创意显示URL不能超过1024个字符";
                     result = new ValidationResult(error, new List<string>() { "URL" });
                 }
-                Regex ms = new Regex(@"http(s)?://([\w-]+\.)+[\w-]+(/[\w-./?%&=]*)?");
-                if (!ms.Match(modifyCreativeURL).Success)
+                Regex urlPattern = new Regex(@"http(s)?://([\w-]+\.)+[\w-]+(/[\w-./?%&=]*)?");
+                if (!urlPattern.Match(modifyCreativeURL).Success)
                 {
                     string error = "不是一个合法的URL地址";
                     result = new ValidationResult(error, new List<string>() { "URL" });
@@ -243,8 +243,8 @@ namespace Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOService
         public static int GetByteCount(this string source)
         {
             int number = 0;
-            foreach (var e in source)
-                if (e > 255)
+            foreach (var ch in source)
+                if (ch > 255)
                     number += 2;
                 else
                     number++;
