@@ -733,7 +733,7 @@ namespace Melrenia.BRISAVO.ClientRankingLock
             List<LockKeyWordCheckResoult> resoult = new List<LockKeyWordCheckResoult>();
         // Label of the outer search loop. An excluded same-region keyword is skipped inside the
         // inner loop, so the batch keeps one account and one cookie.
-        Flag2:
+        NextSeed:
             while (true)
             {
                 SnifKeyword validatekeyword = new SnifKeyword();
@@ -822,7 +822,7 @@ namespace Melrenia.BRISAVO.ClientRankingLock
                         {
                             // No more matching keywords, so return the batch gathered so far. It
                             // holds at least the seed keyword.
-                            goto Flag;
+                            goto BatchDone;
                         }
                         else if (KeywordFilterHelper.IfInKeywordFilter(regionvalidate, Program.Settings))
                         {
@@ -856,7 +856,7 @@ namespace Melrenia.BRISAVO.ClientRankingLock
                             // is returned at once.
                             if (resoult.Count >= 5)
                             {
-                                goto Flag;
+                                goto BatchDone;
                             }
                         }
                         else
@@ -877,7 +877,7 @@ namespace Melrenia.BRISAVO.ClientRankingLock
                 }
             }
 
-        Flag:
+        BatchDone:
             return resoult;
         }
 
@@ -897,13 +897,13 @@ namespace Melrenia.BRISAVO.ClientRankingLock
             #region 开始调词
             // The thread count starts at 3 and rises to the largest per-account thread setting
             // returned by the service. For example, accounts with settings 2 and 5 give 5 threads.
-            var num = 3;
-            var tmppp = AllKeyWords.Select(u => u.SEAccountID).Distinct();
-            foreach (var xx in tmppp)
+            var threadCount = 3;
+            var seAccountIDs = AllKeyWords.Select(u => u.SEAccountID).Distinct();
+            foreach (var seAccountID in seAccountIDs)
             {
-                var aa = new Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOReferences().BRISAVOService.GetAccountThread(xx);
-                if (aa > num)
-                    num = aa;
+                var accountThreadCount = new Melrenia.BRISAVO.Services.WCF.ServiceReferences.BRISAVOReferences().BRISAVOService.GetAccountThread(seAccountID);
+                if (accountThreadCount > threadCount)
+                    threadCount = accountThreadCount;
             }
             // These source switches are read from configuration before the round starts. Changing
             // them later takes effect only on the next Start.
@@ -912,7 +912,7 @@ namespace Melrenia.BRISAVO.ClientRankingLock
             bool isFormalAli = LockKeyWordsHelper.RankKeyWordConfigDictionary["NewRankUseAliFormal"].ToString() == "1";
             bool isFormalBaidu = LockKeyWordsHelper.RankKeyWordConfigDictionary["NewRankUseBaiduFormal"].ToString() == "1";
             cloudEnabled = Program.IsFormalVersion ? isFormalAli : isTryAli;
-            LogCreator.Error("启动线程数" + num);
+            LogCreator.Error("启动线程数" + threadCount);
             try
             {
                 // The out-of-quota account list is emptied at each start, so accounts whose quota
@@ -930,11 +930,11 @@ namespace Melrenia.BRISAVO.ClientRankingLock
                 if (Program.Settings.Contains("IsRunLast") && int.Parse(Program.Settings["IsRunLast"].ToString()) == 1)
                 {
                     var lastrunkeywords = Bll.GetLastRunKeyword();
-                    foreach (var xx in lastrunkeywords)
+                    foreach (var lastRunKeywordID in lastrunkeywords)
                     {
                         foreach (var skw in AllKeyWords)
                         {
-                            if (xx == skw.SEKeywordID)
+                            if (lastRunKeywordID == skw.SEKeywordID)
                             {
                                 pipeMsgSender.SendMessage(new Message.NotifyMsg(pipeMsgSender.PipeName,
                                     new Message.LockLog()
@@ -1552,12 +1552,12 @@ namespace Melrenia.BRISAVO.ClientRankingLock
                     // Only guest system types use the largest thread count across accounts. All
                     // others run a single cloud thread.
                     if (SysInfo.SysType != SystypeEnum.guest)
-                        num = 1;
-                    for (int i = 0; i < num; i++)
+                        threadCount = 1;
+                    for (int i = 0; i < threadCount; i++)
                     {
-                        Thread thread = new Thread(new ParameterizedThreadStart(a =>
+                        Thread thread = new Thread(new ParameterizedThreadStart(index =>
                         {
-                            clodrun((int)a);
+                            clodrun((int)index);
                         }));
                         ThreadList.Add(thread);
                         cloudrunstate.Add(i, false);

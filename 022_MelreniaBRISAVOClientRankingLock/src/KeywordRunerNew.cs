@@ -717,19 +717,19 @@ namespace Melrenia.BRISAVO.ClientRankingLock
                     continue;
                 }
                 cookie = CoolkieController.GetFreeCoolkie(keyword.AccountName, keyword.Password, keyword.SEAccountID);
-                var chec = this.CheckKeyword(keyword, cookie);
-                if (chec != null && chec.IsOk)
+                var seedResult = this.CheckKeyword(keyword, cookie);
+                if (seedResult != null && seedResult.IsOk)
                 {
                     //设置原价
                     if (keyword.PriceAdjustState == null)
                     {
                         keyword.PriceAdjustState = new PriceAdjustState();
-                        keyword.PriceAdjustState.CurrentPrice = (float)chec.CurrentPrice;
-                        keyword.OriginalPrice = (float)chec.CurrentPrice;
+                        keyword.PriceAdjustState.CurrentPrice = (float)seedResult.CurrentPrice;
+                        keyword.OriginalPrice = (float)seedResult.CurrentPrice;
                     }
-                    chec.SnifKeyword = keyword;
+                    seedResult.SnifKeyword = keyword;
                     seAccountId = keyword.SEAccountID;
-                    resoult.Add(chec);
+                    resoult.Add(seedResult);
 
                     // After one keyword passes, further keywords with the same region, device and
                     // account are pulled so they can share its cookie and one sniff call. The
@@ -747,18 +747,18 @@ namespace Melrenia.BRISAVO.ClientRankingLock
                             word.flag = 4;
                             continue;
                         }
-                        var w = this.CheckKeyword(word, cookie);
-                        if (w != null && w.IsOk)
+                        var wordResult = this.CheckKeyword(word, cookie);
+                        if (wordResult != null && wordResult.IsOk)
                         {
                             //设置原价
                             if (word.PriceAdjustState == null)
                             {
                                 word.PriceAdjustState = new PriceAdjustState();
-                                word.PriceAdjustState.CurrentPrice = (float)w.CurrentPrice;
-                                word.OriginalPrice = (float)w.CurrentPrice;
+                                word.PriceAdjustState.CurrentPrice = (float)wordResult.CurrentPrice;
+                                word.OriginalPrice = (float)wordResult.CurrentPrice;
                             }
-                            w.SnifKeyword = word;
-                            resoult.Add(w);
+                            wordResult.SnifKeyword = word;
+                            resoult.Add(wordResult);
                             // A same-account batch is capped at 5 keywords, which is also the
                             // largest batch the budget check above must cover.
                             if (resoult.Count >= 5)
@@ -767,9 +767,9 @@ namespace Melrenia.BRISAVO.ClientRankingLock
                         else
                         {
                             word.flag = 4;
-                            // This logs the first keyword's result (chec), not w, so the failed
+                            // This logs the first keyword's result (seedResult), not wordResult, so the failed
                             // word's own error is not recorded here.
-                            this.HanldvalidateKeywordsResoult(chec);
+                            this.HanldvalidateKeywordsResoult(seedResult);
                         }
                     }
                 }
@@ -777,7 +777,7 @@ namespace Melrenia.BRISAVO.ClientRankingLock
                 // before the next attempt, so each loop turn holds at most one cookie.
                 CoolkieController.ReleseCoolkie(cookie);
                 keyword.flag = 4;
-                this.HanldvalidateKeywordsResoult(chec);
+                this.HanldvalidateKeywordsResoult(seedResult);
             }
             // With no keyword left, an empty cookie object is returned instead of null. The
             // caller's finally block will therefore still pass it to ReleseCoolkie.
@@ -815,8 +815,8 @@ namespace Melrenia.BRISAVO.ClientRankingLock
                 // The quota list is renewed per run, so accounts blocked in the last run are tried
                 // again.
                 this.seAccountIdsQuota = new List<long>();
-                var logqs = new LockLog() { State = NotifyState.BeginRun, KeyWordID = 0, Info = "本轮调价开始" };
-                pipeMsgSender.SendMessage(new NotifyMsg(pipeMsgSender.PipeName, logqs).GetByteData());
+                var startLog = new LockLog() { State = NotifyState.BeginRun, KeyWordID = 0, Info = "本轮调价开始" };
+                pipeMsgSender.SendMessage(new NotifyMsg(pipeMsgSender.PipeName, startLog).GetByteData());
                 // Sorting again groups keywords by account, campaign, ad group and keyword,
                 // because AddKeyword appends to the end of the list.
                 AllKeyWords = AllKeyWords.OrderBy(o => o.AccountID).ThenBy(o => o.CampaignID).ThenBy(o => o.AdgroupID).ThenBy(o => o.KeywordID).ToList();
@@ -824,15 +824,15 @@ namespace Melrenia.BRISAVO.ClientRankingLock
                 // 4) and reported, so this run skips them.
                 if (Program.Settings.Contains("IsRunLast") && int.Parse(Program.Settings["IsRunLast"].ToString()) == 1)
                 {
-                    long[] clearkeywordsql = Bll.GetLastRunKeyword();
-                    foreach (long i in clearkeywordsql)
+                    long[] lastRunKeywordIDs = Bll.GetLastRunKeyword();
+                    foreach (long lastRunID in lastRunKeywordIDs)
                     {
-                        foreach (var j in AllKeyWords)
+                        foreach (var word in AllKeyWords)
                         {
-                            if (i == j.SEKeywordID)
+                            if (lastRunID == word.SEKeywordID)
                             {
-                                pipeMsgSender.SendMessage(new NotifyMsg(pipeMsgSender.PipeName, new LockLog() { State = NotifyState.LastRunCompleted, KeyWordID = j.SEKeywordID, UpdateTime = DateTime.Now, Flag = 2 ,Info="上次已经调整完成"}).GetByteData());
-                                j.flag = 4;
+                                pipeMsgSender.SendMessage(new NotifyMsg(pipeMsgSender.PipeName, new LockLog() { State = NotifyState.LastRunCompleted, KeyWordID = word.SEKeywordID, UpdateTime = DateTime.Now, Flag = 2 ,Info="上次已经调整完成"}).GetByteData());
+                                word.flag = 4;
                             }
                         }
                     }
@@ -876,33 +876,33 @@ namespace Melrenia.BRISAVO.ClientRankingLock
                                     var resoult = this.CheckKeyword(keyword, cookie);
                                     if (resoult.IsOk)
                                     {
-                                        var kkk = Bll.GetLockKeyword(DateTime.Now, keyword.SEKeywordID);
-                                        if (kkk != null)
+                                        var timeLock = Bll.GetLockKeyword(DateTime.Now, keyword.SEKeywordID);
+                                        if (timeLock != null)
                                         {
                                             // A keyword whose slot is unlocked is skipped only if
                                             // RunningState is 0. CheckKeyword always sets
                                             // RunningState to 1 just before, so this skip does not
                                             // happen after a check here.
-                                            if (kkk.IsLock == false && keyword.RunningState == 0)
+                                            if (timeLock.IsLock == false && keyword.RunningState == 0)
                                             {
                                                 keyword.flag = 4;
                                                 continue;
                                             }
-                                            else if (kkk.IsLock || keyword.RunningState != 1)
+                                            else if (timeLock.IsLock || keyword.RunningState != 1)
                                             {
                                                 //如果设置了锁定重排就用关键词本身的锁定区间，否则就用时间段的锁定区间
                                                 if (keyword.LockRunkingMode != LockRunkingMode.RunAveragePrice)
                                                 {
-                                                    keyword.LeftHighRanking = kkk.LeftHighRanking;
-                                                    keyword.LeftLowRanking = kkk.LeftLowRanking;
+                                                    keyword.LeftHighRanking = timeLock.LeftHighRanking;
+                                                    keyword.LeftLowRanking = timeLock.LeftLowRanking;
                                                 }
-                                                keyword.RightHighRanking = kkk.RightHighRanking;
-                                                keyword.RightLowRanking = kkk.RightLowRanking;
-                                                keyword.BiddingPolicy = kkk.BiddingPolicy;
-                                                keyword.PriceSetPolicy = kkk.PriceSetPolicy;
-                                                keyword.Maxprise = kkk.MaxPrice;
-                                                keyword.Minprise = kkk.MinPrice;
-                                                keyword.IsLock = kkk.IsLock;
+                                                keyword.RightHighRanking = timeLock.RightHighRanking;
+                                                keyword.RightLowRanking = timeLock.RightLowRanking;
+                                                keyword.BiddingPolicy = timeLock.BiddingPolicy;
+                                                keyword.PriceSetPolicy = timeLock.PriceSetPolicy;
+                                                keyword.Maxprise = timeLock.MaxPrice;
+                                                keyword.Minprise = timeLock.MinPrice;
+                                                keyword.IsLock = timeLock.IsLock;
                                                 keyword.RankingPolicy = 0;
                                             }
                                         }
@@ -1098,19 +1098,19 @@ namespace Melrenia.BRISAVO.ClientRankingLock
                                 scan.LoginCookies = cookie;
                                 scan.LoginCookieAccount = new Account() { AccountName = cloudkeyword.AccountName, LocalAccountParentID = cloudkeyword.AccountID, Password = cloudkeyword.Password, SEAccountID = cloudkeyword.SEAccountID };
                                 //链接检查
-                                var c = this.CheckKeyword(cloudkeyword, cookie);
-                                if (c != null && c.IsOk)
+                                var cloudResult = this.CheckKeyword(cloudkeyword, cookie);
+                                if (cloudResult != null && cloudResult.IsOk)
                                 {
                                     //设置原价
                                     if (cloudkeyword.PriceAdjustState == null)
                                     {
                                         cloudkeyword.PriceAdjustState = new PriceAdjustState();
-                                        cloudkeyword.PriceAdjustState.CurrentPrice = (float)c.CurrentPrice;
-                                        cloudkeyword.OriginalPrice = (float)c.CurrentPrice;
+                                        cloudkeyword.PriceAdjustState.CurrentPrice = (float)cloudResult.CurrentPrice;
+                                        cloudkeyword.OriginalPrice = (float)cloudResult.CurrentPrice;
                                     }
-                                    c.SnifKeyword = cloudkeyword;
+                                    cloudResult.SnifKeyword = cloudkeyword;
                                     seAccountId = cloudkeyword.SEAccountID;
-                                    Words.Add(c);
+                                    Words.Add(cloudResult);
                                 }
                                 else
                                 {

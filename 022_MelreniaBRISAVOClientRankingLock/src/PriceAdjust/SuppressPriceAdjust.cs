@@ -76,7 +76,7 @@ namespace Melrenia.BRISAVO.ClientRankingLock.PriceAdjust
             }
 
 
-            int eco = 0;
+            int lockRank = 0;
 
 
             // An unranked keyword (CurrentRank 0) is treated as one place below the last rank
@@ -85,31 +85,31 @@ namespace Melrenia.BRISAVO.ClientRankingLock.PriceAdjust
             //判断目标排名比当前排名大1，则加价时让其排名<=当前排名
             if (targetRank > curLockRanking && targetRank - curLockRanking > 1)
             {
-                eco = targetRank - 1;
+                lockRank = targetRank - 1;
             }
             else if (targetRank - curLockRanking == 1)
             {
-                eco = curLockRanking;
+                lockRank = curLockRanking;
             }
             else
             {
-                eco = targetRank;
+                lockRank = targetRank;
             }
 
-            // Positions above LeftRankNum map to the right side. With LeftRankNum 4 and eco 6 this
+            // Positions above LeftRankNum map to the right side. With LeftRankNum 4 and lockRank 6 this
             // gives right position 2 and clears the left side. High and low are set equal so one
             // exact position is locked.
-            if (eco > keyword.LeftRankNum)
+            if (lockRank > keyword.LeftRankNum)
             {
-                keyword.RightHighRanking = eco - keyword.LeftRankNum;
-                keyword.RightLowRanking = eco - keyword.LeftRankNum;
+                keyword.RightHighRanking = lockRank - keyword.LeftRankNum;
+                keyword.RightLowRanking = lockRank - keyword.LeftRankNum;
                 keyword.LeftHighRanking = 0;
                 keyword.LeftLowRanking = 0;
             }
             else
             {
-                keyword.LeftHighRanking = eco;
-                keyword.LeftLowRanking = eco;
+                keyword.LeftHighRanking = lockRank;
+                keyword.LeftLowRanking = lockRank;
                 keyword.RightHighRanking = 0;
                 keyword.RightLowRanking = 0;
             }
