@@ -1080,10 +1080,10 @@ namespace Melrenia.BRISAVO.ClientRankingLock
                         FengChaoLoginCookie cookie = null;
                         long seAccountId = 0;
                         List<LockKeyWordCheckResoult> Words = null;
-                        // control.Get() picks between the cloud sniffer (one keyword) and the
+                        // control.NextIsFree() picks between the cloud sniffer (one keyword) and the
                         // Baidu API sniffer (a batch from GetKeywords). FreeWeight and BaidWeight
                         // set the mix between the two.
-                        if (control.Get())
+                        if (control.NextIsFree())
                         {
                             //云端调词所需要关键词
                             SnifKeyword cloudkeyword = new SnifKeyword() { flag = 0 };

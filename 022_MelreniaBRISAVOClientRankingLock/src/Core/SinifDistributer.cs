@@ -35,7 +35,7 @@ namespace Melrenia.BRISAVO.ClientRankingLock.Core
         }
 
         //判定下一次是哪一种Snif.
-        public bool Get()
+        public bool NextIsFree()
         {
             // A zero weight disables that side completely; this check comes first, so when both
             // are zero every call returns true.
