@@ -259,21 +259,21 @@ namespace Melrenia.BRISAVO.ClientRankingLock.Core
         }
         #endregion
         /// <summary>
-        /// Xml反序列化。将Ta转换为Tb。如果失败，则返回Tb类型默认值。
+        /// Xml反序列化。将TSource转换为TTarget。如果失败，则返回TTarget类型默认值。
         /// </summary>
-        /// <typeparam name="Ta"></typeparam>
-        /// <typeparam name="Tb"></typeparam>
-        /// <param name="ta"></param>
+        /// <typeparam name="TSource"></typeparam>
+        /// <typeparam name="TTarget"></typeparam>
+        /// <param name="source"></param>
         /// <returns></returns>
-        public static Tb Ta2Tb<Ta, Tb>(Ta ta)
+        public static TTarget ConvertViaXml<TSource, TTarget>(TSource source)
         {
             try
             {
-                return DeXmlSerialize<Tb>(XmlSerialize(ta));
+                return DeXmlSerialize<TTarget>(XmlSerialize(source));
             }
             catch
             {
-                return default(Tb);
+                return default(TTarget);
             }
         }
         #region XmlSerializer
