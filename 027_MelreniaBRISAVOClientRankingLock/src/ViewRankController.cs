@@ -78,49 +78,49 @@ namespace Melrenia.BRISAVO.ClientRankingLock.ViewRank
                     // same account reuse the cookie kept in LoginCookies.
                     if (LoginCookies.Where(u => u.SEAccountID == keyword.SEAccountID).Count() == 0)
                     {
-                        FengChaoLoginCookie ck;
+                        FengChaoLoginCookie newCookie;
                         // A login that is not OK ends the whole batch rather than skipping this
                         // account.
-                        if (CreateNewCookie(keyword.AccountName, keyword.Password, keyword.SEAccountID, out ck) != DialogResult.OK)
+                        if (CreateNewCookie(keyword.AccountName, keyword.Password, keyword.SEAccountID, out newCookie) != DialogResult.OK)
                             break;
                         else
                         {
-                            sniffer.LoginCookies = ck;
-                            LoginCookies.Add(ck);
+                            sniffer.LoginCookies = newCookie;
+                            LoginCookies.Add(newCookie);
                         }
                     }
                     else
                         sniffer.LoginCookies = LoginCookies.Where(u => u.SEAccountID == keyword.SEAccountID).FirstOrDefault();
 
                     var responseState = sniffer.SnifKeyword(keyword.KeywordName, keyword.SEKeywordID, keyword.RegionalID, keyword.Device, keyword.Baiduhui);
-                    ViewRankMode vbm = new ViewRankMode();
+                    ViewRankMode viewRank = new ViewRankMode();
                     // Runs after the search but before GetRank, which reads keyword.Urls; when
                     // Urls is null it is filled here from the account's active creatives.
                     SetLockKeyWordUrl(sniffer.LoginCookies, keyword);
                     #region 排名复制操作
                     if (responseState.Ranks != null)
                     {
-                        vbm.Leftruank = (from u in responseState.Ranks where u.RankType == RankType.LeftRank || u.RankType == RankType.LeftTopRank select u).Count();
-                        vbm.Rightruank = (from u in responseState.Ranks where u.RankType == RankType.RightRank select u).Count();
-                        vbm.CurrentRank = GetRank(responseState, keyword, RankKeyWordConfigDictionary);
+                        viewRank.Leftruank = (from u in responseState.Ranks where u.RankType == RankType.LeftRank || u.RankType == RankType.LeftTopRank select u).Count();
+                        viewRank.Rightruank = (from u in responseState.Ranks where u.RankType == RankType.RightRank select u).Count();
+                        viewRank.CurrentRank = GetRank(responseState, keyword, RankKeyWordConfigDictionary);
                     }
                     // CurrentRank stays 0 when Ranks is null or no URL matched, so the saved page
                     // is only redrawn when the ad was found.
-                    if (vbm.CurrentRank != 0)
+                    if (viewRank.CurrentRank != 0)
                     {
                         string path = sniffer.GetSnapPath(SnapType.Rank, keyword.KeywordName, keyword.SEKeywordID);
                         // Rank is 1-based while the list index is 0-based, so rank 3 reads
                         // Ranks[2]; this assumes Ranks is ordered by rank with no gaps.
-                        string displayurl = responseState.Ranks[vbm.CurrentRank - 1].DisplayUrl;
+                        string displayurl = responseState.Ranks[viewRank.CurrentRank - 1].DisplayUrl;
                         HtmlEditer.ReDrawHtml(path, displayurl, responseState.Encoding, FengChaoHelper.GetRegionName(keyword.RegionalID), false);
                     }
                     #endregion
-                    vbm.KeywordID = keywordsid;
+                    viewRank.KeywordID = keywordsid;
                     // Pause between searches; the callback for a keyword fires only after it.
                     Thread.Sleep(1500);
                     if (callBack != null)
                     {
-                        callBack(vbm);
+                        callBack(viewRank);
                     }
                 }
                 catch (Exception ex)
@@ -135,7 +135,7 @@ namespace Melrenia.BRISAVO.ClientRankingLock.ViewRank
         /// </summary>
         /// <param name="keywords"></param>
         /// <param name="pipeName"></param>
-        public static void View2(long[] keywords, string pipeName, Action<ViewRankMode> callBack, FengChaoLoginCookie loginCookie)
+        public static void ViewWithCookie(long[] keywords, string pipeName, Action<ViewRankMode> callBack, FengChaoLoginCookie loginCookie)
         {
             pipeMsgSender = new NamedPipeStreamClient(pipeName);
             IList<SnifKeyword> AllKeyWords = bll.GetSnifKeywordsByID(keywords);
@@ -166,48 +166,48 @@ namespace Melrenia.BRISAVO.ClientRankingLock.ViewRank
                     }
                     if (LoginCookies.Where(u => u.SEAccountID == keyword.SEAccountID).Count() == 0)
                     {
-                        FengChaoLoginCookie ck;
+                        FengChaoLoginCookie newCookie;
                         int count = 0;
-                        // Up to 10 attempts 100 ms apart; after the last failure ck is null and is
+                        // Up to 10 attempts 100 ms apart; after the last failure newCookie is null and is
                         // still stored and used for this account.
-                        while (CreateNewCookie(keyword.AccountName, keyword.Password, keyword.SEAccountID, out ck) != DialogResult.OK)
+                        while (CreateNewCookie(keyword.AccountName, keyword.Password, keyword.SEAccountID, out newCookie) != DialogResult.OK)
                         {
                             Thread.Sleep(100);
                             count++;
                             if (count >= 10)
                                 break;
                         }
-                        sniffer.LoginCookies = ck;
-                        LoginCookies.Add(ck);
+                        sniffer.LoginCookies = newCookie;
+                        LoginCookies.Add(newCookie);
                     }
                     else
                         sniffer.LoginCookies = LoginCookies.Where(u => u.SEAccountID == keyword.SEAccountID).FirstOrDefault();
 
                     var responseState = sniffer.SnifKeyword(keyword.KeywordName, keyword.SEKeywordID, keyword.RegionalID, keyword.Device, keyword.Baiduhui);
-                    ViewRankMode vbm = new ViewRankMode();
+                    ViewRankMode viewRank = new ViewRankMode();
                     SetLockKeyWordUrl(sniffer.LoginCookies, keyword);
                     #region 排名复制操作
                     if (responseState.Ranks != null)
                     {
-                        vbm.Leftruank = (from u in responseState.Ranks where u.RankType == RankType.LeftRank || u.RankType == RankType.LeftTopRank select u).Count();
-                        vbm.Rightruank = (from u in responseState.Ranks where u.RankType == RankType.RightRank select u).Count();
-                        vbm.CurrentRank = GetRank(responseState, keyword, RankKeyWordConfigDictionary);
+                        viewRank.Leftruank = (from u in responseState.Ranks where u.RankType == RankType.LeftRank || u.RankType == RankType.LeftTopRank select u).Count();
+                        viewRank.Rightruank = (from u in responseState.Ranks where u.RankType == RankType.RightRank select u).Count();
+                        viewRank.CurrentRank = GetRank(responseState, keyword, RankKeyWordConfigDictionary);
                     }
-                    if (vbm.CurrentRank != 0)
+                    if (viewRank.CurrentRank != 0)
                     {
                         string path = sniffer.GetSnapPath(SnapType.Rank, keyword.KeywordName, keyword.SEKeywordID);
-                        string displayurl = responseState.Ranks[vbm.CurrentRank - 1].DisplayUrl;
+                        string displayurl = responseState.Ranks[viewRank.CurrentRank - 1].DisplayUrl;
                         HtmlEditer.ReDrawHtml(path, displayurl, responseState.Encoding, FengChaoHelper.GetRegionName(keyword.RegionalID), true);
                     }
                     #endregion
-                    vbm.KeywordID = keywordsid;
+                    viewRank.KeywordID = keywordsid;
                     // Only this variant reports the region, since one call may cover the same
                     // keyword in several regions.
-                    vbm.RegionID = keyword.RegionalID;
+                    viewRank.RegionID = keyword.RegionalID;
                     Thread.Sleep(500);
                     if (callBack != null)
                     {
-                        callBack(vbm);
+                        callBack(viewRank);
                     }
                 }
                 catch (Exception ex)
@@ -259,32 +259,32 @@ namespace Melrenia.BRISAVO.ClientRankingLock.ViewRank
                     sniffer.LoginCookies = Melrenia.BRISAVO.ClientRankingLock.Core.CoolkieController.GetFreeCoolkie(keyword.AccountName, keyword.Password, keyword.SEAccountID);
                     var responseState = sniffer.SnifKeyword(keyword.KeywordName, keyword.SEKeywordID, keyword.RegionalID, keyword.Device, keyword.Baiduhui);
                     CoolkieController.ReleseCoolkie(sniffer.LoginCookies);
-                    ViewRankMode vbm = new ViewRankMode();
+                    ViewRankMode viewRank = new ViewRankMode();
                     // Runs after the cookie is released, so the creative lookup uses a cookie
                     // another worker may already hold.
                     SetLockKeyWordUrl(sniffer.LoginCookies, keyword);
                     #region 排名复制操作
                     if (responseState.Ranks != null)
                     {
-                        vbm.Leftruank = (from u in responseState.Ranks where u.RankType == RankType.LeftRank || u.RankType == RankType.LeftTopRank select u).Count();
-                        vbm.Rightruank = (from u in responseState.Ranks where u.RankType == RankType.RightRank select u).Count();
-                        vbm.CurrentRank = GetRank(responseState, keyword, RankKeyWordConfigDictionary);
+                        viewRank.Leftruank = (from u in responseState.Ranks where u.RankType == RankType.LeftRank || u.RankType == RankType.LeftTopRank select u).Count();
+                        viewRank.Rightruank = (from u in responseState.Ranks where u.RankType == RankType.RightRank select u).Count();
+                        viewRank.CurrentRank = GetRank(responseState, keyword, RankKeyWordConfigDictionary);
                     }
-                    if (vbm.CurrentRank != 0)
+                    if (viewRank.CurrentRank != 0)
                     {
                         string path = sniffer.GetSnapPath(SnapType.Rank, keyword.KeywordName, keyword.SEKeywordID);
-                        string displayurl = responseState.Ranks[vbm.CurrentRank - 1].DisplayUrl;
+                        string displayurl = responseState.Ranks[viewRank.CurrentRank - 1].DisplayUrl;
                         HtmlEditer.ReDrawHtml(path, displayurl, responseState.Encoding, FengChaoHelper.GetRegionName(keyword.RegionalID), false);
                     }
                     #endregion
-                    vbm.KeywordID = keyword.SEKeywordID;
+                    viewRank.KeywordID = keyword.SEKeywordID;
 
                     Thread.Sleep(500);
                     if (callBack != null)
                     {
                         // Invoked from pool threads, so a callback that touches controls must
                         // marshal to the UI thread itself.
-                        callBack(vbm);
+                        callBack(viewRank);
                     }
                 }
                 catch (Exception ex)
@@ -343,13 +343,13 @@ namespace Melrenia.BRISAVO.ClientRankingLock.ViewRank
             var showUrls = keyword.Urls.Distinct().ToArray();
             foreach (var url in showUrls)
             {
-                IEnumerable<RankInfo> r1 = null;
+                IEnumerable<RankInfo> matches = null;
                 if (url.StartsWith("http://"))
-                    r1 = responseState.Ranks.Where(o => o.DisplayUrl.ToLower() == url.ToLower().Substring(7));
+                    matches = responseState.Ranks.Where(o => o.DisplayUrl.ToLower() == url.ToLower().Substring(7));
                 else
-                    r1 = responseState.Ranks.Where(o => o.DisplayUrl.ToLower() == url.ToLower());
-                if (r1 != null && r1.Count() > 0)
-                    return r1.FirstOrDefault().Rank;
+                    matches = responseState.Ranks.Where(o => o.DisplayUrl.ToLower() == url.ToLower());
+                if (matches != null && matches.Count() > 0)
+                    return matches.FirstOrDefault().Rank;
                 string tempUrl = GetUrlFromDisplayUrl(url, RankKeyWordConfigDictionary);
                 if (!string.IsNullOrEmpty(tempUrl))
                 {
@@ -360,14 +360,14 @@ namespace Melrenia.BRISAVO.ClientRankingLock.ViewRank
                             return responseState.Ranks[i].Rank;
                     }
                 }
-                var tempssss = url.ToLower().Split(new string[] { "." }, StringSplitOptions.RemoveEmptyEntries);
+                var urlParts = url.ToLower().Split(new string[] { "." }, StringSplitOptions.RemoveEmptyEntries);
                 // Third stage, only for URLs with four or more dot parts such as "a.b.c.com": any
                 // ad whose display URL is a substring of this URL counts.
-                if (tempssss != null && tempssss.Count() >= 4)
+                if (urlParts != null && urlParts.Count() >= 4)
                 {
-                    r1 = responseState.Ranks.Where(o => url.ToLower().Contains(o.DisplayUrl.ToLower()));
-                    if (r1 != null && r1.Count() > 0)
-                        return r1.FirstOrDefault().Rank;
+                    matches = responseState.Ranks.Where(o => url.ToLower().Contains(o.DisplayUrl.ToLower()));
+                    if (matches != null && matches.Count() > 0)
+                        return matches.FirstOrDefault().Rank;
                 }
             }
 
