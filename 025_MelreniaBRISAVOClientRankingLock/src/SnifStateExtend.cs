@@ -17,7 +17,7 @@ namespace Melrenia.BRISAVO.ClientRankingLock.Model
             // PriceFluctuations is new price minus current price, e.g. current 1.20 and new 1.50
             // give 0.30, and it is negative when the bid falls. State stores LockState as its
             // integer value, so renumbering that enum changes logged states.
-            LockkeywordLog log = new LockkeywordLog()
+            return new LockkeywordLog()
             {
                 CurrentPrice = souce.PriceAdjustState.CurrentPrice,
                 CurrentRanking = currentRank,
@@ -32,7 +32,6 @@ namespace Melrenia.BRISAVO.ClientRankingLock.Model
                 PreviousUrl=souce.PreviousUrl,
                 NextUrl=souce.NextUrl
             };
-            return log;
         }
     }
 
