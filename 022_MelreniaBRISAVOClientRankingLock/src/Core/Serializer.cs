@@ -30,22 +30,17 @@ namespace Melrenia.BRISAVO.ClientRankingLock.Core
         /// <returns>克隆体</returns>
         public static T CloneObject<T>(T obj)
         {
-            string serializedStr = Serialize(obj);
-
-            return Deserialize<T>(serializedStr);
+            return Deserialize<T>(Serialize(obj));
         }
 
         public static T WcfCloneObject<T>(T obj)
         {
-            string serializedStr = WcfSerializeToString(obj);
-            return WcfDeserializeFromString<T>(serializedStr);
+            return WcfDeserializeFromString<T>(WcfSerializeToString(obj));
         }
 
         public static T XmlCloneObject<T>(T obj)
         {
-            string xmlStr = XmlSerialize(obj);
-
-            return DeXmlSerialize<T>(xmlStr);
+            return DeXmlSerialize<T>(XmlSerialize(obj));
         }
 
         #region 克隆对象
