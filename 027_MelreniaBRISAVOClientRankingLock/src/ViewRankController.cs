@@ -51,11 +51,9 @@ namespace Melrenia.BRISAVO.ClientRankingLock.ViewRank
             pipeMsgSender = new NamedPipeStreamClient(pipeName);
             //所有关键词
             IList<SnifKeyword> AllKeyWords = bll.GetSnifKeywordsByKeywordID(keywords);
-            string baseDirectory = AppDomain.CurrentDomain.BaseDirectory;
-            string regionFile = baseDirectory + "\\RegionCode.txt";
+            string regionFile = AppDomain.CurrentDomain.BaseDirectory + "\\RegionCode.txt";
             Dictionary<string, string> RankKeyWordConfigDictionary = new Dictionary<string, string>();
-            List<BRISAVOService.RankKeyWordDictionary> dictList = new BRISAVOReferences().BRISAVOService.GetRankKeyWordDictionary();
-            foreach (var item in dictList)
+            foreach (var item in new BRISAVOReferences().BRISAVOService.GetRankKeyWordDictionary())
             {
                 // Dictionary.Add throws on a duplicate key, so a repeated key from the service
                 // aborts the whole batch before any keyword is queried.
@@ -139,11 +137,9 @@ namespace Melrenia.BRISAVO.ClientRankingLock.ViewRank
         {
             pipeMsgSender = new NamedPipeStreamClient(pipeName);
             IList<SnifKeyword> AllKeyWords = bll.GetSnifKeywordsByID(keywords);
-            string baseDirectory = AppDomain.CurrentDomain.BaseDirectory;
-            string regionFile = baseDirectory + "\\RegionCode.txt";
+            string regionFile = AppDomain.CurrentDomain.BaseDirectory + "\\RegionCode.txt";
             Dictionary<string, string> RankKeyWordConfigDictionary = new Dictionary<string, string>();
-            List<BRISAVOService.RankKeyWordDictionary> dictList = new BRISAVOReferences().BRISAVOService.GetRankKeyWordDictionary();
-            foreach (var item in dictList)
+            foreach (var item in new BRISAVOReferences().BRISAVOService.GetRankKeyWordDictionary())
             {
                 RankKeyWordConfigDictionary.Add(item.Key, item.Value);
             }
@@ -224,11 +220,9 @@ namespace Melrenia.BRISAVO.ClientRankingLock.ViewRank
         {
             IList<SnifKeyword> AllKeyWords = bll.GetSnifKeywordsByID(keywords);
 
-            string baseDirectory = AppDomain.CurrentDomain.BaseDirectory;
-            string regionFile = baseDirectory + "\\RegionCode.txt";
+            string regionFile = AppDomain.CurrentDomain.BaseDirectory + "\\RegionCode.txt";
             Dictionary<string, string> RankKeyWordConfigDictionary = new Dictionary<string, string>();
-            List<BRISAVOService.RankKeyWordDictionary> dictList = new BRISAVOReferences().BRISAVOService.GetRankKeyWordDictionary();
-            foreach (var item in dictList)
+            foreach (var item in new BRISAVOReferences().BRISAVOService.GetRankKeyWordDictionary())
             {
                 RankKeyWordConfigDictionary.Add(item.Key, item.Value);
             }
