@@ -374,7 +374,7 @@ namespace Melrenia.BRISAVO.ClientRankingLock.ViewRank
             string regexString;
             // Throws when "IsFullDomain" is missing or not an integer; 1 selects the full-domain
             // regex, any other value the plain one.
-            if (int.Parse(setting["IsFullDomain"].ToString()) == 1)
+            if (int.Parse(setting[Setting.IsFullDomain].ToString()) == 1)
             {
                 // Reads the helper's dictionary rather than the one passed in, so the parameter
                 // has no effect on the pattern.

@@ -15,11 +15,11 @@ namespace Melrenia.BRISAVO.ClientRankingLock.Helper
         public static bool IfInKeywordFilter(SnifKeyword keyword, Setting settings)
         {
             bool result = false;
-            if (settings.Contains("IsKeywordFilter") &&
-       bool.Parse(settings["IsKeywordFilter"].ToString()) == true &&
-       settings.Contains("KeywordFilter"))
+            if (settings.Contains(Setting.IfKeywordFilter) &&
+       bool.Parse(settings[Setting.IfKeywordFilter].ToString()) == true &&
+       settings.Contains(Setting.KeywordFilter))
             {
-                string KeywordFilter = settings["KeywordFilter"].ToString();
+                string KeywordFilter = settings[Setting.KeywordFilter].ToString();
                 if (!string.IsNullOrEmpty(KeywordFilter))
                 {
                     // Entries are separated by semicolons; empty entries such as from ";;" are
