@@ -30,22 +30,17 @@ namespace Melrenia.BRISAVO.ClientRankingLock.Core
         /// <returns>克隆体</returns>
         public static T CloneObject<T>(T obj)
         {
-            string serializedStr = Serialize(obj);
-
-            return Deserialize<T>(serializedStr);
+            return Deserialize<T>(Serialize(obj));
         }
 
         public static T WcfCloneObject<T>(T obj)
         {
-            string serializedStr = WcfSerializeToString(obj);
-            return WcfDeserializeFromString<T>(serializedStr);
+            return WcfDeserializeFromString<T>(WcfSerializeToString(obj));
         }
 
         public static T XmlCloneObject<T>(T obj)
         {
-            string xmlStr = XmlSerialize(obj);
-
-            return DeXmlSerialize<T>(xmlStr);
+            return DeXmlSerialize<T>(XmlSerialize(obj));
         }
 
         #region 克隆对象
@@ -259,21 +254,21 @@ namespace Melrenia.BRISAVO.ClientRankingLock.Core
         }
         #endregion
         /// <summary>
-        /// Xml反序列化。将Ta转换为Tb。如果失败，则返回Tb类型默认值。
+        /// Xml反序列化。将TSource转换为TTarget。如果失败，则返回TTarget类型默认值。
         /// </summary>
-        /// <typeparam name="Ta"></typeparam>
-        /// <typeparam name="Tb"></typeparam>
-        /// <param name="ta"></param>
+        /// <typeparam name="TSource"></typeparam>
+        /// <typeparam name="TTarget"></typeparam>
+        /// <param name="source"></param>
         /// <returns></returns>
-        public static Tb Ta2Tb<Ta, Tb>(Ta ta)
+        public static TTarget ConvertViaXml<TSource, TTarget>(TSource source)
         {
             try
             {
-                return DeXmlSerialize<Tb>(XmlSerialize(ta));
+                return DeXmlSerialize<TTarget>(XmlSerialize(source));
             }
             catch
             {
-                return default(Tb);
+                return default(TTarget);
             }
         }
         #region XmlSerializer
