@@ -1,6 +1,6 @@
 // Stands in for an obfuscator's string table entry read as a field: it holds its own name as a
 // key-like text, never the hidden string. Read by
-// 012_MelreniaBRISAVOClientWPFCommon/src/Services/ProcessOperation.cs.
+// Melrenia.BRISAVO.Client.WPF.Common/src/Services/ProcessOperation.cs.
 namespace TodoRES_CODING.T____.I____.D____
 {
     public static partial class O_____

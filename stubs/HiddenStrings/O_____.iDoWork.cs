@@ -1,5 +1,5 @@
 // Stands in for an obfuscator's string table; it returns the key itself as text, never the
-// hidden string. Called by 002_Updater (Updater: src/Updater/UnZipFile.cs).
+// hidden string. Called by Updater (Updater: src/Updater/UnZipFile.cs).
 using System.Globalization;
 
 namespace TodoRES_CODING.T____.I____.D____

@@ -1,5 +1,5 @@
 // Stands in for an obfuscator's string table; it returns the key itself as text, never the
-// hidden string. Called by 018_Melrenia (src/EmbeddedAssemblies/EmbeddedAssemblyResolver.cs).
+// hidden string. Called by Melrenia.BRISAVO.SEMAPI (src/EmbeddedAssemblies/EmbeddedAssemblyResolver.cs).
 using System.Globalization;
 
 namespace Y4L8sGrFOrdmPJMA92

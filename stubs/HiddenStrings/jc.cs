@@ -1,5 +1,5 @@
 // Stands in for an obfuscator's string table; it returns the key itself as text, never the
-// hidden string. Called by 010_MelreniaBRISAVOClientWPFAccountP (src/Common/SogouHttpCreative.cs).
+// hidden string. Called by Melrenia.BRISAVO.Client.WPF.AccountPage (src/Common/SogouHttpCreative.cs).
 using System.Globalization;
 
 namespace QPpwhMaIddPigyVaDeP

@@ -1,5 +1,5 @@
 // Stands in for an obfuscator's string table; it returns the key itself as text, never the
-// hidden string. Called by 002_Updater (Updater: src/Melrenia/BRISAVO/Client/AutoUpdater/Common/SemToSDT.cs
+// hidden string. Called by Updater (Updater: src/Melrenia/BRISAVO/Client/AutoUpdater/Common/SemToSDT.cs
 // and PathExtend.cs).
 using System.Globalization;
 

@@ -1,5 +1,5 @@
 // Stands in for an obfuscator's string table; it returns the key itself as text, never the
-// hidden string. Called by 011_MelreniaBRISAVOClientWPFBusiness (src/DataUploadDownloadBusiness.LocalCopy.cs).
+// hidden string. Called by Melrenia.BRISAVO.Client.WPF.Business (src/DataUploadDownloadBusiness.LocalCopy.cs).
 using System.Globalization;
 
 namespace b
