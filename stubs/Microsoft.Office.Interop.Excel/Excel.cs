@@ -1,6 +1,6 @@
 // Stand-in for the spreadsheet program's interop assembly Microsoft.Office.Interop.Excel: holds
 // workbooks, worksheets and cell values in memory, with only the members the data-analysis
-// export (013 DataAnalysisView) calls. The host program is not rebuilt: SaveAs writes the cell
+// export (DataAnalysisView) calls. The host program is not rebuilt: SaveAs writes the cell
 // values as plain comma-separated text, and the formatting members only keep what they are given.
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,6 @@
 // Stand-in for the browser DOM interop assembly Microsoft.mshtml: COM dispatch interfaces of the
 // DOM types, with the IIDs and DispIds of the MSHTML type library, and only the members that the
-// client (005 Shell) and the SDT browser page (006) call. The browser hands these objects in
+// client's Shell and the SDT browser page call. The browser hands these objects in
 // (WebBrowser.Document); casts query the document for the IID, calls go through IDispatch.
 using System.Collections;
 using System.Runtime.InteropServices;

@@ -1,5 +1,5 @@
 // Stand-in for the outside WPF Toolkit layout assembly (System.Windows.Controls.Layout.Toolkit):
-// a small accordion for the account page's campaign list (010 AccordingPageView). Each item gets
+// a small accordion for the account page's campaign list (AccordingPageView). Each item gets
 // an AccordionItem whose header toggles it open; one item is open at a time, and the opened and
 // closed items are reported through SelectedItemsChanged.
 using System.Collections;

@@ -1,5 +1,5 @@
 // Stand-in for the outside chart library Visifire (Visifire.Charts): a plain control that holds
-// the legends, Y axes and data series the data-analysis (013) and home-page (014) views build,
+// the legends, Y axes and data series the data-analysis and home-page views build,
 // and draws each series as a line over its own Y axis, with the points' X labels and the axes'
 // titles. Visifire's renderer (animation, lighting, tool tips, legends' layout) is not rebuilt.
 using System;

@@ -4,7 +4,7 @@ namespace Melrenia.BRISAVO.Client.WPF.Common.Serialize
 {
     /// <summary>
     /// Common's name for the binary/XML serializer. The serializer itself is the ranking-lock
-    /// engine's (022 Core/Serializer.cs, built into this assembly); this class hands the
+    /// engine's (Melrenia.BRISAVO.ClientRankingLock/src/Core/Serializer.cs, built into this assembly); this class hands the
     /// client's calls on to it.
     /// </summary>
     public static class Serializer
