@@ -186,7 +186,18 @@ namespace Melrenia.BRISAVO.Client.SDT.Views
             Func<DorraLiaRedirectInfo, DorraLiaRedirectInfoResponse> func = Services.RedirectToDorraLia;
             func.BeginInvoke(new DorraLiaRedirectInfo { sem_id = ClientUserInfo.Sem_Id, dest = dest }, res =>
             {
-                DorraLiaRedirectInfoResponse info = func.EndInvoke(res);
+                DorraLiaRedirectInfoResponse info;
+                try
+                {
+                    info = func.EndInvoke(res);
+                }
+                catch (Exception ex)
+                {
+                    // This runs on a pool thread: a failed or timed-out call is logged and the
+                    // page stays as it is.
+                    MelreniaLogger.Log_Error(this, ex);
+                    return;
+                }
                 if (!IfNewIE)
                 {
                     if (!string.IsNullOrEmpty(info.redirect_url))
@@ -653,7 +664,16 @@ namespace Melrenia.BRISAVO.Client.SDT.Views
                     Func<DorraLiaRedirectInfo, DorraLiaRedirectInfoResponse> func = Services.RedirectToDorraLia;
                     func.BeginInvoke(new DorraLiaRedirectInfo { sem_id = ClientUserInfo.Sem_Id, dest = url }, res =>
                     {
-                        DorraLiaRedirectInfoResponse info = func.EndInvoke(res);
+                        DorraLiaRedirectInfoResponse info;
+                        try
+                        {
+                            info = func.EndInvoke(res);
+                        }
+                        catch (Exception ex)
+                        {
+                            MelreniaLogger.Log_Error(this, ex);
+                            return;
+                        }
                         if (!string.IsNullOrEmpty(info.redirect_url))
                         {
                             Process.Start(info.redirect_url);
