@@ -178,7 +178,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels
 
         /// <summary>
         /// Loads campaigns off the UI thread; busy state is released from the async callback once
-        /// RealLoad returns or throws.
+        /// RealLoad returns or throws, and a failure is reported.
         /// </summary>
         public void LoadCampaign()
         {
@@ -189,6 +189,14 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels
                 delegate(IAsyncResult res)
                 {
                     ReleaseBusyState();
+                    try
+                    {
+                        action.EndInvoke(res);
+                    }
+                    catch (Exception ex)
+                    {
+                        ExceptionCommon.ExceptionCatch(ex);
+                    }
                     return;
                 }, null);
         }
@@ -387,11 +395,11 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels
                 {
                     try
                     {
-                        // EndInvoke rethrows any exception from the copy, which the catch reports;
-                        // on success or failure the bar is forced to full and made closable.
-                        var oper = copyCampaignByRegionMethod.EndInvoke(res);
+                        // On success or failure the bar is forced to full and made closable first;
+                        // EndInvoke then rethrows any exception from the copy, which the catch reports.
                         this.UploadProgressBarViewModel.ProgressValue = this.UploadProgressBarViewModel.MaximumValue;
                         this.UploadProgressBarViewModel.CanClose = true;
+                        var oper = copyCampaignByRegionMethod.EndInvoke(res);
 
                         if (!oper.IfOk)
                         {
