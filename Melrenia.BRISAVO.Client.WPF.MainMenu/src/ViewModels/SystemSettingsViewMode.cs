@@ -181,9 +181,8 @@ namespace Melrenia.BRISAVO.Client.WPF.MainMenu.ViewModels
             }
 
             RegistryKey regkey = null;
-            // Opening HKLM for writing needs administrative rights; without them this call can
-            // throw before the try block runs.
-            regkey = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run", true);
+            // Only read here, so the key is opened read-only: any user can open it.
+            regkey = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run", false);
             if (regkey == null)
             {
                 regkey = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run");
