@@ -117,7 +117,7 @@ namespace Melrenia.SEMAPI.Baidu
                         {
                             // Entries whose status is 0 are skipped, so the matching Campaign
                             // stays the blank object created by the caller. An entry with no
-                            // status at all also enters this branch.
+                            // status at all also enters this branch and keeps the campaign's state.
                             if (campaignTypeArr[index].status != 0 || null == campaignTypeArr[index].status)
                             {
                                 // In ID-only mode, only SECampaignID is written back and every
@@ -133,7 +133,7 @@ namespace Melrenia.SEMAPI.Baidu
                                     campaignArr[index].DailyBudget = campaignTypeArr[index].budget.Value;
                                     campaignArr[index].SECampaignID = campaignTypeArr[index].campaignId;
                                     campaignArr[index].IsEnable = !campaignTypeArr[index].pause.Value;
-                                    campaignArr[index].CampaignState = campaignTypeArr[index].status.Value;
+                                    campaignArr[index].CampaignState = campaignTypeArr[index].status ?? campaignArr[index].CampaignState;
                                     // The creation time is the local clock at the moment of
                                     // conversion, not a value taken from the API.
                                     campaignArr[index].CreatDateTime = DateTime.Now;
@@ -293,7 +293,7 @@ namespace Melrenia.SEMAPI.Baidu
                                 adGroupArr[index].SEAdGroupID = adGroupTypeArr[index].adgroupId;
                                 adGroupArr[index].IsEnabled = !adGroupTypeArr[index].pause.Value;
                                 adGroupArr[index].CreatDateTime = DateTime.Now;
-                                adGroupArr[index].AdGroupState = adGroupTypeArr[index].status.Value;
+                                adGroupArr[index].AdGroupState = adGroupTypeArr[index].status ?? adGroupArr[index].AdGroupState;
                                 // Groups read from the API start with OperationStatus 0.
                                 adGroupArr[index].OperationStatus = 0;
                                 adGroupArr[index].SearchEngineID = (long)SearchEngineType.Baidu;
@@ -443,7 +443,7 @@ namespace Melrenia.SEMAPI.Baidu
                                 keywordArr[index].IsEnabled = keywordTypeArr[index].pause.Value;
                                 keywordArr[index].URL = string.IsNullOrEmpty(keywordTypeArr[index].pcDestinationUrl) ? "" : ((keywordTypeArr[index].pcDestinationUrl.Contains("http://") || keywordTypeArr[index].pcDestinationUrl.Contains("https://")) ? keywordTypeArr[index].pcDestinationUrl : "http://" + keywordTypeArr[index].pcDestinationUrl);
                                 keywordArr[index].IsEnabled = !keywordTypeArr[index].pause.Value;
-                                keywordArr[index].KeywordState = keywordTypeArr[index].status.Value;
+                                keywordArr[index].KeywordState = keywordTypeArr[index].status ?? keywordArr[index].KeywordState;
                                 keywordArr[index].CreatDateTime = DateTime.Now;
                                 keywordArr[index].SearchEngineID = (long)SearchEngineType.Baidu;
                             }

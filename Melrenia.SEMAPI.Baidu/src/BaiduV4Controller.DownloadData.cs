@@ -61,8 +61,8 @@ namespace Melrenia.SEMAPI.Baidu
                 bool ready;
                 int errorCode = 0;
                 string errorDesc = "";
-                // The state is checked once, not polled; an export still in progress counts as not
-                // successful and returns the empty model.
+                // getFileStateNew polls until the export is ready or reports a failure; a failure
+                // returns the empty model.
                 getFileStateNew(fileId, out ready, out errorCode, out errorDesc);
 
                 if (!ready) return model;

@@ -598,13 +598,13 @@ namespace Melrenia.SEMAPI.Baidu
             BackParameters<KeywordModel> backIdea = send.getOperationRecord(send.header, Url, send.SelectKeyword(id, type, 0, "keywordId,adgroupId,campaignId,status"));
             BackParameters<KeywordModel> backWord = send.getOperationRecord(send.header, Url, send.SelectKeyword(id, type, 1, "keywordId,adgroupId,campaignId,status"));
             ResHeader header = new ResHeader();
-            // Only the first response's body is checked. The second one's data is read directly in
-            // the concatenation.
+            // Only the first response's body decides whether model gets filled. The second one's
+            // data, if it returned a body, is added in the concatenation.
             if (backIdea.body != null && backIdea.body.data.Length > 0)
             { 
                 // The keyword records are turned into StatusType by going through JSON, so only
                 // the fields with matching names carry over.
-                model = ConvertObject.ConvertToJson<StatusType>(backIdea.body.data.Concat(backWord.body.data).ToArray()); 
+                model = ConvertObject.ConvertToJson<StatusType>(backIdea.body.data.Concat(backWord.body != null ? backWord.body.data : new KeywordModel[0]).ToArray()); 
             }
             else { model = null; }
             // The returned header comes from the first request only; the second request's header

@@ -33,13 +33,14 @@ namespace Melrenia.SEMAPI.Baidu
             BackParameters<KeywordModel> back1 = parameters.getOperationRecord(parameters.header, path, parameters.SelectKeyword(id, type, 1, "keywordId,adgroupId,campaignId,pcQuality,mobileQuality"));
             ResHeader header = new global::Melrenia.SEMAPI.Baidu.Model.ResHeader();
             // Only the first response decides whether model gets filled. If the first call returns
-            // nothing, model is null even when the second call returned rows.
+            // nothing, model is null even when the second call returned rows; a second call that
+            // returns no body adds no rows.
             if (back.body != null && back.body.data.Length > 0)
             {
                 
                 // The first call's rows come first, then the second call's. With 3 rows and 2
                 // rows, model holds 5 entries, and the same keywordId may appear twice.
-                model = ConvertObject.ConvertToJson<QualityType>(back.body.data.Concat(back1.body.data).ToArray());
+                model = ConvertObject.ConvertToJson<QualityType>(back.body.data.Concat(back1.body != null ? back1.body.data : new KeywordModel[0]).ToArray());
                 
             }
             else
@@ -68,7 +69,7 @@ namespace Melrenia.SEMAPI.Baidu
             //获取两个平台的质量度
             BackParameters<KeywordModel> back = parameters.getOperationRecord(parameters.header, path, parameters.SelectKeyword(id, type, 0,null));
             // As in the overload above, only the first response's body and header decide the
-            // result. The second call's rows are only appended after the first call's.
+            // result. The second call's rows, if it returned a body, are appended after the first call's.
             BackParameters<KeywordModel> back1 = parameters.getOperationRecord(parameters.header, path, parameters.SelectKeyword(id, type, 1,null));
 
             ResHeader header = new ResHeader();
@@ -76,7 +77,7 @@ namespace Melrenia.SEMAPI.Baidu
             {
                 // The rows are converted to Quality10Type rather than QualityType. Passing null as
                 // the field list leaves the choice of fields to SelectKeyword.
-                model = ConvertObject.ConvertToJson<Quality10Type>(back.body.data.Concat(back1.body.data).ToArray());
+                model = ConvertObject.ConvertToJson<Quality10Type>(back.body.data.Concat(back1.body != null ? back1.body.data : new KeywordModel[0]).ToArray());
             }
             else
                 model = null;
