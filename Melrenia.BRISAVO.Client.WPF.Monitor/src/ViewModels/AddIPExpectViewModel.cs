@@ -109,12 +109,11 @@ namespace Melrenia.BRISAVO.Client.WPF.Monitor.ViewModels
                         {
                             try
                             {
+                                // EndInvoke runs here, so an exception from UploadAccount reaches
+                                // the catch below.
+                                List<SychroResultInfo> sychroResults = funcUploadAccount.EndInvoke(res);
                                 Application.Current.Dispatcher.BeginInvoke(new Action(() =>
                                 {
-                                    // EndInvoke runs inside the dispatcher action, so an exception
-                                    // from UploadAccount is raised on the UI thread and not in the
-                                    // catch below.
-                                    List<SychroResultInfo> sychroResults = funcUploadAccount.EndInvoke(res);
                                     // Any returned SychroResultInfo counts as a failure. The
                                     // messages are joined without a separator and the window stays
                                     // open; only a null or empty list closes it.
@@ -171,9 +170,9 @@ namespace Melrenia.BRISAVO.Client.WPF.Monitor.ViewModels
                                 // The busy state is released before the result is read. On success
                                 // UploadAccountServieces then enters its own busy state.
                                 ReleaseBusyState();
+                                OperationResult result = funcSaveIPExclusions.EndInvoke(res);
                                 Application.Current.Dispatcher.BeginInvoke(new Action(() =>
                                 {
-                                    OperationResult result = funcSaveIPExclusions.EndInvoke(res);
                                     // A failed save ends the chain, so nothing is uploaded.
                                     if (result.IfOk)
                                     {
