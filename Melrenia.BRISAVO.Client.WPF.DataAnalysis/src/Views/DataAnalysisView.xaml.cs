@@ -180,7 +180,7 @@ namespace Melrenia.BRISAVO.Client.WPF.DataAnalysis.Views
                 saveDialog.CheckFileExists = false;
                 saveDialog.Title = "请选择保存地址";
                 saveDialog.Filter = "Excel文件(*.xls)|*.xls";
-                saveDialog.FileName = "数据分析" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+                saveDialog.FileName = "数据分析" + DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss");
                 bool? dialogResult = saveDialog.ShowDialog();
                 // ShowDialog returns true only when the user confirmed a file name.
                 if ((bool)dialogResult)
