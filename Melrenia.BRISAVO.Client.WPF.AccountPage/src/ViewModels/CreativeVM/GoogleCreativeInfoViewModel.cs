@@ -380,7 +380,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                     {
                         CampaignNodeList = AccordingNode.Parent.Parent.Children.Where(a => a.EntityState != Melrenia.BRISAVO.Client.WPF.Common.Interface.NodeEntityState.Delete).ToList();
                         SelectedCampaignNode = CampaignNodeList.Where(a => a.Entity.ParentID == AccordingNode.Parent.Entity.ParentID).FirstOrDefault();
-                        if (SelectedCampaignNode.Children != null)
+                        if (SelectedCampaignNode != null && SelectedCampaignNode.Children != null)
                         {
                             AdgroupNodeList = SelectedCampaignNode.Children.Where(a => a.EntityState != Melrenia.BRISAVO.Client.WPF.Common.Interface.NodeEntityState.Delete).ToList();
                             SelectedAdgroupNode = AdgroupNodeList.Where(a => a.Entity.ParentID == AccordingNode.Entity.ParentID).FirstOrDefault();
@@ -389,7 +389,10 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                 }
             }
 
-            AccordingNode.LoadDatas<CampaignNode>(new ObservableCollection<INode>(CampaignNodeList), false, false, null);
+            if (AccordingNode != null)
+            {
+                AccordingNode.LoadDatas<CampaignNode>(new ObservableCollection<INode>(CampaignNodeList), false, false, null);
+            }
         }
 
 
