@@ -186,18 +186,8 @@ namespace Melrenia.BRISAVO.Client.SDT.Views
             Func<DorraLiaRedirectInfo, DorraLiaRedirectInfoResponse> func = Services.RedirectToDorraLia;
             func.BeginInvoke(new DorraLiaRedirectInfo { sem_id = ClientUserInfo.Sem_Id, dest = dest }, res =>
             {
-                DorraLiaRedirectInfoResponse info;
-                try
-                {
-                    info = func.EndInvoke(res);
-                }
-                catch (Exception ex)
-                {
-                    // This runs on a pool thread: a failed or timed-out call is logged and the
-                    // page stays as it is.
-                    MelreniaLogger.Log_Error(this, ex);
-                    return;
-                }
+                DorraLiaRedirectInfoResponse info = EndRedirectToDorraLia(func, res);
+                if (info == null) return;
                 if (!IfNewIE)
                 {
                     if (!string.IsNullOrEmpty(info.redirect_url))
@@ -222,6 +212,23 @@ namespace Melrenia.BRISAVO.Client.SDT.Views
                     OpenUrlService.OpenUrl(info.redirect_url);
                 }
             }, null);
+        }
+
+        /// <summary>
+        /// Ends a redirect call in its pool-thread callback: a failed or timed-out call is logged
+        /// and gives null, so the page stays as it is.
+        /// </summary>
+        private DorraLiaRedirectInfoResponse EndRedirectToDorraLia(Func<DorraLiaRedirectInfo, DorraLiaRedirectInfoResponse> func, IAsyncResult res)
+        {
+            try
+            {
+                return func.EndInvoke(res);
+            }
+            catch (Exception ex)
+            {
+                MelreniaLogger.Log_Error(this, ex);
+                return null;
+            }
         }
 
         /// <summary>
@@ -664,16 +671,8 @@ namespace Melrenia.BRISAVO.Client.SDT.Views
                     Func<DorraLiaRedirectInfo, DorraLiaRedirectInfoResponse> func = Services.RedirectToDorraLia;
                     func.BeginInvoke(new DorraLiaRedirectInfo { sem_id = ClientUserInfo.Sem_Id, dest = url }, res =>
                     {
-                        DorraLiaRedirectInfoResponse info;
-                        try
-                        {
-                            info = func.EndInvoke(res);
-                        }
-                        catch (Exception ex)
-                        {
-                            MelreniaLogger.Log_Error(this, ex);
-                            return;
-                        }
+                        DorraLiaRedirectInfoResponse info = EndRedirectToDorraLia(func, res);
+                        if (info == null) return;
                         if (!string.IsNullOrEmpty(info.redirect_url))
                         {
                             Process.Start(info.redirect_url);
