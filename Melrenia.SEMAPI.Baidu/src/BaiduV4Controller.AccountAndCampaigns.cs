@@ -112,8 +112,8 @@ namespace Melrenia.SEMAPI.Baidu
             try
             {
                 // The miss is logged here, but the return below still throws KeyNotFoundException
-                // for an unknown code. Callers that loop over regions stop at the first unknown
-                // code.
+                // for an unknown code. Callers that loop over remote regions skip unknown codes
+                // first.
                 if (!_regionCodeToIdMap.ContainsKey(regionCode))
                 {
                     throw new InvalidRegionCodeException(this, regionCode);
@@ -183,6 +183,8 @@ namespace Melrenia.SEMAPI.Baidu
                         // string form to look up the local region id.
                         foreach (int regionID in accountType.regionTarget)
                         {
+                            if (!_regionCodeToIdMap.ContainsKey(regionID.ToString()))
+                                continue;
                             Regional region = new Regional();
                             region.RegionID = this.GetRegionIdByRegionCode(regionID.ToString());
                             region.Code = regionID.ToString();
@@ -290,6 +292,8 @@ namespace Melrenia.SEMAPI.Baidu
                     {
                         foreach (int regionID in accountType.regionTarget)
                         {
+                            if (!_regionCodeToIdMap.ContainsKey(regionID.ToString()))
+                                continue;
                             Regional region = new Regional();
                             region.RegionID = this.GetRegionIdByRegionCode(regionID.ToString());
                             region.Code = regionID.ToString();

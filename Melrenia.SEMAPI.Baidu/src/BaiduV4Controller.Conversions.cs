@@ -173,6 +173,8 @@ namespace Melrenia.SEMAPI.Baidu
                                     {
                                         foreach (int regionCode in campaignTypeArr[index].regionTarget)
                                         {
+                                            if (!_regionCodeToIdMap.ContainsKey(regionCode.ToString()))
+                                                continue;
                                             campaignArr[index].Regional.Add(new Regional()
                                             {
                                                 RegionID = GetRegionIdByRegionCode(regionCode.ToString()),

@@ -306,15 +306,15 @@ namespace Melrenia.SEMAPI.Baidu
             return header;
         }
         /// <summary>
-        /// This is the same query as the overload above, but for the ad group ids the caller
-        /// supplies.
+        /// This is the same query as the overload above, but for the creative ids the caller
+        /// supplies (second argument 7).
         /// </summary>
         public ResHeader selectCreative(out CreativeModel[] model, long[] id, int type = 0)
         {
             string path = "https://api.baidu.com/json/sms/service/CreativeService/getCreative";
             SendParameters<CreativeModel> parameters = new SendParameters<CreativeModel>() { header = AuthHeader };
 
-            BackParameters<CreativeModel> back = parameters.getOperationRecord(parameters.header, path, parameters.SelectCreative(id, 5, type, null));
+            BackParameters<CreativeModel> back = parameters.getOperationRecord(parameters.header, path, parameters.SelectCreative(id, 7, type, null));
             ResHeader header = new ResHeader();
             if (back.body != null && back.body.data.Length > 0)
             {
@@ -331,13 +331,13 @@ namespace Melrenia.SEMAPI.Baidu
         }
         /// <summary>
         /// Ads are grouped per requested ad group id. The request is built with SelectKeyword and
-        /// second argument 11, not SelectCreative.
+        /// second argument 5, not SelectCreative.
         /// </summary>
         public ResHeader selectCreative(out GroupCreative[] model, long[] id, int type = 0)
         {
             string path = "https://api.baidu.com/json/sms/service/CreativeService/getCreative";
             SendParameters<CreativeModel> parameters = new SendParameters<CreativeModel>() { header = AuthHeader };
-            BackParameters<CreativeModel> back = parameters.getOperationRecord(parameters.header, path, parameters.SelectKeyword(id, 11, type, null));
+            BackParameters<CreativeModel> back = parameters.getOperationRecord(parameters.header, path, parameters.SelectKeyword(id, 5, type, null));
             ResHeader header = new ResHeader();
             if (back.body != null && back.body.data.Length > 0)
             {
@@ -370,7 +370,7 @@ namespace Melrenia.SEMAPI.Baidu
             string path = "https://api.baidu.com/json/sms/service/CreativeService/getCreative";
             SendParameters<CreativeModel> parameters = new SendParameters<CreativeModel>() { header = AuthHeader };
             // Only adgroupId and creativeId are requested, which is all the grouping below reads.
-            BackParameters<CreativeModel> back = parameters.getOperationRecord(parameters.header, path, parameters.SelectKeyword(id, 11, type, "adgroupId,creativeId"));
+            BackParameters<CreativeModel> back = parameters.getOperationRecord(parameters.header, path, parameters.SelectKeyword(id, 5, type, "adgroupId,creativeId"));
             ResHeader header = new ResHeader();
             if (back.body != null && back.body.data.Length > 0)
             {
@@ -399,7 +399,7 @@ namespace Melrenia.SEMAPI.Baidu
             return header;
         }
         /// <summary>
-        /// This overload takes a single id and uses second argument 7 instead of 5 or 11.
+        /// This overload takes a single ad group id, with second argument 5 as above.
         /// </summary>
         public ResHeader selectCreative(out GroupCreative[] model, long id, int type = 0)
         {
@@ -407,7 +407,7 @@ namespace Melrenia.SEMAPI.Baidu
             SendParameters<CreativeModel> parameters = new SendParameters<CreativeModel>() { header = AuthHeader };
             // The single id is wrapped in a one-element array, so the result has at most one
             // GroupCreative.
-            BackParameters<CreativeModel> back = parameters.getOperationRecord(parameters.header, path, parameters.SelectCreative(new long[] { id }, 7, type, null));
+            BackParameters<CreativeModel> back = parameters.getOperationRecord(parameters.header, path, parameters.SelectCreative(new long[] { id }, 5, type, null));
             ResHeader header = new ResHeader();
             if (back.body != null && back.body.data.Length > 0)
             {
