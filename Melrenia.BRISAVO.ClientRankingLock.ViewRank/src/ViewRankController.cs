@@ -68,10 +68,10 @@ namespace Melrenia.BRISAVO.ClientRankingLock.ViewRank
                 try
                 {
                     var keyword = AllKeyWords.Where(u => u.SEKeywordID == keywordsid).FirstOrDefault();
-                    // A keyword ID with no stored record stops the loop here, so every later ID in
-                    // the array is skipped, not just this one.
+                    // A keyword ID with no stored record is skipped; the later IDs are still
+                    // queried.
                     if (keyword == null)
-                        break;
+                        continue;
                     // Login happens at most once per account within a call; later keywords of the
                     // same account reuse the cookie kept in LoginCookies.
                     if (LoginCookies.Where(u => u.SEAccountID == keyword.SEAccountID).Count() == 0)
@@ -155,7 +155,7 @@ namespace Melrenia.BRISAVO.ClientRankingLock.ViewRank
                 try
                 {
                     var keyword = AllKeyWords.Where(u => u.SEKeywordID == keywordsid).FirstOrDefault();
-                    // Unlike View, a missing record skips only this ID.
+                    // As in View, a missing record skips only this ID.
                     if (keyword == null)
                     {
                         continue;
