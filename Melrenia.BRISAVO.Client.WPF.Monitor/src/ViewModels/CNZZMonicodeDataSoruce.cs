@@ -442,25 +442,25 @@ namespace Melrenia.BRISAVO.Client.WPF.Monitor.ViewModels
             cityList.Add(new City() { Index = 10, ProvinceIndex = 34, Name = "花莲市" });
             cityList.Add(new City() { Index = 11, ProvinceIndex = 34, Name = "宜兰市" });
 
-            // Category.Index runs from 1 to 15 in list order. It is the value that
-            // SubCategory.CategoryIndex refers to, so renumbering a category requires renumbering
-            // its subcategories as well.
+            // Category.Index is the value that SubCategory.CategoryIndex refers to, so renumbering
+            // a category requires renumbering its subcategories as well. No category refers to
+            // subcategory group 4.
             categoryList = new ObservableCollection<Category>() { 
                new Category() { Index = 1, Name = "娱乐休闲" },
-               new Category() { Index = 2, Name = "商业经济" },
-               new Category() { Index = 3, Name = "电脑网络" },
-               new Category() { Index = 4, Name = "卫生健康" },
-               new Category() { Index = 5, Name = "文学艺术" },
-               new Category() { Index = 6, Name = "教育培训" },
-               new Category() { Index = 7, Name = "文化科学" },
-               new Category() { Index = 8, Name = "体育健身" },
-               new Category() { Index = 9, Name = "旅游交通" },
-               new Category() { Index = 10, Name = "地方热线" },
-               new Category() { Index = 11, Name = "生活服务" },
-               new Category() { Index = 12, Name = "参考资料" },
-               new Category() { Index = 13, Name = "新闻媒体" },
-               new Category() { Index = 14, Name = "行业网站" },
-               new Category() { Index = 15, Name = "其它类别" }
+               new Category() { Index = 3, Name = "商业经济" },
+               new Category() { Index = 2, Name = "电脑网络" },
+               new Category() { Index = 5, Name = "卫生健康" },
+               new Category() { Index = 6, Name = "文学艺术" },
+               new Category() { Index = 7, Name = "教育培训" },
+               new Category() { Index = 8, Name = "文化科学" },
+               new Category() { Index = 9, Name = "体育健身" },
+               new Category() { Index = 10, Name = "旅游交通" },
+               new Category() { Index = 11, Name = "地方热线" },
+               new Category() { Index = 12, Name = "生活服务" },
+               new Category() { Index = 13, Name = "参考资料" },
+               new Category() { Index = 14, Name = "新闻媒体" },
+               new Category() { Index = 15, Name = "行业网站" },
+               new Category() { Index = 16, Name = "其它类别" }
            };
 
             // SubCategory.Index also counts from 1 again under each parent, like City.Index. A
