@@ -551,6 +551,8 @@ namespace Updater.ViewModel
 
         void mFileUpdate_OnUpdateFileError(object sender, OperateFileErrorArgs e)
         {
+            ErrorInfo = "更新文件失败，错误信息：" + e.ErrorInfo;
+            MelreniaLogger.Log_Error(this, ErrorInfo);
         }
 
         void mFileUpdate_OnUpdateFileChanged(object sender, OperatFileArgs e)
