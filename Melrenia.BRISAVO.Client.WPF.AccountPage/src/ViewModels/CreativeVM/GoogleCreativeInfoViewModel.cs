@@ -156,6 +156,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                                 // Reset so the next click does not reuse this error.
                                 this._ifMark = false;
                                 this.ButtonEnabled = true;
+                                ReleaseBusyState();
                             }
                             else
                             {
@@ -168,6 +169,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                         {
                             ExceptionCommon.ExceptionCatch(ex);
                             ButtonEnabled = true;
+                            ReleaseBusyState();
                         }
 
                     }, null);
@@ -176,6 +178,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                 {
                     ExceptionCommon.ExceptionCatch(ex);
                     ButtonEnabled = true;
+                    ReleaseBusyState();
                 }
             }
             else if (_operateType == "Modify" && Validate() && AddCreative.Validate())
@@ -201,6 +204,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                 {
                     ExceptionCommon.ExceptionCatch(ex);
                     ButtonEnabled = true;
+                    ReleaseBusyState();
                 }
             }
 
@@ -229,6 +233,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
             {
                 ExceptionCommon.ExceptionCatch(ex);
                 ButtonEnabled = true;
+                ReleaseBusyState();
             }
         }
 
@@ -487,7 +492,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                     {
                         // Children that are already loaded are used directly, without a busy
                         // state.
-                        AdgroupNodeList = _selectedCampaignNode.Children.ToList<INode>();
+                        AdgroupNodeList = _selectedCampaignNode.Children.Where(a => a.EntityState != Melrenia.BRISAVO.Client.WPF.Common.Interface.NodeEntityState.Delete).ToList<INode>();
                         SelectedAdgroupNode = AdgroupNodeList.FirstOrDefault();
                     }
                     else
@@ -497,7 +502,7 @@ namespace Melrenia.BRISAVO.Client.WPF.AccountPage.ViewModels.CreativeVM
                         // the callback once the ad group list is filled.
                         _selectedCampaignNode.LoadDatas(_selectedCampaignNode, false, false, param =>
                         {
-                            AdgroupNodeList = param.Children.ToList<INode>();
+                            AdgroupNodeList = param.Children.Where(a => a.EntityState != Melrenia.BRISAVO.Client.WPF.Common.Interface.NodeEntityState.Delete).ToList<INode>();
                             SelectedAdgroupNode = AdgroupNodeList.FirstOrDefault();
                             ReleaseBusyState();
                         });
