@@ -437,6 +437,8 @@ namespace Melrenia.BRISAVO.Client.SDT.Views
         {
             isload = true;
             IHTMLDocument2 doc = web_app.Document as IHTMLDocument2;
+            if (doc == null)
+                return;
             IHTMLWindow2  win2= doc.parentWindow;
             win2.focus();
             win2.execScript("document.ready=function(e) {window.focus();}", "javascript");
